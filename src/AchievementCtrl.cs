@@ -1,0 +1,9 @@
+/// <summary>
+/// Has only an empty constructor and holds no state.
+/// </summary>
+public class AchievementCtrl
+{
+    public AchievementCtrl()
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public enum BackBtnType
+{
+	/// <summary>
+	/// Up is 0 and the default; Down is 1.
+	/// </summary>
+	Up,
+	Down
+}

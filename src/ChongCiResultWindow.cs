@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public enum ChongCiResultWindow
+{
+	/// <summary>
+	/// ShowScore is 0 and the default; ShowReward is 1.
+	/// </summary>
+	ShowScore,
+	ShowReward
+}

@@ -1,0 +1,87 @@
+using UnityEngine;
+
+/// <summary>
+/// 灵活时间调节器，可做延迟操作
+/// </summary>
+public class FlexibleRealTimeRegulator
+{
+    /// <summary>
+    /// Same as FlexibleTimeRegulator but on real time since startup, so it keeps running when the
+    /// time scale is 0 or slowed.
+    /// </summary>
+    private float m_dWaitTime; //等待时间 //计时器记录的游戏时间，用于获取其差来判断是否超出设定时间
+    private float m_dStartTime;	//开始时间
+
+    private bool enable;
+
+    public FlexibleRealTimeRegulator()
+    {
+        enable = false;
+        m_dWaitTime = 0;
+    }
+
+    /// <summary>
+    /// 检查记录时间是否超出设定时间
+    /// </summary>
+    /// <returns></returns>
+    public bool IsTimeEnd()
+    {
+        // A disabled timer never ends, however much real time has passed.
+        return enable && TimeManager.realtimeSinceStartup - m_dStartTime >= m_dWaitTime;
+    }
+    /// <summary>
+    /// 重新启动时间监控器
+    /// </summary>
+    public void ReEnableRegulator()
+    {
+        enable = true;
+        m_dStartTime = TimeManager.realtimeSinceStartup;
+    }
+
+    /// <summary>
+    /// 设置时间超时跨度
+    /// </summary>
+    /// <param name="waitTime">超时跨度</param>
+    public void ResetPeriodTime(float waitTime)
+    {
+        m_dWaitTime = waitTime;
+        m_dStartTime = TimeManager.realtimeSinceStartup;
+        enable = true;
+    }
+
+    /// <summary>
+    /// 禁用时间监控器
+    /// </summary>
+    public void DisableRegulator()
+    {
+        enable = false;
+    }
+
+    /// <summary>
+    /// 获取从开始到现在的时间跨度
+    /// </summary>
+    /// <returns>时间跨度</returns>
+    public float GetDuaringTime()
+    {
+        return TimeManager.realtimeSinceStartup - m_dStartTime;
+    }
+
+    /// <summary>
+    /// 获取剩下时间
+    /// </summary>
+    /// <returns></returns>
+    public float GetLeftTime()
+    {
+        // Goes below zero once the wait has passed; callers clamp it if needed.
+        return m_dWaitTime - GetDuaringTime();
+    }
+
+    /// <summary>
+    /// 是否启用
+    /// </summary>
+    /// <returns></returns>
+    public bool isEnable()
+    {
+        return enable;
+    }
+}

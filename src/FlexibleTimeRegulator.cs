@@ -1,0 +1,94 @@
+using UnityEngine;
+
+/// <summary>
+/// 灵活时间调节器，可做延迟操作
+/// </summary>
+public class FlexibleTimeRegulator
+{
+    /// <summary>
+    /// Timer on scaled game time; it reports ended once the wait time has passed since the start.
+    /// </summary>
+    private float m_dWaitTime; //等待时间 //计时器记录的游戏时间，用于获取其差来判断是否超出设定时间
+    private float m_dStartTime;	//开始时间
+
+    private bool enable;
+
+    public FlexibleTimeRegulator()
+    {
+        enable = false;
+        m_dWaitTime = 0;
+    }
+
+    public FlexibleTimeRegulator(FlexibleTimeRegulator copy)
+    {
+        m_dWaitTime = copy.m_dWaitTime;
+        m_dStartTime = copy.m_dStartTime;
+        enable = copy.enable;
+    }
+
+    /// <summary>
+    /// 检查记录时间是否超出设定时间
+    /// </summary>
+    /// <returns></returns>
+    public bool IsTimeEnd()
+    {
+        // A disabled timer never ends. A wait of zero or less ends at once after the timer is
+        // enabled.
+        return enable && TimeManager.scaletimeSinceStart - m_dStartTime >= m_dWaitTime;
+    }
+    /// <summary>
+    /// 重新启动时间监控器
+    /// </summary>
+    public void ReEnableRegulator()
+    {
+        enable = true;
+        m_dStartTime = TimeManager.scaletimeSinceStart;
+    }
+
+    /// <summary>
+    /// 设置时间超时跨度
+    /// </summary>
+    /// <param name="waitTime">超时跨度</param>
+    public void ResetPeriodTime(float waitTime)
+    {
+        m_dWaitTime = waitTime;
+        m_dStartTime = TimeManager.scaletimeSinceStart;
+        enable = true;
+    }
+
+    /// <summary>
+    /// 禁用时间监控器
+    /// </summary>
+    public void DisableRegulator()
+    {
+        enable = false;
+    }
+
+    /// <summary>
+    /// 获取从开始到现在的时间跨度
+    /// </summary>
+    /// <returns>时间跨度</returns>
+    public float GetDuaringTime()
+    {
+        return TimeManager.scaletimeSinceStart - m_dStartTime;
+    }
+
+    /// <summary>
+    /// 获取剩下时间
+    /// </summary>
+    /// <returns></returns>
+    public float GetLeftTime()
+    {
+        // Becomes negative once the time is past the wait.
+        return m_dWaitTime - (TimeManager.scaletimeSinceStart - m_dStartTime);
+    }
+
+    /// <summary>
+    /// 是否启用
+    /// </summary>
+    /// <returns></returns>
+    public bool IsTimeEnable()
+    {
+        return enable;
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// ShowScore is 0 and ShowReward is 1.
+/// </summary>
+public enum HuiHeResultWindow
+{
+    ShowScore,
+    ShowReward
+
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// TransformObj is 0 and the default.
+/// </summary>
+public enum MoveObjType
+{
+    TransformObj,
+    PositionValue
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// This is the only member and has the value 0.
+/// </summary>
+public enum RankChallengePopupWindows
+{
+    WeekResult ,
+
+}

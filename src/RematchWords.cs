@@ -1,0 +1,14 @@
+using UnityEngine;
+
+/// <summary>
+/// Implicit values 0 to 3 in declared order.
+/// </summary>
+public enum RematchWords
+{
+    MyWantRematch, 
+    OppWantPlay ,
+    IsNotInRoom,
+    RejectRematch ,
+
+
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// Free is 0 and is the default for an unset field.
+/// </summary>
+public enum ShopCardType {
+    Free,
+    Comming,
+    Saleout,
+         Buy,
+         Unlock
+}

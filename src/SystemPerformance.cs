@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// low is 0 and the default; High is 2.
+/// </summary>
+public enum SystemPerformance
+{
+    low,
+    middle,
+    High,
+}
