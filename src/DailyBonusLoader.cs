@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Utils;
 using System.IO;
 /// <summary>
 /// 每日一元

@@ -1,6 +1,4 @@
-using cc.payment;
 using UnityEngine;
-using cc.data;
 
 
 /// <summary>

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Utils;
 using System.IO;
+using AssetUpdate;
 
 /// <summary>
 /// One row of arm model sources: the root, model, material and decoration asset names.

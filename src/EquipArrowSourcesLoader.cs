@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Utils;
 using System.IO;
+using AssetUpdate;
 
 public class EquipArrowSourcesOriData
 {

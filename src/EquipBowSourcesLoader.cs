@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System.IO;
+using AssetUpdate;
 
 public class EquipBowSourcesOriData
 {

@@ -1,19 +1,7 @@
 using com.simple.proto;
-using Common.CGame;
 using Google.ProtocolBuffers;
 using System.Collections.Generic;
 using UnityEngine;
-
-/// <summary>
-/// Offline is the gate: NetMgr ignores updates and connect results while in it.
-/// </summary>
-public enum GameOnlineState
-{
-    Offline = 0,
-    Connnecting,
-    Connneted,
-
-}
 
 /// <summary>
 /// Lazy singleton. Every manager is null until Init runs, and the Offline default keeps Update and

@@ -1,5 +1,4 @@
 using com.simple.proto;
-using Common.Util;
 using UnityEngine;
 
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using GameConfigInfo;
 using System.Collections.Generic;
 public class RandomAvatarInfo{
 	/// <summary>

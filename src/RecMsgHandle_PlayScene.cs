@@ -1,7 +1,6 @@
 using UnityEngine;
 using RenvoRa;
 using Google.ProtocolBuffers;
-using MiniJSON;
 
 public class RecMsgHandle_PlayScene:INetMessageCallback
 {

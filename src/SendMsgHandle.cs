@@ -2,8 +2,6 @@ using RenvoRa;
 using UnityEngine;
 using com.simple.proto;
 using System.Collections.Generic;
-using MMDataCenter;
-using STCFriends;
 
 /// <summary>
 /// Builds and sends the game's client-to-server requests; every method reads the player id from

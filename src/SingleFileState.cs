@@ -8,6 +8,12 @@ public enum SingleFileState
     None,
     NeedDownload,
     Downloading,
-    Downloaded
+    Downloaded,
 
+    // Names the callers also use: an asset with no download to do (built in, not in the index)
+    // reads None, a finished download reads Downloaded.
+    InBuild = None,
+    NotNeed = None,
+    NONE_0 = None,
+    Updated = Downloaded,
 }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using GameConfigInfo;
 public class StringCtrl
 {
 	public StringCtrl()

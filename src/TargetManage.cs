@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using com.nucleus.cymera;
 using DG.Tweening;
 using System.Linq;
 

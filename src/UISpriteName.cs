@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class UISpriteName
+public static class UISpriteName
 {
 	public static string trophySucces = "Star_Gold";
 	public static string trophyFailed = "Star_Silver";
@@ -1029,7 +1029,7 @@ public class UISpriteName
 		return aurora_mask;
 	}
 
-	public static void SetIconBestPixel(UISprite sprite, int width,
+	public static void SetIconBestPixel(this UISprite sprite, int width,
 		UIWidget.AspectRatioSource ratioSource = UIWidget.AspectRatioSource.BasedOnWidth)
 	{
 		// Aspect locking is turned off before MakePixelPerfect so the sprite can take its native
@@ -1053,7 +1053,7 @@ public class UISpriteName
 		sprite.keepAspectRatio = UIWidget.AspectRatioSource.Free;
 	}
 
-	public static void SetIconPixelPerFect(UISprite sprite)
+	public static void SetIconPixelPerFect(this UISprite sprite)
 	{
 		sprite.keepAspectRatio = UIWidget.AspectRatioSource.Free;
 		sprite.MakePixelPerfect();

@@ -1,12 +1,6 @@
 using UnityEngine;
-using com.game.open.local;
-using com.game.module.test;
 using DG.Tweening;
-using com.game.module.core;
-using com.game.vo;
-using com.game;
 using com.simple.proto;
-using Game.Data;
 
 /// <summary>
 /// Total-points bar: compares the player's points with the next reward threshold and either claims

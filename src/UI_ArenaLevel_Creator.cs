@@ -1,4 +1,3 @@
-using XLPrefabCreateSpace;
 
 /// <summary>
 /// Finds or creates the single arena screen under this object on first use and passes calls on to

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using DG.Tweening;
-using BritetixCardMessage;
 
 /// <summary>
 /// Lobby for one arena run. Everything shown is rebuilt from PlayerData.arena_data on each

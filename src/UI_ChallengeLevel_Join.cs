@@ -1,5 +1,4 @@
 using UnityEngine;
-using pb;
 using DG.Tweening;
 using LitJson;
 

@@ -1,5 +1,4 @@
 using System.Linq;
-using com.liteproto;
 using UnityEngine;
 
 public class UI_ChestInfo : MonoInstance<UI_ChestInfo>, UIBase

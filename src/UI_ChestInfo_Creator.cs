@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.talbera.hhhtcg.logic;
 using System;
 
 public class UI_ChestInfo_Creator : MonoBehaviour,UIBase

@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using com.simple.data;
-using UI_DailyBonus_DayItem_Namespace;
 using AnimationOrTween;
 using Google.ProtocolBuffers;
 using com.simple.proto;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System;
-using DailyGiftType = VideoFreeNewData.DailyGiftType;
 
 /// <summary>
 /// Thin front for the daily bonus page: builds or finds one UI_DailyBonus under this transform and

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using DailyGiftType = VideoFreeNewData.DailyGiftType;
 
 /// <summary>
 /// Free-gift tab: five video gift slots and a countdown to the daily reset.
@@ -101,7 +100,7 @@ public class UI_DailyBonus_FreeGift : MonoBehaviour {
             lResetTime.text = "Resets in:0min 0s";
             lResetTimeBg.text = lResetTime.text;
             //刷新通信
-            NetMgr.Instance.VideoFreeNewRequest(VideoFreeNewRequestType.UpdateData,VideoFreeNewData.DailyGiftType.Order, false);
+            NetMgr.Instance.VideoFreeNewRequest(VideoFreeNewRequestType.UpdateData,DailyGiftType.Order, false);
             return;
         }
 

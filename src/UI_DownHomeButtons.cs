@@ -3,16 +3,6 @@ using System;
 using System.Collections.Generic;
 using com.simple.proto;
 
-public enum ButtonType
-{
-    BtDownStore = 0,
-    BtDownEquip = 1,
-    BtDownHome = 2,
-    BtDownChat = 3,
-    BtDownRank = 4,
-    None = 5,
-}
-
 /// <summary>
 /// UI_DownHomeButtons.
 /// </summary>

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using AssetUpdate;
 /// <summary>
 /// One asset entry for the download popup. rangMin and rangMax are passed to
 /// DownloadingPercentCtrl.rangStartPrecent to pick the percent the bar starts from for this asset.

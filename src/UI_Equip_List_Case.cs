@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Message;
 
 /// <summary>
 /// Holds the four equipment slot items plus the arrow counter, and forwards their taps to the

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using Message;
 
 /// <summary>
 /// One equipment slot card: icon, level, card progress, upgrade or info button, limited-sale badge

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System;
 using System.Linq;
 using UnityEngine;
-using Message = Protocol.Message;
 using DG.Tweening;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using DG.Tweening;
-using com.simple.pattern;
 public class UI_FaceBook_Attention : MonoBehaviour {
 	public UILabel lName;
 	public UILabel lNamebg;

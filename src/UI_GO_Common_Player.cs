@@ -1,12 +1,6 @@
 using System;
 using UnityEngine;
 using DG.Tweening;
-using dotnetCSharp;
-using Protocol.OfflineBingo;
-using Protocol.OfflineClassic;
-using Protocol.OfflineArena;
-using Protocol.OfflineChongCi;
-using Protocol.InitPlayer;
 
 /// <summary>
 /// Two-player results block: avatars, names, trophy counts, the win/draw/loss effects and the

@@ -1,8 +1,6 @@
 using UnityEngine;
-using TORNELORProto;
 using System.Collections.Generic;
 using DG.Tweening;
-using UI;
 
 /// <summary>
 /// Result panel for the round-total mode: sums each side's round scores, shows them as two or three

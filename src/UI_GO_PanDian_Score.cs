@@ -1,8 +1,6 @@
 using UnityEngine;
-using TORNELORProto;
 using System.Collections.Generic;
 using DG.Tweening;
-using UI;
 
 /// <summary>
 /// Set-mode result panel: builds up to three sets of two scores each, reveals them one set at a

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Com.Proto;
 
 /// <summary>
 /// Outer result screen for a single-player challenge level; picks the win or loss panel from

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Com.Proto;
 using DG.Tweening;
 /// <summary>
 /// Loss panel: shows the summed score against the level pass mark and offers menu or a paid retry.

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Com.Proto;
 using DG.Tweening;
 
 /// <summary>

@@ -11,31 +11,6 @@ public enum UIGameModeState
     Offline
 }
 
-public class UnLockGameMode
-{
-    public bool pla_unloc_classic;
-    public bool pla_unloc_rush;
-    public bool pla_unloc_bingo;
-    public bool pla_unloc_arena;
-    public bool pla_unloc_challenge;
-    public bool isClassicShowAnim = true;
-    public bool isRushShowAnim = true;
-    public bool isBingoShowAnim = true;
-    public bool isArenaShowAnim = true;
-    public bool isChallengeShowAnim = true;
-}
-
-public class UnLockGameModeLevel
-{
-    public bool isClassicLevelShowAnim = true;
-    public bool isRushLevelShowAnim = true;
-    public bool isBingoLevelShowAnim = true;
-    public bool isArenaLevelShowAnim = true;
-    public bool isChallengeLevelShowAnim = true;
-    public bool isFirstEnterArena = true;
-    public bool isFirstEnterChallenge = true;
-}
-
 public class UI_GameMode : MonoInstance<UI_GameMode>, UIBase
 {
     public UIButton btBack;

@@ -7,7 +7,6 @@ using com.simple.proto;
 ///一张图，各种模式都在这张图里组合
 ///
 
-public enum GameOverWindow { PanDian, HuiHe, ChongCi, Bingo, Singler,Reward }
 /// <summary>
 /// Hosts every end-of-match sub-panel on one screen; goWindow tracks which one escape and hide act
 /// on, and Update swaps to the reward panel once the post-win timer runs out.

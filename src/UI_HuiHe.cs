@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Google.ProtocolBuffers;
-using com.nd.archerybox.protobuf;
-using com.nd.archerybox.protobuf.enumDefines;
-using top.nextrP2refactory;
 /// <summary>
 /// In-match screen for the turn-based duel; reached through UI_HuiHe_Creator, which sets the
 /// MonoInstance singleton before any call lands here.

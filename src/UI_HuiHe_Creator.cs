@@ -1,5 +1,4 @@
 using UnityEngine;
-using top.nextrP2refactory;
 
 /// <summary>
 /// Holder that builds or finds the UI_HuiHe child and forwards every call to it; each forward is

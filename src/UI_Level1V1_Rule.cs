@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Protocol;
 
 /// <summary>
 /// Slide panel for the selected match modes' rules; only two rule slots exist, so a third or later

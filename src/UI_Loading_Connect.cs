@@ -1,8 +1,6 @@
-using Games;
 using System.Collections;
-using com.elrania.mvideo;
-using Games.GlobalDefine;
 using UnityEngine;
+using AssetUpdate;
 
 /// <summary>
 /// Drives the loading screen as a state machine: SetLoadingState does the one-time work on entering
@@ -89,7 +87,7 @@ public class UI_Loading_Connect : MonoBehaviour
         case State.Logining:
             // Both checks are needed: the login state can reach Finish before the login response
             // is stored, and CheckAndDlRsIndex reads that response straight away.
-            if( NetMgr.Instance.M_LoginMgr.GetLoginState() == LoginMgr.LoginState.Finish && 
+            if( NetMgr.Instance.M_LoginMgr.GetLoginState() == LoginState.SUCCESS && 
                 OnlineData.ccLoginResponse != null)
             {
                 if (!ignore_download)

@@ -39,7 +39,7 @@ public class UI_Loading_NetworkError : MonoBehaviour
 	/// </summary>
 	void Update()
 	{
-		if(NetMgr.Instance.M_LoginMgr.GetLoginState() == LoginMgr.LoginState.Finish)
+		if(NetMgr.Instance.M_LoginMgr.GetLoginState() == LoginState.SUCCESS)
 		{
 			ButtonOnClicked(btRetry.gameObject);
 		}

@@ -97,7 +97,7 @@ public class UI_Loading_Reconnect : MonoInstance<UI_Loading_Reconnect>, UIBase
     // Update is called once per frame
     void Update()
     {
-        if (NetMgr.Instance.M_LoginMgr.GetLoginState() == LoginMgr.LoginState.Finish)
+        if (NetMgr.Instance.M_LoginMgr.GetLoginState() == LoginState.SUCCESS)
         {
             // Hiding on the same frame login finishes keeps the timeout below from also firing a
             // cancel.

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using com.simple.proto;
 using LitJson;
 using DG.Tweening;
+using AssetUpdate;
 
 public class UI_MainMenu : MonoInstance<UI_MainMenu>, UIBase {
 	public UIButton btPlay;

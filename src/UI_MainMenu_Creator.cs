@@ -1,5 +1,4 @@
 using UnityEngine;
-using DataTable;
 
 /// <summary>
 /// Wrapper that finds or creates the UI_MainMenu child and forwards calls to it; every forwarder

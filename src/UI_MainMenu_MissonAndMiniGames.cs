@@ -1,5 +1,4 @@
 using UnityEngine;
-using DataTable;
 
 /// <summary>
 /// Quest and mini-game buttons with their badge counters and the quest-score progress bar.

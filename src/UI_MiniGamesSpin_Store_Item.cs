@@ -1,7 +1,5 @@
 using UnityEngine;
 using System;
-using Net.Protocol;
-using Net.Data.Original.VO;
 using DG.Tweening;
 
 /// <summary>

@@ -1,7 +1,5 @@
 using UnityEngine;
 using System;
-using Net.Protocol;
-using Net.Data.Original.VO;
 
 /// <summary>
 /// Offer dialog for a free spin earned by watching a video ad.

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Net.Protocol;
-using Net.Data.Original.VO;
 
 /// <summary>
 /// One slot on the wheel showing a prize icon, its count and a marker for special prizes.

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using Net.Protocol;
-using Net.Data.Original.VO;
 
 /// <summary>
 /// Scrollable list of every prize for the chosen roulette, one row per distinct reward_array.

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Net.Protocol;
-using Net.Data.Original.VO;
 
 /// <summary>
 /// One row in the prize list; a chest or arrow row can be tapped to open its detail window.

@@ -1,7 +1,4 @@
 using UnityEngine;
-using Mail;
-using Message;
-using Message.CardRes.Protocol;
 
 public class UI_Model_NoRoot : MonoBehaviour {
 

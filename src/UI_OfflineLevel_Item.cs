@@ -1,9 +1,6 @@
 using UnityEngine;
 using System;
-using com.galderix.Poker;
 using System.Collections.Generic;
-using SimpleFramwork;
-using SimpleFramwork.Tools;
 
 	/// <summary>
 	/// One node of the offline level map, a child of the list object, whose own children are found

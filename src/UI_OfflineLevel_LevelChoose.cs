@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.galderix.Poker;
 using System;
 using System.Collections.Generic;
 

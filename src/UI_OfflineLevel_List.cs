@@ -1,10 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System;
-using com.galderix.Poker;
 using System.Collections.Generic;
-using SimpleFramwork;
-using SimpleFramwork.Tools;
 
 	/// <summary>
 	/// Holds the shared materials and the line transition mesh used by every level node, and links

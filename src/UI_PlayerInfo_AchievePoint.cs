@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using com.simple.proto;
-using com.mini.util;
 
 public class PlayerInfo_AchievePoint
 {

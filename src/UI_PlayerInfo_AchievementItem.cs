@@ -1,6 +1,4 @@
 using UnityEngine;
-using com.mini.util;
-using mini;
 
 public class UI_PlayerInfo_AchievementItem : MonoBehaviour
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.mini.util;
 using Google.ProtocolBuffers;
 using com.simple.proto;
 

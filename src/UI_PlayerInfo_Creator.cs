@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections. Generic;
-using com.mini.util;
 using com.simple.proto;
 
 public class UI_PlayerInfo_Creator : MonoBehaviour {

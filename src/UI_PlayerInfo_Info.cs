@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.mini.util;
 using com.simple.proto;
 
 public class UI_PlayerInfo_Info : MonoBehaviour {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using com.boomlagoon.JsonToCSharp;
 using System;
 
 public class QuestResponseGet

@@ -1,9 +1,4 @@
 using UnityEngine;
-using com.game.sound;
-using com.game.module.net;
-using com.game.utils;
-using com.game.data;
-using Thrift.TimeServer;
 
 /// <summary>
 /// One daily-gift slot on the quest screen; UpdateInfo maps GiftItemState to sprites, the point

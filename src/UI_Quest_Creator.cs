@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using com.u3d.bases.debug;
 
 /// <summary>
 /// Creates or locates the single UI_Quest instance under this transform and forwards calls to it.

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using System.Collections.Generic;
-using Thrift.TimeServer;
 
 /// <summary>
 /// Builds the state of every daily-gift slot from QuestData and counts down to the next daily

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.proto;
 using com.simple.proto;
 using DG.Tweening;
 

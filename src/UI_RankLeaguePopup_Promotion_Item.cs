@@ -1,6 +1,4 @@
-using com.google.protobuf;
 using com.simple.proto;
-using com.zaldevex.protocol;
 using DG.Tweening;
 using Facebook.MiniJSON;
 using UnityEngine;

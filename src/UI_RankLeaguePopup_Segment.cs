@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using com.google.protobuf;
 using com.simple.proto;
-using com.zaldevex.protocol;
 using DG.Tweening;
 using Facebook.MiniJSON;
 using UnityEngine;

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using com.google.protobuf;
 using com.simple.proto;
-using com.zaldevex.protocol;
 using DG.Tweening;
 using Facebook.MiniJSON;
 using UnityEngine;

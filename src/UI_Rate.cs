@@ -1,5 +1,4 @@
 using UnityEngine;
-using proto.config;
 
 /// <summary>
 /// The rate-the-game prompt. Each showing logs a Flurry trigger event and opens on the "enjoy"

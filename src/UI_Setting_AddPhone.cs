@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Text;
 using System.Security.Cryptography;
-using simple.game;
 using com.simple.proto;
 using DG.Tweening;
 

@@ -1,12 +1,8 @@
 using UnityEngine;
 using Google.ProtocolBuffers;
-using com.lanroto.libs.Protocol;
 using System;
 using LitJson;
-using SendHttp;
 using com.simple.proto;
-using simplelib;
-using UpdataHttp;
 
 /// <summary>
 /// Panel where the player types the code sent to an email or phone, to secure an account or recover

@@ -1,5 +1,4 @@
 using UnityEngine;
-using simplelib;
 
 /// <summary>
 /// Text for a hint popup. An empty CodeInfoStr clears the code label, while an empty HintInfoStr

@@ -1,6 +1,5 @@
 using UnityEngine;
 using DG.Tweening;
-using PegasusUtil;
 using System.Net.Sockets;
 using Google.ProtocolBuffers.Serialization;
 

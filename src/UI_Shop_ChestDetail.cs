@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using PegasusUtil;
 using System.Net.Sockets;
 using Google.ProtocolBuffers.Serialization;
 

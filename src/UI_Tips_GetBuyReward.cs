@@ -1,10 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using MarkLight;
 using com.simple.proto;
-using public_enum = com.simple.proto.CConstProto.Types;
-using com.simple.data;
 
 public class UI_Tips_GetBuyReward : MonoBehaviour
 {

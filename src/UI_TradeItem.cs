@@ -1,8 +1,6 @@
-using com.proto;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Common.Utils;
 using UnityEngine;
 using DG.Tweening;
 

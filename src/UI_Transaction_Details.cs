@@ -2,16 +2,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using ClientServerCommon;
-using com.zaldevex.protocol;
-using com.zaldevex.logic;
 using System.Linq;
-using com.zaldevex.utils;
-using DataTable;
-using PureMVC.Patterns;
 using com.simple.proto;
-using com.simple.proto.id;
-using ab;
 
 /// <summary>
 /// Shop panel listing the player's trade history; records are merged into entries, each entry gets

@@ -56,7 +56,7 @@ namespace AssetUpdate
 				if (needDownloadListProDic [priority].Count > 0) {
 					// The priority passed on is read from the first entry's own DlPriority, so
 					// every entry in one list is assumed to share it.
-					AssetUpdate.AssetDownloadManager.Instance.DownloadFiles ((AssetUpdate.DlPriority)needDownloadListProDic [priority] [0].DlPriority, needDownloadListProDic [priority], null);
+					AssetUpdate.AssetDownloadManager.Instance.DownloadFiles ((DlPriority)needDownloadListProDic [priority] [0].DlPriority, needDownloadListProDic [priority], null);
 				}
 				break;
 			default:
@@ -64,7 +64,7 @@ namespace AssetUpdate
 					return;
 				}
 				if (needDownloadListProDic [priority].Count > 0) {
-					AssetUpdate.AssetDownloadManager.Instance.DownloadFiles ((AssetUpdate.DlPriority)needDownloadListProDic [priority] [0].DlPriority, needDownloadListProDic [priority], _DownloadFinishedAction);
+					AssetUpdate.AssetDownloadManager.Instance.DownloadFiles ((DlPriority)needDownloadListProDic [priority] [0].DlPriority, needDownloadListProDic [priority], _DownloadFinishedAction);
 				}
 				break;
 			}

@@ -1,7 +1,4 @@
 using UnityEngine;
-using NetMessage;
-using GameEquity;
-using GameEquity.UserCapability;
 
 namespace GameCtrlStates
 {

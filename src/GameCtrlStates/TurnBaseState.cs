@@ -1,7 +1,5 @@
 using UnityEngine;
-using DrariTecRPC;
 using System.Collections.Generic;
-using Module;
 
 namespace GameCtrlStates
 {

@@ -1,0 +1,119 @@
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+
+/// <summary>
+/// 解析冲刺关卡的靶配置数据. A row is one round (level_index) of a level; its ID is
+/// LevelClassicTargetsLoader.LevelIdAndLevelIndexToLevelTargetsID(level_id, level_index).
+/// </summary>
+public class LevelChongCiTargetsLoader
+{
+    static List<int> listTargetsID = new List<int>();
+    static Dictionary<int, LevelChongCiTargetsOriData> oriDatas = new Dictionary<int, LevelChongCiTargetsOriData>();
+
+    public static void LoadData(bool IsFromResourceDir)
+    {
+        listTargetsID.Clear();
+        oriDatas.Clear();
+
+        string[] lines;
+        if (IsFromResourceDir)
+            lines = TxtReadUtil.ReadFromFileInResources(ResourceString.ResourceConfigDir + ResourceString.LevelChongCiTargetsCfg);
+        else
+        {
+            string externPath = AssetUpdate.ConfigFileInfo.ConfigFileDir + ResourceString.LevelChongCiTargetsCfg;
+            if (File.Exists(externPath))
+                lines = TxtReadUtil.ReadExternalFileBySplitTxt(externPath);
+            else
+                lines = TxtReadUtil.ReadFromFileInResources(ResourceString.ResourceConfigDir + ResourceString.LevelChongCiTargetsCfg);
+        }
+
+        string[] res = lines[0].Split(',');
+        int mask = int.Parse(res[0]);
+        LevelChongCiTargetsOriData data = new LevelChongCiTargetsOriData();
+        object[] objs = ParseData.ParseObjects(data.GetType(), lines, 1, mask);
+
+        for (int i = 0; i < objs.Length; i++)
+        {
+            data = (LevelChongCiTargetsOriData)objs[i];
+            //逻辑检查 ID要与关卡和局数对应
+            if (data.ID != LevelClassicTargetsLoader.LevelIdAndLevelIndexToLevelTargetsID(data.level_id, data.level_index))
+            {
+                Debug.LogError("LevelChongCiTargetsLoader ID != level_id * 1000 + level_index, ID:" + data.ID);
+            }
+            oriDatas.Add(data.ID, data);
+            listTargetsID.Add(data.ID);
+        }
+    }
+
+    public static bool ContainKey(int ID)
+    {
+        return oriDatas.ContainsKey(ID);
+    }
+
+    /// <summary>
+    /// The row of one round of a level; null (and a log) when the table has none.
+    /// </summary>
+    public static LevelChongCiTargetsOriData GetLevelChongCiTargetsOriData(int levelID, int levelIndex)
+    {
+        int ID = LevelClassicTargetsLoader.LevelIdAndLevelIndexToLevelTargetsID(levelID, levelIndex);
+        if (!oriDatas.ContainsKey(ID))
+        {
+            Debug.LogError("LevelChongCiTargetsOriData Not Have ID:" + ID);
+            return null;
+        }
+        return oriDatas[ID];
+    }
+
+    public static Dictionary<int, LevelChongCiTargetsOriData> GetAllLevelChongCiTargetsOriData()
+    {
+        return oriDatas;
+    }
+
+    /// <summary>
+    /// Nearest and farthest target distance over every round of the level.
+    /// </summary>
+    public static ScanMinMaxInt GetLevelRangeRange(int levelID)
+    {
+        ScanMinMaxInt range = new ScanMinMaxInt();
+        Dictionary<int, TargetOriData> targets = TargetLoader.GetAllTargetOriData();
+        foreach (LevelChongCiTargetsOriData data in oriDatas.Values)
+        {
+            if (data.level_id != levelID)
+            {
+                continue;
+            }
+            int[] ids = new int[] { data.left_target_id, data.right_target_id };
+            for (int k = 0; k < ids.Length; k++)
+            {
+                if (!targets.ContainsKey(ids[k]))
+                {
+                    continue;
+                }
+                List<int> distances = targets[ids[k]].target_distances;
+                for (int d = 0; d < distances.Count; d++)
+                {
+                    range.Add(distances[d]);
+                }
+            }
+        }
+        return range;
+    }
+
+    /// <summary>
+    /// Weakest and strongest wind over every round of the level.
+    /// </summary>
+    public static ScanMinMaxFloat GetLevelWindRange(int levelID)
+    {
+        ScanMinMaxFloat range = new ScanMinMaxFloat();
+        foreach (LevelChongCiTargetsOriData data in oriDatas.Values)
+        {
+            if (data.level_id == levelID)
+            {
+                range.Add(data.wind_min);
+                range.Add(data.wind_max);
+            }
+        }
+        return range;
+    }
+}

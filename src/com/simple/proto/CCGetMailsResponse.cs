@@ -1,0 +1,299 @@
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using scg = global::System.Collections.Generic;
+namespace com.simple.proto {
+  
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class CCGetMailsResponse : pb::GeneratedMessageLite<CCGetMailsResponse, CCGetMailsResponse.Builder> {
+    private CCGetMailsResponse() { }
+    private static readonly CCGetMailsResponse defaultInstance = new CCGetMailsResponse().MakeReadOnly();
+    private static readonly string[] _cCGetMailsResponseFieldNames = new string[] { "player" };
+    private static readonly uint[] _cCGetMailsResponseFieldTags = new uint[] { 10 };
+    static CCGetMailsResponse() {
+      object.ReferenceEquals(global::com.simple.proto.SimpleProto.Descriptor, null);
+    }
+    public static CCGetMailsResponse DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override CCGetMailsResponse DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override CCGetMailsResponse ThisMessage {
+      get { return this; }
+    }
+    
+    public const int PlayerFieldNumber = 1;
+    private bool hasPlayer;
+    private global::com.simple.proto.CCPlayer player_;
+    public bool HasPlayer {
+      get { return hasPlayer; }
+    }
+    public global::com.simple.proto.CCPlayer Player {
+      get { return player_ ?? global::com.simple.proto.CCPlayer.DefaultInstance; }
+    }
+    
+    public override bool IsInitialized {
+      get {
+        if (HasPlayer) {
+          if (!Player.IsInitialized) return false;
+        }
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _cCGetMailsResponseFieldNames;
+      if (hasPlayer) {
+        output.WriteMessage(1, field_names[0], Player);
+      }
+    }
+    
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+      
+      size = 0;
+      if (hasPlayer) {
+        size += pb::CodedOutputStream.ComputeMessageSize(1, Player);
+      }
+      memoizedSerializedSize = size;
+      return size;
+    }
+    
+    public override int GetHashCode() {
+      int hash = GetType().GetHashCode();
+      if (hasPlayer) hash ^= player_.GetHashCode();
+      return hash;
+    }
+    
+    public override bool Equals(object obj) {
+      CCGetMailsResponse other = obj as CCGetMailsResponse;
+      if (other == null) return false;
+      if (hasPlayer != other.hasPlayer || (hasPlayer && !player_.Equals(other.player_))) return false;
+      return true;
+    }
+    
+    public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("player", hasPlayer, player_, writer);
+    }
+    
+    public static CCGetMailsResponse ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static CCGetMailsResponse ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static CCGetMailsResponse ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static CCGetMailsResponse ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static CCGetMailsResponse ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static CCGetMailsResponse ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static CCGetMailsResponse ParseDelimitedFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input)).BuildParsed();
+    }
+    public static CCGetMailsResponse ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static CCGetMailsResponse ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static CCGetMailsResponse ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    private CCGetMailsResponse MakeReadOnly() {
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(CCGetMailsResponse prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilderLite<CCGetMailsResponse, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      private bool resultIsReadOnly;
+      private CCGetMailsResponse result;
+      
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(CCGetMailsResponse cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private CCGetMailsResponse PrepareBuilder() {
+        if (resultIsReadOnly) {
+          CCGetMailsResponse original = result;
+          result = new CCGetMailsResponse();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override CCGetMailsResponse MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override CCGetMailsResponse DefaultInstanceForType {
+        get { return global::com.simple.proto.CCGetMailsResponse.DefaultInstance; }
+      }
+      
+      public override CCGetMailsResponse BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessageLite other) {
+        if (other is CCGetMailsResponse) {
+          return MergeFrom((CCGetMailsResponse) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(CCGetMailsResponse other) {
+        if (other == global::com.simple.proto.CCGetMailsResponse.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasPlayer) {
+          MergePlayer(other.Player);
+        }
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_cCGetMailsResponseFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _cCGetMailsResponseFieldTags[field_ordinal];
+            else {
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                return this;
+              }
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 10: {
+              global::com.simple.proto.CCPlayer.Builder subBuilder = global::com.simple.proto.CCPlayer.CreateBuilder();
+              if (result.hasPlayer) {
+                subBuilder.MergeFrom(Player);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              Player = subBuilder.BuildPartial();
+              break;
+            }
+          }
+        }
+        
+        return this;
+      }
+      
+      public bool HasPlayer {
+        get { return result.hasPlayer; }
+      }
+      public global::com.simple.proto.CCPlayer Player {
+        get { return result.Player; }
+        set { SetPlayer(value); }
+      }
+      public Builder SetPlayer(global::com.simple.proto.CCPlayer value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasPlayer = true;
+        result.player_ = value;
+        return this;
+      }
+      public Builder SetPlayer(global::com.simple.proto.CCPlayer.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasPlayer = true;
+        result.player_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergePlayer(global::com.simple.proto.CCPlayer value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasPlayer &&
+            result.player_ != global::com.simple.proto.CCPlayer.DefaultInstance) {
+            result.player_ = global::com.simple.proto.CCPlayer.CreateBuilder(result.player_).MergeFrom(value).BuildPartial();
+        } else {
+          result.player_ = value;
+        }
+        result.hasPlayer = true;
+        return this;
+      }
+      public Builder ClearPlayer() {
+        PrepareBuilder();
+        result.hasPlayer = false;
+        result.player_ = null;
+        return this;
+      }
+      
+    }
+  }
+  
+}

@@ -1,0 +1,438 @@
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using scg = global::System.Collections.Generic;
+namespace com.simple.proto {
+  
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class CCUpdatePlayerNameResponse : pb::GeneratedMessageLite<CCUpdatePlayerNameResponse, CCUpdatePlayerNameResponse.Builder> {
+    private CCUpdatePlayerNameResponse() { }
+    private static readonly CCUpdatePlayerNameResponse defaultInstance = new CCUpdatePlayerNameResponse().MakeReadOnly();
+    private static readonly string[] _cCUpdatePlayerNameResponseFieldNames = new string[] { "is_success", "new_name", "player", "reason" };
+    private static readonly uint[] _cCUpdatePlayerNameResponseFieldTags = new uint[] { 16, 26, 10, 32 };
+    static CCUpdatePlayerNameResponse() {
+      object.ReferenceEquals(global::com.simple.proto.SimpleProto.Descriptor, null);
+    }
+    public static CCUpdatePlayerNameResponse DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override CCUpdatePlayerNameResponse DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override CCUpdatePlayerNameResponse ThisMessage {
+      get { return this; }
+    }
+    
+    public const int PlayerFieldNumber = 1;
+    private bool hasPlayer;
+    private global::com.simple.proto.CCPlayer player_;
+    public bool HasPlayer {
+      get { return hasPlayer; }
+    }
+    public global::com.simple.proto.CCPlayer Player {
+      get { return player_ ?? global::com.simple.proto.CCPlayer.DefaultInstance; }
+    }
+    
+    public const int IsSuccessFieldNumber = 2;
+    private bool hasIsSuccess;
+    private bool isSuccess_;
+    public bool HasIsSuccess {
+      get { return hasIsSuccess; }
+    }
+    public bool IsSuccess {
+      get { return isSuccess_; }
+    }
+    
+    public const int NewNameFieldNumber = 3;
+    private bool hasNewName;
+    private string newName_ = "";
+    public bool HasNewName {
+      get { return hasNewName; }
+    }
+    public string NewName {
+      get { return newName_; }
+    }
+    
+    public const int ReasonFieldNumber = 4;
+    private bool hasReason;
+    private int reason_;
+    public bool HasReason {
+      get { return hasReason; }
+    }
+    public int Reason {
+      get { return reason_; }
+    }
+    
+    public override bool IsInitialized {
+      get {
+        if (HasPlayer) {
+          if (!Player.IsInitialized) return false;
+        }
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _cCUpdatePlayerNameResponseFieldNames;
+      if (hasPlayer) {
+        output.WriteMessage(1, field_names[2], Player);
+      }
+      if (hasIsSuccess) {
+        output.WriteBool(2, field_names[0], IsSuccess);
+      }
+      if (hasNewName) {
+        output.WriteString(3, field_names[1], NewName);
+      }
+      if (hasReason) {
+        output.WriteInt32(4, field_names[3], Reason);
+      }
+    }
+    
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+      
+      size = 0;
+      if (hasPlayer) {
+        size += pb::CodedOutputStream.ComputeMessageSize(1, Player);
+      }
+      if (hasIsSuccess) {
+        size += pb::CodedOutputStream.ComputeBoolSize(2, IsSuccess);
+      }
+      if (hasNewName) {
+        size += pb::CodedOutputStream.ComputeStringSize(3, NewName);
+      }
+      if (hasReason) {
+        size += pb::CodedOutputStream.ComputeInt32Size(4, Reason);
+      }
+      memoizedSerializedSize = size;
+      return size;
+    }
+    
+    public override int GetHashCode() {
+      int hash = GetType().GetHashCode();
+      if (hasPlayer) hash ^= player_.GetHashCode();
+      if (hasIsSuccess) hash ^= isSuccess_.GetHashCode();
+      if (hasNewName) hash ^= newName_.GetHashCode();
+      if (hasReason) hash ^= reason_.GetHashCode();
+      return hash;
+    }
+    
+    public override bool Equals(object obj) {
+      CCUpdatePlayerNameResponse other = obj as CCUpdatePlayerNameResponse;
+      if (other == null) return false;
+      if (hasPlayer != other.hasPlayer || (hasPlayer && !player_.Equals(other.player_))) return false;
+      if (hasIsSuccess != other.hasIsSuccess || (hasIsSuccess && !isSuccess_.Equals(other.isSuccess_))) return false;
+      if (hasNewName != other.hasNewName || (hasNewName && !newName_.Equals(other.newName_))) return false;
+      if (hasReason != other.hasReason || (hasReason && !reason_.Equals(other.reason_))) return false;
+      return true;
+    }
+    
+    public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("player", hasPlayer, player_, writer);
+      PrintField("is_success", hasIsSuccess, isSuccess_, writer);
+      PrintField("new_name", hasNewName, newName_, writer);
+      PrintField("reason", hasReason, reason_, writer);
+    }
+    
+    public static CCUpdatePlayerNameResponse ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static CCUpdatePlayerNameResponse ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static CCUpdatePlayerNameResponse ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static CCUpdatePlayerNameResponse ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static CCUpdatePlayerNameResponse ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static CCUpdatePlayerNameResponse ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static CCUpdatePlayerNameResponse ParseDelimitedFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input)).BuildParsed();
+    }
+    public static CCUpdatePlayerNameResponse ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static CCUpdatePlayerNameResponse ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static CCUpdatePlayerNameResponse ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    private CCUpdatePlayerNameResponse MakeReadOnly() {
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(CCUpdatePlayerNameResponse prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilderLite<CCUpdatePlayerNameResponse, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      private bool resultIsReadOnly;
+      private CCUpdatePlayerNameResponse result;
+      
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(CCUpdatePlayerNameResponse cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private CCUpdatePlayerNameResponse PrepareBuilder() {
+        if (resultIsReadOnly) {
+          CCUpdatePlayerNameResponse original = result;
+          result = new CCUpdatePlayerNameResponse();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override CCUpdatePlayerNameResponse MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override CCUpdatePlayerNameResponse DefaultInstanceForType {
+        get { return global::com.simple.proto.CCUpdatePlayerNameResponse.DefaultInstance; }
+      }
+      
+      public override CCUpdatePlayerNameResponse BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessageLite other) {
+        if (other is CCUpdatePlayerNameResponse) {
+          return MergeFrom((CCUpdatePlayerNameResponse) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(CCUpdatePlayerNameResponse other) {
+        if (other == global::com.simple.proto.CCUpdatePlayerNameResponse.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasPlayer) {
+          MergePlayer(other.Player);
+        }
+        if (other.HasIsSuccess) {
+          IsSuccess = other.IsSuccess;
+        }
+        if (other.HasNewName) {
+          NewName = other.NewName;
+        }
+        if (other.HasReason) {
+          Reason = other.Reason;
+        }
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_cCUpdatePlayerNameResponseFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _cCUpdatePlayerNameResponseFieldTags[field_ordinal];
+            else {
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                return this;
+              }
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 10: {
+              global::com.simple.proto.CCPlayer.Builder subBuilder = global::com.simple.proto.CCPlayer.CreateBuilder();
+              if (result.hasPlayer) {
+                subBuilder.MergeFrom(Player);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              Player = subBuilder.BuildPartial();
+              break;
+            }
+            case 16: {
+              result.hasIsSuccess = input.ReadBool(ref result.isSuccess_);
+              break;
+            }
+            case 26: {
+              result.hasNewName = input.ReadString(ref result.newName_);
+              break;
+            }
+            case 32: {
+              result.hasReason = input.ReadInt32(ref result.reason_);
+              break;
+            }
+          }
+        }
+        
+        return this;
+      }
+      
+      public bool HasPlayer {
+        get { return result.hasPlayer; }
+      }
+      public global::com.simple.proto.CCPlayer Player {
+        get { return result.Player; }
+        set { SetPlayer(value); }
+      }
+      public Builder SetPlayer(global::com.simple.proto.CCPlayer value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasPlayer = true;
+        result.player_ = value;
+        return this;
+      }
+      public Builder SetPlayer(global::com.simple.proto.CCPlayer.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasPlayer = true;
+        result.player_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergePlayer(global::com.simple.proto.CCPlayer value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasPlayer &&
+            result.player_ != global::com.simple.proto.CCPlayer.DefaultInstance) {
+            result.player_ = global::com.simple.proto.CCPlayer.CreateBuilder(result.player_).MergeFrom(value).BuildPartial();
+        } else {
+          result.player_ = value;
+        }
+        result.hasPlayer = true;
+        return this;
+      }
+      public Builder ClearPlayer() {
+        PrepareBuilder();
+        result.hasPlayer = false;
+        result.player_ = null;
+        return this;
+      }
+      
+      public bool HasIsSuccess {
+        get { return result.hasIsSuccess; }
+      }
+      public bool IsSuccess {
+        get { return result.IsSuccess; }
+        set { SetIsSuccess(value); }
+      }
+      public Builder SetIsSuccess(bool value) {
+        PrepareBuilder();
+        result.hasIsSuccess = true;
+        result.isSuccess_ = value;
+        return this;
+      }
+      public Builder ClearIsSuccess() {
+        PrepareBuilder();
+        result.hasIsSuccess = false;
+        result.isSuccess_ = false;
+        return this;
+      }
+      
+      public bool HasNewName {
+        get { return result.hasNewName; }
+      }
+      public string NewName {
+        get { return result.NewName; }
+        set { SetNewName(value); }
+      }
+      public Builder SetNewName(string value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasNewName = true;
+        result.newName_ = value;
+        return this;
+      }
+      public Builder ClearNewName() {
+        PrepareBuilder();
+        result.hasNewName = false;
+        result.newName_ = "";
+        return this;
+      }
+      
+      public bool HasReason {
+        get { return result.hasReason; }
+      }
+      public int Reason {
+        get { return result.Reason; }
+        set { SetReason(value); }
+      }
+      public Builder SetReason(int value) {
+        PrepareBuilder();
+        result.hasReason = true;
+        result.reason_ = value;
+        return this;
+      }
+      public Builder ClearReason() {
+        PrepareBuilder();
+        result.hasReason = false;
+        result.reason_ = 0;
+        return this;
+      }
+      
+    }
+  }
+  
+}

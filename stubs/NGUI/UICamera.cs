@@ -1,0 +1,117 @@
+// NGUI stand-in: UICamera. The player (the host) delivers touches through UICamera.Notify, which
+// keeps the current touch (press, drag delta) and sends the event to the object by SendMessage,
+// as NGUI's event camera does. Raycast asks the engine's physics through each UI camera.
+using System.Collections.Generic;
+using UnityEngine;
+
+public class UICamera : MonoBehaviour
+{
+	/// <summary>One touch (or the mouse) with what it is pressing and how far it has been dragged.</summary>
+	public class MouseOrTouch
+	{
+		public Vector2 delta;
+		public Vector2 totalDelta;
+		public GameObject pressed;
+	}
+
+	static readonly List<UICamera> list = new List<UICamera>();
+
+	public static Camera currentCamera;
+	public static MouseOrTouch currentTouch = new MouseOrTouch();
+	/// <summary>-1 is the left mouse button; touches count from 0.</summary>
+	public static int currentTouchID = -1;
+	public static GameObject hoveredObject;
+	public static RaycastHit lastHit;
+	static GameObject selectedObject;
+
+	public LayerMask eventReceiverMask = -1;
+
+	[System.NonSerialized] Camera mCam;
+	public Camera cachedCamera
+	{
+		get
+		{
+			if (mCam == null) mCam = GetComponent<Camera>();
+			return mCam;
+		}
+	}
+
+	void Awake()
+	{
+		list.Add(this);
+		if (currentCamera == null) currentCamera = cachedCamera;
+	}
+
+	void OnDestroy()
+	{
+		list.Remove(this);
+		if (currentCamera == mCam) currentCamera = list.Count > 0 ? list[0].cachedCamera : null;
+	}
+
+	/// <summary>Whether the object is held down by the current touch.</summary>
+	public static bool IsPressed(GameObject go)
+	{
+		return go != null && currentTouch != null && currentTouch.pressed == go;
+	}
+
+	/// <summary>Casts a ray from the screen position through each enabled UI camera; the first hit wins.</summary>
+	public static bool Raycast(Vector3 inPos, out RaycastHit hit)
+	{
+		for (int i = 0; i < list.Count; ++i)
+		{
+			UICamera cam = list[i];
+			if (cam == null || !cam.enabled || !cam.gameObject.activeInHierarchy) continue;
+			Camera c = cam.cachedCamera;
+			if (c == null) continue;
+			Ray ray = c.ScreenPointToRay(inPos);
+			if (Physics.Raycast(ray, out hit, c.farClipPlane - c.nearClipPlane, c.cullingMask & (int)cam.eventReceiverMask))
+			{
+				hoveredObject = hit.collider != null ? hit.collider.gameObject : null;
+				lastHit = hit;
+				return true;
+			}
+		}
+		hit = new RaycastHit();
+		return false;
+	}
+
+	/// <summary>
+	/// Sends an event to the object as the event camera does. OnPress(true) starts a touch on it
+	/// (and selects it), OnDrag moves the touch by the delta, OnPress(false) ends it.
+	/// </summary>
+	public static void Notify(GameObject go, string funcName, object obj)
+	{
+		if (go == null) return;
+		if (currentCamera == null && list.Count > 0) currentCamera = list[0].cachedCamera;
+		MouseOrTouch touch = currentTouch;
+		hoveredObject = go;
+		if (funcName == "OnPress" && obj is bool)
+		{
+			if ((bool)obj)
+			{
+				// Pressing an object selects it: the old selection hears OnSelect(false), the new one OnSelect(true).
+				if (selectedObject != go)
+				{
+					GameObject old = selectedObject;
+					selectedObject = go;
+					if (old != null) old.SendMessage("OnSelect", false, SendMessageOptions.DontRequireReceiver);
+					go.SendMessage("OnSelect", true, SendMessageOptions.DontRequireReceiver);
+				}
+				touch.pressed = go;
+				touch.delta = Vector2.zero;
+				touch.totalDelta = Vector2.zero;
+			}
+		}
+		else if (funcName == "OnDrag" && obj is Vector2)
+		{
+			Vector2 d = (Vector2)obj;
+			touch.delta = d;
+			touch.totalDelta += d;
+		}
+		go.SendMessage(funcName, obj, SendMessageOptions.DontRequireReceiver);
+		if (funcName == "OnPress" && obj is bool && !(bool)obj)
+		{
+			touch.pressed = null;
+		}
+	}
+}
