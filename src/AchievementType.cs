@@ -15,4 +15,5 @@ public enum AchievementType
 	CHALLENGE =4 ,
 	//All
 	All = 5,
+	AchievementPoint = 6,
 }

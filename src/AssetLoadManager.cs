@@ -208,10 +208,10 @@ public class AssetLoadManager
             assetbundle.Unload(false);
             return uiAtlas;
         }
-        UnityEngine.Object obj = Resources.Load(localPathFullName);
+        UnityEngine.Object obj = Resources.Load(localPathFullName, typeof(UIAtlas));
         if (obj != null)
         {
-            uiAtlas = ((GameObject)obj).GetComponent<UIAtlas>();
+            uiAtlas = (UIAtlas)obj;
             uiAtlasRef.Add(objName, uiAtlas);
             return uiAtlas;
         }
@@ -235,7 +235,7 @@ public class AssetLoadManager
             assetbundle.Unload(false);
             return tex;
         }
-        UnityEngine.Object obj = Resources.Load(localPathFullName);
+        UnityEngine.Object obj = Resources.Load(localPathFullName, typeof(Texture2D));
         if (obj != null)
         {
             tex = (Texture2D)obj;

@@ -10,5 +10,12 @@ public enum BowEffectType
 	/// <summary>
 	/// 弓の部分は、爆発のアニメーションのAfterエフェクト
 	/// </summary>
-	Effect1 
+	Effect1,
+	/// <summary>
+	/// Names the loaders and the preview use for the two kinds.
+	/// </summary>
+	NON_EFFECT_BOW = Normal,
+	EFFECT_BOW = Effect1,
+	NoShow = Normal,
+	Show = Effect1,
 }

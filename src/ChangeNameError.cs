@@ -5,6 +5,9 @@ public class ChangeNameError
 		CHANGE_NAME_ERR_UNKNOWN = 0,
 		CHANGE_NAME_ERR_TIME_NOT_REACH = 1,
 		CHANGE_NAME_ERR_INVALID_NAME = 2,
+		NameNotEmpty = 3,
+		NameUsing = 4,
+		IllegalChar = 5,
 	}
 
 	public ChangeNameError()

@@ -7,5 +7,7 @@ public enum ChestKind
 	chest_classic,
 	chest_league,
 	chest_challenge,
-	chest_single_card
+	chest_single_card,
+	chest_sale,
+	chest_limitedtimetreasure
 }

@@ -16,20 +16,6 @@
 using UnityEngine;
 using DG.Tweening;
 
-public enum EquipPropertiesType
-{
-	range,
-	accuracy,
-	arrow_speed,
-	stamia,
-	stablity,
-	zoom_in,
-	aiming_speed,
-	winner_bonus,
-	cheer_up_bonus,
-	resist_wind,
-}
-
 public class EquipProperties
 {
 	public int range;

@@ -10,6 +10,10 @@ public class LimitedTimeBuyOriData
     public int id;
     public string title;
     public string describe;
+    public int show_num;            //order among the offers shown together
+    public int scene_id;            //SceneType of a level pack's look, -1 none
+    public string content;          //text of a level pack
+    public string particle_name;    //effect prefab, "NULL" for none
     public int ui_type_id;          //LTB_UI_TYPE
     public int ui_type_id_a;
     public int ui_type_id_b;

@@ -4,5 +4,6 @@
 public enum MoveObjType
 {
     TransformObj,
-    PositionValue
+    PositionValue,
+    Transform = TransformObj
 }

@@ -1,10 +1,11 @@
 using UnityEngine;
 
 /// <summary>
-/// Three implicit values from 0 in declared order.
+/// Implicit values from 0 in declared order; Null (no shot state yet) is the default.
 /// </summary>
 public enum MyShootOnlineStates
 {
+    Null,
     BeforeShoot,
     ShootBeforeResponse,
     ShootAfterResponse

@@ -323,7 +323,7 @@ public class NetMgr : RenvoRa.BaseNetMgr
     {
         sendMsgHandler.ShopUpdateRequest();
     }
-    public void BuyShopRequest(ShopBuyType shop_buy_type, int shop_buy_id, int shop_buy_index,CCBillData ccBillData=null)
+    public void BuyShopRequest(ShopBuyType shop_buy_type, int shop_buy_id, int shop_buy_index = 0,CCBillData ccBillData=null)
     {
         sendMsgHandler.BuyShopRequest(shop_buy_type, shop_buy_id, shop_buy_index, ccBillData);
     }
@@ -366,7 +366,7 @@ public class NetMgr : RenvoRa.BaseNetMgr
         sendMsgHandler.GetHandleMailsRequest(handle_type, mailIDs);
     }
     // 绑定、切换账号
-    public void GetThirdTokenRequest(bool isBindThirdAccount, int type, string accountId, string token)
+    public void GetThirdTokenRequest(bool isBindThirdAccount, int type, string accountId, string token = "")
     {
         sendMsgHandler.GetThirdTokenRequest(isBindThirdAccount, type, accountId, token);
     }

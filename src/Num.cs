@@ -124,6 +124,10 @@ public class MatchResult
         MATCH_ERR_SERVER_LOCKED_GAME_MODE,
         MATCH_ERR_PLAYER_NOT_UNLOCKED_GAME_MODE,
         MATCH_ERR_SERVER_IS_UPGRADING,
+        MATCH_ERR_FRIEND_BUSY,
+        MATCH_FRIEND_NOT_ONLINE,
+        MATCH_FRIEND_REQUEST_TIMEOUT,
+        MATCH_ERR_BY_CHEAT,
     }
 
     public static string GetErrorTips(ErrorType errorType)

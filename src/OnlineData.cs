@@ -42,6 +42,7 @@ public partial class OnlineData
     public static CCQuestHandleResponse ccQuestHandleResponse;
     public static CCAchievementRewardResponse ccAchievementRewardResponse;
     public static CCGetPlayerInfoResponse ccGetPlayerInfoResponse;
+    public static CCGetMailsResponse ccGetMailsResponse;
     public static CCHandleMailsResponse ccHandleMailsResponse;
     public static CCGetThirdTokenResponse ccGetThirdTokenResponse;
     public static CCLinkThirdAccountResponse ccLinkThirdAccountResponse;
@@ -439,9 +440,9 @@ public partial class OnlineData
             int oppSum = Sum(OppScores, opp);
             if (ccGameOverResponse.HasGameResult)
             {
-                // GameResult from this player's side: 1 win, 2 lose, else draw.
-                if (ccGameOverResponse.GameResult == 1) return AiEmojiStage.GameOver_MyWin;
-                if (ccGameOverResponse.GameResult == 2) return AiEmojiStage.GameOver_OppWin;
+                // GameResult from this player's side, as GameResultType: 1 win, 3 lose, else draw.
+                if (ccGameOverResponse.GameResult == (int)GameResultType.MyWin) return AiEmojiStage.GameOver_MyWin;
+                if (ccGameOverResponse.GameResult == (int)GameResultType.OppWin) return AiEmojiStage.GameOver_OppWin;
                 return AiEmojiStage.GameOver_Draw;
             }
             return mySum > oppSum ? AiEmojiStage.GameOver_MyWin : (mySum < oppSum ? AiEmojiStage.GameOver_OppWin : AiEmojiStage.GameOver_Draw);

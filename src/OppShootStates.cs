@@ -1,11 +1,14 @@
 using UnityEngine;
 
 /// <summary>
-/// BeforeShoot is 0 and ShootAfterResponse is 1.
+/// Null (no shot state yet) is 0 and the default, then BeforeShoot, ShootBeforeResponse and
+/// ShootAfterResponse.
 /// </summary>
 public enum OppShootStates{
 
+    Null,
     BeforeShoot,
+    ShootBeforeResponse,
     ShootAfterResponse
 
 }

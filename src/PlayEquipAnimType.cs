@@ -7,7 +7,7 @@ public class PlayEquipAnimType
 
 	public bool isActiveAllShow;
 
-	public PlayEquipAnimType(EquipAnimType _equipAnimType, bool _isActiveAllShow)
+	public PlayEquipAnimType(EquipAnimType _equipAnimType, bool _isActiveAllShow = false)
 	{
 		equipAnimType = _equipAnimType;
 		isActiveAllShow = _isActiveAllShow;

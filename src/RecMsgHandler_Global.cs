@@ -476,6 +476,7 @@ public class RecMsgHandler_Global : INetMessageCallback
             case ResponseType.GET_MAILS_RESPONSE:
                 {
                     CCGetMailsResponse res = CCGetMailsResponse.ParseFrom(data);
+                    OnlineData.ccGetMailsResponse = res;
                     if (res.HasPlayer)
                     {
                         UpdatePlayer(res.Player);

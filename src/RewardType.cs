@@ -13,4 +13,5 @@ public enum RewardType
     Arrows,
     Card,
     Chest,
+    Gambling,
 }

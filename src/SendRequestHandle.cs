@@ -8,7 +8,7 @@ public class ReSendRequestData
 	public int ReSendCount;
 	public Action action;
 
-	public ReSendRequestData(ReSendRequestType _reSendRequestType, float _waitTime, int _reSendCount, Action _action)
+	public ReSendRequestData(ReSendRequestType _reSendRequestType, float _waitTime = 3f, int _reSendCount = 1, Action _action = null)
 	{
 		reSendRequestType = _reSendRequestType;
 		waitTime = _waitTime;

@@ -775,7 +775,7 @@ public class TargetManage : MonoBehaviour
         /// <summary>
         /// 更新己方、对方靶标载体的显示情况，在射击结束后根据情况更新
         /// </summary>
-        public void UpdateTargetCarrierActive(TargetCarrierActiveType activeType, List<int> ScoreList, Dictionary<int, int> targetIdScores,bool isMySelf)
+        public void UpdateTargetCarrierActive(TargetCarrierActiveType activeType, List<int> ScoreList, Dictionary<int, int> targetIdScores,bool isMySelf = true)
         {
             List<TargetCarrier> appearCarriers = new List<TargetCarrier>();
             List<TargetCarrier> disappearCarriers = new List<TargetCarrier>();

@@ -9,4 +9,6 @@ public enum UIModelKind
     EquipA=1,
     EquipB=2,
     EquipHandle=3,
+    /// <summary>Every kind (the preview of all the equipment).</summary>
+    All=EquipAll,
 }

@@ -5,7 +5,7 @@ public class UIRankLeaguePopupParam{
 	public RankLeaguePopupWindows RankLeaguePopupWindows;
 	public object param;
 	public UIRankLeaguePopupParam
-	(RankLeaguePopupWindows _RankLeaguePopupWindows,object _param)
+	(RankLeaguePopupWindows _RankLeaguePopupWindows,object _param = null)
 	{
 		this.RankLeaguePopupWindows = _RankLeaguePopupWindows;
 		this.param = _param;

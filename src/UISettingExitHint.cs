@@ -219,7 +219,7 @@ public class UI_Setting_AddEmail : BaseWindow
 		// passes.
 		if (!emailCodeStr.Contains("@") || !emailCodeStr.Contains(".")
 			|| System.Text.RegularExpressions.Regex.Matches(emailCodeStr,"@").Count > 1) {
-			UI_Setting.Instance.uiSettingOthers.uiSettingHint.Show(new HintInfo(HintType.LinkAccount,emailCodeStr,SettingTips.Hint_EmailAddress_Error));		
+			MonoInstance<UI_Setting>.instance.uiSettingOthers.uiSettingHint.Show(new HintInfo(HintType.LinkAccount,emailCodeStr,SettingTips.Hint_EmailAddress_Error));		
 			return false;
 		}
 		// An address already linked to this account is rejected before any request is sent. The
@@ -228,10 +228,10 @@ public class UI_Setting_AddEmail : BaseWindow
 		{
 			switch(getAcountType.settingType){
 				case SettingType.Recover:
-					UI_Setting.Instance.uiSettingOthers.uiSettingHint.Show(new HintInfo(HintType.LinkAccount,emailCodeStr,SettingTips.Hint_Recover_This));		
+					MonoInstance<UI_Setting>.instance.uiSettingOthers.uiSettingHint.Show(new HintInfo(HintType.LinkAccount,emailCodeStr,SettingTips.Hint_Recover_This));		
 					break;
 				case SettingType.SecureAccount:
-					UI_Setting.Instance.uiSettingOthers.uiSettingHint.Show(new HintInfo(HintType.LinkAccount,emailCodeStr,SettingTips.Hint_RecoverEmail_This));		
+					MonoInstance<UI_Setting>.instance.uiSettingOthers.uiSettingHint.Show(new HintInfo(HintType.LinkAccount,emailCodeStr,SettingTips.Hint_RecoverEmail_This));		
 					break;
 			}
 			
@@ -241,7 +241,7 @@ public class UI_Setting_AddEmail : BaseWindow
 	}
 	
 	public void ShowWrongCode(){
-		UI_Setting.Instance.uiSettingOthers.uiSettingWrongCode.Show(string.Empty);
+		MonoInstance<UI_Setting>.instance.uiSettingOthers.uiSettingWrongCode.Show(string.Empty);
 	}
 	
 	public void Hide(object param)
@@ -406,7 +406,7 @@ public class UI_Setting_AddEmail : BaseWindow
 		if(button == btClose.gameObject)
 		{
 			MusicCtrl.Instance.PlayEffectSound(soundEffect.main_close);
-			UI_Setting.Instance.uiSettingOthers.uiSettingExitHint.Show(null);
+			MonoInstance<UI_Setting>.instance.uiSettingOthers.uiSettingExitHint.Show(null);
 		}
 		if(button == btSendEmail.gameObject)
 		{

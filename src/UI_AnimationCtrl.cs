@@ -118,7 +118,7 @@ public class UI_AnimationCtrl : MonoBehaviour
     /// <summary>
     /// SetActive is stored for this object and passed on to every child as well.
     /// </summary>
-    public void Hide(bool SetActive, AnimationOutFinishListener _AnimationOutListener = null)
+    public void Hide(bool SetActive = true, AnimationOutFinishListener _AnimationOutListener = null)
     {
         HideSetFalse = SetActive;
 

@@ -197,7 +197,7 @@ public class UI_ArenaLevel : MonoInstance<UI_ArenaLevel>, UIBase
         {
             UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Tips_Show, new UITipParam(TipTitleType.Error, TipButtonType.Ok, ArenaJoinResult.GetTips(OnlineData.ccArenaJoinResponse.Reason), string.Empty));
             // Only the insufficient-gems error sends the tip's middle button to the gem shop.
-            if (OnlineData.ccArenaJoinResponse.Reason == (int)ArenaJoinResult.InsufficientGems)
+            if (OnlineData.ccArenaJoinResponse.Reason == (int)ArenaJoinResult.ResponseType.ARENA_JOIN_ERROR_NOT_ENOUGH_GEM)
             {
                 UI_Manage.Instance.uiTipsCreator.SetButtonMiddleAction(GoToShopBuyGem);
             }

@@ -41,7 +41,7 @@ public class UI_ArenaLevel_Select : MonoBehaviour
 	/// 显示
 	/// </summary>
 	/// <param name="param"></param>
-	public void Show (UI_ArenaLevel _uiArenaLevel,object param)
+	public void Show (UI_ArenaLevel _uiArenaLevel,object param = null)
 	{
 		uiArenaLevel=_uiArenaLevel;
 
@@ -163,18 +163,18 @@ public class UI_ArenaLevel_Select : MonoBehaviour
 		bool isCoolingDown=false;
 		
 		switch(playerData.limited_time_buy.arena_pack.pack_state){
-		case (int)LimitedTimeBuyCtrl.PackageState.CoolDown:
+		case (int)LimitedTimeBuyCtrl.PackageState.Cooldown:
 			// In cooldown the pack counts as ready once the elapsed server time reaches the
 			// duration; for example, start 1000 ms with duration 500 ms is ready at 1500 ms.
 			isCoolingDown = (TimeManager.GetServeTimeMil() - playerData.limited_time_buy.arena_pack.pack_cooldown_start_time_mil) >= playerData.limited_time_buy.arena_pack.pack_cooldown_duration_time_mil;
 			break;
-		case (int)LimitedTimeBuyCtrl.PackageState.CanShow:
+		case (int)LimitedTimeBuyCtrl.PackageState.Unlocked:
 			isCoolingDown=false;
 			break;
-		case (int)LimitedTimeBuyCtrl.PackageState.NoChance:
+		case (int)LimitedTimeBuyCtrl.PackageState.SellOut:
 			isCoolingDown=true;
 			break;
-		case (int)LimitedTimeBuyCtrl.PackageState.NotPurchased:
+		case (int)LimitedTimeBuyCtrl.PackageState.None:
 			isCoolingDown=false;
 			break;
 		}

@@ -53,11 +53,11 @@ public class UI_Bingo_Score : MonoBehaviour
         OnlineData.GetBingoLineNumAndOrder(ref allNum, ref allType);
         myLineDirs = new List<LineDir>();
         oppLineDirs = new List<LineDir>();
-        // Lines are sorted by owner, and any state other than MyRemoveLine counts as the
+        // Lines are sorted by owner, and any state other than MyLine counts as the
         // opponent's. This relies on allNum and allType being parallel lists of equal length.
         for (int i = 0; i < allType.Count; i++)
         {
-            if (allType[i] == LineState.MyRemoveLine)
+            if (allType[i] == LineState.MyLine)
             {
                 myLineDirs.Add(allNum[i]);
             }

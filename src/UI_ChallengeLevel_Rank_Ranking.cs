@@ -161,7 +161,7 @@ public class UI_ChallengeLevel_Rank_Ranking : MonoBehaviour
         }
 
         MyState = (SelfChallengeState)OnlineData.ccChallengeRankResponse.ChallengeState;
-        if (MyState == SelfChallengeState.None)
+        if (MyState == SelfChallengeState.OldServerNotShow)
         {
             NGUITools.SetActive(uiScrollView.gameObject, false);
             return;

@@ -97,7 +97,7 @@ public class UIChestOpenParam
     public System.Collections.Generic.List<com.simple.proto.CCChestReward> ListChestReward;
     public com.simple.proto.CCChestReward ccChestReward;
 
-    public UIChestOpenParam(ChestOpenType _openType, int _chest_kind, int _chest_id, int _chest_classic_index, System.Collections.Generic.List<com.simple.proto.CCChestReward> _listChestReward = null, System.Action hidePlayAction = null)
+    public UIChestOpenParam(ChestOpenType _openType, int _chest_kind, int _chest_id, int _chest_classic_index = 0, System.Collections.Generic.List<com.simple.proto.CCChestReward> _listChestReward = null, System.Action hidePlayAction = null)
     {
         ChestShowType = ChestOpenShowType.OpenChest;
         // This constructor takes no reward, so the open still needs a request.

@@ -133,7 +133,7 @@ public class UI_ChestOpen : MonoInstance<UI_ChestOpen> , UIBase
         NGUITools.SetActive(gameObject, true);
         uiChestOpenShowBg.Show();
         uiCommon.InitNumber();
-        if (uiParam.ChestShowType == ChestShowType.Opening)
+        if (uiParam.ChestShowType == ChestOpenShowType.OpenChest)
         {
             Show3DChestModel(uiParam);
         }
@@ -550,7 +550,7 @@ public class UI_ChestOpen : MonoInstance<UI_ChestOpen> , UIBase
                     }
                     // The chest model plays only in Opening mode, when it exists and there is at
                     // least one reward. Otherwise the tap goes straight to the UI reveal.
-                    if (uiParam.ChestShowType == ChestShowType.Opening && null != chestAnim && OpenCount > 0)
+                    if (uiParam.ChestShowType == ChestOpenShowType.OpenChest && null != chestAnim && OpenCount > 0)
                     {//chest animation.
                         // Taps are ignored while the chest is falling; only a hold skips the fall.
                         if (chestAnim.currentState == ChestState.Fall)
@@ -573,7 +573,7 @@ public class UI_ChestOpen : MonoInstance<UI_ChestOpen> , UIBase
                     {
                         return;
                     }
-                    if (uiParam.ChestShowType == ChestShowType.Opening && null != chestAnim)
+                    if (uiParam.ChestShowType == ChestOpenShowType.OpenChest && null != chestAnim)
                     {
                         if (chestAnim.currentState == ChestState.Fall)
                         {
@@ -744,7 +744,7 @@ public class UI_ChestOpen : MonoInstance<UI_ChestOpen> , UIBase
     /// </summary>
     public void ShowCardOrShowChest()
     {
-        if(uiParam.ChestShowType==ChestShowType.Opening)
+        if(uiParam.ChestShowType==ChestOpenShowType.OpenChest)
         {
             if (OpenCount > 0)
             {//just show the window and hide the loading window, if don't wait until the animation starts
@@ -786,7 +786,7 @@ public class UI_ChestOpen : MonoInstance<UI_ChestOpen> , UIBase
         int OpenCount = -2;
         if (chestReward != null)
         {
-            if(uiParam.ChestShowType==ChestShowType.Opening)
+            if(uiParam.ChestShowType==ChestOpenShowType.OpenChest)
             {
                 OpenCount = 0;
                 if (chestReward.HasGold && chestReward.Gold > 0)

@@ -410,7 +410,7 @@ public class UI_ChestOpen_CoinGem : MonoBehaviour {
         UISpriteName.SetIconBestPixel(sMoneyFront, 85, UIWidget.AspectRatioSource.BasedOnWidth);
     }
 
-    public void Hide(System.Object param)
+    public void Hide(System.Object param = null)
     {
         isStartAnim = false;
         isCardProGressAdd = false;

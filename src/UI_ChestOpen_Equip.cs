@@ -358,7 +358,7 @@ public class UI_ChestOpen_Equip : MonoBehaviour {
     }
 
 
-    public void Hide(System.Object param)
+    public void Hide(System.Object param = null)
     {
         isStartAnim = false;
         uiLevel.isCardProGressAdd = false;

@@ -237,7 +237,7 @@ public class UI_ChestOpen_Equip_Level : MonoBehaviour
             return;
         }
 
-        if (_chestRewardType == ChestRewardType.Coin)
+        if (_chestRewardType == ChestRewardType.Gold)
         {
             NGUITools.SetActive(sIcon.gameObject, true);
 
@@ -454,7 +454,7 @@ public class UI_ChestOpen_Equip_Level : MonoBehaviour
                 {
                     lCardProgressNum.text = Mathf.Max(0f, (float)(PlayerDataLoader.GetPlayerData().gem - DelNumber)).ToString();
                 }
-                else if (ChestRewardType.Coin == chestRewardType)
+                else if (ChestRewardType.Gold == chestRewardType)
                 {
                     lCardProgressNum.text = Mathf.Max(0f, (float)(PlayerDataLoader.GetPlayerData().gold - DelNumber)).ToString();
                 }
@@ -540,7 +540,7 @@ public class UI_ChestOpen_Equip_Level : MonoBehaviour
                     Int64 tempNumber = (Int64)Mathf.Max(0, PlayerDataLoader.GetPlayerData().gem - DelNumber);
                     PlayerValueUpgrade(AddCardNumber, tempNumber, 0f, 0f, 0, 1f);
                 }
-                else if (ChestRewardType.Coin == chestRewardType)
+                else if (ChestRewardType.Gold == chestRewardType)
                 {
                     Int64 tempNumber = (Int64)Mathf.Max(0, PlayerDataLoader.GetPlayerData().gold - DelNumber);
                     PlayerValueUpgrade(AddCardNumber, tempNumber, 0f, 0f, 0, 1f);

@@ -54,7 +54,7 @@ public class UI_ChestOpen_MoveCardAnim : MonoBehaviour {
         UI_ChestOpenAnimCtr uiChestOpenAnimCtr = transform.GetComponent<UI_ChestOpenAnimCtr>();
 
         uiChestOpenAnimCtr.SetAnimStart();
-        if (openType == ChestRewardType.Coin || openType == ChestRewardType.Gem)
+        if (openType == ChestRewardType.Gold || openType == ChestRewardType.Gem)
         {
             uiChestOpenAnimCtr = oCoinGemInfo.GetComponent<UI_ChestOpenAnimCtr>();
             uiChestOpenAnimCtr.SetAnimStart();
@@ -83,7 +83,7 @@ public class UI_ChestOpen_MoveCardAnim : MonoBehaviour {
         UI_ChestOpenAnimCtr uiChestOpenAnimCtr = transform.GetComponent<UI_ChestOpenAnimCtr>();
 
         uiChestOpenAnimCtr.SetAnimEnd();
-        if (openType == ChestRewardType.Coin || openType == ChestRewardType.Gem)
+        if (openType == ChestRewardType.Gold || openType == ChestRewardType.Gem)
         {
             uiChestOpenAnimCtr = oCoinGemInfo.GetComponent<UI_ChestOpenAnimCtr>();
             uiChestOpenAnimCtr.SetAnimEnd();
@@ -114,7 +114,7 @@ public class UI_ChestOpen_MoveCardAnim : MonoBehaviour {
             return false;
         }
 
-        if (_openType == ChestRewardType.Coin || _openType == ChestRewardType.Gem)
+        if (_openType == ChestRewardType.Gold || _openType == ChestRewardType.Gem)
         {
             uiChestOpenAnimCtr = oCoinGemInfo.GetComponent<UI_ChestOpenAnimCtr>();
             if (uiChestOpenAnimCtr.animState == AnimState.Playing)

@@ -16,13 +16,13 @@ public class UI_ChestOpen_TapContinue : MonoBehaviour {
 	{
 	}
 	//===========================================
-	public void Show(object param)
+	public void Show(object param = null)
 	{
 		NGUITools.SetActive(gameObject, true);
 		EnableButtons();
 	}
 	
-	public void Hide(object param)
+	public void Hide(object param = null)
 	{
 		DisableButtons();
 		NGUITools.SetActive(gameObject, false);

@@ -192,7 +192,7 @@ public class UI_ChestOpen_Video : MonoBehaviour
             UITweenList[i].enabled = false;
         }
     }
-    public void Hide(object param)
+    public void Hide(object param = null)
     {
         isStartAnim = false;
         oEquip.transform.localPosition = Vector3.zero;

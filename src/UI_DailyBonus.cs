@@ -413,7 +413,7 @@ public class UI_DailyBonus : MonoInstance<UI_DailyBonus>,UIBase
 						UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Tips_Show, new UITipParam(TipTitleType.Congratulations, TipButtonType.Collect, TipsType.GetBuyReward));
 						// IsWatchVideo is passed as the callback, so any second reward view opens
 						// only after this tip is closed.
-						UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,ChestOpenShowType.OpenReward_Gem,giveRewardCount,dailyBonusOriData.reward_number,false,chestReward,chestKind,null,IsWatchVideo));
+						UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,(int)TipRewardType.Diamond,giveRewardCount,dailyBonusOriData.reward_number,false,chestReward,chestKind,null,IsWatchVideo));
 						break;
 					case RewardType.Gold:
 						giveRewardCount = chestReward.Gold;
@@ -422,7 +422,7 @@ public class UI_DailyBonus : MonoInstance<UI_DailyBonus>,UIBase
 							giveRewardCount = chestReward.Gold * 2;
 						}
 						UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Tips_Show, new UITipParam(TipTitleType.Congratulations, TipButtonType.Collect, TipsType.GetBuyReward));
-						UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,ChestOpenShowType.OpenReward_Gold,giveRewardCount,dailyBonusOriData.reward_number,false,chestReward,chestKind,null,IsWatchVideo));
+						UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,(int)TipRewardType.Gold,giveRewardCount,dailyBonusOriData.reward_number,false,chestReward,chestKind,null,IsWatchVideo));
 						break;
 					case RewardType.ArenaTicketHigh:
 						giveRewardCount = dailyBonusOriData.reward_count;
@@ -431,7 +431,7 @@ public class UI_DailyBonus : MonoInstance<UI_DailyBonus>,UIBase
 							giveRewardCount = dailyBonusOriData.reward_count * 2;
 						}
 						UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Tips_Show, new UITipParam(TipTitleType.Congratulations, TipButtonType.Collect, TipsType.GetBuyReward));
-						UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,ChestOpenShowType.OpenReward_ArenaTicketHigh,giveRewardCount,dailyBonusOriData.reward_number,false,chestReward,chestKind,null,IsWatchVideo));
+						UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,(int)TipRewardType.ArenaTicketHigh,giveRewardCount,dailyBonusOriData.reward_number,false,chestReward,chestKind,null,IsWatchVideo));
 						break;
 					case RewardType.ArenaTicketLow:
 						giveRewardCount = dailyBonusOriData.reward_count;
@@ -440,7 +440,7 @@ public class UI_DailyBonus : MonoInstance<UI_DailyBonus>,UIBase
 							giveRewardCount = dailyBonusOriData.reward_count * 2;
 						}
 						UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Tips_Show, new UITipParam(TipTitleType.Congratulations, TipButtonType.Collect, TipsType.GetBuyReward));
-						UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,ChestOpenShowType.OpenReward_ArenaTicketLow,giveRewardCount,dailyBonusOriData.reward_number,false,chestReward,chestKind,null,IsWatchVideo));
+						UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,(int)TipRewardType.ArenaTicketLow,giveRewardCount,dailyBonusOriData.reward_number,false,chestReward,chestKind,null,IsWatchVideo));
 						break;
 					case RewardType.Arrows:
 						giveRewardCount = dailyBonusOriData.reward_count;
@@ -449,7 +449,7 @@ public class UI_DailyBonus : MonoInstance<UI_DailyBonus>,UIBase
 							giveRewardCount = dailyBonusOriData.reward_count * 2;
 						}
 						UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Tips_Show, new UITipParam(TipTitleType.Congratulations, TipButtonType.Collect, TipsType.GetBuyReward));
-						UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,ChestOpenShowType.OpenReward_Arrow,giveRewardCount,dailyBonusOriData.reward_number,false,chestReward,chestKind,null,IsWatchVideo));
+						UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,(int)TipRewardType.Arrows,giveRewardCount,dailyBonusOriData.reward_number,false,chestReward,chestKind,null,IsWatchVideo));
 						break;
 					case RewardType.Chest:
 						giveRewardCount = dailyBonusOriData.reward_count;
@@ -461,11 +461,11 @@ public class UI_DailyBonus : MonoInstance<UI_DailyBonus>,UIBase
 							List<CCChestReward> chestRewards = new List<CCChestReward>();
 							chestRewards.Add(res.ChestReward2);
 							giveRewardCount = dailyBonusOriData.reward_count * 2;
-							UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,ChestOpenShowType.GetTaskRelated,giveRewardCount,dailyBonusOriData.reward_number,false,chestReward,chestKind,chestRewards,IsWatchVideo));
+							UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,(int)TipRewardType.Chest,giveRewardCount,dailyBonusOriData.reward_number,false,chestReward,chestKind,chestRewards,IsWatchVideo));
 
 						}else{
 						
-							UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,ChestOpenShowType.GetTaskRelated,giveRewardCount,dailyBonusOriData.reward_number,false,chestReward,chestKind,null,IsWatchVideo));
+							UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,(int)TipRewardType.Chest,giveRewardCount,dailyBonusOriData.reward_number,false,chestReward,chestKind,null,IsWatchVideo));
 						}
 						break;
 					case RewardType.Card:
@@ -478,11 +478,11 @@ public class UI_DailyBonus : MonoInstance<UI_DailyBonus>,UIBase
 							List<CCChestReward> chestRewards = new List<CCChestReward>();
 							chestRewards.Add(res.ChestReward2);
 							giveRewardCount = CardGroupLoader.GetCardGroupOriData(dailyBonusOriData.reward_number).sum_cards * 2;
-							UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,ChestOpenShowType.GetCard,giveRewardCount,dailyBonusOriData.reward_number,false,chestReward,chestKind,chestRewards,IsWatchVideo));
+							UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,(int)TipRewardType.Card,giveRewardCount,dailyBonusOriData.reward_number,false,chestReward,chestKind,chestRewards,IsWatchVideo));
 							
 						}else{
 							
-							UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,ChestOpenShowType.GetCard,giveRewardCount,dailyBonusOriData.reward_number,false,chestReward,chestKind,null,IsWatchVideo));
+							UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,(int)TipRewardType.Card,giveRewardCount,dailyBonusOriData.reward_number,false,chestReward,chestKind,null,IsWatchVideo));
 						}
 						break;
 					case RewardType.Null:
@@ -670,7 +670,7 @@ public class UI_DailyBonus : MonoInstance<UI_DailyBonus>,UIBase
 								UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Tips_Show, new UITipParam(TipTitleType.Congratulations, TipButtonType.Collect, TipsType.GetBuyReward));
 								// IsGiftWatchVideo is the tip close callback; it opens the second
 								// chest or card view under the same rules.
-								UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,ChestOpenShowType.OpenReward_Gem,giveRewardCount,dailyGiftsData.reward_number,false,chestReward,chestKind,null,IsGiftWatchVideo));
+								UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,(int)TipRewardType.Diamond,giveRewardCount,dailyGiftsData.reward_number,false,chestReward,chestKind,null,IsGiftWatchVideo));
 								break;
 							case RewardType.Gold:
 								giveRewardCount = chestReward.Gold;
@@ -679,7 +679,7 @@ public class UI_DailyBonus : MonoInstance<UI_DailyBonus>,UIBase
 									giveRewardCount = chestReward.Gold * 2;
 								}
 								UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Tips_Show, new UITipParam(TipTitleType.Congratulations, TipButtonType.Collect, TipsType.GetBuyReward));
-								UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,ChestOpenShowType.OpenReward_Gold,giveRewardCount,dailyGiftsData.reward_number,false,chestReward,chestKind,null,IsGiftWatchVideo));
+								UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,(int)TipRewardType.Gold,giveRewardCount,dailyGiftsData.reward_number,false,chestReward,chestKind,null,IsGiftWatchVideo));
 								break;
 							case RewardType.ArenaTicketHigh:
 								giveRewardCount = dailyGiftsData.reward_count;
@@ -688,7 +688,7 @@ public class UI_DailyBonus : MonoInstance<UI_DailyBonus>,UIBase
 									giveRewardCount = dailyGiftsData.reward_count * 2;
 								}
 								UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Tips_Show, new UITipParam(TipTitleType.Congratulations, TipButtonType.Collect, TipsType.GetBuyReward));
-								UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,ChestOpenShowType.OpenReward_ArenaTicketHigh,giveRewardCount,dailyGiftsData.reward_number,false,chestReward,chestKind,null,IsGiftWatchVideo));
+								UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,(int)TipRewardType.ArenaTicketHigh,giveRewardCount,dailyGiftsData.reward_number,false,chestReward,chestKind,null,IsGiftWatchVideo));
 								break;
 							case RewardType.ArenaTicketLow:
 								giveRewardCount = dailyGiftsData.reward_count;
@@ -697,7 +697,7 @@ public class UI_DailyBonus : MonoInstance<UI_DailyBonus>,UIBase
 									giveRewardCount = dailyGiftsData.reward_count * 2;
 								}
 								UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Tips_Show, new UITipParam(TipTitleType.Congratulations, TipButtonType.Collect, TipsType.GetBuyReward));
-								UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,ChestOpenShowType.OpenReward_ArenaTicketLow,giveRewardCount,dailyGiftsData.reward_number,false,chestReward,chestKind,null,IsGiftWatchVideo));
+								UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,(int)TipRewardType.ArenaTicketLow,giveRewardCount,dailyGiftsData.reward_number,false,chestReward,chestKind,null,IsGiftWatchVideo));
 								break;
 							case RewardType.Arrows:
 								giveRewardCount = dailyGiftsData.reward_count;
@@ -706,7 +706,7 @@ public class UI_DailyBonus : MonoInstance<UI_DailyBonus>,UIBase
 									giveRewardCount = dailyGiftsData.reward_count * 2;
 								}
 								UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Tips_Show, new UITipParam(TipTitleType.Congratulations, TipButtonType.Collect, TipsType.GetBuyReward));
-								UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,ChestOpenShowType.OpenReward_Arrow,giveRewardCount,dailyGiftsData.reward_number,false,chestReward,chestKind,null,IsGiftWatchVideo));
+								UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,(int)TipRewardType.Arrows,giveRewardCount,dailyGiftsData.reward_number,false,chestReward,chestKind,null,IsGiftWatchVideo));
 								break;
 							case RewardType.Chest:
 								UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Tips_Show, new UITipParam(TipTitleType.Congratulations, TipButtonType.Collect, TipsType.GetBuyReward));
@@ -716,10 +716,10 @@ public class UI_DailyBonus : MonoInstance<UI_DailyBonus>,UIBase
 									List<CCChestReward> chestRewards = new List<CCChestReward>();
 									chestRewards.Add(VideoNewResponse.ChestReward2);
 									giveRewardCount = dailyGiftsData.reward_count * 2;
-									UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,ChestOpenShowType.GetTaskRelated,giveRewardCount,dailyGiftsData.reward_number,false,chestReward,chestKind,chestRewards,IsGiftWatchVideo));	
+									UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,(int)TipRewardType.Chest,giveRewardCount,dailyGiftsData.reward_number,false,chestReward,chestKind,chestRewards,IsGiftWatchVideo));	
 								}else
 								{
-									UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,ChestOpenShowType.GetTaskRelated,giveRewardCount,dailyGiftsData.reward_number,false,chestReward,chestKind,null,IsGiftWatchVideo));
+									UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,(int)TipRewardType.Chest,giveRewardCount,dailyGiftsData.reward_number,false,chestReward,chestKind,null,IsGiftWatchVideo));
 								}
 								break;
 							case RewardType.Card:
@@ -730,10 +730,10 @@ public class UI_DailyBonus : MonoInstance<UI_DailyBonus>,UIBase
 									List<CCChestReward> chestRewards = new List<CCChestReward>();
 									chestRewards.Add(VideoNewResponse.ChestReward2);
 									giveRewardCount = CardGroupLoader.GetCardGroupOriData(dailyGiftsData.reward_number).sum_cards*2;
-									UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,ChestOpenShowType.GetCard,giveRewardCount,dailyGiftsData.reward_number,false,chestReward,chestKind,chestRewards,IsGiftWatchVideo));
+									UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,(int)TipRewardType.Card,giveRewardCount,dailyGiftsData.reward_number,false,chestReward,chestKind,chestRewards,IsGiftWatchVideo));
 								}else
 								{
-									UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,ChestOpenShowType.GetCard,giveRewardCount,dailyGiftsData.reward_number,false,chestReward,chestKind,null,IsGiftWatchVideo));
+									UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(true,(int)TipRewardType.Card,giveRewardCount,dailyGiftsData.reward_number,false,chestReward,chestKind,null,IsGiftWatchVideo));
 								}
 								break;
 							case RewardType.Null:

@@ -1437,7 +1437,7 @@ public class UI_DownHomeButtons : MonoBehaviour
 
         SendReQuestHandleCtrl.Instance.RemoveRequestItem(ReSendRequestType.SEVEN_DAILY_BONUS_RESPONSE);
 
-        if (res.Result == (int)SevenDailyBonusResult.ResponseType.Success)
+        if (res.Result == (int)SevenDailyBonusResult.ResponseType.SEVEN_DAILY_BONUS_RESULT_OK)
         {
             if (res.HasChestReward)
             {
@@ -1633,7 +1633,7 @@ public class UI_DownHomeButtons : MonoBehaviour
             return;
         }
 
-        if (res.Result == (int)SevenDailyBonusResult.ResponseType.Success)
+        if (res.Result == (int)SevenDailyBonusResult.ResponseType.SEVEN_DAILY_BONUS_RESULT_OK)
         {
             if ((bool)res.HasWatchedVideo && (bool)res.WatchedVideo)
             {
@@ -1730,7 +1730,7 @@ public class UI_DownHomeButtons : MonoBehaviour
 
         SendReQuestHandleCtrl.Instance.RemoveRequestItem(ReSendRequestType.VIDEO_REWARD_NEW_RESPONSE);
 
-        if (VideoNewResponse.Result == (int)HandleViedoNewError.ResponseType.Success)
+        if (VideoNewResponse.Result == (int)HandleViedoNewError.ResponseType.VIDEO_DAILY_GIFTS_OK)
         {
             if (VideoNewResponse.HasRequireType)
             {
@@ -1940,7 +1940,7 @@ public class UI_DownHomeButtons : MonoBehaviour
             return;
         }
 
-        if (VideoNewResponse.Result == (int)HandleViedoNewError.ResponseType.Success)
+        if (VideoNewResponse.Result == (int)HandleViedoNewError.ResponseType.VIDEO_DAILY_GIFTS_OK)
         {
             if (VideoNewResponse.HasRequireType)
             {

@@ -537,7 +537,7 @@ public class UI_Equip_Compare_Common : MonoBehaviour
 				// Only arm equipment is scanned for the id where win_add_percent is 1. For other
 				// types warningLevel stays 0, which equals level, so the label reads "Level Max".
 				for (int id = curID; id <= maxID; id ++) {
-					if(uiParam.equipType==EquipType.EquipArm){
+					if(uiParam.equipType==EquipType.arm){
 						int warningPower = EquipArmsLoader.GetEquipArmsOriData(id).win_add_percent;
 						if (warningPower == 1) {
 							warningLevel = id;
@@ -626,7 +626,7 @@ public class UI_Equip_Compare_Common : MonoBehaviour
 					int warningLevel = curID;
 					int warningPower = level;
 					for (int id = curID; id <= maxID; id ++) {
-						if(uiParam.equipType==EquipType.EquipArm){
+						if(uiParam.equipType==EquipType.arm){
 							warningPower = EquipArmsLoader.GetEquipArmsOriData(id).lose_add_percent;
 							if (warningPower > level) {
 								warningLevel = id;

@@ -96,7 +96,7 @@ public class UI_FightingCommon : MonoBehaviour
 		}
 	}
 
-	public void Show(FightingCommonWindow windowPart, object param)
+	public void Show(FightingCommonWindow windowPart, object param = null)
 	{
 		NGUITools.SetActiveSelf(this.gameObject, true);
 		switch (windowPart)

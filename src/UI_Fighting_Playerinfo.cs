@@ -125,7 +125,7 @@ public class UI_Fighting_Playerinfo : MonoBehaviour
 			NGUITools.SetActive(OtherTimeProgressValue.gameObject, true);
 			OtherTimeProgressValue.ResetShootingTime(duration, timeLeft);
 		}
-		else if (PlayerState == OnlineNormalState.None)
+		else if (PlayerState == OnlineNormalState.Null)
 		{
 			NGUITools.SetActive(MyTimeProgressValue.gameObject, true);
 			NGUITools.SetActive(OtherTimeProgressValue.gameObject, true);
@@ -152,7 +152,7 @@ public class UI_Fighting_Playerinfo : MonoBehaviour
 			NGUITools.SetActive(OtherTimeProgressValue.gameObject, true);
 			OtherTimeProgressValue.CloseShootingTime(isClearProgress);
 		}
-		else if (PlayerState == OnlineNormalState.None)
+		else if (PlayerState == OnlineNormalState.Null)
 		{
 			NGUITools.SetActive(MyTimeProgressValue.gameObject, true);
 			NGUITools.SetActive(OtherTimeProgressValue.gameObject, true);
@@ -175,7 +175,7 @@ public class UI_Fighting_Playerinfo : MonoBehaviour
 			NGUITools.SetActive(OtherTimeProgressValue.gameObject, true);
 			OtherTimeProgressValue.CloseShootingTime(isClearProgress, duration, timeLeft);
 		}
-		else if (PlayerState == OnlineNormalState.None)
+		else if (PlayerState == OnlineNormalState.Null)
 		{
 			NGUITools.SetActive(MyTimeProgressValue.gameObject, true);
 			NGUITools.SetActive(OtherTimeProgressValue.gameObject, true);

@@ -24,7 +24,7 @@ public class UI_Finger_Click : MonoBehaviour
 	/// A null param replays the effect at the current spot; otherwise the param must be
 	/// FingerClickData.
 	/// </summary>
-	public void Show(object param)
+	public void Show(object param = null)
 	{
 		NGUITools.SetActive(gameObject, true);
 		if (param != null)

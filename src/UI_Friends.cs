@@ -651,7 +651,7 @@ public class UI_FriendsInviteTips : MonoBehaviour
 
         switch (OnlineData.ccAskFriendsResponse.Type)
         {
-            case FriendsCtrl.FriendsHandleTypes.AnswerInviting:
+            case (int)FriendsCtrl.FriendsHandleTypes.AnswerInviting:
                 // The pop-up closes only when the response matches this invitation's friend, mode
                 // and level, so an answer to a different invitation leaves it open.
                 if (OnlineData.ccAskFriendsResponse.FriendUid == uiParam.friend_uid &&

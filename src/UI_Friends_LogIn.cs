@@ -718,7 +718,7 @@ public class UI_Friends_NoLogIn : MonoBehaviour
     {
         // Only a guest is shown the chest reward for binding Facebook. For LinkNotLongin, the
         // chest labels keep whatever text they already had.
-        if (playerAcountState == PlayerAcountState.Guess)
+        if (playerAcountState == PlayerAcountState.Guset)
         {
             lConnectFB.text = "Login with Facebook";
             lConnectFBbg.text = "Login with Facebook";
@@ -774,7 +774,7 @@ public class UI_Friends_NoLogIn : MonoBehaviour
         if (button == btnConnectFB.gameObject)
         {
             MusicCtrl.Instance.PlayEffectSound(soundEffect.main_click, 1f, 1f, false);
-            if (playerAcountState == PlayerAcountState.Guess)
+            if (playerAcountState == PlayerAcountState.Guset)
             {
                 Platform.Instance().FacebookLink(RecoverAccountLoginFacebookCallBack);
 

@@ -45,13 +45,13 @@ public class UI_GO_Bingo_Score : MonoBehaviour
 		List<LineDir> oppLinedirList = new List<LineDir> ();
 		for(int i = 0;i < linestats.Count;++i)
 		{
-			if(linestats[i] == LineState.My)
+			if(linestats[i] == LineState.MyLine)
 			{
 				myLinedirList.Add(lineDirs[i]);
 			}
 			else
 			{
-				// Any state other than My is counted as the opponent's line.
+				// Any state other than MyLine is counted as the opponent's line.
 				oppLinedirList.Add(lineDirs[i]);
 			}
 		}

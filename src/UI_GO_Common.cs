@@ -43,7 +43,7 @@ public class UI_GO_Common : MonoBehaviour
 		}
 	}
 	
-	public void Hide(GOcommonWindows windows,object param)
+	public void Hide(GOcommonWindows windows,object param = null)
 	{
 	}
 	

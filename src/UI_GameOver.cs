@@ -127,7 +127,7 @@ public class UI_GameOver : MonoInstance<UI_GameOver>, UIBase
 	/// 显示冠军奖杯
 	/// </summary>
 	/// <param name="iswin">If set to <c>true</c> iswin.</param>
-    public void PlayerTrophy(bool iswin)
+    public void PlayerTrophy(bool iswin = true)
     {
             // The iswin argument is ignored; the trophy is shown for a win or a loss.
             uiCommon.uiPlayerInfo.ShowTyophy();

@@ -218,7 +218,7 @@ public class UI_Gameover_tenChest : MonoBehaviour
         }
       
     }
-    public void Hide(object param)
+    public void Hide(object param = null)
     {
         DisableButtons();
         UI_Manage.Instance.PopInputEscapeLisener(KeyEscapeClicked);

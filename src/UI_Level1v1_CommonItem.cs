@@ -1054,7 +1054,7 @@ public class UI_Level1v1_CommonItem : MonoBehaviour
     public int GetBetGold()
     {
         // Friends games use friend-match betting, which caps the bet below.
-        MatchType matchType = (gameType1v1 == UIGameType1V1.Friends) ? MatchType.match_friend : MatchType.match_random;
+        MatchType matchType = (gameType1v1 == UIGameType1V1.Friends) ? MatchType.match_friend : MatchType.match_normal;
         return GetCommon1V1BetGold(matchType, gameType, levelID);
     }
 
@@ -1144,7 +1144,7 @@ public class UI_Level1v1_CommonItem : MonoBehaviour
     /// (if one exists) and the finger is refreshed if it is up. In the info view, the lock is
     /// hidden so it does not cover the info.
     /// </summary>
-    public void SetLevelItemState(LevelUIState state, bool enforce)
+    public void SetLevelItemState(LevelUIState state, bool enforce = false)
     {
 
         uiAni.Show(state, enforce);

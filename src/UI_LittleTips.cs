@@ -98,7 +98,7 @@ public class UI_LittleTips : MonoBehaviour
         this.uiAnimationCtrl.Show(UIAnimationType.All, null, null);
     }
 
-    public void Hide(object param)
+    public void Hide(object param = null)
     {
         DisableButtons();
 

@@ -1032,7 +1032,7 @@ public class UI_MainMenu : MonoInstance<UI_MainMenu>, UIBase {
 			return false;
 		}
 		
-		int playerID = playerData.id;
+		string playerID = playerData.id;
 
 		
 		// 101 means not found in the list, which is ranked past the 100-entry cutoff used above.

@@ -260,7 +260,7 @@ public class UI_MainMenu_Onsale : MonoBehaviour
 	}
 
 
-	public void Hide(object param)
+	public void Hide(object param = null)
 	{
 		DisableButtons ();
 		NGUITools.SetActive(gameObject, false);

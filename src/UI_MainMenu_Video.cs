@@ -155,7 +155,7 @@ public class UI_MainMenu_Video : MonoBehaviour {
         }
     }
 
-    public void Hide(object param) {
+    public void Hide(object param = null) {
         DisableButtons();
 
         UI_Manage.Instance.UnregisteredWatchVideoSuccess(new UI_Manage.WatchVideoSuccessResponseLisener(GetRespones));

@@ -20,7 +20,7 @@ public class UI_MainMenu_Wifi : MonoBehaviour {
         EnableButtons();
     }
 
-    public void Hide(object param)
+    public void Hide(object param = null)
     {
         DisableButtons();
         NGUITools.SetActive(this.gameObject, false);

@@ -327,7 +327,7 @@ public class UI_Manage : MonoBehaviour {
     /// Maps each Show or Hide message to one creator and passes param through unchanged. Messages
     /// without a case are ignored silently. The meaning of param is up to each creator.
     /// </summary>
-    public void HandleMessage(UI_Manage_Message message, object param)
+    public void HandleMessage(UI_Manage_Message message, object param = null)
     {
         switch (message)
         {

@@ -111,7 +111,7 @@ using System.Collections.Generic;
         public void SetLevelMaterial(LevelPassStart levelPassStart)
         {
 
-            if (levelPassStart != LevelPassStart.NoStart)           
+            if (levelPassStart != LevelPassStart.NotPass)           
             {
                 //显示 数字 材质为亮
                 for (int i = 0;i < mLevelNums.Count;i++)
@@ -134,7 +134,7 @@ using System.Collections.Generic;
             if (null != mLevelLine)
             {
                     mLevelLine.gameObject.SetActive(true);
-                if (levelPassStart != LevelPassStart.NoStart)
+                if (levelPassStart != LevelPassStart.NotPass)
                 {
 
                     // On a first pass the real line is hidden and the shared transition mesh is
@@ -168,7 +168,7 @@ using System.Collections.Generic;
 
 
 			//显示下部分 分为是否完成 和是否达成条件(通过或三星)
-            if (levelPassStart != LevelPassStart.NoStart)
+            if (levelPassStart != LevelPassStart.NotPass)
             {
                 mLeveDownObj.sharedMaterial = uiList.LevelPassMat;
             }
@@ -178,7 +178,7 @@ using System.Collections.Generic;
             }
 
             //显示星星
-            if (levelPassStart != LevelPassStart.NoStart)
+            if (levelPassStart != LevelPassStart.NotPass)
             {
                 // Star count from the pass enum, e.g. TwoStarts lights stars 0 and 1 and dims the
                 // rest; any value not listed leaves all stars dark.

@@ -273,7 +273,7 @@ public class UI_Offline_GameOver : MonoBehaviour
         PlayEffect();
         // The reward request is sent only when connected, online and the level has a reward type;
         // otherwise Back and Next appear at once.
-        if ((int)NetConnectMgr.GetConnectState() == (int)ConnectState.CONNECT && LevelSingleLoader.GetLevelSingleOriData(levelID).reward_type != (int)RewardType.None && !NetMgr.IsOfflineState())
+        if ((int)NetConnectMgr.GetConnectState() == (int)ConnectState.SUCCESS && LevelSingleLoader.GetLevelSingleOriData(levelID).reward_type != (int)RewardType.Null && !NetMgr.IsOfflineState())
         {
             NetMgr.Instance.SingleGetRewardsRequest(levelID);
             // The resend entry covers a lost request; the 3-second timer shows Back and Next if no

@@ -616,7 +616,7 @@ public class UI_OnSale : MonoInstance<UI_OnSale>, UIBase
     {
         if (!IsShowing()) return false;
         if (OnlineData.ccBuyShopResponse.ShopBuyType !=
-            (int) ShopBuyType.MoneyBuyLimitedTime)
+            (int) ShopBuyType.MoneyBuyLimitedTimePackage)
             return false;
         // The pending request is dropped from the resend queue only after the response is known to
         // be for this screen.

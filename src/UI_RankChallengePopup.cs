@@ -16,7 +16,7 @@ public class UI_RankChallengePopup : MonoInstance<UI_RankChallengePopup>, UIBase
 
     private bool hasSetScale = false;
     private UIRankChallengePopupParam uiParam = null;
-    private RankChallengePopupWindows RankChallengePopupWindows = RankChallengePopupWindows.Week;
+    private RankChallengePopupWindows RankChallengePopupWindows = RankChallengePopupWindows.WeekResult;
     private bool buttonEnable = true;
 
     void Start()
@@ -59,7 +59,7 @@ public class UI_RankChallengePopup : MonoInstance<UI_RankChallengePopup>, UIBase
         {
 
 
-            case RankChallengePopupWindows.Week:
+            case RankChallengePopupWindows.WeekResult:
                 //显示赛季排名结果
                 uiWeekResult.Show(this);
                 break;

@@ -175,7 +175,7 @@ public class UI_RankChallengePopup_WeekResult : MonoBehaviour
 
         MyState = (SelfChallengeState)OnlineData.ccChallengeRankResponse.ChallengeState;
         // A Mistake state shows no list at all.
-        if (MyState == SelfChallengeState.Mistake)
+        if (MyState == SelfChallengeState.OldServerNotShow)
         {
             NGUITools.SetActive(uiScrollView.gameObject, false);
             return;

@@ -56,7 +56,7 @@ public class UI_mainMenu_TenGameChest : MonoBehaviour
         UIEventListener.Get(btTenGameChest.gameObject).onClick = ButtonOnClicked;
     }
 
-    public void Show(object param)
+    public void Show(object param = null)
     {
         if (param != null)
         {
@@ -100,7 +100,7 @@ public class UI_mainMenu_TenGameChest : MonoBehaviour
             {
                 // This grade is only logged to analytics; the chest that opens comes from
                 // next_chest_id_new.
-                int random = ChestCtrl.GetChestGradeFromTrophy(PlayerDataLoader.GetPlayerData().trophy);
+                int random = ChestCtrl.GetChestGradeFromTrophy(PlayerDataLoader.GetPlayerData().get_trophy);
                 Flurry.FlurryLog_WinChest(random);
 
                 UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_ChestOpen_Show

@@ -148,7 +148,7 @@ public class Var {
 	public const float ScreenWidth	= 720.0f;
 	public const float screenHeight	= 1280.0f;
 	
-	public const ChestKind TUTORIAL_CHEST_KIND 	= ChestKind.CHEST_KIND_NORMAL;
+	public const ChestKind TUTORIAL_CHEST_KIND 	= ChestKind.chest_guide;
 	public const int TUTORIAL_CHEST_ID 			= 1;   
 	public const int TUTORIAL_EQUIP_BOW_TYPE 	= 1002; 
 	public const int TUTORIAL_EQUIP_BOW_LEVEL 	= 2;

@@ -155,7 +155,7 @@ namespace GameCtrlStates
                         // target, the sum falls short of it, and the client is connected. For
                         // example, with target 100, sum 80 and connected, the player gets the buy
                         // offer. With target 0 or offline, the round goes straight to the finish.
-                        if (l_target_num > 0 && OfflineData.GetSumScore() < l_target_num && NetConnectMgr.GetConnectState() == Connect_State.connected)
+                        if (l_target_num > 0 && OfflineData.GetSumScore() < l_target_num && NetConnectMgr.GetConnectState() == ConnectState.SUCCESS)
                         {
                             entity.m_tTimeRegulator.ResetPeriodTime(0.5f);
                             entity.m_sOnePlayerState = OnePlayStates.ReadyToShowBuyObject;

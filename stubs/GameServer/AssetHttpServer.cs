@@ -1,7 +1,8 @@
 // The game server stand-in: the asset side. Serves the files of its asset folder over HTTP on
-// loopback, and an index of them (RsInfoCfg.csv) that the login response names in
-// rs_info_cfg_item. Index lines: name,md5,url,size,priority (header first; md5 lower-case hex;
-// priority is the DlPriority number, 0 = needed before the game starts).
+// loopback, and an index of them (RsInfoCfg.txt) that the login response names in
+// rs_info_cfg_item. The index is a table as src/AssetUpdate/ClientRsInfoCfgData reads it: the row
+// count, a header line m_Count,m_Type,m_Name,m_Url,m_Md5,m_Size,m_DlPriority, one row per file
+// (type 0 = text table, md5 lower-case hex, priority 0 = needed before the game starts).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -15,7 +16,7 @@ namespace GameServerStandIn
 {
     public class AssetHttpServer
     {
-        public const string IndexName = "RsInfoCfg.csv";
+        public const string IndexName = "RsInfoCfg.txt";
 
         private readonly string dir;
         private HttpListener listener;
@@ -71,8 +72,8 @@ namespace GameServerStandIn
         /// <summary>The index lists every file of the folder, all needed at start.</summary>
         private void BuildIndex()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("name,md5,url,size,priority\n");
+            StringBuilder rows = new StringBuilder();
+            int count = 0;
             if (Directory.Exists(dir))
             {
                 List<string> files = new List<string>(Directory.GetFiles(dir));
@@ -82,11 +83,16 @@ namespace GameServerStandIn
                     string name = Path.GetFileName(f);
                     if (name == IndexName) continue;
                     byte[] data = File.ReadAllBytes(f);
-                    sb.Append(name).Append(',').Append(Md5Hex(data)).Append(',')
-                      .Append(BaseUrl).Append(Uri.EscapeDataString(name)).Append(',')
-                      .Append(data.Length).Append(",0\n");
+                    count++;
+                    rows.Append(count).Append(",0,").Append(name).Append(',')
+                        .Append(BaseUrl).Append(Uri.EscapeDataString(name)).Append(',')
+                        .Append(Md5Hex(data)).Append(',').Append(data.Length).Append(",0\n");
                 }
             }
+            StringBuilder sb = new StringBuilder();
+            sb.Append(count).Append(",\n");
+            sb.Append("m_Count,m_Type,m_Name,m_Url,m_Md5,m_Size,m_DlPriority\n");
+            sb.Append(rows);
             index = Encoding.UTF8.GetBytes(sb.ToString());
             IndexMd5 = Md5Hex(index);
         }

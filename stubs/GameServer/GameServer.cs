@@ -69,6 +69,19 @@ namespace GameServerStandIn
         }
 
         /// <summary>The connections of the other logged-in players (for pushes such as chat).</summary>
+        public bool IsOnline(string playerId)
+        {
+            lock (clients) return clients.Exists(c => c.PlayerId == playerId);
+        }
+
+        /// <summary>Pushes a message to the connections of this player, if online.</summary>
+        public void SendTo(string playerId, int code, byte[] body)
+        {
+            List<ClientConnection> to;
+            lock (clients) to = clients.FindAll(c => c.PlayerId == playerId);
+            foreach (ClientConnection c in to) c.Send(0, code, body);
+        }
+
         internal List<ClientConnection> Others(ClientConnection me)
         {
             lock (clients)
@@ -122,7 +135,15 @@ namespace GameServerStandIn
                     long transId = NetUtils.byteArrayToLong(Slice(frame, 0, 8));
                     int code = NetUtils.byteArrayToInt(Slice(frame, 20, 4));
                     byte[] body = Slice(frame, 24, length - 24);
-                    RequestHandlers.Handle(server, this, transId, code, body);
+                    try
+                    {
+                        RequestHandlers.Handle(server, this, transId, code, body);
+                    }
+                    catch (Google.ProtocolBuffers.InvalidProtocolBufferException e)
+                    {
+                        // a request body that does not parse is dropped, the link stays
+                        Console.WriteLine("[GameServer] bad request " + code + ": " + e.Message);
+                    }
                 }
             }
             catch (Exception e)

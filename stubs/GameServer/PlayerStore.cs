@@ -17,6 +17,26 @@ namespace GameServerStandIn
         public int VideoSubTimes;
     }
 
+    /// <summary>A mail kept for a player: state 0 unread, 1 read, 2 attachment taken.</summary>
+    public class StoredMail
+    {
+        public long Id;
+        public string Subject, Content;
+        public int State, RewardType, RewardCount;
+        public long ValidEndMil;
+    }
+
+    public class QuestSlot
+    {
+        public int Id, Value;
+        public bool Rewarded;
+    }
+
+    public class OwnedEquip
+    {
+        public int Level, Cards;
+    }
+
     public class StoredPlayer
     {
         public string Id;
@@ -33,6 +53,17 @@ namespace GameServerStandIn
         public readonly Dictionary<int, int> LevelScores = new Dictionary<int, int>();
         public readonly HashSet<int> LevelRewarded = new HashSet<int>();
         public readonly List<long> MailIds = new List<long>();
+        public readonly List<StoredMail> Mails = new List<StoredMail>();
+        public readonly Dictionary<int, int> Arrows = new Dictionary<int, int>();
+        public int ChallengeJoins;
+        public int Wins, QuestScores;
+        public long LastGiftMil;
+        public string InvitedBy;
+        /// <summary>The three daily quest slots (null: empty), rows of QuestList.</summary>
+        public readonly QuestSlot[] Quests = new QuestSlot[3];
+        public readonly HashSet<int> LimitedBought = new HashSet<int>();
+        /// <summary>Owned equipment by the client's EquipType (1 bow, 3 arm, 4 sight, 5 stabilizer): type id to level and cards.</summary>
+        public readonly Dictionary<int, Dictionary<int, OwnedEquip>> Equips = new Dictionary<int, Dictionary<int, OwnedEquip>>();
         public int SevenDailyDay;
         public long SevenDailyLastMil;
         public long RouletteLastFreeMil;
@@ -41,6 +72,10 @@ namespace GameServerStandIn
         public string ThirdId;
         // the match in progress, if any
         public int RoomGameType = -1, RoomPvpType, RoomLevelId, RoomLevelIndex;
+        /// <summary>The running 1v1 match: each side's shot scores, whose turn, the fee paid.</summary>
+        public readonly List<int> RoomScoresMy = new List<int>(), RoomScoresOpp = new List<int>();
+        public bool RoomMyTurn;
+        public int RoomBet, RoomMatchType;
         public long RoomStartMil;
     }
 
@@ -52,6 +87,12 @@ namespace GameServerStandIn
         private readonly Dictionary<string, StoredPlayer> byToken = new Dictionary<string, StoredPlayer>();
         private readonly Dictionary<string, StoredPlayer> byId = new Dictionary<string, StoredPlayer>();
         private int next = 1;
+
+        /// <summary>The equipment tables by the client's EquipType.</summary>
+        public static readonly Dictionary<int, string> EquipTables = new Dictionary<int, string>
+        {
+            { 1, "EquipBows" }, { 3, "EquipArms" }, { 4, "EquipSights" }, { 5, "EquipStabilizers" },
+        };
 
         public static long NowMil()
         {
@@ -79,8 +120,32 @@ namespace GameServerStandIn
                     Gold = StartGold,
                     Gem = StartGem,
                 };
+                // a new player owns the first item of each equipment table at level 1, equipped,
+                // and the first arrow of EquipArrows
+                foreach (KeyValuePair<int, string> t in EquipTables)
+                {
+                    Dictionary<string, string> first = Tables.Rows(t.Value).Count > 0 ? Tables.Rows(t.Value)[0] : null;
+                    int type = first == null ? 1 : Tables.Int(first, "type");
+                    p.Equips[t.Key] = new Dictionary<int, OwnedEquip> { { type, new OwnedEquip { Level = 1 } } };
+                    switch (t.Key)
+                    {
+                        case 1: p.BowId = type; break;
+                        case 3: p.ArmId = type; break;
+                        case 4: p.SightId = type; break;
+                        case 5: p.StabilizerId = type; break;
+                    }
+                }
+                Dictionary<string, string> arrow = Tables.Rows("EquipArrows").Count > 0 ? Tables.Rows("EquipArrows")[0] : null;
+                p.ArrowId = arrow == null ? 1 : Tables.Int(arrow, "type");
+                p.Arrows[p.ArrowId] = 0;
+                // the first rows of QuestList fill the quest slots
+                List<Dictionary<string, string>> quests = Tables.Rows("QuestList");
+                for (int i = 0; i < p.Quests.Length && i < quests.Count; i++) p.Quests[i] = new QuestSlot { Id = Tables.Int(quests[i], "id") };
                 // a new player starts with a wooden chest in the first slot
                 p.Chests[0] = new ChestSlot { Kind = 1, Id = 1, DurationMil = 15 * 60 * 1000L };
+                // and a welcome mail with 100 gold attached (reward type 1 is gold), kept 30 days
+                p.Mails.Add(new StoredMail { Id = n * 1000L + 1, Subject = "Welcome", Content = "Welcome, " + p.Name + "!",
+                    RewardType = 1, RewardCount = 100, ValidEndMil = NowMil() + 30L * 24 * 3600 * 1000 });
                 byToken[p.Token] = p;
                 byId[p.Id] = p;
                 return p;
@@ -126,17 +191,54 @@ namespace GameServerStandIn
             b.SetHasShownRate(p.HasShownRate);
             b.SetMatchTimes(p.MatchTimes);
             b.SetIsRobot(false);
-            b.SetEquipData(CCEquipData.CreateBuilder()
+            CCEquipData.Builder equip = CCEquipData.CreateBuilder()
                 .SetBowId(p.BowId).SetArrowId(p.ArrowId).SetArmId(p.ArmId)
-                .SetSightId(p.SightId).SetStabilizerId(p.StabilizerId).Build());
+                .SetSightId(p.SightId).SetStabilizerId(p.StabilizerId);
+            foreach (KeyValuePair<int, Dictionary<int, OwnedEquip>> kind in p.Equips)
+                foreach (KeyValuePair<int, OwnedEquip> e in kind.Value)
+                {
+                    CCEquipOthers o = CCEquipOthers.CreateBuilder().SetType(e.Key).SetLevel(e.Value.Level).SetOwnedCard(e.Value.Cards).Build();
+                    switch (kind.Key)
+                    {
+                        case 1: equip.AddEquipBow(o); break;
+                        case 3: equip.AddEquipArm(o); break;
+                        case 4: equip.AddEquipSight(o); break;
+                        case 5: equip.AddEquipStabilizer(o); break;
+                    }
+                }
+            foreach (KeyValuePair<int, int> a in p.Arrows)
+                equip.AddEquipArrow(CCEquipArrow.CreateBuilder().SetType(a.Key).SetNumber(a.Value).Build());
+            b.SetEquipData(equip.Build());
             CCChestClassicData.Builder chests = CCChestClassicData.CreateBuilder();
             chests.SetGameCount1Vs1(p.MatchTimes);
+            chests.SetHasChest1(p.Chests[0] != null).SetHasChest2(p.Chests[1] != null)
+                  .SetHasChest3(p.Chests[2] != null).SetHasChest4(p.Chests[3] != null);
             if (p.Chests[0] != null) chests.SetDataChest1(ChestMessage(p.Chests[0]));
             if (p.Chests[1] != null) chests.SetDataChest2(ChestMessage(p.Chests[1]));
             if (p.Chests[2] != null) chests.SetDataChest3(ChestMessage(p.Chests[2]));
             if (p.Chests[3] != null) chests.SetDataChest4(ChestMessage(p.Chests[3]));
             b.SetChestClassicData(chests.Build());
+            CCQuestData.Builder quest = CCQuestData.CreateBuilder().SetScoresCount(p.QuestScores);
+            for (int i = 0; i < p.Quests.Length; i++)
+            {
+                QuestSlot q = p.Quests[i];
+                if (q == null) continue;
+                Dictionary<string, string> row = Tables.Row("QuestList", q.Id);
+                CCQuestItem item = CCQuestItem.CreateBuilder().SetQuestId(q.Id).SetQuestValue(q.Value).SetHasReward(q.Rewarded)
+                    .SetQuestBigType(Tables.Int(row, "quest_type")).SetQuestSubType(Tables.Int(row, "sub_type")).Build();
+                if (i == 0) quest.SetQuestItem1(item);
+                else if (i == 1) quest.SetQuestItem2(item);
+                else quest.SetQuestItem3(item);
+            }
+            b.SetQuestData(quest.Build());
             return b.Build();
+        }
+
+        public static CCMailItem MailMessage(StoredPlayer p, StoredMail m)
+        {
+            return CCMailItem.CreateBuilder().SetUid(p.Id).SetMailId(m.Id).SetMailType(1).SetSenderId("system").SetSenderName("System")
+                .SetSubject(m.Subject).SetContent(m.Content).SetState(m.State).SetRewardType(m.RewardType).SetRewardId(0)
+                .SetRewardCount(m.RewardCount).SetValidEt(m.ValidEndMil).SetHideSenderPhoto(true).Build();
         }
 
         static CCChestClassicSingle ChestMessage(ChestSlot c)

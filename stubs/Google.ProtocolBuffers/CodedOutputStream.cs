@@ -1,7 +1,6 @@
 // Stand-in for the protobuf lite runtime (Google.ProtocolBuffers): writes the wire format and
 // computes field sizes. The byte work is handed to the served Google.Protobuf CodedOutputStream.
 using System.Collections.Generic;
-using System.IO;
 using G = Google.Protobuf;
 
 namespace Google.ProtocolBuffers
@@ -18,11 +17,6 @@ namespace Google.ProtocolBuffers
         internal static CodedOutputStream CreateInstance(byte[] buffer)
         {
             return new CodedOutputStream(new G.CodedOutputStream(buffer));
-        }
-
-        internal static CodedOutputStream CreateInstance(Stream stream)
-        {
-            return new CodedOutputStream(new G.CodedOutputStream(stream, true));
         }
 
         public void WriteInt32(int fieldNumber, string fieldName, int value)
@@ -92,16 +86,6 @@ namespace Google.ProtocolBuffers
             {
                 WriteMessage(fieldNumber, fieldName, value);
             }
-        }
-
-        public void Flush()
-        {
-            output.Flush();
-        }
-
-        internal void WriteLength(int length)
-        {
-            output.WriteLength(length);
         }
 
         /// <summary>Fails when a message wrote fewer bytes than its SerializedSize promised.</summary>

@@ -1,7 +1,6 @@
 // Stand-in for the protobuf lite runtime (Google.ProtocolBuffers): base class of every generated
 // message. The generated class supplies the fields, WriteTo and SerializedSize; this class turns
 // them into bytes and text.
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 
@@ -28,22 +27,6 @@ namespace Google.ProtocolBuffers
             WriteTo(output);
             output.CheckNoSpaceLeft();
             return data;
-        }
-
-        public void WriteTo(Stream output)
-        {
-            CodedOutputStream coded = CodedOutputStream.CreateInstance(output);
-            WriteTo(coded);
-            coded.Flush();
-        }
-
-        /// <summary>Writes the size as a varint, then the message.</summary>
-        public void WriteDelimitedTo(Stream output)
-        {
-            CodedOutputStream coded = CodedOutputStream.CreateInstance(output);
-            coded.WriteLength(SerializedSize);
-            WriteTo(coded);
-            coded.Flush();
         }
 
         IBuilderLite IMessageLite.WeakCreateBuilderForType()

@@ -17,6 +17,5 @@ namespace Google.ProtocolBuffers
         void WriteInt64Array(int fieldNumber, string fieldName, IEnumerable<long> list);
         void WriteStringArray(int fieldNumber, string fieldName, IEnumerable<string> list);
         void WriteMessageArray<T>(int fieldNumber, string fieldName, IEnumerable<T> list) where T : IMessageLite;
-        void Flush();
     }
 }

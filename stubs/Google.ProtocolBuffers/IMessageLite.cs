@@ -1,7 +1,5 @@
 // Stand-in for the protobuf lite runtime (Google.ProtocolBuffers): the message and builder
 // interfaces that the generated message classes and the runtime's coded streams talk through.
-using System.IO;
-
 namespace Google.ProtocolBuffers
 {
     /// <summary>A message of any type, as the coded streams and builders see it.</summary>
@@ -10,15 +8,12 @@ namespace Google.ProtocolBuffers
         bool IsInitialized { get; }
         int SerializedSize { get; }
         void WriteTo(ICodedOutputStream output);
-        void WriteTo(Stream output);
-        byte[] ToByteArray();
         IBuilderLite WeakCreateBuilderForType();
     }
 
     /// <summary>A builder of any message type, as the coded streams see it.</summary>
     public interface IBuilderLite
     {
-        bool IsInitialized { get; }
         IBuilderLite WeakMergeFrom(ICodedInputStream input, ExtensionRegistry registry);
         IMessageLite WeakBuildPartial();
     }

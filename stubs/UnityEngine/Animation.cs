@@ -131,7 +131,16 @@ namespace UnityEngine
 
 	public class Animation : Behaviour, IEnumerable
 	{
-		private readonly List<AnimationState> m_States = new List<AnimationState>();
+		// The clips are the component's saved state (copied by Instantiate); the states are built from them at run time.
+		[Serializable]
+		internal class ClipEntry
+		{
+			public string name;
+			public AnimationClip clip;
+		}
+
+		private List<ClipEntry> m_Clips = new List<ClipEntry>();
+		[NonSerialized] private List<AnimationState> m_States = new List<AnimationState>();
 		private AnimationClip m_Clip;
 
 		public bool playAutomatically { get; set; } = true;
@@ -150,6 +159,7 @@ namespace UnityEngine
 		{
 			get
 			{
+				SyncStates();
 				foreach (AnimationState s in m_States) if (s.Running) return true;
 				return false;
 			}
@@ -157,6 +167,7 @@ namespace UnityEngine
 
 		private AnimationState Find(string name)
 		{
+			SyncStates();
 			foreach (AnimationState s in m_States) if (s.name == name) return s;
 			return null;
 		}
@@ -177,14 +188,24 @@ namespace UnityEngine
 
 		private AnimationState AddState(AnimationClip c, string name)
 		{
+			ClipEntry e = m_Clips.Find(x => x != null && x.name == name);
+			if (e == null) m_Clips.Add(new ClipEntry { name = name, clip = c });
+			else e.clip = c;
 			AnimationState s = Find(name);
-			if (s == null)
-			{
-				s = new AnimationState { name = name, owner = this };
-				m_States.Add(s);
-			}
 			s.clip = c;
 			return s;
+		}
+
+		// Brings the run-time states in line with the saved clips.
+		private void SyncStates()
+		{
+			foreach (ClipEntry e in m_Clips)
+			{
+				if (e == null) continue;
+				bool found = false;
+				foreach (AnimationState st in m_States) if (st.name == e.name) { found = true; break; }
+				if (!found) m_States.Add(new AnimationState { name = e.name, clip = e.clip, owner = this });
+			}
 		}
 
 		public AnimationState this[string name] => Get(name);
@@ -193,9 +214,9 @@ namespace UnityEngine
 		public void AddClip(AnimationClip clip, string newName, int firstFrame, int lastFrame) => AddClip(clip, newName);
 		public void AddClip(AnimationClip clip, string newName, int firstFrame, int lastFrame, bool addLoopFrame) => AddClip(clip, newName);
 
-		public void RemoveClip(string clipName) { m_States.RemoveAll(s => s.name == clipName); }
-		public void RemoveClip(AnimationClip clip) { m_States.RemoveAll(s => ReferenceEquals(s.clip, clip)); }
-		public int GetClipCount() => m_States.Count;
+		public void RemoveClip(string clipName) { m_Clips.RemoveAll(e => e != null && e.name == clipName); m_States.RemoveAll(s => s.name == clipName); }
+		public void RemoveClip(AnimationClip clip) { m_Clips.RemoveAll(e => e != null && ReferenceEquals(e.clip, clip)); m_States.RemoveAll(s => ReferenceEquals(s.clip, clip)); }
+		public int GetClipCount() => m_Clips.Count;
 		public AnimationClip GetClip(string name) => Find(name)?.clip;
 
 		public bool IsPlaying(string name)
@@ -216,7 +237,7 @@ namespace UnityEngine
 		{
 			AnimationState s = Get(animation);
 			if (s == null) return false;
-			foreach (AnimationState o in m_States)
+			foreach (AnimationState o in m_States.ToArray())
 				if (!ReferenceEquals(o, s) && (mode == PlayMode.StopAll || o.layer == s.layer)) StopState(o);
 			s.time = 0f;
 			s.weight = 1f;
@@ -231,7 +252,7 @@ namespace UnityEngine
 			AnimationState s = Get(animation);
 			if (s == null) return;
 			// the fade is not simulated: the others in the layer stop, the new one takes the full weight
-			foreach (AnimationState o in m_States)
+			foreach (AnimationState o in m_States.ToArray())
 				if (!ReferenceEquals(o, s) && (mode == PlayMode.StopAll || o.layer == s.layer)) StopState(o);
 			if (!s.Running) s.time = 0f;
 			s.weight = 1f;
@@ -270,14 +291,14 @@ namespace UnityEngine
 			s.weight = 0f;
 		}
 
-		public void Stop() { foreach (AnimationState s in m_States) StopState(s); }
+		public void Stop() { SyncStates(); foreach (AnimationState s in m_States) StopState(s); }
 		public void Stop(string name) { AnimationState s = Find(name); if (s != null) StopState(s); }
-		public void Rewind() { foreach (AnimationState s in m_States) s.time = 0f; }
+		public void Rewind() { SyncStates(); foreach (AnimationState s in m_States) s.time = 0f; }
 		public void Rewind(string name) { AnimationState s = Find(name); if (s != null) s.time = 0f; }
 		public void Sample() { }
 		public void SyncLayer(int layer) { }
 
-		public IEnumerator GetEnumerator() => new List<AnimationState>(m_States).GetEnumerator();
+		public IEnumerator GetEnumerator() { SyncStates(); return new List<AnimationState>(m_States).GetEnumerator(); }
 	}
 
 	public enum WeightedMode { None = 0, In = 1, Out = 2, Both = 3 }

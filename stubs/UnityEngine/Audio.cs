@@ -46,10 +46,10 @@ namespace UnityEngine
 
 	public class AudioSource : Behaviour
 	{
-		private bool m_Playing;
-		private bool m_Paused;
-		private float m_StartTime;
-		private float m_PausedAt;
+		[NonSerialized] private bool m_Playing;
+		[NonSerialized] private bool m_Paused;
+		[NonSerialized] private float m_StartTime;
+		[NonSerialized] private float m_PausedAt;
 
 		public AudioClip clip { get; set; }
 		public float volume { get; set; } = 1f;

@@ -90,7 +90,7 @@ namespace UnityEngine
 				{
 					if (mb.destroyed || mb.started || !mb.onEnableCalled) continue;
 					mb.started = true;
-					var r = Call(mb, "Start", null);
+					var r = Call(mb, "Start");
 					if (r is IEnumerator e && !mb.destroyed) mb.StartCoroutine(e);
 				}
 				CallAll("FixedUpdate");
@@ -122,7 +122,7 @@ namespace UnityEngine
 		static void CallAll(string message)
 		{
 			foreach (var mb in behaviours.ToArray())
-				if (!mb.destroyed && mb.started && mb.onEnableCalled) Call(mb, message, null);
+				if (!mb.destroyed && mb.started && mb.onEnableCalled) Call(mb, message);
 		}
 
 		// ---------------- scenes ----------------
@@ -185,7 +185,7 @@ namespace UnityEngine
 		public static void Shutdown()
 		{
 			foreach (var mb in behaviours.ToArray())
-				if (!mb.destroyed) Call(mb, "OnApplicationQuit", null);
+				if (!mb.destroyed) Call(mb, "OnApplicationQuit");
 		}
 
 		/// <summary>Destroys every object and clears the queues, Time and the Resources cache (for a fresh start in one process).</summary>
@@ -252,13 +252,13 @@ namespace UnityEngine
 			if (!mb.awoken)
 			{
 				mb.awoken = true;
-				Call(mb, "Awake", null);
+				Call(mb, "Awake");
 			}
 			if (mb.destroyed) return;
 			if (mb.enabledValue && !mb.onEnableCalled && mb.attachedGameObject.notifiedActive)
 			{
 				mb.onEnableCalled = true;
-				Call(mb, "OnEnable", null);
+				Call(mb, "OnEnable");
 			}
 		}
 
@@ -294,7 +294,7 @@ namespace UnityEngine
 				if (mb.onEnableCalled)
 				{
 					mb.onEnableCalled = false;
-					Call(mb, "OnDisable", null);
+					Call(mb, "OnDisable");
 				}
 				StopCoroutines(mb, x => true);
 			}
@@ -309,13 +309,13 @@ namespace UnityEngine
 				if (go.notifiedActive && mb.awoken && !mb.onEnableCalled)
 				{
 					mb.onEnableCalled = true;
-					Call(mb, "OnEnable", null);
+					Call(mb, "OnEnable");
 				}
 			}
 			else if (mb.onEnableCalled)
 			{
 				mb.onEnableCalled = false;
-				Call(mb, "OnDisable", null);
+				Call(mb, "OnDisable");
 			}
 		}
 
@@ -357,7 +357,7 @@ namespace UnityEngine
 				foreach (var g in all) if (g.notifiedActive && !g.destroyed) Deactivate(g);
 				foreach (var g in all)
 					foreach (var c in g.components.ToArray())
-						if (c is MonoBehaviour mb && mb.awoken && !mb.destroyed) Call(mb, "OnDestroy", null);
+						if (c is MonoBehaviour mb && mb.awoken && !mb.destroyed) Call(mb, "OnDestroy");
 			}
 			foreach (var g in all)
 			{
@@ -376,8 +376,8 @@ namespace UnityEngine
 		{
 			if (c is MonoBehaviour mb)
 			{
-				if (mb.onEnableCalled) { mb.onEnableCalled = false; Call(mb, "OnDisable", null); }
-				if (mb.awoken) Call(mb, "OnDestroy", null);
+				if (mb.onEnableCalled) { mb.onEnableCalled = false; Call(mb, "OnDisable"); }
+				if (mb.awoken) Call(mb, "OnDestroy");
 				StopCoroutines(mb, x => true);
 				CancelInvoke(mb, null);
 			}
@@ -404,12 +404,17 @@ namespace UnityEngine
 		}
 
 		/// <summary>Calls a message with no arguments; returns its result (null when missing).</summary>
-		internal static object Call(MonoBehaviour mb, string name, object[] args)
+		internal static object Call(MonoBehaviour mb, string name)
 		{
-			foreach (var m in Methods(mb.GetType(), name))
-				if (m.GetParameters().Length == 0) return Invoke(mb, m, null);
-			return null;
+			var key = (mb.GetType(), name);
+			if (!noArgCache.TryGetValue(key, out var method))
+			{
+				method = Methods(mb.GetType(), name).FirstOrDefault(m => m.GetParameters().Length == 0);
+				noArgCache[key] = method;
+			}
+			return method == null ? null : Invoke(mb, method, null);
 		}
+		static readonly Dictionary<(Type, string), MethodInfo> noArgCache = new Dictionary<(Type, string), MethodInfo>();
 
 		static object Invoke(MonoBehaviour mb, MethodInfo m, object[] args)
 		{
@@ -421,7 +426,7 @@ namespace UnityEngine
 
 		internal static void ReportException(Exception e)
 		{
-			CallbackExceptions.Add(e);
+			if (CallbackExceptions.Count < 10000) CallbackExceptions.Add(e);
 			Debug.LogException(e);
 		}
 

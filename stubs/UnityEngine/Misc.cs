@@ -252,3 +252,13 @@ namespace UnityEngine.UI
 	// The namespace of the engine's UI library; the game imports it but calls none of its types.
 	internal static class UINamespace { }
 }
+
+namespace UnityEngine
+{
+	// Static batching merges meshes for drawing; the stand-in draws nothing, so it leaves the objects as they are.
+	public static class StaticBatchingUtility
+	{
+		public static void Combine(GameObject staticBatchRoot) { }
+		public static void Combine(GameObject[] gos, GameObject staticBatchRoot) { }
+	}
+}

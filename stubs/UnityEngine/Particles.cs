@@ -49,12 +49,12 @@ namespace UnityEngine
 
 	public class ParticleSystem : Component
 	{
-		private bool m_Playing;
-		private bool m_Paused;
-		private bool m_Emitting;
-		private float m_StartTime;
-		private float m_PausedAt;
-		private int m_Count;
+		[NonSerialized] private bool m_Playing;
+		[NonSerialized] private bool m_Paused;
+		[NonSerialized] private bool m_Emitting;
+		[NonSerialized] private float m_StartTime;
+		[NonSerialized] private float m_PausedAt;
+		[NonSerialized] private int m_Count;
 
 		// the old flat settings (kept as the engine's main module)
 		public float duration { get; set; } = 5f;

@@ -19,7 +19,7 @@ namespace UnityEngine
 
 	public class Rigidbody : Component
 	{
-		private bool m_Sleeping;
+		[NonSerialized] private bool m_Sleeping;
 		public Vector3 velocity { get; set; }
 		public Vector3 angularVelocity { get; set; }
 		public float mass { get; set; } = 1f;

@@ -109,7 +109,7 @@ namespace UnityEngine
 			a %= 360f;
 			if (a < 0f) a += 360f;
 			if (a >= 360f) a -= 360f;
-			return a;
+			return a + 0f; // no negative zero
 		}
 
 		public static Quaternion LookRotation(Vector3 forward) => LookRotation(forward, Vector3.up);

@@ -11,7 +11,7 @@ namespace UnityEngine
 	{
 		private bool m_Enabled = true;
 		private Material[] m_SharedMaterials = new Material[0];
-		private bool m_MaterialsInstanced;
+		[NonSerialized] private bool m_MaterialsInstanced;
 
 		public bool enabled { get => m_Enabled; set => m_Enabled = value; }
 		public bool isVisible => m_Enabled && gameObject != null && gameObject.activeInHierarchy;
@@ -191,8 +191,8 @@ namespace UnityEngine
 
 	public class Material : Object
 	{
-		private readonly Dictionary<string, object> m_Props = new Dictionary<string, object>();
-		private readonly HashSet<string> m_Keywords = new HashSet<string>();
+		private Dictionary<string, object> m_Props = new Dictionary<string, object>();
+		private HashSet<string> m_Keywords = new HashSet<string>();
 		private Shader m_Shader;
 		private int m_RenderQueue = -1;
 
@@ -208,6 +208,14 @@ namespace UnityEngine
 		}
 
 		public Shader shader { get => m_Shader; set => m_Shader = value; }
+
+		internal override Object CloneAsset()
+		{
+			Material m = (Material)base.CloneAsset();
+			m.m_Props = new Dictionary<string, object>(m_Props);
+			m.m_Keywords = new HashSet<string>(m_Keywords);
+			return m;
+		}
 
 		public int renderQueue
 		{
@@ -322,6 +330,13 @@ namespace UnityEngine
 		public override int width { get => m_Width; set => throw new NotSupportedException("Texture2D width is read-only"); }
 		public override int height { get => m_Height; set => throw new NotSupportedException("Texture2D height is read-only"); }
 		public TextureFormat format => m_Format;
+
+		internal override Object CloneAsset()
+		{
+			Texture2D t = (Texture2D)base.CloneAsset();
+			t.m_Pixels = (Color[])m_Pixels.Clone();
+			return t;
+		}
 		public int mipmapCount => m_MipChain ? 1 + (int)Math.Floor(Math.Log(Math.Max(1, Math.Max(m_Width, m_Height)), 2)) : 1;
 		public bool alphaIsTransparency { get; set; }
 
@@ -582,16 +597,31 @@ namespace UnityEngine
 
 	public class Mesh : Object
 	{
-		public Vector3[] vertices { get; set; } = new Vector3[0];
-		public Vector3[] normals { get; set; } = new Vector3[0];
-		public Vector4[] tangents { get; set; } = new Vector4[0];
-		public Vector2[] uv { get; set; } = new Vector2[0];
-		public Vector2[] uv2 { get; set; } = new Vector2[0];
-		public Color[] colors { get; set; } = new Color[0];
-		public Color32[] colors32 { get; set; } = new Color32[0];
-		public int[] triangles { get; set; } = new int[0];
+		// the arrays go in and out as copies, as the engine's do
+		private Vector3[] m_Vertices = new Vector3[0], m_Normals = new Vector3[0];
+		private Vector4[] m_Tangents = new Vector4[0];
+		private Vector2[] m_Uv = new Vector2[0], m_Uv2 = new Vector2[0];
+		private Color[] m_Colors = new Color[0];
+		private Color32[] m_Colors32 = new Color32[0];
+		private int[] m_Triangles = new int[0];
+		private static T[] Copy<T>(T[] a) => a != null ? (T[])a.Clone() : new T[0];
+		public Vector3[] vertices { get => Copy(m_Vertices); set => m_Vertices = Copy(value); }
+		public Vector3[] normals { get => Copy(m_Normals); set => m_Normals = Copy(value); }
+		public Vector4[] tangents { get => Copy(m_Tangents); set => m_Tangents = Copy(value); }
+		public Vector2[] uv { get => Copy(m_Uv); set => m_Uv = Copy(value); }
+		public Vector2[] uv2 { get => Copy(m_Uv2); set => m_Uv2 = Copy(value); }
+		public Color[] colors { get => Copy(m_Colors); set => m_Colors = Copy(value); }
+		public Color32[] colors32 { get => Copy(m_Colors32); set => m_Colors32 = Copy(value); }
+		public int[] triangles { get => Copy(m_Triangles); set => m_Triangles = Copy(value); }
 		public Bounds bounds { get; set; }
-		public int vertexCount => vertices.Length;
+		public int vertexCount => m_Vertices.Length;
+
+		internal override Object CloneAsset()
+		{
+			Mesh m = (Mesh)base.CloneAsset();
+			m.CopyFrom(this);
+			return m;
+		}
 		public int subMeshCount { get; set; } = 1;
 		public void MarkDynamic() { }
 
@@ -605,19 +635,21 @@ namespace UnityEngine
 
 		public void RecalculateBounds()
 		{
-			if (vertices.Length == 0) { bounds = new Bounds(); return; }
-			Bounds b = new Bounds(vertices[0], Vector3.zero);
-			for (int i = 1; i < vertices.Length; i++) b.Encapsulate(vertices[i]);
+			Vector3[] v = m_Vertices;
+			if (v.Length == 0) { bounds = new Bounds(); return; }
+			Bounds b = new Bounds(v[0], Vector3.zero);
+			for (int i = 1; i < v.Length; i++) b.Encapsulate(v[i]);
 			bounds = b;
 		}
 
 		public void RecalculateNormals()
 		{
-			Vector3[] n = new Vector3[vertices.Length];
-			int[] t = triangles;
+			Vector3[] v = m_Vertices;
+			Vector3[] n = new Vector3[v.Length];
+			int[] t = m_Triangles;
 			for (int i = 0; i + 2 < t.Length; i += 3)
 			{
-				Vector3 fn = Vector3.Cross(vertices[t[i + 1]] - vertices[t[i]], vertices[t[i + 2]] - vertices[t[i]]);
+				Vector3 fn = Vector3.Cross(v[t[i + 1]] - v[t[i]], v[t[i + 2]] - v[t[i]]);
 				n[t[i]] += fn; n[t[i + 1]] += fn; n[t[i + 2]] += fn;
 			}
 			for (int i = 0; i < n.Length; i++) n[i] = n[i].normalized;
@@ -638,7 +670,7 @@ namespace UnityEngine
 	public class MeshFilter : Component
 	{
 		private Mesh m_Mesh;
-		private bool m_Instanced;
+		[NonSerialized] private bool m_Instanced;
 		public Mesh sharedMesh { get => m_Mesh; set { m_Mesh = value; m_Instanced = false; } }
 		public Mesh mesh
 		{

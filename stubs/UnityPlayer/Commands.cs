@@ -7,149 +7,152 @@ using System.Reflection;
 using System.Text;
 using UnityEngine;
 
-static class Commands
+namespace UnityPlayer
 {
-	/// <summary>Runs one command line; false means stop the player.</summary>
-	public static bool Execute(string line)
+	public static class Commands
 	{
-		if (line.Length == 0 || line.StartsWith("#")) return true;
-		var parts = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
-		string cmd = parts[0].ToLowerInvariant();
-		string rest = line.Substring(parts[0].Length).Trim();
-		try
+		/// <summary>Runs one command line; false means stop the player.</summary>
+		public static bool Execute(string line)
 		{
-			switch (cmd)
+			if (line.Length == 0 || line.StartsWith("#")) return true;
+			var parts = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+			string cmd = parts[0].ToLowerInvariant();
+			string rest = line.Substring(parts[0].Length).Trim();
+			try
 			{
-				case "quit":
-					return false;
-				case "frames":
-					EngineLoop.RunFrames(parts.Length > 1 ? int.Parse(parts[1], CultureInfo.InvariantCulture) : 1);
-					return true;
-				case "screen":
-					Screen();
-					return true;
-				case "click":
-					Deliver(rest, "OnClick", null);
-					break;
-				case "press":
-					Deliver(rest, "OnPress", true);
-					break;
-				case "release":
-					Deliver(rest, "OnPress", false);
-					break;
-				case "drag":
+				switch (cmd)
 				{
-					if (parts.Length < 4) { Program.Say("usage: drag PATH DX DY"); return true; }
-					float dx = float.Parse(parts[parts.Length - 2], CultureInfo.InvariantCulture);
-					float dy = float.Parse(parts[parts.Length - 1], CultureInfo.InvariantCulture);
-					string path = line.Substring(parts[0].Length).Trim();
-					path = path.Substring(0, path.Length - parts[parts.Length - 1].Length).TrimEnd();
-					path = path.Substring(0, path.Length - parts[parts.Length - 2].Length).TrimEnd();
-					Deliver(path, "OnDrag", new Vector2(dx, dy));
-					break;
+					case "quit":
+						return false;
+					case "frames":
+						EngineLoop.RunFrames(parts.Length > 1 ? int.Parse(parts[1], CultureInfo.InvariantCulture) : 1);
+						return true;
+					case "screen":
+						Screen();
+						return true;
+					case "click":
+						Deliver(rest, "OnClick", null);
+						break;
+					case "press":
+						Deliver(rest, "OnPress", true);
+						break;
+					case "release":
+						Deliver(rest, "OnPress", false);
+						break;
+					case "drag":
+					{
+						if (parts.Length < 4) { global::Program.Say("usage: drag PATH DX DY"); return true; }
+						float dx = float.Parse(parts[parts.Length - 2], CultureInfo.InvariantCulture);
+						float dy = float.Parse(parts[parts.Length - 1], CultureInfo.InvariantCulture);
+						string path = line.Substring(parts[0].Length).Trim();
+						path = path.Substring(0, path.Length - parts[parts.Length - 1].Length).TrimEnd();
+						path = path.Substring(0, path.Length - parts[parts.Length - 2].Length).TrimEnd();
+						Deliver(path, "OnDrag", new Vector2(dx, dy));
+						break;
+					}
+					default:
+						global::Program.Say("unknown command: " + cmd);
+						return true;
 				}
-				default:
-					Program.Say("unknown command: " + cmd);
-					return true;
 			}
+			catch (Exception e) { global::Program.Say("command failed: " + e.Message); }
+			global::Program.Settle();
+			return true;
 		}
-		catch (Exception e) { Program.Say("command failed: " + e.Message); }
-		Program.Settle();
-		return true;
-	}
 
-	static void Deliver(string path, string message, object arg)
-	{
-		var go = Resolve(path);
-		if (go == null) { Program.Say("no active object at " + path); return; }
-		var notify = NotifyMethod();
-		if (notify != null) notify.Invoke(null, new[] { go, message, arg });
-		else go.SendMessage(message, arg, SendMessageOptions.DontRequireReceiver);
-	}
-
-	static MethodInfo notifyMethod;
-	static bool notifyLooked;
-	static MethodInfo NotifyMethod()
-	{
-		if (notifyLooked) return notifyMethod;
-		notifyLooked = true;
-		var cam = EngineLoop.FindType("UICamera", typeof(object));
-		notifyMethod = cam?.GetMethod("Notify", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic, null,
-			new[] { typeof(GameObject), typeof(string), typeof(object) }, null);
-		return notifyMethod;
-	}
-
-	/// <summary>An active object by its full hierarchy path "Root/child/..." (as `screen` prints it), else as GameObject.Find takes it.</summary>
-	static GameObject Resolve(string path)
-	{
-		path = path.Trim().Trim('/');
-		if (path.Length == 0) return null;
-		int slash = path.IndexOf('/');
-		string first = slash < 0 ? path : path.Substring(0, slash);
-		string tail = slash < 0 ? "" : path.Substring(slash + 1);
-		foreach (var root in EngineLoop.RootObjects)
+		static void Deliver(string path, string message, object arg)
 		{
-			if (root.name != first) continue;
-			var t = tail.Length == 0 ? root.transform : FindActive(root.transform, tail.Split('/'), 0);
-			if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
+			var go = Resolve(path);
+			if (go == null) { global::Program.Say("no active object at " + path); return; }
+			var notify = NotifyMethod();
+			if (notify != null) notify.Invoke(null, new[] { go, message, arg });
+			else go.SendMessage(message, arg, SendMessageOptions.DontRequireReceiver);
 		}
-		return GameObject.Find(path);
-	}
 
-	static Transform FindActive(Transform t, string[] parts, int i)
-	{
-		if (i == parts.Length) return t;
-		for (int c = 0; c < t.childCount; c++)
+		static MethodInfo notifyMethod;
+		static bool notifyLooked;
+		static MethodInfo NotifyMethod()
 		{
-			var ch = t.GetChild(c);
-			if (ch.name != parts[i] || !ch.gameObject.activeSelf) continue;
-			var r = FindActive(ch, parts, i + 1);
-			if (r != null) return r;
+			if (notifyLooked) return notifyMethod;
+			notifyLooked = true;
+			var cam = EngineLoop.FindType("UICamera", typeof(object));
+			notifyMethod = cam?.GetMethod("Notify", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic, null,
+				new[] { typeof(GameObject), typeof(string), typeof(object) }, null);
+			return notifyMethod;
 		}
-		return null;
-	}
 
-	static void Screen()
-	{
-		int n = 0;
-		foreach (var root in EngineLoop.RootObjects) n += Print(root.transform, root.name);
-		Console.Out.WriteLine("[screen] " + n + " widgets");
-	}
-
-	static int Print(Transform t, string path)
-	{
-		if (!t.gameObject.activeInHierarchy) return 0;
-		int n = 0;
-		foreach (var c in t.GetComponents<Component>())
+		/// <summary>An active object by its full hierarchy path "Root/child/..." (as `screen` prints it), else as GameObject.Find takes it.</summary>
+		static GameObject Resolve(string path)
 		{
-			if (!IsWidget(c.GetType())) continue;
-			if (c is Behaviour b && !b.enabled) continue;
-			var sb = new StringBuilder("[screen] ").Append(path).Append("  ").Append(c.GetType().Name);
-			var text = Read(c, "text");
-			var sprite = Read(c, "spriteName");
-			if (text != null) sb.Append(" text=\"").Append(text.Replace("\n", "\\n")).Append('"');
-			if (sprite != null) sb.Append(" sprite=").Append(sprite);
-			Console.Out.WriteLine(sb.ToString());
-			n++;
+			path = path.Trim().Trim('/');
+			if (path.Length == 0) return null;
+			int slash = path.IndexOf('/');
+			string first = slash < 0 ? path : path.Substring(0, slash);
+			string tail = slash < 0 ? "" : path.Substring(slash + 1);
+			foreach (var root in EngineLoop.RootObjects)
+			{
+				if (root.name != first) continue;
+				var t = tail.Length == 0 ? root.transform : FindActive(root.transform, tail.Split('/'), 0);
+				if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
+			}
+			return GameObject.Find(path);
 		}
-		for (int i = 0; i < t.childCount; i++)
+
+		static Transform FindActive(Transform t, string[] parts, int i)
 		{
-			var ch = t.GetChild(i);
-			n += Print(ch, path + "/" + ch.name);
+			if (i == parts.Length) return t;
+			for (int c = 0; c < t.childCount; c++)
+			{
+				var ch = t.GetChild(c);
+				if (ch.name != parts[i] || !ch.gameObject.activeSelf) continue;
+				var r = FindActive(ch, parts, i + 1);
+				if (r != null) return r;
+			}
+			return null;
 		}
-		return n;
-	}
 
-	static bool IsWidget(Type t)
-	{
-		for (; t != null; t = t.BaseType) if (t.Name == "UIWidget") return true;
-		return false;
-	}
+		static void Screen()
+		{
+			int n = 0;
+			foreach (var root in EngineLoop.RootObjects) n += Print(root.transform, root.name);
+			Console.Out.WriteLine("[screen] " + n + " widgets");
+		}
 
-	static string Read(object o, string property)
-	{
-		var p = o.GetType().GetProperty(property, BindingFlags.Instance | BindingFlags.Public);
-		if (p == null || p.PropertyType != typeof(string) || p.GetIndexParameters().Length != 0) return null;
-		try { return (string)p.GetValue(o); } catch (Exception) { return null; }
+		static int Print(Transform t, string path)
+		{
+			if (!t.gameObject.activeInHierarchy) return 0;
+			int n = 0;
+			foreach (var c in t.GetComponents<Component>())
+			{
+				if (!IsWidget(c.GetType())) continue;
+				if (c is Behaviour b && !b.enabled) continue;
+				var sb = new StringBuilder("[screen] ").Append(path).Append("  ").Append(c.GetType().Name);
+				var text = Read(c, "text");
+				var sprite = Read(c, "spriteName");
+				if (text != null) sb.Append(" text=\"").Append(text.Replace("\n", "\\n")).Append('"');
+				if (sprite != null) sb.Append(" sprite=").Append(sprite);
+				Console.Out.WriteLine(sb.ToString());
+				n++;
+			}
+			for (int i = 0; i < t.childCount; i++)
+			{
+				var ch = t.GetChild(i);
+				n += Print(ch, path + "/" + ch.name);
+			}
+			return n;
+		}
+
+		static bool IsWidget(Type t)
+		{
+			for (; t != null; t = t.BaseType) if (t.Name == "UIWidget") return true;
+			return false;
+		}
+
+		static string Read(object o, string property)
+		{
+			var p = o.GetType().GetProperty(property, BindingFlags.Instance | BindingFlags.Public);
+			if (p == null || p.PropertyType != typeof(string) || p.GetIndexParameters().Length != 0) return null;
+			try { return (string)p.GetValue(o); } catch (Exception) { return null; }
+		}
 	}
 }

@@ -12,6 +12,7 @@ using System.Collections.Concurrent;
 using System.Globalization;
 using System.Threading;
 using UnityEngine;
+using UnityPlayer;
 
 static class Program
 {

@@ -5,21 +5,24 @@ using System;
 using System.Reflection;
 using UnityEngine;
 
-static class ServerSetting
+namespace UnityPlayer
 {
-	public static void Apply(string host)
+	public static class ServerSetting
 	{
-		const BindingFlags S = BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-		var connect = EngineLoop.FindType("UI_Loading_Connect", typeof(object));
-		var netType = connect?.GetField("net_type", S);
-		if (netType == null) Program.Say("--server: UI_Loading_Connect.net_type is missing from the build");
-		else netType.SetValue(null, Enum.Parse(netType.FieldType, "local"));
+		public static void Apply(string host)
+		{
+			const BindingFlags S = BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+			var connect = EngineLoop.FindType("UI_Loading_Connect", typeof(object));
+			var netType = connect?.GetField("net_type", S);
+			if (netType == null) global::Program.Say("--server: UI_Loading_Connect.net_type is missing from the build");
+			else netType.SetValue(null, Enum.Parse(netType.FieldType, "local"));
 
-		var mgr = EngineLoop.FindType("NetConnectMgr", typeof(object));
-		var hosts = mgr?.GetField("HOSTIPS", S);
-		if (hosts == null || !(hosts.GetValue(null) is string[] list) || list.Length == 0)
-			Program.Say("--server: NetConnectMgr.HOSTIPS is missing from the build");
-		else list[0] = host;
-		Program.Say("server: " + host);
+			var mgr = EngineLoop.FindType("NetConnectMgr", typeof(object));
+			var hosts = mgr?.GetField("HOSTIPS", S);
+			if (hosts == null || !(hosts.GetValue(null) is string[] list) || list.Length == 0)
+				global::Program.Say("--server: NetConnectMgr.HOSTIPS is missing from the build");
+			else list[0] = host;
+			global::Program.Say("server: " + host);
+		}
 	}
 }

@@ -7,8 +7,8 @@ namespace com.simple.proto {
   public sealed class CCGetMailsResponse : pb::GeneratedMessageLite<CCGetMailsResponse, CCGetMailsResponse.Builder> {
     private CCGetMailsResponse() { }
     private static readonly CCGetMailsResponse defaultInstance = new CCGetMailsResponse().MakeReadOnly();
-    private static readonly string[] _cCGetMailsResponseFieldNames = new string[] { "player" };
-    private static readonly uint[] _cCGetMailsResponseFieldTags = new uint[] { 10 };
+    private static readonly string[] _cCGetMailsResponseFieldNames = new string[] { "mails", "player" };
+    private static readonly uint[] _cCGetMailsResponseFieldTags = new uint[] { 18, 10 };
     static CCGetMailsResponse() {
       object.ReferenceEquals(global::com.simple.proto.SimpleProto.Descriptor, null);
     }
@@ -34,10 +34,25 @@ namespace com.simple.proto {
       get { return player_ ?? global::com.simple.proto.CCPlayer.DefaultInstance; }
     }
     
+    public const int MailsFieldNumber = 2;
+    private pbc::PopsicleList<global::com.simple.proto.CCMailItem> mails_ = new pbc::PopsicleList<global::com.simple.proto.CCMailItem>();
+    public scg::IList<global::com.simple.proto.CCMailItem> MailsList {
+      get { return mails_; }
+    }
+    public int MailsCount {
+      get { return mails_.Count; }
+    }
+    public global::com.simple.proto.CCMailItem GetMails(int index) {
+      return mails_[index];
+    }
+    
     public override bool IsInitialized {
       get {
         if (HasPlayer) {
           if (!Player.IsInitialized) return false;
+        }
+        foreach (global::com.simple.proto.CCMailItem element in MailsList) {
+          if (!element.IsInitialized) return false;
         }
         return true;
       }
@@ -47,7 +62,10 @@ namespace com.simple.proto {
       CalcSerializedSize();
       string[] field_names = _cCGetMailsResponseFieldNames;
       if (hasPlayer) {
-        output.WriteMessage(1, field_names[0], Player);
+        output.WriteMessage(1, field_names[1], Player);
+      }
+      if (mails_.Count > 0) {
+        output.WriteMessageArray(2, field_names[0], mails_);
       }
     }
     
@@ -68,6 +86,9 @@ namespace com.simple.proto {
       if (hasPlayer) {
         size += pb::CodedOutputStream.ComputeMessageSize(1, Player);
       }
+      foreach (global::com.simple.proto.CCMailItem element in MailsList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(2, element);
+      }
       memoizedSerializedSize = size;
       return size;
     }
@@ -75,6 +96,8 @@ namespace com.simple.proto {
     public override int GetHashCode() {
       int hash = GetType().GetHashCode();
       if (hasPlayer) hash ^= player_.GetHashCode();
+      foreach(global::com.simple.proto.CCMailItem i in mails_)
+        hash ^= i.GetHashCode();
       return hash;
     }
     
@@ -82,11 +105,15 @@ namespace com.simple.proto {
       CCGetMailsResponse other = obj as CCGetMailsResponse;
       if (other == null) return false;
       if (hasPlayer != other.hasPlayer || (hasPlayer && !player_.Equals(other.player_))) return false;
+      if(mails_.Count != other.mails_.Count) return false;
+      for(int ix=0; ix < mails_.Count; ix++)
+        if(!mails_[ix].Equals(other.mails_[ix])) return false;
       return true;
     }
     
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("player", hasPlayer, player_, writer);
+      PrintField("mails", mails_, writer);
     }
     
     public static CCGetMailsResponse ParseFrom(pb::ByteString data) {
@@ -120,6 +147,7 @@ namespace com.simple.proto {
       return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
     }
     private CCGetMailsResponse MakeReadOnly() {
+      mails_.MakeReadOnly();
       return this;
     }
     
@@ -206,6 +234,9 @@ namespace com.simple.proto {
         if (other.HasPlayer) {
           MergePlayer(other.Player);
         }
+        if (other.mails_.Count != 0) {
+          result.mails_.Add(other.mails_);
+        }
         return this;
       }
       
@@ -245,6 +276,10 @@ namespace com.simple.proto {
               }
               input.ReadMessage(subBuilder, extensionRegistry);
               Player = subBuilder.BuildPartial();
+              break;
+            }
+            case 18: {
+              input.ReadMessageArray(tag, field_name, result.mails_, global::com.simple.proto.CCMailItem.DefaultInstance, extensionRegistry);
               break;
             }
           }
@@ -290,6 +325,50 @@ namespace com.simple.proto {
         PrepareBuilder();
         result.hasPlayer = false;
         result.player_ = null;
+        return this;
+      }
+      
+      public pbc::IPopsicleList<global::com.simple.proto.CCMailItem> MailsList {
+        get { return PrepareBuilder().mails_; }
+      }
+      public int MailsCount {
+        get { return result.MailsCount; }
+      }
+      public global::com.simple.proto.CCMailItem GetMails(int index) {
+        return result.GetMails(index);
+      }
+      public Builder SetMails(int index, global::com.simple.proto.CCMailItem value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.mails_[index] = value;
+        return this;
+      }
+      public Builder SetMails(int index, global::com.simple.proto.CCMailItem.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.mails_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddMails(global::com.simple.proto.CCMailItem value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.mails_.Add(value);
+        return this;
+      }
+      public Builder AddMails(global::com.simple.proto.CCMailItem.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.mails_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeMails(scg::IEnumerable<global::com.simple.proto.CCMailItem> values) {
+        PrepareBuilder();
+        result.mails_.Add(values);
+        return this;
+      }
+      public Builder ClearMails() {
+        PrepareBuilder();
+        result.mails_.Clear();
         return this;
       }
       

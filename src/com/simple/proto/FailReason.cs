@@ -1,0 +1,7 @@
+namespace com.simple.proto {
+  
+  public enum FailReason {
+    Success = 0
+  }
+  
+}

@@ -1,0 +1,7 @@
+namespace com.simple.proto {
+  
+  public enum LimitedTimeHandleType {
+    PURCHASE_LTB = 2
+  }
+  
+}

@@ -1,0 +1,7 @@
+namespace com.simple.proto {
+  
+  public enum ShopBuyType {
+    BuyItem = 2
+  }
+  
+}
