@@ -58,8 +58,11 @@ namespace GameServerStandIn
         public int ChallengeJoins;
         public int Wins, QuestScores;
         public long LastGiftMil;
+        /// <summary>Achievement levels rewarded, by "big_small" type, and the points they gave.</summary>
+        public readonly Dictionary<string, int> AchievementLevels = new Dictionary<string, int>();
+        public int AchievementPoints;
         public string InvitedBy;
-        /// <summary>The three daily quest slots (null: empty), rows of QuestList.</summary>
+        /// <summary>The three daily quest slots, rows of QuestList (repeated when it has fewer).</summary>
         public readonly QuestSlot[] Quests = new QuestSlot[3];
         public readonly HashSet<int> LimitedBought = new HashSet<int>();
         /// <summary>Owned equipment by the client's EquipType (1 bow, 3 arm, 4 sight, 5 stabilizer): type id to level and cards.</summary>
@@ -67,6 +70,8 @@ namespace GameServerStandIn
         public int SevenDailyDay;
         public long SevenDailyLastMil;
         public long RouletteLastFreeMil;
+        public long GemRouletteLastFreeMil;
+        public int RouletteSpins;
         public int MatchTimes;
         public int ThirdType;
         public string ThirdId;
@@ -140,7 +145,7 @@ namespace GameServerStandIn
                 p.Arrows[p.ArrowId] = 0;
                 // the first rows of QuestList fill the quest slots
                 List<Dictionary<string, string>> quests = Tables.Rows("QuestList");
-                for (int i = 0; i < p.Quests.Length && i < quests.Count; i++) p.Quests[i] = new QuestSlot { Id = Tables.Int(quests[i], "id") };
+                for (int i = 0; i < p.Quests.Length && quests.Count > 0; i++) p.Quests[i] = new QuestSlot { Id = Tables.Int(quests[i % quests.Count], "id") };
                 // a new player starts with a wooden chest in the first slot
                 p.Chests[0] = new ChestSlot { Kind = 1, Id = 1, DurationMil = 15 * 60 * 1000L };
                 // and a welcome mail with 100 gold attached (reward type 1 is gold), kept 30 days
@@ -191,9 +196,11 @@ namespace GameServerStandIn
             b.SetHasShownRate(p.HasShownRate);
             b.SetMatchTimes(p.MatchTimes);
             b.SetIsRobot(false);
+            // the store keeps the equipped item's type; the client reads the equipped ids as the
+            // table row ID of that type at its owned level
             CCEquipData.Builder equip = CCEquipData.CreateBuilder()
-                .SetBowId(p.BowId).SetArrowId(p.ArrowId).SetArmId(p.ArmId)
-                .SetSightId(p.SightId).SetStabilizerId(p.StabilizerId);
+                .SetBowId(RowId(p, 1, p.BowId)).SetArrowId(RowId(p, 2, p.ArrowId)).SetArmId(RowId(p, 3, p.ArmId))
+                .SetSightId(RowId(p, 4, p.SightId)).SetStabilizerId(RowId(p, 5, p.StabilizerId));
             foreach (KeyValuePair<int, Dictionary<int, OwnedEquip>> kind in p.Equips)
                 foreach (KeyValuePair<int, OwnedEquip> e in kind.Value)
                 {
@@ -218,7 +225,8 @@ namespace GameServerStandIn
             if (p.Chests[2] != null) chests.SetDataChest3(ChestMessage(p.Chests[2]));
             if (p.Chests[3] != null) chests.SetDataChest4(ChestMessage(p.Chests[3]));
             b.SetChestClassicData(chests.Build());
-            CCQuestData.Builder quest = CCQuestData.CreateBuilder().SetScoresCount(p.QuestScores);
+            // the score rewards of round 1 of QuestScoreReward
+            CCQuestData.Builder quest = CCQuestData.CreateBuilder().SetScoresCount(p.QuestScores).SetScoresRewardRound(1);
             for (int i = 0; i < p.Quests.Length; i++)
             {
                 QuestSlot q = p.Quests[i];
@@ -231,6 +239,17 @@ namespace GameServerStandIn
                 else quest.SetQuestItem3(item);
             }
             b.SetQuestData(quest.Build());
+            // the match achievements (big type 1) count wins
+            CCAchievementSubData.Builder match = CCAchievementSubData.CreateBuilder().SetPointsCount(p.AchievementPoints);
+            foreach (Dictionary<string, string> row in Tables.Rows("AchievementList"))
+            {
+                if (Tables.Int(row, "big_type") != 1 || Tables.Int(row, "level") != 1) continue;
+                int sub = Tables.Int(row, "small_type"), level;
+                p.AchievementLevels.TryGetValue("1_" + sub, out level);
+                match.AddAchSubItems(CCAchievementSubItem.CreateBuilder().SetAchiSubType(sub).SetAchiValue(p.Wins).SetAchiRewardLevel(level).Build());
+            }
+            b.SetAchievementData(CCAchievementData.CreateBuilder().SetPointsCount(p.AchievementPoints).SetRewardPoints(p.AchievementPoints)
+                .SetMatchData(match.Build()).Build());
             return b.Build();
         }
 
@@ -239,6 +258,30 @@ namespace GameServerStandIn
             return CCMailItem.CreateBuilder().SetUid(p.Id).SetMailId(m.Id).SetMailType(1).SetSenderId("system").SetSenderName("System")
                 .SetSubject(m.Subject).SetContent(m.Content).SetState(m.State).SetRewardType(m.RewardType).SetRewardId(0)
                 .SetRewardCount(m.RewardCount).SetValidEt(m.ValidEndMil).SetHideSenderPhoto(true).Build();
+        }
+
+        /// <summary>The row ID of this equipment type at the level the player owns (arrows: the type's row); the type itself when no table row matches.</summary>
+        public static int RowId(StoredPlayer p, int kind, int type)
+        {
+            string table = kind == 2 ? "EquipArrows" : null;
+            int level = 0;
+            if (kind != 2)
+            {
+                Dictionary<int, OwnedEquip> owned;
+                OwnedEquip e;
+                if (!EquipTables.TryGetValue(kind, out table)) return type;
+                level = p != null && p.Equips.TryGetValue(kind, out owned) && owned.TryGetValue(type, out e) ? e.Level : 1;
+            }
+            foreach (Dictionary<string, string> r in Tables.Rows(table))
+                if (Tables.Int(r, "type") == type && (kind == 2 || Tables.Int(r, "level") == level)) return Tables.Int(r, "ID");
+            return type;
+        }
+
+        /// <summary>The first row's type of an equipment table, as a new player and the robot hold.</summary>
+        static int FirstType(string table)
+        {
+            List<Dictionary<string, string>> rows = Tables.Rows(table);
+            return rows.Count > 0 ? Tables.Int(rows[0], "type") : 1;
         }
 
         static CCChestClassicSingle ChestMessage(ChestSlot c)
@@ -258,7 +301,9 @@ namespace GameServerStandIn
                 .SetIsRobot(true)
                 .SetGetTrophy(against.Trophy)
                 .SetCoin(0).SetGem(0)
-                .SetEquipData(CCEquipData.CreateBuilder().SetBowId(1).SetArrowId(1).SetArmId(1).SetSightId(1).SetStabilizerId(1).Build())
+                .SetEquipData(CCEquipData.CreateBuilder().SetBowId(RowId(null, 1, FirstType("EquipBows"))).SetArrowId(RowId(null, 2, FirstType("EquipArrows")))
+                    .SetArmId(RowId(null, 3, FirstType("EquipArms"))).SetSightId(RowId(null, 4, FirstType("EquipSights")))
+                    .SetStabilizerId(RowId(null, 5, FirstType("EquipStabilizers"))).Build())
                 .Build();
         }
     }

@@ -11,9 +11,12 @@ namespace GameServerStandIn
     {
         static readonly Dictionary<string, List<Dictionary<string, string>>> cache = new Dictionary<string, List<Dictionary<string, string>>>();
 
-        /// <summary>The folder src/Resources/Config, found upward from the program's folder, else from the current folder.</summary>
+        /// <summary>The Config folder of the engine stand-in's resource folder, else src/Resources/Config found upward from the program's folder or the current folder.</summary>
         public static string ConfigDir()
         {
+            // the engine stand-in's resource folder first, when it is set or found
+            string root = UnityEngine.EngineLoop.ResourcesRoot;
+            if (root != null && Directory.Exists(Path.Combine(root, "Config"))) return Path.Combine(root, "Config");
             foreach (string start in new[] { AppContext.BaseDirectory, Directory.GetCurrentDirectory() })
             {
                 string dir = start;

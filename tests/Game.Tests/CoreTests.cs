@@ -13,6 +13,8 @@ public class CoreTests
         try
         {
             EngineLoop.DataFolder = folder;
+            // A player that an earlier test synced with the server would be saved too.
+            PlayerDataLoader.GetPlayerData().data_sync = false;
 
             // An empty store is a first install until the start clears the flag.
             GameDataSave.AwakeLoad();

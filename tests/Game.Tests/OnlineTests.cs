@@ -1,0 +1,501 @@
+using com.simple.proto;
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Xunit;
+
+public class OnlineTests
+{
+    /// <summary>
+    /// Login through the game's NetMgr against the server stand-in on a free loopback port: the
+    /// connect callback sends the login, Update hands the answer to RecMsgHandler_Global, which
+    /// stores it, fills the player's data and marks the login done.
+    /// </summary>
+    [Fact]
+    public void LoginRoundTripThroughNetMgr()
+    {
+        GameServerStandIn.GameServer server = new GameServerStandIn.GameServer();
+        server.Start(0, 0, Path.Combine(AppContext.BaseDirectory, "assets"));
+        try
+        {
+            NetMgr net = new NetMgr();
+            NetMgr.Instance = net;
+            net.Init();
+            OnlineData.ccLoginResponse = null;
+            net.SetGameOnlineState(GameOnlineState.Connnecting);
+            Assert.True(net.Connect("127.0.0.1", server.Port, ProtocolType.Tcp));
+            DateTime end = DateTime.UtcNow.AddSeconds(10);
+            while (OnlineData.ccLoginResponse == null && DateTime.UtcNow < end)
+            {
+                net.Update();
+                Thread.Sleep(10);
+            }
+            Assert.NotNull(OnlineData.ccLoginResponse);
+            Assert.Equal(LoginState.SUCCESS, net.M_LoginMgr.GetLoginState());
+            PlayerData player = PlayerDataLoader.GetPlayerData();
+            Assert.Equal(OnlineData.ccLoginResponse.Player.Id, player.id);
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGold, player.gold);
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGem, player.gem);
+            Assert.Equal(server.Assets.IndexUrl, OnlineData.ccLoginResponse.RsInfoCfgItem.Url);
+            net.SetGameOnlineState(GameOnlineState.Offline);
+        }
+        finally
+        {
+            server.Stop();
+        }
+    }
+
+    /// <summary>
+    /// A frame whose length is shorter than its 12-byte header (id and code): the receive thread
+    /// drops just its length field and goes on, so the frame after it still arrives whole.
+    /// </summary>
+    [Fact]
+    public void FrameShorterThanHeaderIsSkipped()
+    {
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        RenvoRa.BaseNetMgr client = new RenvoRa.BaseNetMgr();
+        try
+        {
+            Assert.True(client.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, ProtocolType.Tcp));
+            using (TcpClient peer = listener.AcceptTcpClient())
+            {
+                NetworkStream s = peer.GetStream();
+                byte[] shortFrame = NetUtils.intToByteArray(0);
+                byte[] body = new byte[] { 1, 2, 3 };
+                MemoryStream good = new MemoryStream();
+                good.Write(NetUtils.intToByteArray(8 + 4 + body.Length), 0, 4);
+                good.Write(NetUtils.longToByteArray(42L), 0, 8);
+                good.Write(NetUtils.intToByteArray(2001), 0, 4);
+                good.Write(body, 0, body.Length);
+                s.Write(shortFrame, 0, shortFrame.Length);
+                s.Write(good.ToArray(), 0, (int)good.Length);
+                s.Flush();
+                RenvoRa.NetMessage msg = null;
+                DateTime end = DateTime.UtcNow.AddSeconds(5);
+                while (msg == null && DateTime.UtcNow < end)
+                {
+                    msg = client.m_NetSocketMgr.OnMessage();
+                    Thread.Sleep(10);
+                }
+                Assert.NotNull(msg);
+                Assert.Equal(42L, msg.transactionId);
+                Assert.Equal(2001, msg.msgCode);
+                Assert.Equal(body, msg.content);
+                Thread.Sleep(50);
+                Assert.Null(client.m_NetSocketMgr.OnMessage());
+            }
+        }
+        finally
+        {
+            client.Close();
+            listener.Stop();
+        }
+    }
+
+    // ---- issue 11: jobs from the main menu, each through SendMsgHandle -> server stand-in ->
+    // RecMsgHandler_Global -> OnlineData, after a login through NetMgr as above.
+
+    static GameServerStandIn.GameServer StartAndLogin(out NetMgr net)
+    {
+        GameServerStandIn.GameServer server = new GameServerStandIn.GameServer();
+        server.Start(0, 0, Path.Combine(AppContext.BaseDirectory, "assets"));
+        net = new NetMgr();
+        NetMgr.Instance = net;
+        net.Init();
+        OnlineData.ccLoginResponse = null;
+        net.SetGameOnlineState(GameOnlineState.Connnecting);
+        Assert.True(net.Connect("127.0.0.1", server.Port, ProtocolType.Tcp));
+        NetMgr n = net;
+        Pump(n, () => OnlineData.ccLoginResponse != null);
+        return server;
+    }
+
+    static void Stop(NetMgr net, GameServerStandIn.GameServer server)
+    {
+        net.SetGameOnlineState(GameOnlineState.Offline);
+        net.Close();
+        NetMgr.Instance = null;
+        server.Stop();
+    }
+
+    static void Pump(NetMgr net, Func<bool> done)
+    {
+        DateTime end = DateTime.UtcNow.AddSeconds(10);
+        while (!done() && DateTime.UtcNow < end)
+        {
+            net.Update();
+            Thread.Sleep(10);
+        }
+        Assert.True(done());
+    }
+
+    /// <summary>Gold bought with gems at the ShopGold table's price; gems bought with real money stay unpaid.</summary>
+    [Fact]
+    public void ShopBuysGoldWithGemsAndLeavesMoneyItemUnpaid()
+    {
+        NetMgr net;
+        GameServerStandIn.GameServer server = StartAndLogin(out net);
+        try
+        {
+            OnlineData.ccBuyShopResponse = null;
+            net.BuyShopRequest(ShopBuyType.Gold, 1);
+            Pump(net, () => OnlineData.ccBuyShopResponse != null);
+            Assert.True(OnlineData.ccBuyShopResponse.IsSuccess);
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGem - 10, PlayerDataLoader.GetPlayerData().gem);
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGold + 1000, PlayerDataLoader.GetPlayerData().gold);
+            OnlineData.ccBuyShopResponse = null;
+            net.BuyShopRequest(ShopBuyType.MoneyBuyGem, 1);
+            Pump(net, () => OnlineData.ccBuyShopResponse != null);
+            Assert.False(OnlineData.ccBuyShopResponse.IsSuccess);
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGem - 10, PlayerDataLoader.GetPlayerData().gem);
+        }
+        finally { Stop(net, server); }
+    }
+
+    /// <summary>A name holding a word of DirtyWords is refused with the client's IllegalChar reason; a clean one is taken.</summary>
+    [Fact]
+    public void RenameRefusesDirtyWord()
+    {
+        NetMgr net;
+        GameServerStandIn.GameServer server = StartAndLogin(out net);
+        try
+        {
+            OnlineData.ccUpdatePlayerNameResponse = null;
+            net.UpdatePlayerNameRequest("a badword here");
+            Pump(net, () => OnlineData.ccUpdatePlayerNameResponse != null);
+            Assert.False(OnlineData.ccUpdatePlayerNameResponse.IsSuccess);
+            Assert.Equal((int)ChangeNameError.ResponseType.IllegalChar, OnlineData.ccUpdatePlayerNameResponse.Reason);
+            OnlineData.ccUpdatePlayerNameResponse = null;
+            net.UpdatePlayerNameRequest("Hood");
+            Pump(net, () => OnlineData.ccUpdatePlayerNameResponse != null);
+            Assert.True(OnlineData.ccUpdatePlayerNameResponse.IsSuccess);
+            Assert.Equal("Hood", OnlineData.ccUpdatePlayerNameResponse.Player.Name);
+        }
+        finally { Stop(net, server); }
+    }
+
+    /// <summary>The welcome mail is listed; taking its attachment adds its gold once.</summary>
+    [Fact]
+    public void MailAttachmentTakenOnce()
+    {
+        NetMgr net;
+        GameServerStandIn.GameServer server = StartAndLogin(out net);
+        try
+        {
+            OnlineData.ccGetMailsResponse = null;
+            net.GetMailRequest();
+            Pump(net, () => OnlineData.ccGetMailsResponse != null);
+            Assert.Equal(1, OnlineData.ccGetMailsResponse.MailsCount);
+            CCMailItem mail = OnlineData.ccGetMailsResponse.GetMails(0);
+            OnlineData.ccHandleMailsResponse = null;
+            net.GetHandleMailsRequest(HandleType_Mail.RewardOne, new System.Collections.Generic.List<long> { mail.MailId });
+            Pump(net, () => OnlineData.ccHandleMailsResponse != null);
+            Assert.Equal(0, OnlineData.ccHandleMailsResponse.Result);
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGold + mail.RewardCount, PlayerDataLoader.GetPlayerData().gold);
+            OnlineData.ccHandleMailsResponse = null;
+            net.GetHandleMailsRequest(HandleType_Mail.RewardOne, new System.Collections.Generic.List<long> { mail.MailId });
+            Pump(net, () => OnlineData.ccHandleMailsResponse != null);
+            Assert.NotEqual(0, OnlineData.ccHandleMailsResponse.Result);
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGold + mail.RewardCount, PlayerDataLoader.GetPlayerData().gold);
+        }
+        finally { Stop(net, server); }
+    }
+
+    /// <summary>The global rank lists the store's players by trophies, the logged-in one among them.</summary>
+    [Fact]
+    public void GlobalRankListsStorePlayers()
+    {
+        NetMgr net;
+        GameServerStandIn.GameServer server = StartAndLogin(out net);
+        try
+        {
+            server.Store.Login("");
+            OnlineData.ccGlobalRankResponse = null;
+            net.GlobalRankRequest();
+            Pump(net, () => OnlineData.ccGlobalRankResponse != null);
+            Assert.Equal(2, OnlineData.ccGlobalRankResponse.Top50ItemsCount);
+            Assert.Contains(OnlineData.ccGlobalRankResponse.Top50ItemsList, i => i.Uid == PlayerDataLoader.GetPlayerData().id);
+        }
+        finally { Stop(net, server); }
+    }
+
+    /// <summary>A challenge entry takes its gold fee from the player.</summary>
+    [Fact]
+    public void ChallengeEntryTakesFee()
+    {
+        NetMgr net;
+        GameServerStandIn.GameServer server = StartAndLogin(out net);
+        try
+        {
+            OnlineData.ccChallengeJoinResponse = null;
+            net.ChallengeJoinRequest((ChallengeGroup)1);
+            Pump(net, () => OnlineData.ccChallengeJoinResponse != null);
+            Assert.True(OnlineData.ccChallengeJoinResponse.IsSuccess);
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGold - GameServerStandIn.RequestHandlers.ChallengeJoinGold, PlayerDataLoader.GetPlayerData().gold);
+        }
+        finally { Stop(net, server); }
+    }
+
+    /// <summary>
+    /// The won chest of slot 0: unlocked, sped up with gems, opened (gold and bow cards added), and
+    /// the bow upgraded with those cards and gold; a second upgrade lacks cards and is refused.
+    /// </summary>
+    [Fact]
+    public void ChestOpenedThenBowUpgradedWithCardsAndGold()
+    {
+        NetMgr net;
+        GameServerStandIn.GameServer server = StartAndLogin(out net);
+        try
+        {
+            OnlineData.ccChestUnlockResponse = null;
+            net.UnlockChestRequest(0, 1, 1);
+            Pump(net, () => OnlineData.ccChestUnlockResponse != null);
+            Assert.True(OnlineData.ccChestUnlockResponse.IsSuccess);
+            OnlineData.ccChestBuyTimeResponse = null;
+            net.BuyTimeChestRequest(0, 1, 1);
+            Pump(net, () => OnlineData.ccChestBuyTimeResponse != null);
+            Assert.True(OnlineData.ccChestBuyTimeResponse.IsSuccess);
+            Assert.True(PlayerDataLoader.GetPlayerData().gem < GameServerStandIn.PlayerStore.StartGem);
+            OnlineData.ccChestOpenResponse = null;
+            net.OpenChestRequest(ChestOpenType.mainmenu_1_VS_1, 1, 1, 0);
+            Pump(net, () => OnlineData.ccChestOpenResponse != null);
+            Assert.True(OnlineData.ccChestOpenResponse.IsSuccess);
+            long gold = PlayerDataLoader.GetPlayerData().gold;
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGold + OnlineData.ccChestOpenResponse.ChestReward.Gold, gold);
+            EquipData equip = PlayerDataLoader.GetPlayerData().equip_data;
+            Assert.Equal(20, equip.equip_bow[0].owned_card);
+
+            OnlineData.ccEquipOperateResponse = null;
+            net.EquipOperateRequest(EquipType.bow, equip.equip_bow[0].type, 0);
+            Pump(net, () => OnlineData.ccEquipOperateResponse != null);
+            Assert.True(OnlineData.ccEquipOperateResponse.IsResultSuccess);
+            Assert.Equal(2, PlayerDataLoader.GetPlayerData().equip_data.equip_bow[0].level);
+            Assert.True(PlayerDataLoader.GetPlayerData().gold < gold);
+            OnlineData.ccEquipOperateResponse = null;
+            net.EquipOperateRequest(EquipType.bow, equip.equip_bow[0].type, 0);
+            Pump(net, () => OnlineData.ccEquipOperateResponse != null);
+            Assert.False(OnlineData.ccEquipOperateResponse.IsResultSuccess);
+        }
+        finally { Stop(net, server); }
+    }
+
+    /// <summary>A daily quest not yet done is refused (result 3) and grants nothing.</summary>
+    [Fact]
+    public void UnfinishedQuestRewardRefused()
+    {
+        NetMgr net;
+        GameServerStandIn.GameServer server = StartAndLogin(out net);
+        try
+        {
+            OnlineData.ccQuestHandleResponse = null;
+            net.HandleQuestRequest(QuestHandleType.GetQuestReward, 1);
+            Pump(net, () => OnlineData.ccQuestHandleResponse != null);
+            Assert.Equal(3, OnlineData.ccQuestHandleResponse.Result);
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGold, PlayerDataLoader.GetPlayerData().gold);
+        }
+        finally { Stop(net, server); }
+    }
+
+    static ShootingTarget Shot(bool robot, float off)
+    {
+        ShootingTarget t = new ShootingTarget();
+        t.IsRobot = robot;
+        t.hasShoot = true;
+        t.target_serve_ids.Add(1);
+        t.hit_targets_pos.Add(new UnityEngine.Vector3(off, 0f, 0f));
+        t.targets_center_pos.Add(UnityEngine.Vector3.zero);
+        t.hit_targets_forward.Add(UnityEngine.Vector3.forward);
+        t.hit_targets_top.Add(UnityEngine.Vector3.up);
+        return t;
+    }
+
+    /// <summary>
+    /// A 1v1 classic match against the server's robot: matched for the level's bet, confirmed,
+    /// three turns each exchanged (the server naming the robot's next score), then the game over
+    /// with the win, the pot less commission and a chest.
+    /// </summary>
+    [Fact]
+    public void OneVsOneMatchPlayedToGameOver()
+    {
+        NetMgr net;
+        GameServerStandIn.GameServer server = StartAndLogin(out net);
+        try
+        {
+            OnlineData.ccMatchRoom = null;
+            net.MatchingRequest(MatchType.match_normal, GameType.Classic, 1);
+            Pump(net, () => OnlineData.ccMatchRoom != null);
+            Assert.True(OnlineData.ccMatchRoom.IsSuccess);
+            Assert.True(OnlineData.isRobot);
+            GameServerStandIn.StoredPlayer stored = server.Store.Get(PlayerDataLoader.GetPlayerData().id);
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGold - 100, stored.Gold);
+            net.MatchConfirmRequest(true);
+            for (int i = 0; i < 3; i++)
+            {
+                OnlineData.ccPvpResponse = null;
+                OnlineData.AiNextScore = 0;
+                net.PvpRequest(Shot(false, 0.05f));
+                Pump(net, () => OnlineData.ccPvpResponse != null);
+                Assert.True(OnlineData.ccPvpResponse.IsMyShoot);
+                Pump(net, () => OnlineData.AiNextScore >= 5);
+                OnlineData.ccPvpResponse = null;
+                net.PvpRequest(Shot(true, 0.35f));
+                Pump(net, () => OnlineData.ccPvpResponse != null);
+            }
+            Pump(net, () => OnlineData.ccGameOverResponse != null);
+            CCGameOverResponse over = OnlineData.ccGameOverResponse;
+            Assert.Equal((int)GameResultType.MyWin, over.GameResult);
+            Assert.Equal(new[] { 10, 10, 10 }, over.ScoreMyList);
+            Assert.Equal(180, over.CoinRewardMy);
+            Assert.True(over.HasChest);
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGold - 100 + 180, stored.Gold);
+
+            // the win reaches the first "win a match" achievement; the next level needs ten wins
+            OnlineData.ccAchievementRewardResponse = null;
+            net.GetAchRewardRequest(1, 1);
+            Pump(net, () => OnlineData.ccAchievementRewardResponse != null);
+            Assert.Equal(0, OnlineData.ccAchievementRewardResponse.Result);
+            OnlineData.ccAchievementRewardResponse = null;
+            net.GetAchRewardRequest(1, 1);
+            Pump(net, () => OnlineData.ccAchievementRewardResponse != null);
+            Assert.Equal(3, OnlineData.ccAchievementRewardResponse.Result);
+        }
+        finally { Stop(net, server); }
+    }
+
+    /// <summary>The free spin once a day adds its prize; a paid spin without a bought spin is refused.</summary>
+    [Fact]
+    public void RouletteFreeSpinOnceThenPaidSpinRefused()
+    {
+        NetMgr net;
+        GameServerStandIn.GameServer server = StartAndLogin(out net);
+        try
+        {
+            OnlineData.ccGamblingRouletteResponse = null;
+            net.gamblingRouletteRequest(GamblingRouletteCtrl.RouletteType.FreeRoulette);
+            Pump(net, () => OnlineData.ccGamblingRouletteResponse != null);
+            CCGamblingRouletteResponse spin = OnlineData.ccGamblingRouletteResponse;
+            Assert.True(spin.IsSuccess);
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGold + spin.ChestReward.Gold, PlayerDataLoader.GetPlayerData().gold);
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGem + spin.ChestReward.Gem, PlayerDataLoader.GetPlayerData().gem);
+            OnlineData.ccGamblingRouletteResponse = null;
+            net.gamblingRouletteRequest(GamblingRouletteCtrl.RouletteType.FreeRoulette);
+            Pump(net, () => OnlineData.ccGamblingRouletteResponse != null);
+            Assert.False(OnlineData.ccGamblingRouletteResponse.IsSuccess);
+            OnlineData.ccGamblingRouletteResponse = null;
+            net.gamblingRouletteRequest(GamblingRouletteCtrl.RouletteType.PayRoulette);
+            Pump(net, () => OnlineData.ccGamblingRouletteResponse != null);
+            Assert.False(OnlineData.ccGamblingRouletteResponse.IsSuccess);
+        }
+        finally { Stop(net, server); }
+    }
+
+    /// <summary>An arena entry takes its gem fee; with fewer gems than the fee it is refused.</summary>
+    [Fact]
+    public void ArenaEntryTakesGemFeeAndRefusesWithoutGems()
+    {
+        NetMgr net;
+        GameServerStandIn.GameServer server = StartAndLogin(out net);
+        try
+        {
+            OnlineData.ccArenaJoinResponse = null;
+            net.ArenaJoinRequest(ArenaType.Classic);
+            Pump(net, () => OnlineData.ccArenaJoinResponse != null);
+            Assert.True(OnlineData.ccArenaJoinResponse.IsSuccess);
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGem - GameServerStandIn.RequestHandlers.ArenaJoinGems, PlayerDataLoader.GetPlayerData().gem);
+            server.Store.Get(PlayerDataLoader.GetPlayerData().id).Gem = GameServerStandIn.RequestHandlers.ArenaJoinGems - 1;
+            OnlineData.ccArenaJoinResponse = null;
+            net.ArenaJoinRequest(ArenaType.Classic);
+            Pump(net, () => OnlineData.ccArenaJoinResponse != null);
+            Assert.False(OnlineData.ccArenaJoinResponse.IsSuccess);
+            Assert.Equal(GameServerStandIn.RequestHandlers.ArenaJoinGems - 1, PlayerDataLoader.GetPlayerData().gem);
+        }
+        finally { Stop(net, server); }
+    }
+
+    /// <summary>The seven-day bonus pays day one once; a second claim the same day is refused.</summary>
+    [Fact]
+    public void SevenDayBonusClaimedOncePerDay()
+    {
+        NetMgr net;
+        GameServerStandIn.GameServer server = StartAndLogin(out net);
+        try
+        {
+            OnlineData.ccSevenDailyBonusResponse = null;
+            net.sevenDailyBonusRequest();
+            Pump(net, () => OnlineData.ccSevenDailyBonusResponse != null);
+            Assert.Equal(0, OnlineData.ccSevenDailyBonusResponse.Result);
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGold + 100, PlayerDataLoader.GetPlayerData().gold);
+            OnlineData.ccSevenDailyBonusResponse = null;
+            net.sevenDailyBonusRequest();
+            Pump(net, () => OnlineData.ccSevenDailyBonusResponse != null);
+            Assert.NotEqual(0, OnlineData.ccSevenDailyBonusResponse.Result);
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGold + 100, PlayerDataLoader.GetPlayerData().gold);
+        }
+        finally { Stop(net, server); }
+    }
+
+    /// <summary>
+    /// The signed-in account is linked; a friend whose linked id is among the sign-in account's
+    /// friends is listed, and an invite to play reaches that friend's record.
+    /// </summary>
+    [Fact]
+    public void FriendsLinkedListedAndInvited()
+    {
+        NetMgr net;
+        GameServerStandIn.GameServer server = StartAndLogin(out net);
+        try
+        {
+            OnlineData.ccLinkThirdAccountResponse = null;
+            net.LinkThirdAccountRequest(0, "fb-me", "token", true, "Me");
+            Pump(net, () => OnlineData.ccLinkThirdAccountResponse != null);
+            Assert.Equal(0, OnlineData.ccLinkThirdAccountResponse.Result);
+            Assert.Equal("fb-me", OnlineData.ccLinkThirdAccountResponse.Account.SocialFacebookId);
+
+            GameServerStandIn.StoredPlayer friend = server.Store.Login("");
+            friend.ThirdType = 0;
+            friend.ThirdId = "fb-friend";
+            System.Collections.Generic.List<CCFriendAskInfo> friends = new System.Collections.Generic.List<CCFriendAskInfo>
+            {
+                CCFriendAskInfo.CreateBuilder().SetFriendFacebookId("fb-friend").SetFriendName("Friend").SetFriendUid("").Build(),
+                CCFriendAskInfo.CreateBuilder().SetFriendFacebookId("fb-nobody").SetFriendName("Nobody").SetFriendUid("").Build(),
+            };
+            OnlineData.ccAskFriendsResponse = null;
+            net.AskFriendsRequest("Me", FriendsCtrl.FriendsHandleTypes.RequestFriendsInfo, friends);
+            Pump(net, () => OnlineData.ccAskFriendsResponse != null);
+            Assert.Equal(1, OnlineData.ccAskFriendsResponse.FriendsItemCount);
+            Assert.Equal(friend.Id, OnlineData.ccAskFriendsResponse.GetFriendsItem(0).FriendUid);
+
+            OnlineData.ccAskFriendsResponse = null;
+            net.AskFriendsRequest("Me", FriendsCtrl.FriendsHandleTypes.InvitePlaying, friends.GetRange(0, 1));
+            Pump(net, () => OnlineData.ccAskFriendsResponse != null);
+            Assert.Equal(0, OnlineData.ccAskFriendsResponse.Result);
+            Assert.Equal(PlayerDataLoader.GetPlayerData().id, friend.InvitedBy);
+        }
+        finally { Stop(net, server); }
+    }
+
+    /// <summary>A limited-time package priced in gems is bought once for its discount price and pays its gold; a second buy is refused.</summary>
+    [Fact]
+    public void LimitedTimePackageBoughtOnceWithGems()
+    {
+        NetMgr net;
+        GameServerStandIn.GameServer server = StartAndLogin(out net);
+        try
+        {
+            OnlineData.ccLimitedTimeBuyResponse = null;
+            net.limitedTimeBuyRequest(LimitedTimeBuyCtrl.HandleType.BuyPackage, LimitedTimeBuyCtrl.PackageType.NewPlayer, 0);
+            Pump(net, () => OnlineData.ccLimitedTimeBuyResponse != null);
+            Assert.True(OnlineData.ccLimitedTimeBuyResponse.IsSuccess);
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGem - 50, PlayerDataLoader.GetPlayerData().gem);
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGold + 1000, PlayerDataLoader.GetPlayerData().gold);
+            OnlineData.ccLimitedTimeBuyResponse = null;
+            net.limitedTimeBuyRequest(LimitedTimeBuyCtrl.HandleType.BuyPackage, LimitedTimeBuyCtrl.PackageType.NewPlayer, 0);
+            Pump(net, () => OnlineData.ccLimitedTimeBuyResponse != null);
+            Assert.False(OnlineData.ccLimitedTimeBuyResponse.IsSuccess);
+        }
+        finally { Stop(net, server); }
+    }
+}
