@@ -104,9 +104,17 @@ public class LevelSingleLoader
         return oriDatas[ID];
     }
 
-    public static Dictionary<int, LevelSingleOriData> GetAllLevelSingleOriData()
+    /// <summary>
+    /// The rows in table order: callers walk them by position (i = 0..Count-1) and read each ID.
+    /// </summary>
+    public static List<LevelSingleOriData> GetAllLevelSingleOriData()
     {
-        return oriDatas;
+        List<LevelSingleOriData> all = new List<LevelSingleOriData>();
+        for (int i = 0; i < listLevelID.Count; i++)
+        {
+            all.Add(oriDatas[listLevelID[i]]);
+        }
+        return all;
     }
 
     /// <summary>

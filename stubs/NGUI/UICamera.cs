@@ -1,6 +1,6 @@
 // NGUI stand-in: UICamera. The player (the host) delivers touches through UICamera.Notify, which
-// keeps the current touch (press, drag delta) and sends the event to the object by SendMessage,
-// as NGUI's event camera does. Raycast asks the engine's physics through each UI camera.
+// keeps the current touch (press, drag delta, screen position) and sends the event to the object by SendMessage,
+// as NGUI's event camera does, then the touched position (OnTouchPos) after a press or drag. Raycast asks the engine's physics through each UI camera.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -9,6 +9,7 @@ public class UICamera : MonoBehaviour
 	/// <summary>One touch (or the mouse) with what it is pressing and how far it has been dragged.</summary>
 	public class MouseOrTouch
 	{
+		public Vector2 pos;
 		public Vector2 delta;
 		public Vector2 totalDelta;
 		public GameObject pressed;
@@ -98,6 +99,7 @@ public class UICamera : MonoBehaviour
 					go.SendMessage("OnSelect", true, SendMessageOptions.DontRequireReceiver);
 				}
 				touch.pressed = go;
+				touch.pos = new Vector2(Screen.width * 0.5f, Screen.height * 0.5f);
 				touch.delta = Vector2.zero;
 				touch.totalDelta = Vector2.zero;
 			}
@@ -105,10 +107,14 @@ public class UICamera : MonoBehaviour
 		else if (funcName == "OnDrag" && obj is Vector2)
 		{
 			Vector2 d = (Vector2)obj;
+			touch.pos += d;
 			touch.delta = d;
 			touch.totalDelta += d;
 		}
 		go.SendMessage(funcName, obj, SendMessageOptions.DontRequireReceiver);
+		// the touched screen position follows each press (at the screen centre) and drag: OnTouchPos(Vector2)
+		if ((funcName == "OnPress" && obj is bool && (bool)obj) || (funcName == "OnDrag" && obj is Vector2))
+			go.SendMessage("OnTouchPos", touch.pos, SendMessageOptions.DontRequireReceiver);
 		if (funcName == "OnPress" && obj is bool && !(bool)obj)
 		{
 			touch.pressed = null;

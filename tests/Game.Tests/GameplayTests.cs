@@ -86,7 +86,8 @@ public class GameplayTests
         EngineLoop.SpawnRoot("UICamera", typeof(Camera), typeof(UICamera));
         EngineLoop.SpawnRoot("TimeCtrl", typeof(TimeManager));
         EngineLoop.SpawnRoot("NetCtrl", typeof(TestNet));
-        EngineLoop.SpawnRoot("MusicCtrl", typeof(MusicCtrl));
+        EngineLoop.SpawnRoot("MusicCtrl", typeof(MusicCtrl)).GetComponent<MusicCtrl>().EffectSoundContral
+            .Add(new GameObject("EffectSoundContral").AddComponent<AudioSource>());
         EngineLoop.SpawnRoot("GameCtrl", typeof(GameCtrl));
         GameObject posGo = EngineLoop.SpawnRoot("PlayerPosCtrl", typeof(PlayerPosCtrl));
         PlayerPos pos = EngineLoop.SpawnRoot("Player_Middle1", typeof(PlayerPos)).GetComponent<PlayerPos>();

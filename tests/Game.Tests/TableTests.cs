@@ -32,13 +32,7 @@ public class TableTests
 
     static void LoadAndLookUp()
     {
-        // The loaders GameInit.LoadData runs for these tables, in its order.
-        ParamFloatLoader.LoadData(true);
-        LevelClassicTargetsLoader.LoadData(true);
-        LevelClassicLoader.LoadData(true);
-        EquipLoader.LoadData(true);
-        TargetLoader.LoadData(true);
-        ShopGemLoader.LoadData(true);
+        GameInit.LoadData(true);
 
         // Level 2's second round names targets that the target table holds.
         Assert.Equal(200, LevelClassicLoader.GetLevelClassicOriData(2).join_bet);
