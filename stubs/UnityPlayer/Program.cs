@@ -36,6 +36,9 @@ static class Program
 			}
 		}
 		Console.OutputEncoding = System.Text.Encoding.UTF8;
+		// As in the Unity player, an exception that escapes one of the game's own threads is logged and
+		// ends that thread only, not the program.
+		System.Runtime.ExceptionServices.ExceptionHandling.SetUnhandledExceptionHandler(e => { Debug.LogException(e); return true; });
 
 		EngineLoop.Pacing = !fast;
 		EngineLoop.FrameStep = 1f / 30f;
