@@ -85,6 +85,8 @@ public class GameplayTests
         EngineLoop.SpawnRoot("UI_Manage", typeof(UI_Manage));
         EngineLoop.SpawnRoot("UICamera", typeof(Camera), typeof(UICamera));
         EngineLoop.SpawnRoot("TimeCtrl", typeof(TimeManager));
+        // The connection goes to this machine, never to an address that the code names.
+        UnityPlayer.ServerSetting.Apply("127.0.0.1");
         EngineLoop.SpawnRoot("NetCtrl", typeof(TestNet));
         EngineLoop.SpawnRoot("MusicCtrl", typeof(MusicCtrl)).GetComponent<MusicCtrl>().EffectSoundContral
             .Add(new GameObject("EffectSoundContral").AddComponent<AudioSource>());

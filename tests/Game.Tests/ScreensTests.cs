@@ -26,6 +26,8 @@ public class ScreensTests
 			EngineLoop.ResourcesRoot = Path.Combine(Repository(), "src", "Resources");
 			EngineLoop.DataFolder = folder;
 			GameInit.LoadData(true);
+			// Any connection goes to this machine, never to an address that the code names.
+			UnityPlayer.ServerSetting.Apply("127.0.0.1");
 			// The UI scene's control prefab brings up the UI manager and its screen creators.
 			UnityEngine.Object.Instantiate(Resources.Load(ResourceString.strUICtrlPrefab));
 
