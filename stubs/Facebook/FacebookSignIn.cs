@@ -57,18 +57,12 @@ namespace Facebook.Login
 			if (done != null) done(wasSignedIn);
 		}
 
-		/// <summary>The signed-in user's friends (the local account has those added with AddFriend);
+		/// <summary>The signed-in user's friends (the local account has none);
 		/// null when nobody is signed in.</summary>
 		public static void GetFriends(Action<IList<FacebookUser>> done)
 		{
 			if (done == null) return;
 			done(session == null ? null : new List<FacebookUser>(friends));
-		}
-
-		/// <summary>Makes a user a friend of the local account.</summary>
-		public static void AddFriend(FacebookUser user)
-		{
-			if (user != null) friends.Add(user);
 		}
 
 		private static string LocalId(string key)

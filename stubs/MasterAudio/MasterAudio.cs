@@ -11,17 +11,5 @@ namespace DarkTonic.MasterAudio
 
 		/// <summary>Sound groups started and not stopped, in the order they were started.</summary>
 		public static IList<string> PlayingSounds { get { return playing.AsReadOnly(); } }
-
-		public static bool PlaySoundAndForget(string soundGroupName, float volumePercentage = 1f)
-		{
-			if (string.IsNullOrEmpty(soundGroupName)) return false;
-			playing.Add(soundGroupName);
-			return true;
-		}
-
-		public static void StopAllOfSound(string soundGroupName)
-		{
-			playing.RemoveAll(s => s == soundGroupName);
-		}
 	}
 }

@@ -1,5 +1,5 @@
-// Stand-in for the in-app purchase (store billing) service: every purchase answers unpaid, unless a
-// test itself has called ApproveNextPurchase for that product; paid purchases stay owned until consumed.
+// Stand-in for the in-app purchase (store billing) service: every purchase answers unpaid, since
+// nothing approves one (only a test's own call may); paid purchases would stay owned until consumed.
 using System;
 using System.Collections.Generic;
 
@@ -46,12 +46,6 @@ namespace Purchasing
 				if (!string.IsNullOrEmpty(id)) products.Add(id);
 			}
 			IsInitialized = true;
-		}
-
-		/// <summary>For tests only: the next purchase of this product is paid.</summary>
-		public static void ApproveNextPurchase(string productId)
-		{
-			approved.Add(productId);
 		}
 
 		/// <summary>Buys a product and reports the outcome (with the purchase when paid).</summary>

@@ -38,14 +38,6 @@ namespace UnityEngine
 			get => m_Events.ToArray();
 			set { m_Events.Clear(); if (value != null) m_Events.AddRange(value); }
 		}
-		public void AddEvent(AnimationEvent evt) { m_Events.Add(evt); }
-		public void SetCurve(string relativePath, Type type, string propertyName, AnimationCurve curve)
-		{
-			if (curve != null && curve.length > 0) length = Math.Max(length, curve[curve.length - 1].time);
-		}
-		public void ClearCurves() { }
-		public void EnsureQuaternionContinuity() { }
-		public void SampleAnimation(GameObject go, float time) { }
 	}
 
 	public class AnimationState
@@ -123,10 +115,6 @@ namespace UnityEngine
 				return true;
 			}
 		}
-
-		public void AddMixingTransform(Transform mix) { }
-		public void AddMixingTransform(Transform mix, bool recursive) { }
-		public void RemoveMixingTransform(Transform mix) { }
 	}
 
 	public class Animation : Behaviour, IEnumerable
@@ -214,9 +202,6 @@ namespace UnityEngine
 		public void AddClip(AnimationClip clip, string newName, int firstFrame, int lastFrame) => AddClip(clip, newName);
 		public void AddClip(AnimationClip clip, string newName, int firstFrame, int lastFrame, bool addLoopFrame) => AddClip(clip, newName);
 
-		public void RemoveClip(string clipName) { m_Clips.RemoveAll(e => e != null && e.name == clipName); m_States.RemoveAll(s => s.name == clipName); }
-		public void RemoveClip(AnimationClip clip) { m_Clips.RemoveAll(e => e != null && ReferenceEquals(e.clip, clip)); m_States.RemoveAll(s => ReferenceEquals(s.clip, clip)); }
-		public int GetClipCount() => m_Clips.Count;
 		public AnimationClip GetClip(string name) => Find(name)?.clip;
 
 		public bool IsPlaying(string name)
@@ -259,31 +244,6 @@ namespace UnityEngine
 			s.enabled = true;
 		}
 
-		public void Blend(string animation) => Blend(animation, 1f, 0.3f);
-		public void Blend(string animation, float targetWeight) => Blend(animation, targetWeight, 0.3f);
-		public void Blend(string animation, float targetWeight, float fadeLength)
-		{
-			AnimationState s = Get(animation);
-			if (s == null) return;
-			s.weight = targetWeight;
-			s.enabled = true;
-		}
-
-		public AnimationState PlayQueued(string animation) => PlayQueued(animation, QueueMode.CompleteOthers, PlayMode.StopSameLayer);
-		public AnimationState PlayQueued(string animation, QueueMode queue) => PlayQueued(animation, queue, PlayMode.StopSameLayer);
-		public AnimationState PlayQueued(string animation, QueueMode queue, PlayMode mode)
-		{
-			AnimationState s = Get(animation);
-			if (s == null) return null;
-			if (queue == QueueMode.PlayNow || !isPlaying) Play(animation, mode);
-			return s;
-		}
-
-		public AnimationState CrossFadeQueued(string animation) => PlayQueued(animation);
-		public AnimationState CrossFadeQueued(string animation, float fadeLength) => PlayQueued(animation);
-		public AnimationState CrossFadeQueued(string animation, float fadeLength, QueueMode queue) => PlayQueued(animation, queue);
-		public AnimationState CrossFadeQueued(string animation, float fadeLength, QueueMode queue, PlayMode mode) => PlayQueued(animation, queue, mode);
-
 		private static void StopState(AnimationState s)
 		{
 			s.enabled = false;
@@ -296,7 +256,6 @@ namespace UnityEngine
 		public void Rewind() { SyncStates(); foreach (AnimationState s in m_States) s.time = 0f; }
 		public void Rewind(string name) { AnimationState s = Find(name); if (s != null) s.time = 0f; }
 		public void Sample() { }
-		public void SyncLayer(int layer) { }
 
 		public IEnumerator GetEnumerator() { SyncStates(); return new List<AnimationState>(m_States).GetEnumerator(); }
 	}
@@ -344,37 +303,6 @@ namespace UnityEngine
 
 		public int length => m_Keys.Count;
 		public Keyframe this[int index] => m_Keys[index];
-
-		public int AddKey(float time, float value) => AddKey(new Keyframe(time, value));
-
-		public int AddKey(Keyframe key)
-		{
-			for (int i = 0; i < m_Keys.Count; i++)
-			{
-				if (m_Keys[i].time == key.time) return -1;
-				if (m_Keys[i].time > key.time) { m_Keys.Insert(i, key); return i; }
-			}
-			m_Keys.Add(key);
-			return m_Keys.Count - 1;
-		}
-
-		public int MoveKey(int index, Keyframe key)
-		{
-			m_Keys.RemoveAt(index);
-			int r = AddKey(key);
-			return r >= 0 ? r : index;
-		}
-
-		public void RemoveKey(int index) { m_Keys.RemoveAt(index); }
-
-		public void SmoothTangents(int index, float weight)
-		{
-			if (index <= 0 || index >= m_Keys.Count - 1) return;
-			Keyframe p = m_Keys[index - 1], k = m_Keys[index], n = m_Keys[index + 1];
-			float slope = (n.value - p.value) / (n.time - p.time);
-			k.inTangent = k.outTangent = slope * (1f - weight);
-			m_Keys[index] = k;
-		}
 
 		public float Evaluate(float time)
 		{
@@ -440,8 +368,6 @@ namespace UnityEngine
 		public float speedMultiplier => 1f;
 		public int tagHash => 0;
 		public bool loop { get; internal set; }
-		public bool IsName(string name) => Animator.StringToHash(name) == m_Hash;
-		public bool IsTag(string tag) => false;
 	}
 
 	public enum AnimatorCullingMode { AlwaysAnimate = 0, CullUpdateTransforms = 1, CullCompletely = 2 }
@@ -481,23 +407,10 @@ namespace UnityEngine
 		public void SetFloat(string name, float value) => SetFloat(StringToHash(name), value);
 		public void SetFloat(int id, float value) { m_Floats[id] = value; }
 		public void SetFloat(string name, float value, float dampTime, float deltaTime) => SetFloat(name, value);
-		public float GetFloat(string name) => GetFloat(StringToHash(name));
-		public float GetFloat(int id) => m_Floats.TryGetValue(id, out float v) ? v : 0f;
-		public void SetInteger(string name, int value) => SetInteger(StringToHash(name), value);
-		public void SetInteger(int id, int value) { m_Ints[id] = value; }
-		public int GetInteger(string name) => GetInteger(StringToHash(name));
-		public int GetInteger(int id) => m_Ints.TryGetValue(id, out int v) ? v : 0;
 		public void SetBool(string name, bool value) => SetBool(StringToHash(name), value);
 		public void SetBool(int id, bool value) { m_Bools[id] = value; }
 		public bool GetBool(string name) => GetBool(StringToHash(name));
 		public bool GetBool(int id) => m_Bools.TryGetValue(id, out bool v) && v;
-		public void SetTrigger(string name) => SetBool(name, true);
-		public void SetTrigger(int id) => SetBool(id, true);
-		public void ResetTrigger(string name) => SetBool(name, false);
-		public void ResetTrigger(int id) => SetBool(id, false);
-
-		public void SetLayerWeight(int layerIndex, float weight) { m_LayerWeights[layerIndex] = weight; }
-		public float GetLayerWeight(int layerIndex) => m_LayerWeights.TryGetValue(layerIndex, out float w) ? w : (layerIndex == 0 ? 1f : 0f);
 
 		public void Play(string stateName) => Play(StringToHash(stateName), -1, 0f);
 		public void Play(string stateName, int layer) => Play(StringToHash(stateName), layer, 0f);
@@ -516,19 +429,7 @@ namespace UnityEngine
 		public void CrossFade(int stateNameHash, float transitionDuration) => Play(stateNameHash);
 		public void CrossFade(int stateNameHash, float transitionDuration, int layer) => Play(stateNameHash, layer);
 
-		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
-		{
-			AnimatorStateInfo info = new AnimatorStateInfo { speed = speed, length = 0f, normalizedTime = 1f };
-			if (m_LayerState.TryGetValue(layerIndex, out int h)) info.m_Hash = h;
-			return info;
-		}
-
-		public AnimatorStateInfo GetNextAnimatorStateInfo(int layerIndex) => new AnimatorStateInfo();
-		public bool IsInTransition(int layerIndex) => false;
 		public void Update(float deltaTime) { }
-		public void Rebind() { m_LayerState.Clear(); m_LayerStart.Clear(); }
-		public void StopPlayback() { }
-		public void StartPlayback() { }
 	}
 
 	public class Avatar : Object

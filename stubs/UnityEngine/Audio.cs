@@ -18,8 +18,6 @@ namespace UnityEngine
 		public float length => frequency > 0 ? (float)samples / frequency : 0f;
 		public AudioDataLoadState loadState => AudioDataLoadState.Loaded;
 		public bool preloadAudioData => true;
-		public bool LoadAudioData() => true;
-		public bool UnloadAudioData() => true;
 
 		public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
 		{
@@ -27,20 +25,6 @@ namespace UnityEngine
 			c.name = name;
 			c.m_Data = new float[lengthSamples * channels];
 			return c;
-		}
-
-		public bool GetData(float[] data, int offsetSamples)
-		{
-			int start = offsetSamples * channels;
-			for (int i = 0; i < data.Length && start + i < m_Data.Length; i++) data[i] = m_Data[start + i];
-			return true;
-		}
-
-		public bool SetData(float[] data, int offsetSamples)
-		{
-			int start = offsetSamples * channels;
-			for (int i = 0; i < data.Length && start + i < m_Data.Length; i++) m_Data[start + i] = data[i];
-			return true;
 		}
 	}
 
@@ -110,15 +94,6 @@ namespace UnityEngine
 
 		public void Play(ulong delay) => Play();
 
-		public void PlayDelayed(float delay)
-		{
-			Play();
-			m_StartTime = Now + delay;
-		}
-
-		public void PlayOneShot(AudioClip clip) { }
-		public void PlayOneShot(AudioClip clip, float volumeScale) { }
-
 		public void Stop()
 		{
 			m_Playing = false;
@@ -131,16 +106,6 @@ namespace UnityEngine
 			m_PausedAt = Now - m_StartTime;
 			m_Paused = true;
 		}
-
-		public void UnPause()
-		{
-			if (!m_Paused) return;
-			m_StartTime = Now - m_PausedAt;
-			m_Paused = false;
-		}
-
-		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
-		public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume) { }
 	}
 
 	public class AudioListener : Behaviour

@@ -43,7 +43,6 @@ namespace UnityEngine
 			get => m_Aspect ?? (pixelHeight > 0 ? (float)pixelWidth / pixelHeight : 1f);
 			set => m_Aspect = value;
 		}
-		public void ResetAspect() { m_Aspect = null; }
 
 		private float TargetWidth => targetTexture != null ? targetTexture.width : Screen.width;
 		private float TargetHeight => targetTexture != null ? targetTexture.height : Screen.height;
@@ -97,9 +96,6 @@ namespace UnityEngine
 		}
 
 		public void Render() { }
-		public void RenderWithShader(Shader shader, string replacementTag) { }
-		public void SetReplacementShader(Shader shader, string replacementTag) { }
-		public void ResetReplacementShader() { }
 
 		private Vector3 CamPos => transform != null ? transform.position : Vector3.zero;
 		private Quaternion CamRot => transform != null ? transform.rotation : Quaternion.identity;
@@ -218,14 +214,5 @@ namespace UnityEngine
 		public static bool autorotateToLandscapeRight { get; set; } = true;
 		public static Resolution currentResolution => new Resolution { width = s_Width, height = s_Height, refreshRate = 60 };
 		public static Resolution[] resolutions => new[] { currentResolution };
-
-		public static void SetResolution(int width, int height, bool fullscreen)
-		{
-			s_Width = width;
-			s_Height = height;
-			fullScreen = fullscreen;
-		}
-
-		public static void SetResolution(int width, int height, bool fullscreen, int preferredRefreshRate) => SetResolution(width, height, fullscreen);
 	}
 }

@@ -43,13 +43,5 @@ namespace UnityEngine
 		public void SendMessage(string methodName, object value) { attachedGameObject.SendMessage(methodName, value); }
 		public void SendMessage(string methodName, SendMessageOptions options) { attachedGameObject.SendMessage(methodName, options); }
 		public void SendMessage(string methodName, object value, SendMessageOptions options) { attachedGameObject.SendMessage(methodName, value, options); }
-		public void BroadcastMessage(string methodName) { attachedGameObject.BroadcastMessage(methodName); }
-		public void BroadcastMessage(string methodName, object parameter) { attachedGameObject.BroadcastMessage(methodName, parameter); }
-		public void BroadcastMessage(string methodName, SendMessageOptions options) { attachedGameObject.BroadcastMessage(methodName, options); }
-		public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options) { attachedGameObject.BroadcastMessage(methodName, parameter, options); }
-		public void SendMessageUpwards(string methodName) { attachedGameObject.SendMessageUpwards(methodName); }
-		public void SendMessageUpwards(string methodName, object value) { attachedGameObject.SendMessageUpwards(methodName, value); }
-		public void SendMessageUpwards(string methodName, SendMessageOptions options) { attachedGameObject.SendMessageUpwards(methodName, options); }
-		public void SendMessageUpwards(string methodName, object value, SendMessageOptions options) { attachedGameObject.SendMessageUpwards(methodName, value, options); }
 	}
 }

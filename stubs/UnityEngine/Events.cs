@@ -12,8 +12,6 @@ namespace UnityEngine.Events
 
 	public abstract class UnityEventBase
 	{
-		public int GetPersistentEventCount() => 0;
-		public string GetPersistentMethodName(int index) => "";
 		public abstract void RemoveAllListeners();
 	}
 
@@ -21,8 +19,6 @@ namespace UnityEngine.Events
 	public class UnityEvent : UnityEventBase
 	{
 		private readonly List<UnityAction> m_Calls = new List<UnityAction>();
-		public void AddListener(UnityAction call) { m_Calls.Add(call); }
-		public void RemoveListener(UnityAction call) { m_Calls.Remove(call); }
 		public override void RemoveAllListeners() { m_Calls.Clear(); }
 		public void Invoke() { foreach (UnityAction c in m_Calls.ToArray()) c(); }
 	}
@@ -30,8 +26,6 @@ namespace UnityEngine.Events
 	public class UnityEvent<T0> : UnityEventBase
 	{
 		private readonly List<UnityAction<T0>> m_Calls = new List<UnityAction<T0>>();
-		public void AddListener(UnityAction<T0> call) { m_Calls.Add(call); }
-		public void RemoveListener(UnityAction<T0> call) { m_Calls.Remove(call); }
 		public override void RemoveAllListeners() { m_Calls.Clear(); }
 		public void Invoke(T0 arg0) { foreach (UnityAction<T0> c in m_Calls.ToArray()) c(arg0); }
 	}
@@ -39,8 +33,6 @@ namespace UnityEngine.Events
 	public class UnityEvent<T0, T1> : UnityEventBase
 	{
 		private readonly List<UnityAction<T0, T1>> m_Calls = new List<UnityAction<T0, T1>>();
-		public void AddListener(UnityAction<T0, T1> call) { m_Calls.Add(call); }
-		public void RemoveListener(UnityAction<T0, T1> call) { m_Calls.Remove(call); }
 		public override void RemoveAllListeners() { m_Calls.Clear(); }
 		public void Invoke(T0 arg0, T1 arg1) { foreach (UnityAction<T0, T1> c in m_Calls.ToArray()) c(arg0, arg1); }
 	}
@@ -48,8 +40,6 @@ namespace UnityEngine.Events
 	public class UnityEvent<T0, T1, T2> : UnityEventBase
 	{
 		private readonly List<UnityAction<T0, T1, T2>> m_Calls = new List<UnityAction<T0, T1, T2>>();
-		public void AddListener(UnityAction<T0, T1, T2> call) { m_Calls.Add(call); }
-		public void RemoveListener(UnityAction<T0, T1, T2> call) { m_Calls.Remove(call); }
 		public override void RemoveAllListeners() { m_Calls.Clear(); }
 		public void Invoke(T0 arg0, T1 arg1, T2 arg2) { foreach (UnityAction<T0, T1, T2> c in m_Calls.ToArray()) c(arg0, arg1, arg2); }
 	}
@@ -57,8 +47,6 @@ namespace UnityEngine.Events
 	public class UnityEvent<T0, T1, T2, T3> : UnityEventBase
 	{
 		private readonly List<UnityAction<T0, T1, T2, T3>> m_Calls = new List<UnityAction<T0, T1, T2, T3>>();
-		public void AddListener(UnityAction<T0, T1, T2, T3> call) { m_Calls.Add(call); }
-		public void RemoveListener(UnityAction<T0, T1, T2, T3> call) { m_Calls.Remove(call); }
 		public override void RemoveAllListeners() { m_Calls.Clear(); }
 		public void Invoke(T0 arg0, T1 arg1, T2 arg2, T3 arg3) { foreach (UnityAction<T0, T1, T2, T3> c in m_Calls.ToArray()) c(arg0, arg1, arg2, arg3); }
 	}

@@ -71,22 +71,11 @@ namespace UnityEngine
 			throw new ArgumentException("Index out of bounds.");
 		}
 
-		public static bool GetMouseButton(int button) => false;
 		public static bool GetMouseButtonDown(int button) => false;
 		public static bool GetMouseButtonUp(int button) => false;
-		public static bool GetKey(KeyCode key) => false;
-		public static bool GetKey(string name) => false;
 		public static bool GetKeyDown(KeyCode key) => false;
 		public static bool GetKeyDown(string name) => false;
-		public static bool GetKeyUp(KeyCode key) => false;
-		public static bool GetKeyUp(string name) => false;
-		public static bool GetButton(string buttonName) => false;
-		public static bool GetButtonDown(string buttonName) => false;
-		public static bool GetButtonUp(string buttonName) => false;
 		public static float GetAxis(string axisName) => 0f;
-		public static float GetAxisRaw(string axisName) => 0f;
-		public static AccelerationEvent GetAccelerationEvent(int index) => throw new ArgumentException("Index out of bounds.");
-		public static void ResetInputAxes() { }
 	}
 
 	public enum KeyCode

@@ -48,9 +48,6 @@ namespace UnityEngine
 				}
 			}
 		}
-
-		public static bool SupportsRenderTextureFormat(RenderTextureFormat format) => false;
-		public static bool SupportsTextureFormat(TextureFormat format) => true;
 	}
 
 	public enum AnisotropicFiltering { Disable, Enable, ForceEnable }
@@ -60,11 +57,6 @@ namespace UnityEngine
 		private static readonly string[] s_Names = { "Fastest", "Fast", "Simple", "Good", "Beautiful", "Fantastic" };
 		private static int s_Level = 5;
 		public static string[] names => (string[])s_Names.Clone();
-		public static int GetQualityLevel() => s_Level;
-		public static void SetQualityLevel(int index) => SetQualityLevel(index, true);
-		public static void SetQualityLevel(int index, bool applyExpensiveChanges) { s_Level = Mathf.Clamp(index, 0, s_Names.Length - 1); }
-		public static void IncreaseLevel() => SetQualityLevel(s_Level + 1);
-		public static void DecreaseLevel() => SetQualityLevel(s_Level - 1);
 		public static int vSyncCount { get; set; } = 1;
 		public static int antiAliasing { get; set; }
 		public static int pixelLightCount { get; set; } = 4;
@@ -81,16 +73,8 @@ namespace UnityEngine
 	{
 		public static Color color { get; set; } = Color.white;
 		public static Matrix4x4 matrix { get; set; } = Matrix4x4.identity;
-		public static void DrawLine(Vector3 from, Vector3 to) { }
-		public static void DrawRay(Vector3 from, Vector3 direction) { }
-		public static void DrawRay(Ray r) { }
 		public static void DrawSphere(Vector3 center, float radius) { }
 		public static void DrawWireSphere(Vector3 center, float radius) { }
-		public static void DrawCube(Vector3 center, Vector3 size) { }
-		public static void DrawWireCube(Vector3 center, Vector3 size) { }
-		public static void DrawIcon(Vector3 center, string name) { }
-		public static void DrawIcon(Vector3 center, string name, bool allowScaling) { }
-		public static void DrawFrustum(Vector3 center, float fov, float maxRange, float minRange, float aspect) { }
 	}
 
 	public class GUIContent
@@ -144,16 +128,11 @@ namespace UnityEngine
 		public static void Label(Rect position, string text, GUIStyle style) { }
 		public static void Label(Rect position, Texture image) { }
 		public static void Label(Rect position, GUIContent content) { }
-		public static void Box(Rect position, string text) { }
-		public static void Box(Rect position, string text, GUIStyle style) { }
-		public static void DrawTexture(Rect position, Texture image) { }
 		public static bool Button(Rect position, string text) => false;
 		public static bool Button(Rect position, string text, GUIStyle style) => false;
 		public static bool Button(Rect position, Texture image) => false;
 		public static bool Button(Rect position, GUIContent content) => false;
 		public static bool Toggle(Rect position, bool value, string text) => value;
-		public static string TextField(Rect position, string text) => text;
-		public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue) => value;
 	}
 
 	public sealed class GUILayoutOption
@@ -165,16 +144,7 @@ namespace UnityEngine
 	{
 		public static void Label(string text, params GUILayoutOption[] options) { }
 		public static bool Button(string text, params GUILayoutOption[] options) => false;
-		public static string TextField(string text, params GUILayoutOption[] options) => text;
 		public static bool Toggle(bool value, string text, params GUILayoutOption[] options) => value;
-		public static void BeginHorizontal(params GUILayoutOption[] options) { }
-		public static void EndHorizontal() { }
-		public static void BeginVertical(params GUILayoutOption[] options) { }
-		public static void EndVertical() { }
-		public static void BeginArea(Rect screenRect) { }
-		public static void EndArea() { }
-		public static void Space(float pixels) { }
-		public static void FlexibleSpace() { }
 		public static GUILayoutOption Width(float width) => new GUILayoutOption();
 		public static GUILayoutOption Height(float height) => new GUILayoutOption();
 	}
@@ -202,27 +172,14 @@ namespace UnityEngine
 			return ab;
 		}
 
-		public static AssetBundle CreateFromMemoryImmediate(byte[] binary) => binary != null && binary.Length > 0 ? new AssetBundle() : null;
-		public static AssetBundle LoadFromMemory(byte[] binary) => CreateFromMemoryImmediate(binary);
-
 		public bool Contains(string name) => false;
 		public Object Load(string name) => null;
 		public Object Load(string name, Type type) => null;
-		public T LoadAsset<T>(string name) where T : Object => null;
-		public Object LoadAsset(string name) => null;
-		public Object LoadAsset(string name, Type type) => null;
-		public Object[] LoadAll() => new Object[0];
-		public Object[] LoadAll(Type type) => new Object[0];
-		public Object[] LoadAllAssets() => new Object[0];
-		public string[] GetAllAssetNames() => new string[0];
-		public string[] GetAllScenePaths() => new string[0];
 
 		public void Unload(bool unloadAllLoadedObjects)
 		{
 			s_Loaded.Remove(this);
 		}
-
-		public static void UnloadAllAssetBundles(bool unloadAllObjects) { s_Loaded.Clear(); }
 	}
 
 	public static class Caching
@@ -234,16 +191,12 @@ namespace UnityEngine
 		public static long maximumAvailableDiskSpace { get; set; } = long.MaxValue;
 		public static int expirationDelay { get; set; } = 150 * 24 * 3600;
 		public static bool CleanCache() => true;
-		public static bool IsVersionCached(string url, int version) => false;
 	}
 
 	public static class Handheld
 	{
 		public static bool use32BitDisplayBuffer { get; set; } = true;
 		public static void Vibrate() { }
-		public static void StartActivityIndicator() { }
-		public static void StopActivityIndicator() { }
-		public static bool PlayFullScreenMovie(string path) => false;
 	}
 }
 

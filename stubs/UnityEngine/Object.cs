@@ -29,7 +29,6 @@ namespace UnityEngine
 		}
 
 		public HideFlags hideFlags { get; set; }
-		public int GetInstanceID() { return instanceId; }
 
 		static bool IsNull(Object o) { return (object)o == null || o.destroyed; }
 

@@ -162,20 +162,6 @@ namespace UnityEngine
 			if (withChildren) foreach (ParticleSystem p in Children()) p.Clear(false);
 		}
 
-		public void Emit(int count) { m_Count = Math.Min(maxParticles, m_Count + Math.Max(0, count)); }
-
-		public void Simulate(float t) => Simulate(t, true, true);
-		public void Simulate(float t, bool withChildren) => Simulate(t, withChildren, true);
-		public void Simulate(float t, bool withChildren, bool restart)
-		{
-			if (restart) m_Count = 0;
-			m_Playing = true;
-			m_Paused = true;
-			m_Emitting = true;
-			m_PausedAt = (restart ? 0f : m_PausedAt) + t / (playbackSpeed != 0f ? playbackSpeed : 1f);
-			if (withChildren) foreach (ParticleSystem p in Children()) p.Simulate(t, false, restart);
-		}
-
 		public MainModule main => new MainModule(this);
 		public EmissionModule emission => new EmissionModule(this);
 

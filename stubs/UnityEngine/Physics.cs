@@ -62,28 +62,6 @@ namespace UnityEngine
 		public void AddForce(Vector3 force) => AddForce(force, ForceMode.Force);
 		public void AddForce(float x, float y, float z) => AddForce(new Vector3(x, y, z), ForceMode.Force);
 		public void AddForce(float x, float y, float z, ForceMode mode) => AddForce(new Vector3(x, y, z), mode);
-		public void AddRelativeForce(Vector3 force) => AddForce(rotation * force, ForceMode.Force);
-		public void AddRelativeForce(Vector3 force, ForceMode mode) => AddForce(rotation * force, mode);
-
-		public void AddTorque(Vector3 torque, ForceMode mode)
-		{
-			if (isKinematic) return;
-			angularVelocity += VelocityDelta(torque, mode);
-			m_Sleeping = false;
-		}
-
-		public void AddTorque(Vector3 torque) => AddTorque(torque, ForceMode.Force);
-		public void AddRelativeTorque(Vector3 torque) => AddTorque(rotation * torque, ForceMode.Force);
-		public void AddRelativeTorque(Vector3 torque, ForceMode mode) => AddTorque(rotation * torque, mode);
-
-		public void AddExplosionForce(float explosionForce, Vector3 explosionPosition, float explosionRadius)
-		{
-			Vector3 d = position - explosionPosition;
-			float dist = d.magnitude;
-			if (dist > explosionRadius) return;
-			float f = explosionRadius > 0f ? explosionForce * (1f - dist / explosionRadius) : explosionForce;
-			AddForce(d.normalized * f, ForceMode.Impulse);
-		}
 
 		private Vector3 VelocityDelta(Vector3 f, ForceMode mode)
 		{
@@ -99,9 +77,6 @@ namespace UnityEngine
 		}
 
 		public void Sleep() { m_Sleeping = true; velocity = Vector3.zero; angularVelocity = Vector3.zero; }
-		public void WakeUp() { m_Sleeping = false; }
-		public bool IsSleeping() => m_Sleeping;
-		public Vector3 GetPointVelocity(Vector3 worldPoint) => velocity + Vector3.Cross(angularVelocity, worldPoint - worldCenterOfMass);
 	}
 
 	public class PhysicMaterial : Object
@@ -185,9 +160,6 @@ namespace UnityEngine
 			}
 			return new RaycastHit { point = p, normal = n, distance = distance, collider = this };
 		}
-
-		public Vector3 ClosestPointOnBounds(Vector3 position) => bounds.ClosestPoint(position);
-		public Vector3 ClosestPoint(Vector3 position) => bounds.ClosestPoint(position);
 	}
 
 	public class BoxCollider : Collider
@@ -350,26 +322,6 @@ namespace UnityEngine
 
 		public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
 			=> Raycast(new Ray(origin, direction), out _, maxDistance, layerMask);
-
-		public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo, int layerMask = DefaultRaycastLayers)
-			=> Raycast(new Ray(start, end - start), out hitInfo, (end - start).magnitude, layerMask);
-
-		public static bool Linecast(Vector3 start, Vector3 end, int layerMask = DefaultRaycastLayers) => Linecast(start, end, out _, layerMask);
-
-		public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask = AllLayers)
-		{
-			List<Collider> r = new List<Collider>();
-			Collider.s_All.RemoveAll(c => c == null);
-			foreach (Collider c in Collider.s_All.ToArray())
-			{
-				if (!c.Live || ((1 << c.gameObject.layer) & layerMask) == 0) continue;
-				if (c.bounds.SqrDistance(position) <= radius * radius) r.Add(c);
-			}
-			return r.ToArray();
-		}
-
-		public static void IgnoreCollision(Collider collider1, Collider collider2, bool ignore = true) { }
-		public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore = true) { }
 	}
 
 	// Layer names: the engine's built-in layers, then user layers handed out (from 8) to each new name asked for.
@@ -388,8 +340,6 @@ namespace UnityEngine
 		public static implicit operator int(LayerMask mask) => mask.m_Mask;
 		public static implicit operator LayerMask(int intVal) => new LayerMask { m_Mask = intVal };
 
-		public static string LayerToName(int layer) => layer >= 0 && layer < 32 ? (s_Names[layer] ?? "") : "";
-
 		public static int NameToLayer(string layerName)
 		{
 			if (string.IsNullOrEmpty(layerName)) return -1;
@@ -397,17 +347,6 @@ namespace UnityEngine
 			for (int i = 8; i < 32; i++)
 				if (s_Names[i] == null) { s_Names[i] = layerName; return i; }
 			return -1;
-		}
-
-		public static int GetMask(params string[] layerNames)
-		{
-			int m = 0;
-			foreach (string n in layerNames)
-			{
-				int l = NameToLayer(n);
-				if (l != -1) m |= 1 << l;
-			}
-			return m;
 		}
 	}
 }

@@ -101,7 +101,6 @@ namespace UnityEngine
 		public bool updateWhenOffscreen { get; set; }
 		public Bounds localBounds { get; set; }
 		public SkinQuality quality { get; set; }
-		public void BakeMesh(Mesh mesh) { if (mesh != null && sharedMesh != null) mesh.CopyFrom(sharedMesh); }
 	}
 
 	public enum SkinQuality { Auto = 0, Bone1 = 1, Bone2 = 2, Bone4 = 4 }
@@ -119,12 +118,8 @@ namespace UnityEngine
 			get => m_Positions.Length;
 			set => Array.Resize(ref m_Positions, Math.Max(0, value));
 		}
-		public void SetVertexCount(int count) { positionCount = count; }
 		public void SetPosition(int index, Vector3 position) { m_Positions[index] = position; }
 		public Vector3 GetPosition(int index) => m_Positions[index];
-		public void SetPositions(Vector3[] positions) { m_Positions = (Vector3[])positions.Clone(); }
-		public void SetWidth(float start, float end) { startWidth = start; endWidth = end; }
-		public void SetColors(Color start, Color end) { startColor = start; endColor = end; }
 	}
 
 	public class TrailRenderer : Renderer
@@ -165,28 +160,6 @@ namespace UnityEngine
 
 		public static void EnableKeyword(string keyword) { s_GlobalKeywords.Add(keyword); }
 		public static void DisableKeyword(string keyword) { s_GlobalKeywords.Remove(keyword); }
-		public static bool IsKeywordEnabled(string keyword) => s_GlobalKeywords.Contains(keyword);
-
-		public static int PropertyToID(string name)
-		{
-			int id;
-			if (!s_PropertyIds.TryGetValue(name, out id))
-			{
-				id = s_PropertyIds.Count + 1;
-				s_PropertyIds[name] = id;
-			}
-			return id;
-		}
-
-		public static void SetGlobalFloat(string name, float value) { s_Globals[name] = value; }
-		public static void SetGlobalInt(string name, int value) { s_Globals[name] = (float)value; }
-		public static void SetGlobalColor(string name, Color value) { s_Globals[name] = value; }
-		public static void SetGlobalVector(string name, Vector4 value) { s_Globals[name] = value; }
-		public static void SetGlobalTexture(string name, Texture value) { s_Globals[name] = value; }
-		public static void SetGlobalMatrix(string name, Matrix4x4 value) { s_Globals[name] = value; }
-		public static float GetGlobalFloat(string name) => s_Globals.TryGetValue(name, out object v) && v is float f ? f : 0f;
-		public static Color GetGlobalColor(string name) => s_Globals.TryGetValue(name, out object v) && v is Color c ? c : Color.clear;
-		public static Vector4 GetGlobalVector(string name) => s_Globals.TryGetValue(name, out object v) && v is Vector4 c ? c : Vector4.zero;
 	}
 
 	public class Material : Object
@@ -234,29 +207,22 @@ namespace UnityEngine
 		}
 		public int passCount => 1;
 
-		public bool HasProperty(string name) => name == "_Color" || name == "_MainTex" || m_Props.ContainsKey(name);
-		public bool HasProperty(int nameID) => HasProperty(IdName(nameID));
-
 		private static string IdName(int id) => "#" + id;
 
 		public void SetColor(string name, Color value) { m_Props[name] = value; }
 		public void SetColor(int nameID, Color value) { m_Props[IdName(nameID)] = value; }
 		public Color GetColor(string name) => m_Props.TryGetValue(name, out object v) && v is Color c ? c : (name == "_Color" ? Color.white : Color.clear);
-		public Color GetColor(int nameID) => GetColor(IdName(nameID));
 		public void SetFloat(string name, float value) { m_Props[name] = value; }
 		public void SetFloat(int nameID, float value) { m_Props[IdName(nameID)] = value; }
 		public float GetFloat(string name) => m_Props.TryGetValue(name, out object v) && v is float f ? f : 0f;
-		public float GetFloat(int nameID) => GetFloat(IdName(nameID));
 		public void SetInt(string name, int value) { m_Props[name] = (float)value; }
 		public int GetInt(string name) => (int)GetFloat(name);
 		public void SetVector(string name, Vector4 value) { m_Props[name] = value; }
 		public void SetVector(int nameID, Vector4 value) { m_Props[IdName(nameID)] = value; }
-		public Vector4 GetVector(string name) => m_Props.TryGetValue(name, out object v) && v is Vector4 c ? c : Vector4.zero;
 		public void SetTexture(string name, Texture value) { m_Props[name] = value; }
 		public void SetTexture(int nameID, Texture value) { m_Props[IdName(nameID)] = value; }
 		public Texture GetTexture(string name) => m_Props.TryGetValue(name, out object v) ? v as Texture : null;
 		public Texture GetTexture(int nameID) => GetTexture(IdName(nameID));
-		public void SetMatrix(string name, Matrix4x4 value) { m_Props[name] = value; }
 		public void SetTextureOffset(string name, Vector2 value) { m_Props[name + "_ST.offset"] = value; }
 		public Vector2 GetTextureOffset(string name) => m_Props.TryGetValue(name + "_ST.offset", out object v) && v is Vector2 o ? o : Vector2.zero;
 		public void SetTextureScale(string name, Vector2 value) { m_Props[name + "_ST.scale"] = value; }
@@ -264,7 +230,6 @@ namespace UnityEngine
 
 		public void EnableKeyword(string keyword) { m_Keywords.Add(keyword); }
 		public void DisableKeyword(string keyword) { m_Keywords.Remove(keyword); }
-		public bool IsKeywordEnabled(string keyword) => m_Keywords.Contains(keyword);
 
 		public void CopyPropertiesFromMaterial(Material mat)
 		{
@@ -379,59 +344,16 @@ namespace UnityEngine
 			return Math.Max(0, Math.Min(n - 1, i));
 		}
 
-		public Color GetPixelBilinear(float u, float v)
-		{
-			if (m_Width == 0 || m_Height == 0) return Color.clear;
-			float x = u * m_Width - 0.5f, y = v * m_Height - 0.5f;
-			int x0 = (int)Math.Floor(x), y0 = (int)Math.Floor(y);
-			float fx = x - x0, fy = y - y0;
-			Color a = Color.LerpUnclamped(GetPixel(x0, y0), GetPixel(x0 + 1, y0), fx);
-			Color b = Color.LerpUnclamped(GetPixel(x0, y0 + 1), GetPixel(x0 + 1, y0 + 1), fx);
-			return Color.LerpUnclamped(a, b, fy);
-		}
-
 		public void SetPixel(int x, int y, Color color)
 		{
 			if (x < 0 || y < 0 || x >= m_Width || y >= m_Height) return;
 			m_Pixels[y * m_Width + x] = color;
 		}
 
-		public Color[] GetPixels() => (Color[])m_Pixels.Clone();
-		public Color[] GetPixels(int miplevel) => GetPixels();
-
-		public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight)
-		{
-			Color[] r = new Color[blockWidth * blockHeight];
-			for (int j = 0; j < blockHeight; j++)
-				for (int i = 0; i < blockWidth; i++) r[j * blockWidth + i] = m_Pixels[(y + j) * m_Width + x + i];
-			return r;
-		}
-
 		public void SetPixels(Color[] colors)
 		{
 			if (colors == null || colors.Length != m_Pixels.Length) throw new ArgumentException("Array size must be at least width*height");
 			Array.Copy(colors, m_Pixels, colors.Length);
-		}
-
-		public void SetPixels(Color[] colors, int miplevel) => SetPixels(colors);
-
-		public void SetPixels(int x, int y, int blockWidth, int blockHeight, Color[] colors)
-		{
-			for (int j = 0; j < blockHeight; j++)
-				for (int i = 0; i < blockWidth; i++) SetPixel(x + i, y + j, colors[j * blockWidth + i]);
-		}
-
-		public Color32[] GetPixels32()
-		{
-			Color32[] r = new Color32[m_Pixels.Length];
-			for (int i = 0; i < r.Length; i++) r[i] = m_Pixels[i];
-			return r;
-		}
-
-		public void SetPixels32(Color32[] colors)
-		{
-			if (colors == null || colors.Length != m_Pixels.Length) throw new ArgumentException("Array size must be at least width*height");
-			for (int i = 0; i < colors.Length; i++) m_Pixels[i] = colors[i];
 		}
 
 		public void Apply() { }
@@ -445,12 +367,6 @@ namespace UnityEngine
 			return true;
 		}
 
-		public bool Resize(int width, int height, TextureFormat format, bool hasMipMap)
-		{
-			m_Format = format; m_MipChain = hasMipMap;
-			return Resize(width, height);
-		}
-
 		// Reads the size of a PNG or JPEG image; the pixels are not decoded (they stay blank).
 		public bool LoadImage(byte[] data)
 		{
@@ -461,11 +377,6 @@ namespace UnityEngine
 		}
 
 		public bool LoadImage(byte[] data, bool markNonReadable) => LoadImage(data);
-
-		public void ReadPixels(Rect source, int destX, int destY) { }
-		public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps) { }
-
-		public byte[] EncodeToPNG() => ImageSize.EncodePng(m_Width, m_Height, GetPixels32());
 	}
 
 	// Image helpers for the stand-in: PNG/JPEG size probing and an uncompressed-filter PNG writer.
@@ -499,32 +410,6 @@ namespace UnityEngine
 				}
 			}
 			return false;
-		}
-
-		public static byte[] EncodePng(int w, int h, Color32[] px)
-		{
-			var raw = new System.IO.MemoryStream();
-			// PNG rows go top to bottom; texture rows go bottom to top
-			for (int y = h - 1; y >= 0; y--)
-			{
-				raw.WriteByte(0);
-				for (int x = 0; x < w; x++)
-				{
-					Color32 c = px[y * w + x];
-					raw.WriteByte(c.r); raw.WriteByte(c.g); raw.WriteByte(c.b); raw.WriteByte(c.a);
-				}
-			}
-			var z = new System.IO.MemoryStream();
-			using (var zs = new System.IO.Compression.ZLibStream(z, System.IO.Compression.CompressionLevel.Optimal, true))
-				raw.WriteTo(zs);
-			var o = new System.IO.MemoryStream();
-			o.Write(new byte[] { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A }, 0, 8);
-			byte[] ihdr = new byte[13];
-			BE(ihdr, 0, w); BE(ihdr, 4, h); ihdr[8] = 8; ihdr[9] = 6;
-			Chunk(o, "IHDR", ihdr);
-			Chunk(o, "IDAT", z.ToArray());
-			Chunk(o, "IEND", new byte[0]);
-			return o.ToArray();
 		}
 
 		private static void BE(byte[] b, int off, int v) { b[off] = (byte)(v >> 24); b[off + 1] = (byte)(v >> 16); b[off + 2] = (byte)(v >> 8); b[off + 3] = (byte)v; }
@@ -572,13 +457,6 @@ namespace UnityEngine
 
 		public bool Create() { m_Created = true; return true; }
 		public void Release() { m_Created = false; }
-		public bool IsCreated() => m_Created;
-		public void DiscardContents() { }
-
-		public static RenderTexture GetTemporary(int width, int height) => new RenderTexture(width, height, 0);
-		public static RenderTexture GetTemporary(int width, int height, int depthBuffer) => new RenderTexture(width, height, depthBuffer);
-		public static RenderTexture GetTemporary(int width, int height, int depthBuffer, RenderTextureFormat format) => new RenderTexture(width, height, depthBuffer, format);
-		public static void ReleaseTemporary(RenderTexture temp) { if (temp != null) temp.Release(); }
 	}
 
 	public class Sprite : Object
@@ -623,7 +501,6 @@ namespace UnityEngine
 			return m;
 		}
 		public int subMeshCount { get; set; } = 1;
-		public void MarkDynamic() { }
 
 		public void Clear() { Clear(true); }
 		public void Clear(bool keepVertexLayout)
@@ -632,32 +509,6 @@ namespace UnityEngine
 			uv = new Vector2[0]; uv2 = new Vector2[0]; colors = new Color[0]; colors32 = new Color32[0]; triangles = new int[0];
 			bounds = new Bounds();
 		}
-
-		public void RecalculateBounds()
-		{
-			Vector3[] v = m_Vertices;
-			if (v.Length == 0) { bounds = new Bounds(); return; }
-			Bounds b = new Bounds(v[0], Vector3.zero);
-			for (int i = 1; i < v.Length; i++) b.Encapsulate(v[i]);
-			bounds = b;
-		}
-
-		public void RecalculateNormals()
-		{
-			Vector3[] v = m_Vertices;
-			Vector3[] n = new Vector3[v.Length];
-			int[] t = m_Triangles;
-			for (int i = 0; i + 2 < t.Length; i += 3)
-			{
-				Vector3 fn = Vector3.Cross(v[t[i + 1]] - v[t[i]], v[t[i + 2]] - v[t[i]]);
-				n[t[i]] += fn; n[t[i + 1]] += fn; n[t[i + 2]] += fn;
-			}
-			for (int i = 0; i < n.Length; i++) n[i] = n[i].normalized;
-			normals = n;
-		}
-
-		public int[] GetTriangles(int submesh) => (int[])triangles.Clone();
-		public void SetTriangles(int[] tris, int submesh) { triangles = (int[])tris.Clone(); }
 
 		internal void CopyFrom(Mesh m)
 		{
@@ -712,10 +563,6 @@ namespace UnityEngine
 		public string[] fontNames { get; set; } = new string[0];
 		public Font() { }
 		public Font(string name) { this.name = name; }
-		public bool HasCharacter(char c) => true;
-		public void RequestCharactersInTexture(string characters) { }
-		public void RequestCharactersInTexture(string characters, int size) { }
-		public void RequestCharactersInTexture(string characters, int size, FontStyle style) { }
 	}
 
 	public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
