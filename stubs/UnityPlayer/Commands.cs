@@ -1,6 +1,7 @@
 // The player stand-in's touch screen and display: stdin commands delivered as NGUI's UICamera would deliver touches
 // (through UICamera.Notify when the NGUI stand-in has it, else SendMessage without requiring a receiver), and
-// `screen`, which prints each active widget with its hierarchy path and its label text or sprite name.
+// `screen`, which prints each active widget with its hierarchy path and its label text or sprite name, and each
+// active button (what a user can click).
 using System;
 using System.Globalization;
 using System.Reflection;
@@ -144,7 +145,7 @@ namespace UnityPlayer
 
 		static bool IsWidget(Type t)
 		{
-			for (; t != null; t = t.BaseType) if (t.Name == "UIWidget") return true;
+			for (; t != null; t = t.BaseType) if (t.Name == "UIWidget" || t.Name == "UIButton") return true;
 			return false;
 		}
 
