@@ -234,11 +234,11 @@ public class LevelSingleLoader
     }
 
     /// <summary>
-    /// The highest passed level ID, or 0 while none is passed.
+    /// The highest passed level ID (IDs count from 0, the map's first node), or -1 while none is passed.
     /// </summary>
     public static int MaxRealTimePassLevelID()
     {
-        int maxID = 0;
+        int maxID = -1;
         for (int i = 0; i < listLevelID.Count; i++)
         {
             if (GetLevelSingleRealtimeData(listLevelID[i]).isPassed && listLevelID[i] > maxID)

@@ -72,13 +72,9 @@ public class UI_OfflineLevel : MonoInstance<UI_OfflineLevel>, UIBase
         }
         int nextLevel = LevelSingleLoader.MaxRealTimePassLevelID() + 1;
         int levelCount = LevelSingleLoader.GetAllLevelSingleOriData().Count;
-        if (nextLevel > levelCount)
+        if (nextLevel > levelCount - 1)
         {
-            nextLevel = levelCount;
-        }
-        if (nextLevel < 1)
-        {
-            nextLevel = 1;
+            nextLevel = levelCount - 1;
         }
         uiOfflineIsEnterLevel.LevelID = nextLevel;
         uiOfflineIsEnterLevel.Show(null);

@@ -56,6 +56,11 @@ namespace GameServerStandIn
         public readonly List<StoredMail> Mails = new List<StoredMail>();
         public readonly Dictionary<int, int> Arrows = new Dictionary<int, int>();
         public int ChallengeJoins;
+        /// <summary>The challenge group joined (the client's ChallengeGroup) and the challenge matches' summed score and seconds.</summary>
+        public int ChallengeGroup, ChallengeScore, ChallengeTime;
+        /// <summary>Today's winning streak (UTC day ConWinDayMil) and how many of its three chests (5, 8, 10 wins) are taken.</summary>
+        public int ConWinCount, ConWinRound;
+        public long ConWinDayMil;
         public int Wins, QuestScores;
         public long LastGiftMil;
         /// <summary>Achievement levels rewarded, by "big_small" type, and the points they gave.</summary>
@@ -248,9 +253,44 @@ namespace GameServerStandIn
                 p.AchievementLevels.TryGetValue("1_" + sub, out level);
                 match.AddAchSubItems(CCAchievementSubItem.CreateBuilder().SetAchiSubType(sub).SetAchiValue(p.Wins).SetAchiRewardLevel(level).Build());
             }
+            // the league: the segment of SegmentInfo by trophies, its league id the segment's number
+            int segment = Segment(p);
+            b.SetLeagueData(CCLeagueData.CreateBuilder().SetLeagueId(segment).SetSegment(segment).Build());
+            // the ten-wins chests of today: the next one the WinTenGames row of the trophy grade names
+            long today = DayStartMil(NowMil());
+            int conWins = p.ConWinDayMil == today ? p.ConWinCount : 0, round = p.ConWinDayMil == today ? p.ConWinRound : 0;
+            CCPlayerConWinChest.Builder conWin = CCPlayerConWinChest.CreateBuilder().SetTodayStartMilNew(today)
+                .SetTodayConWinNew(conWins).SetRewardRoundNew(round)
+                .SetHasChestReward(round < ConWinNeeded.Length && conWins >= ConWinNeeded[round]);
+            if (round < ConWinNeeded.Length) conWin.SetNextChestIdNew(ConWinChestId(p, round));
+            b.SetConWinChest(conWin.Build());
             b.SetAchievementData(CCAchievementData.CreateBuilder().SetPointsCount(p.AchievementPoints).SetRewardPoints(p.AchievementPoints)
                 .SetMatchData(match.Build()).Build());
             return b.Build();
+        }
+
+        /// <summary>The wins today that each of the three ten-wins chests needs (the client's 5, 8 and 10 chests).</summary>
+        public static readonly int[] ConWinNeeded = { 5, 8, 10 };
+
+        /// <summary>The ChallengeChest id of this round's ten-wins chest: chest_id_1..3 of the WinTenGames row of the player's trophy grade (the game's ChestCtrl), else the first row.</summary>
+        public static int ConWinChestId(StoredPlayer p, int round)
+        {
+            int grade = ChestCtrl.GetChestGradeFromTrophy(p.Trophy);
+            List<Dictionary<string, string>> rows = Tables.Rows("WinTenGames");
+            Dictionary<string, string> row = rows.Find(r => Tables.Int(r, "grade") == grade) ?? (rows.Count > 0 ? rows[0] : null);
+            return Tables.Int(row, "chest_id_" + (round + 1));
+        }
+
+        public static long DayStartMil(long mil)
+        {
+            return new DateTimeOffset(DateTimeOffset.FromUnixTimeMilliseconds(mil).UtcDateTime.Date, TimeSpan.Zero).ToUnixTimeMilliseconds();
+        }
+
+        /// <summary>The league segment (a SegmentInfo row, from 1): 400 trophies each, up to the table's last.</summary>
+        public static int Segment(StoredPlayer p)
+        {
+            int rows = Math.Max(1, Tables.Rows("SegmentInfo").Count);
+            return (int)Math.Min(rows, p.Trophy / 400 + 1);
         }
 
         public static CCMailItem MailMessage(StoredPlayer p, StoredMail m)

@@ -15,8 +15,8 @@ public class GameplayTests
         return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(thisFile), "..", ".."));
     }
 
-    // Level 1 of LevelSingle: no wind, one round target 30 m ahead of the player.
-    const int LevelId = 1;
+    // The first level of LevelSingle (id 0, "Stage 1"): no wind, one round target 30 m ahead of the player.
+    const int LevelId = 0;
 
     [Fact]
     public void OfflineShot_ReleasedOnTheCentre_ScoresTen_AndTwelvePixelsRight_ScoresEight()
@@ -64,10 +64,140 @@ public class GameplayTests
     }
 
     /// <summary>
-    /// The shooting scene as the level scene and the GamePlayingCtrl prefab make it, up to the
-    /// player waiting for a touch.
+    /// The first level entered from its node on the offline map (as UI_OfflineLevel_List.CreateItems shows
+    /// a node and OfflineLevelCtrl hands it a tap), through the enter popup, the transition scene
+    /// and the level scene; ten arrows in the centre, then the offline game-over screen.
     /// </summary>
-    static PlayerEntity StartOfflineLevel()
+    [Fact]
+    public void OfflineLevelOne_FromItsMapNode_TenCentreArrows_PassWithThreeStars()
+    {
+        string root = EngineLoop.ResourcesRoot;
+        string folder = EngineLoop.DataFolder;
+        System.Func<string, bool> loader = EngineLoop.SceneLoader;
+        string saved = Path.Combine(Path.GetTempPath(), "gameplay-" + System.Guid.NewGuid().ToString("N"));
+        try
+        {
+            EngineLoop.DataFolder = saved;
+            StartGame();
+            EngineLoop.SceneLoader = LoadScene;
+            EngineLoop.RunFrames(2);
+            // Offline, as the loading screen's offline button leaves the net; then the level map.
+            NetMgr.Instance.SetGameOnlineState(GameOnlineState.Offline);
+            UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_OfflineLevel_Show, null);
+            EngineLoop.RunFrames(40);
+
+            // The map node that the map prefab holds: its base, also the click target, is the child
+            // of its own name.
+            UI_OfflineLevel_List list = MonoInstance<UI_OfflineLevel>.instance.offlineLevelCtrl.offlineLevel_List;
+            GameObject node = new GameObject("guanQia_1");
+            node.transform.SetParent(list.transform, false);
+            GameObject nodeBase = new GameObject("guanQia_1");
+            nodeBase.transform.SetParent(node.transform, false);
+            nodeBase.AddComponent<MeshRenderer>();
+            nodeBase.AddComponent<BoxCollider>();
+            UI_OfflineLevel_Item item = node.AddComponent<UI_OfflineLevel_Item>();
+            item.OfflineCamera = list.OfflineCamera;
+            // A node whose reward is not yet taken also shows the floating reward label, a prefab
+            // whose two reward slots (UI_OfflineLevel_RewardInfo.sRewards) are inspector content
+            // that a placeholder leaves empty; the reward is taken only online, so this offline
+            // player is given it as taken.
+            LevelSingleLoader.GetLevelSingleRealtimeData(LevelId).isGetRewards = true;
+            item.Show(list, LevelId);
+            item.GetClick();
+            UI_OfflineLevel_IsEnterLevel popup = MonoInstance<UI_OfflineLevel>.instance.uiOfflineIsEnterLevel;
+            Assert.True(popup.gameObject.activeInHierarchy);
+            Assert.Equal(LevelId, popup.LevelID);
+            Assert.Equal("Stage 1", popup.lLevelNum.text);
+            // The flying heart's start, set on the popup's tween in the inspector.
+            popup.animTran.from = new GameObject("heartFrom").transform;
+            EngineLoop.RunFrames(2);
+            popup.btEnterLevel.gameObject.SendMessage("OnClick");
+
+            RunUntil(() => GamePlayingCtrl.Instance != null, 600);
+            Assert.Equal("S_City", EngineLoop.CurrentScene);
+            Assert.Equal(LevelId, GameCtrlData.levelID);
+            Assert.Equal(25, LevelSingleHeartStoreDataLoader.GetLevelSingleHeartRealtimeData().heart_count);
+            PlayerEntity player = GamePlayingCtrl.Instance.playerCtrl.myPlayer.playerEntity;
+            GameCtrlEntity round = GameCtrl.Instance.gameCtrlEntity;
+            RunUntil(() => round.m_sOnePlayerState == GameCtrlStates.OnePlayStates.PlayerShooting, 900);
+            // The game-over screen's three stars, set in its inspector.
+            UI_Offline_GameOver gameOver = MonoInstance<UI_Offline>.instance.uiGameOver;
+            gameOver.sStart = new UISprite[3];
+            gameOver.uiAnimationCtrl = new UI_AnimationCtrl[3];
+            gameOver.AnimaParticleSystem = new ParticleSystem[3];
+            gameOver.lScores = new UILabel[3];
+            for (int i = 0; i < 3; i++)
+            {
+                gameOver.sStart[i] = new GameObject("star").AddComponent<UISprite>();
+                gameOver.uiAnimationCtrl[i] = new GameObject("starAnim").AddComponent<UI_AnimationCtrl>();
+                gameOver.uiAnimationCtrl[i].gameObject.AddComponent<TweenPosition>();
+                gameOver.AnimaParticleSystem[i] = new GameObject("starEffect").AddComponent<ParticleSystem>();
+                gameOver.lScores[i] = new GameObject("starScore").AddComponent<UILabel>();
+            }
+
+            // The first level gives ten arrows; each goes in the centre once the round waits for it.
+            for (int i = 1; i <= 10; i++)
+            {
+                RunUntil(() => OfflineData.CurRound == i && round.m_sOnePlayerState == GameCtrlStates.OnePlayStates.PlayerShooting
+                    && player.m_sShootingState == PlayerStates.ShootingStates.WaitingTouch, 900);
+                Shoot(player, 0f);
+                Assert.Equal(i, OfflineData.ScoresList.Count);
+            }
+            RunUntil(() => gameOver.gameObject.activeInHierarchy, 900);
+            Assert.Empty(EngineLoop.CallbackExceptions);
+
+            // 10 x 10 = 100, past the gold line (80): the round is over, three stars and no
+            // reward request offline, so Back and Next show at once.
+            Assert.Equal(GameCtrlStates.OnePlayStates.GameFinished, round.m_sOnePlayerState);
+            Assert.Equal("100", gameOver.lGetScore.text);
+            Assert.True(gameOver.Success.activeSelf);
+            Assert.False(gameOver.Failed.activeSelf);
+            Assert.True(gameOver.btNext.gameObject.activeSelf);
+            Assert.Equal("80 score", gameOver.lScores[2].text);
+            // The pass is kept: best score, first pass, the hearts back, the level's record.
+            LevelSingleRealtimeData level = LevelSingleLoader.GetLevelSingleRealtimeData(LevelId);
+            Assert.Equal(100, level.maxScore);
+            Assert.True(level.isPassed && level.isFirstPass);
+            Assert.Equal(LevelPassStart.ThreeStarts, LevelSingleLoader.CompareRealTimeDataAndOriData(LevelId));
+            Assert.Equal(30, LevelSingleHeartStoreDataLoader.GetLevelSingleHeartRealtimeData().heart_count);
+            SingleLevel record = Assert.Single(PlayerDataLoader.GetPlayerData().single_data.level_infos);
+            Assert.Equal(LevelId, record.id);
+            Assert.Equal(100, record.sum_scores);
+            Assert.True(LevelSingleLoader.IsLevelUnlock(LevelId + 1));
+        }
+        finally
+        {
+            EngineLoop.Reset();
+            EngineLoop.SceneLoader = loader;
+            EngineLoop.ResourcesRoot = root;
+            EngineLoop.DataFolder = folder;
+            if (Directory.Exists(saved))
+                Directory.Delete(saved, true);
+        }
+    }
+
+    /// <summary>The transition scene and a level scene with its middle standing place.</summary>
+    static bool LoadScene(string name)
+    {
+        if (name == "SceneTransition")
+        {
+            EngineLoop.SpawnRoot("LoadSceneCtrl", typeof(LoadSceneCtrl));
+            return true;
+        }
+        GameObject posGo = EngineLoop.SpawnRoot("PlayerPosCtrl", typeof(PlayerPosCtrl));
+        PlayerPos pos = EngineLoop.SpawnRoot("Player_Middle1", typeof(PlayerPos)).GetComponent<PlayerPos>();
+        pos.posType = ScenePosType.Player_Middle1;
+        pos.CamAimAfterTrans.position = new Vector3(0f, 1.5f, 0f);
+        posGo.GetComponent<PlayerPosCtrl>().playerPoss.Add(pos);
+        EngineLoop.SpawnRoot("SceneCtrl", typeof(SceneCtrl));
+        return true;
+    }
+
+    /// <summary>
+    /// What FirstLoading leaves for every scene: the tables, the player's equipment, the UI, the
+    /// music, the net and the game.
+    /// </summary>
+    static void StartGame()
     {
         EngineLoop.Reset();
         EngineLoop.ResourcesRoot = Path.Combine(Repository(), "src", "Resources");
@@ -80,17 +210,28 @@ public class GameplayTests
         playerData.equip_data.sight_id = 201;
         playerData.equip_data.stabilizer_id = 301;
 
-        // What FirstLoading and the level scene hold: the UI, the music, the game and the
-        // player's standing place with its camera places.
+        // What FirstLoading holds for the whole session: the UI, the music, the net and the game.
         EngineLoop.SpawnRoot("UI_Manage", typeof(UI_Manage));
-        EngineLoop.SpawnRoot("UICamera", typeof(Camera), typeof(UICamera));
+        Object.DontDestroyOnLoad(EngineLoop.SpawnRoot("UICamera", typeof(Camera), typeof(UICamera)));
         EngineLoop.SpawnRoot("TimeCtrl", typeof(TimeManager));
         // The connection goes to this machine, never to an address that the code names.
         UnityPlayer.ServerSetting.Apply("127.0.0.1");
-        EngineLoop.SpawnRoot("NetCtrl", typeof(TestNet));
-        EngineLoop.SpawnRoot("MusicCtrl", typeof(MusicCtrl)).GetComponent<MusicCtrl>().EffectSoundContral
-            .Add(new GameObject("EffectSoundContral").AddComponent<AudioSource>());
-        EngineLoop.SpawnRoot("GameCtrl", typeof(GameCtrl));
+        Object.DontDestroyOnLoad(EngineLoop.SpawnRoot("NetCtrl", typeof(TestNet)));
+        GameObject music = EngineLoop.SpawnRoot("MusicCtrl", typeof(MusicCtrl));
+        GameObject effects = new GameObject("EffectSoundContral");
+        effects.transform.SetParent(music.transform, false);
+        music.GetComponent<MusicCtrl>().EffectSoundContral.Add(effects.AddComponent<AudioSource>());
+        Object.DontDestroyOnLoad(music);
+        Object.DontDestroyOnLoad(EngineLoop.SpawnRoot("GameCtrl", typeof(GameCtrl)));
+    }
+
+    /// <summary>
+    /// The shooting scene as the level scene and the GamePlayingCtrl prefab make it, up to the
+    /// player waiting for a touch.
+    /// </summary>
+    static PlayerEntity StartOfflineLevel()
+    {
+        StartGame();
         GameObject posGo = EngineLoop.SpawnRoot("PlayerPosCtrl", typeof(PlayerPosCtrl));
         PlayerPos pos = EngineLoop.SpawnRoot("Player_Middle1", typeof(PlayerPos)).GetComponent<PlayerPos>();
         pos.posType = ScenePosType.Player_Middle1;

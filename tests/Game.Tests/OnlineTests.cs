@@ -282,9 +282,12 @@ public class OnlineTests
         finally { Stop(net, server); }
     }
 
-    /// <summary>A daily quest not yet done is refused (result 3) and grants nothing.</summary>
+    /// <summary>
+    /// A daily quest not yet done is refused (result 3) and grants nothing; once its count of
+    /// matches is reached it pays its gold and score once.
+    /// </summary>
     [Fact]
-    public void UnfinishedQuestRewardRefused()
+    public void QuestRewardRefusedUntilFinishedThenPaid()
     {
         NetMgr net;
         GameServerStandIn.GameServer server = StartAndLogin(out net);
@@ -295,6 +298,157 @@ public class OnlineTests
             Pump(net, () => OnlineData.ccQuestHandleResponse != null);
             Assert.Equal(3, OnlineData.ccQuestHandleResponse.Result);
             Assert.Equal(GameServerStandIn.PlayerStore.StartGold, PlayerDataLoader.GetPlayerData().gold);
+
+            // test data: the three matches of quest 1 ("Play 3 matches", 100 gold, score 10) played
+            server.Store.Get(PlayerDataLoader.GetPlayerData().id).Quests[0].Value = 3;
+            OnlineData.ccQuestHandleResponse = null;
+            net.HandleQuestRequest(QuestHandleType.GetQuestReward, 1);
+            Pump(net, () => OnlineData.ccQuestHandleResponse != null);
+            Assert.Equal(0, OnlineData.ccQuestHandleResponse.Result);
+            QuestData quests = PlayerDataLoader.GetPlayerData().quest_data;
+            Assert.True(quests.quest_item_1.has_reward);
+            Assert.Equal(10, quests.scores_count);
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGold + 100, PlayerDataLoader.GetPlayerData().gold);
+        }
+        finally { Stop(net, server); }
+    }
+
+    /// <summary>
+    /// The arrow screen's select of steel arrows (type 2001) is refused while none are owned; its
+    /// first buy button takes the EquipArrows row's gems for its pack, and the select then equips them.
+    /// </summary>
+    [Fact]
+    public void ArrowsBoughtWithGemsThenEquipped()
+    {
+        NetMgr net;
+        GameServerStandIn.GameServer server = StartAndLogin(out net);
+        try
+        {
+            OnlineData.ccEquipOperateResponse = null;
+            net.EquipOperateRequest(EquipType.arrow, 2001, 1, 0);
+            Pump(net, () => OnlineData.ccEquipOperateResponse != null);
+            Assert.False(OnlineData.ccEquipOperateResponse.IsResultSuccess);
+
+            OnlineData.ccEquipOperateResponse = null;
+            net.EquipOperateRequest(EquipType.arrow, 2001, 2, 1);
+            Pump(net, () => OnlineData.ccEquipOperateResponse != null);
+            Assert.True(OnlineData.ccEquipOperateResponse.IsResultSuccess);
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGem - 20, PlayerDataLoader.GetPlayerData().gem);
+            Assert.Equal(10, PlayerDataLoader.GetPlayerData().equip_data.GetEquipArrowItemByType(2001).number);
+
+            OnlineData.ccEquipOperateResponse = null;
+            net.EquipOperateRequest(EquipType.arrow, 2001, 1, 0);
+            Pump(net, () => OnlineData.ccEquipOperateResponse != null);
+            Assert.True(OnlineData.ccEquipOperateResponse.IsResultSuccess);
+            // row ID 1 of EquipArrows is the steel arrow
+            Assert.Equal(1, PlayerDataLoader.GetPlayerData().equip_data.arrow_id);
+        }
+        finally { Stop(net, server); }
+    }
+
+    /// <summary>
+    /// Five wins today make the first ten-wins chest claimable: the refreshed player names it, the
+    /// chest screen's open pays its ChallengeChest row; the next one needs eight wins and is refused.
+    /// </summary>
+    [Fact]
+    public void TenWinsChestClaimedAtFiveWins()
+    {
+        NetMgr net;
+        GameServerStandIn.GameServer server = StartAndLogin(out net);
+        try
+        {
+            // test data: five wins today
+            GameServerStandIn.StoredPlayer me = server.Store.Get(PlayerDataLoader.GetPlayerData().id);
+            me.ConWinDayMil = GameServerStandIn.PlayerStore.DayStartMil(GameServerStandIn.PlayerStore.NowMil());
+            me.ConWinCount = 5;
+            OnlineData.ccConWinRefreshReponse = null;
+            net.ConWinRefreshRequest();
+            Pump(net, () => OnlineData.ccConWinRefreshReponse != null);
+            ConWin10Chest conWin = PlayerDataLoader.GetPlayerData().con_win_10_chest;
+            Assert.Equal(5, conWin.today_con_win_new);
+            Assert.Equal(0, conWin.reward_round_new);
+
+            OnlineData.ccChestOpenResponse = null;
+            net.OpenChestRequest(ChestOpenType.con_win_10_chest, 4, conWin.next_chest_id_new, 0);
+            Pump(net, () => OnlineData.ccChestOpenResponse != null);
+            Assert.True(OnlineData.ccChestOpenResponse.IsSuccess);
+            // ChallengeChest 2 (WinTenGames chest_id_1): 200 gold, 2 gems, 10 steel arrows
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGold + 200, PlayerDataLoader.GetPlayerData().gold);
+            Assert.Equal(10, PlayerDataLoader.GetPlayerData().equip_data.GetEquipArrowItemByType(2001).number);
+            Assert.Equal(1, PlayerDataLoader.GetPlayerData().con_win_10_chest.reward_round_new);
+
+            OnlineData.ccChestOpenResponse = null;
+            net.OpenChestRequest(ChestOpenType.con_win_10_chest, 4, PlayerDataLoader.GetPlayerData().con_win_10_chest.next_chest_id_new, 0);
+            Pump(net, () => OnlineData.ccChestOpenResponse != null);
+            Assert.False(OnlineData.ccChestOpenResponse.IsSuccess);
+        }
+        finally { Stop(net, server); }
+    }
+
+    /// <summary>
+    /// The league list of the player's own league id holds the players of its segment only; the
+    /// challenge list of a group holds its finished players, and the player's own state goes from
+    /// not joined to playing once joined.
+    /// </summary>
+    [Fact]
+    public void LeagueAndChallengeRankListsOfTheirPlayers()
+    {
+        NetMgr net;
+        GameServerStandIn.GameServer server = StartAndLogin(out net);
+        try
+        {
+            string myId = PlayerDataLoader.GetPlayerData().id;
+            GameServerStandIn.StoredPlayer higher = server.Store.Login("");
+            higher.Trophy = 800;
+            higher.ChallengeJoins = 1;
+            higher.ChallengeGroup = (int)ChallengeGroup.Amateur;
+            higher.ChallengeScore = 25;
+            higher.ChallengeTime = 60;
+
+            OnlineData.ccLeagueRankResponse = null;
+            net.LeagueRankeRequest(PlayerDataLoader.GetPlayerData().league_data.league_id);
+            Pump(net, () => OnlineData.ccLeagueRankResponse != null);
+            Assert.Equal(PlayerDataLoader.GetPlayerData().league_data.segment, OnlineData.ccLeagueRankResponse.CurSegment);
+            Assert.Contains(OnlineData.ccLeagueRankResponse.ItemsList, i => i.Uid == myId);
+            Assert.DoesNotContain(OnlineData.ccLeagueRankResponse.ItemsList, i => i.Uid == higher.Id);
+
+            OnlineData.ccChallengeRankResponse = null;
+            net.ChallengeRankRequest(0, ChallengeGroup.Amateur);
+            Pump(net, () => OnlineData.ccChallengeRankResponse != null);
+            Assert.Equal((int)SelfChallengeState.NotJoin, OnlineData.ccChallengeRankResponse.ChallengeState);
+            Assert.Equal(higher.Id, OnlineData.ccChallengeRankResponse.GetFinishedTop50Items(0).Uid);
+
+            OnlineData.ccChallengeJoinResponse = null;
+            net.ChallengeJoinRequest(ChallengeGroup.Amateur);
+            Pump(net, () => OnlineData.ccChallengeJoinResponse != null);
+            OnlineData.ccChallengeRankResponse = null;
+            net.ChallengeRankRequest(0, ChallengeGroup.Amateur);
+            Pump(net, () => OnlineData.ccChallengeRankResponse != null);
+            Assert.Equal((int)SelfChallengeState.Playing, OnlineData.ccChallengeRankResponse.ChallengeState);
+            Assert.Equal(myId, OnlineData.ccChallengeRankResponse.MyItem.Uid);
+            Assert.Equal(2, OnlineData.ccChallengeRankResponse.JoinCount);
+        }
+        finally { Stop(net, server); }
+    }
+
+    /// <summary>The player-info screen's request for another player gets that player from the store, read into a PlayerData as the screen reads it.</summary>
+    [Fact]
+    public void PlayerInfoOfAnotherPlayer()
+    {
+        NetMgr net;
+        GameServerStandIn.GameServer server = StartAndLogin(out net);
+        try
+        {
+            GameServerStandIn.StoredPlayer other = server.Store.Login("");
+            other.Trophy = 42;
+            OnlineData.ccGetPlayerInfoResponse = null;
+            net.GetUserInfoRequest(other.Id);
+            Pump(net, () => OnlineData.ccGetPlayerInfoResponse != null);
+            PlayerData shown = new PlayerData();
+            shown.Update(OnlineData.ccGetPlayerInfoResponse.Player);
+            Assert.Equal(other.Id, OnlineData.ccGetPlayerInfoResponse.Player.Id);
+            Assert.Equal(other.Name, shown.name);
+            Assert.Equal(42, shown.get_trophy);
         }
         finally { Stop(net, server); }
     }

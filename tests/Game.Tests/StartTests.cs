@@ -52,8 +52,8 @@ public class StartTests
 			Assert.Equal("UI", EngineLoop.CurrentScene);
 
 			GameInit.LoadData(true);
-			// LevelSingle row 1: star lines 30 / 50 / 80.
-			LevelSingleOriData level = LevelSingleLoader.GetLevelSingleOriData(1);
+			// LevelSingle's first row (level 0): star lines 30 / 50 / 80.
+			LevelSingleOriData level = LevelSingleLoader.GetLevelSingleOriData(0);
 			Assert.Equal(30, level.bronze_score);
 			Assert.Equal(80, level.gold_score);
 		}
@@ -65,6 +65,82 @@ public class StartTests
 			GetSettingData.settingData = new SettingData();
 			if (Directory.Exists(folder))
 				Directory.Delete(folder, true);
+		}
+	}
+
+	/// <summary>
+	/// A returning player whose tutorial is done on the server stand-in starts the game: the loading screen logs in,
+	/// checks and downloads the resources that the login response names, and its Finished state takes the finished-guide
+	/// branch to the main menu, which shows the name, gold and gems of the login response.
+	/// </summary>
+	[Fact]
+	public void ReturningPlayer_LoadingScreenLogsInAndDownloads_ThenMainMenuShowsNameGoldAndGems()
+	{
+		string root = EngineLoop.ResourcesRoot;
+		string oldFolder = EngineLoop.DataFolder;
+		string folder = Path.Combine(Path.GetTempPath(), "start-tests-" + Guid.NewGuid().ToString("N"));
+		GameServerStandIn.GameServer server = new GameServerStandIn.GameServer();
+		server.Start(0, 0, Path.Combine(AppContext.BaseDirectory, "assets"));
+		NetMgr net = null;
+		try
+		{
+			EngineLoop.Reset();
+			EngineLoop.ResourcesRoot = Path.Combine(Repository(), "src", "Resources");
+			EngineLoop.DataFolder = folder;
+			// Test setup: the server knows this player with the tutorial finished; the device kept its guest id and token.
+			GameServerStandIn.StoredPlayer stored = server.Store.Login(null);
+			stored.TutorialFinished = true;
+			GameDataSave.SavePlayerGuest(true);
+			GameDataSave.SavePlayerGuestUid(stored.Id);
+			GameDataSave.SavePlayerGuestToken(stored.Token);
+			PlayerPrefs.Save();
+			// What GameInit.Awake reads on the first start of the process.
+			PlayerDataLoader.LoadData();
+			OnlineData.ccLoginResponse = null;
+			NetMgr.Instance = null;
+
+			UnityPlayer.Scenes.Register();
+			UnityPlayer.ServerSetting.Apply("127.0.0.1");
+			EngineLoop.LoadScene("FirstLoading");
+			// GameInit's TestNet would connect to the game's fixed port; the test connects the same NetMgr to the
+			// stand-in's free port and drives it in TestNet's place.
+			TestNet.Instance.enabled = false;
+			net = NetMgr.Instance;
+			net.SetGameOnlineState(GameOnlineState.Connnecting);
+			Assert.True(net.Connect("127.0.0.1", server.Port, System.Net.Sockets.ProtocolType.Tcp));
+			DateTime end = DateTime.UtcNow.AddSeconds(20);
+			while ((MonoInstance<UI_MainMenu>.instance == null || !MonoInstance<UI_MainMenu>.instance.IsShowing()) && DateTime.UtcNow < end)
+			{
+				net.Update();
+				EngineLoop.RunFrame();
+				System.Threading.Thread.Sleep(5);
+			}
+
+			Assert.True(MonoInstance<UI_MainMenu>.instance != null && MonoInstance<UI_MainMenu>.instance.IsShowing());
+			Assert.Equal("UI", EngineLoop.CurrentScene);
+			// The file that the stand-in's resource index lists came down over HTTP.
+			Assert.Equal(SingleFileState.Downloaded, AssetUpdate.ResourcesCtr.GetSingleFileState("ServerNotice", FileType.type_csv));
+			com.simple.proto.CCPlayer player = OnlineData.ccLoginResponse.Player;
+			Assert.Equal(stored.Id, player.Id);
+			Assert.True(PlayerDataLoader.GetPlayerData().guide_finished);
+			// The menu's player panel shows the name, its top bar the gold and gems (its own name box stays hidden there).
+			UILabel name = MonoInstance<UI_MainMenu>.instance.uiPlayerinfo.lPlayerName;
+			UI_TopMoneyWithPlayerInfo top = UI_Manage.Instance.uiCommon.uiTopMoneyButtons.uiWithPlayerInfo;
+			Assert.True(name.gameObject.activeInHierarchy && top.lGold.gameObject.activeInHierarchy && top.lDiamond.gameObject.activeInHierarchy);
+			Assert.Equal(player.Name, name.text);
+			Assert.Equal(StringCtrl.NumberFormatToStringComma(player.Coin), top.lGold.text);
+			Assert.Equal(StringCtrl.NumberFormatToStringComma(player.Gem), top.lDiamond.text);
+		}
+		finally
+		{
+			if (net != null)
+				net.SetGameOnlineState(GameOnlineState.Offline);
+			NetMgr.Instance = null;
+			server.Stop();
+			EngineLoop.Reset();
+			EngineLoop.ResourcesRoot = root;
+			EngineLoop.DataFolder = oldFolder;
+			try { Directory.Delete(folder, true); } catch (IOException) { }
 		}
 	}
 }
