@@ -631,7 +631,7 @@ public class OnlineTests
         finally { Stop(net, server); }
     }
 
-    /// <summary>A limited-time package priced in gems is bought once for its discount price and pays its gold; a second buy is refused.</summary>
+    /// <summary>A limited-time package priced in gems is bought once for its discount price and pays its gold and opens its chest; a second buy is refused.</summary>
     [Fact]
     public void LimitedTimePackageBoughtOnceWithGems()
     {
@@ -643,8 +643,11 @@ public class OnlineTests
             net.limitedTimeBuyRequest(LimitedTimeBuyCtrl.HandleType.BuyPackage, LimitedTimeBuyCtrl.PackageType.NewPlayer, 0);
             Pump(net, () => OnlineData.ccLimitedTimeBuyResponse != null);
             Assert.True(OnlineData.ccLimitedTimeBuyResponse.IsSuccess);
-            Assert.Equal(GameServerStandIn.PlayerStore.StartGem - 50, PlayerDataLoader.GetPlayerData().gem);
-            Assert.Equal(GameServerStandIn.PlayerStore.StartGold + 1000, PlayerDataLoader.GetPlayerData().gold);
+            // LimitedTimeBuy 0: 50 gems for 1000 gold and ChallengeChest 1 (100 gold, 1 gem, 10 steel arrows)
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGem - 50 + 1, PlayerDataLoader.GetPlayerData().gem);
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGold + 1000 + 100, PlayerDataLoader.GetPlayerData().gold);
+            Assert.Equal(10, PlayerDataLoader.GetPlayerData().equip_data.GetEquipArrowItemByType(2001).number);
+            Assert.Equal(1100, OnlineData.ccLimitedTimeBuyResponse.ChestReward.Gold);
             OnlineData.ccLimitedTimeBuyResponse = null;
             net.limitedTimeBuyRequest(LimitedTimeBuyCtrl.HandleType.BuyPackage, LimitedTimeBuyCtrl.PackageType.NewPlayer, 0);
             Pump(net, () => OnlineData.ccLimitedTimeBuyResponse != null);
