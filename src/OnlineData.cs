@@ -159,6 +159,8 @@ public partial class OnlineData
         ccPvpResponse = null;
         oppPLayer = res.HasOpponentInfo ? res.OpponentInfo : null;
         isRobot = oppPLayer != null && oppPLayer.IsRobot;
+        // A robot opponent chats with this match's emoji puppet (the AiEmojiPro row its chat odds come from).
+        if (isRobot) AiEmojiCtrl.GenerateAiEmojiProId();
         isMyFirst = res.IsFirst;
         SaveScore(true, res.ScoreMyList);
         SaveScore(false, res.ScoreOppList);
