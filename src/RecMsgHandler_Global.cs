@@ -772,6 +772,8 @@ public class RecMsgHandler_Global : INetMessageCallback
         if (res.HasCurrTimestamp)
         {
             TimeUtil.UpdateTimeGapMills(res.CurrTimestamp);
+            // The screens' clocks (TimeManager.GetServeTimeMil) run from the server's time; the login's round trip is not timed.
+            TimeManager.SetServeTime(res.CurrTimestamp, 0f);
         }
         if (res.HasPlayer)
         {

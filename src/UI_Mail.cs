@@ -101,6 +101,10 @@ public class UI_Mail : MonoInstance<UI_Mail>, UIBase
         uiFriendsGifts.Hide();
         uiSystemMail.MailItemInfo = mailGifts.systemMails;
         uiSystemMail.Show(mailGifts);
+        // The list rows are made anew from the shown mails.
+        foreach (UI_MailItem row in uiSystemMail.MailItem) row.DestroyThis();
+        uiSystemMail.MailItem.Clear();
+        uiSystemMail.UpdateMailItem(uiSystemMail.MailItemInfo.Count);
         UpdateNewCount();
     }
 
@@ -155,6 +159,27 @@ public class UI_Mail : MonoInstance<UI_Mail>, UIBase
 
     private void GetMailsResponse()
     {
+        // The server's mail list replaces the kept one: friend gifts are MailType 2, the rest
+        // system mails; each mail's state is kept by id for its row.
+        CCGetMailsResponse res = OnlineData.ccGetMailsResponse;
+        if (res != null)
+        {
+            mailGifts = new MailGifts();
+            foreach (CCMailItem m in res.MailsList)
+            {
+                mailGifts.allMailsItemState[m.MailId] = m.State;
+                if (m.MailType == 2)
+                {
+                    mailGifts.friendMails[m.MailId] = m;
+                    if (m.State == 0) mailGifts.friendNewMails++;
+                }
+                else
+                {
+                    mailGifts.systemMails[m.MailId] = m;
+                    if (m.State == 0) mailGifts.systemNewMails++;
+                }
+            }
+        }
         if (uiFriendsGifts.IsShowing())
         {
             ShowFriendGifts();

@@ -58,9 +58,11 @@ public class UI_Mail_SystemMail : MonoBehaviour
             for (int i = 0; i < newCount; i++)
             {
                 GameObject src = Instantiate(Resources.Load (ResourceString.UI_MailItem)) as GameObject;
+                src.transform.parent = transform;
                 UI_MailItem _UI_FriendGifts = src.GetComponent<UI_MailItem>();
+                _UI_FriendGifts.uiMail = MonoInstance<UI_Mail>.instance;
                 MailItem.Add(_UI_FriendGifts);
-                _UI_FriendGifts.Show(MailItemInfo[i]);
+                _UI_FriendGifts.Show(new List<CCMailItem>(MailItemInfo.Values)[i]);
             }
         }
         //加载已经领取，显示待删除的邮件

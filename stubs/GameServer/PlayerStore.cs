@@ -230,6 +230,9 @@ namespace GameServerStandIn
             if (p.Chests[2] != null) chests.SetDataChest3(ChestMessage(p.Chests[2]));
             if (p.Chests[3] != null) chests.SetDataChest4(ChestMessage(p.Chests[3]));
             b.SetChestClassicData(chests.Build());
+            // the seven-day bonus: days claimed in this round of seven, and when the last was
+            b.SetSevenDailyBonus(CCSevenDailyBonus.CreateBuilder().SetLastBonusDayStartTimeMil(p.SevenDailyLastMil)
+                .SetDailyRewardedIndex(p.SevenDailyDay).SetDailyRewardRound(1).Build());
             // the score rewards of round 1 of QuestScoreReward
             CCQuestData.Builder quest = CCQuestData.CreateBuilder().SetScoresCount(p.QuestScores).SetScoresRewardRound(1);
             for (int i = 0; i < p.Quests.Length; i++)
@@ -324,11 +327,12 @@ namespace GameServerStandIn
             return rows.Count > 0 ? Tables.Int(rows[0], "type") : 1;
         }
 
+        /// <summary>A chest slot as the client reads it: its unlock time in ms, its duration in seconds.</summary>
         static CCChestClassicSingle ChestMessage(ChestSlot c)
         {
             return CCChestClassicSingle.CreateBuilder()
                 .SetChestKind(c.Kind).SetChestId(c.Id).SetHasUnlocked(c.Unlocked)
-                .SetUnlockedTime(c.UnlockedTimeMil).SetDurationTime(c.DurationMil)
+                .SetUnlockedTime(c.UnlockedTimeMil).SetDurationTime(c.DurationMil / 1000)
                 .SetVideoSubTimes(c.VideoSubTimes).Build();
         }
 

@@ -14,10 +14,11 @@ namespace UnityPlayer
 		static readonly Dictionary<string, (string root, string[] types)[]> table = new Dictionary<string, (string, string[])[]>
 		{
 			// SceneType.FirstLoading: "First load this scene to load UI and Timer": GameInit (it adds the TimeCtrl and
-			// NetCtrl children) with MusicCtrl beside it (nothing creates MusicCtrl; it lives on for GameInit's DontDestroyOnLoad)
+			// NetCtrl children) with MusicCtrl and SendReQuestHandleCtrl (the resend queue of the screens' requests) beside
+			// it (nothing creates those two; they live on for GameInit's DontDestroyOnLoad)
 			// and UI_Manage (the UI; it keeps itself alive with DontDestroyOnLoad), whose uiCamera is the UI's event camera
 			// (it gets the UICamera, below).
-			["FirstLoading"] = new[] { ("GameInit", new[] { "GameInit", "MusicCtrl" }), ("UI_Manage", new[] { "UI_Manage" }) },
+			["FirstLoading"] = new[] { ("GameInit", new[] { "GameInit", "MusicCtrl", "SendReQuestHandleCtrl" }), ("UI_Manage", new[] { "UI_Manage" }) },
 			["SceneTransition"] = new[] { ("LoadSceneCtrl", new[] { "LoadSceneCtrl" }) },
 			["UI"] = new[] { ("SceneCtrl", new[] { "SceneCtrl" }) },
 		};
