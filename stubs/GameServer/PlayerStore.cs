@@ -230,6 +230,9 @@ namespace GameServerStandIn
             if (p.Chests[2] != null) chests.SetDataChest3(ChestMessage(p.Chests[2]));
             if (p.Chests[3] != null) chests.SetDataChest4(ChestMessage(p.Chests[3]));
             b.SetChestClassicData(chests.Build());
+            // the roulette: paid spins left and the last free spin (UI_MiniGames_Spin.GetRewardSuccess copies it)
+            b.SetGamblingRoulette(CCGamblingRoulette.CreateBuilder().SetPayGamblingTimes(p.RouletteSpins)
+                .SetFreeLastRewardStartTimeMil(p.RouletteLastFreeMil).Build());
             // the seven-day bonus: days claimed in this round of seven, and when the last was
             b.SetSevenDailyBonus(CCSevenDailyBonus.CreateBuilder().SetLastBonusDayStartTimeMil(p.SevenDailyLastMil)
                 .SetDailyRewardedIndex(p.SevenDailyDay).SetDailyRewardRound(1).Build());

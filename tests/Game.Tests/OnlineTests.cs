@@ -251,16 +251,16 @@ public class OnlineTests
         try
         {
             OnlineData.ccChestUnlockResponse = null;
-            net.UnlockChestRequest(0, 1, 1);
+            net.UnlockChestRequest(1, 1, 1);
             Pump(net, () => OnlineData.ccChestUnlockResponse != null);
             Assert.True(OnlineData.ccChestUnlockResponse.IsSuccess);
             OnlineData.ccChestBuyTimeResponse = null;
-            net.BuyTimeChestRequest(0, 1, 1);
+            net.BuyTimeChestRequest(1, 1, 1);
             Pump(net, () => OnlineData.ccChestBuyTimeResponse != null);
             Assert.True(OnlineData.ccChestBuyTimeResponse.IsSuccess);
             Assert.True(PlayerDataLoader.GetPlayerData().gem < GameServerStandIn.PlayerStore.StartGem);
             OnlineData.ccChestOpenResponse = null;
-            net.OpenChestRequest(ChestOpenType.mainmenu_1_VS_1, 1, 1, 0);
+            net.OpenChestRequest(ChestOpenType.mainmenu_1_VS_1, 1, 1, 1);
             Pump(net, () => OnlineData.ccChestOpenResponse != null);
             Assert.True(OnlineData.ccChestOpenResponse.IsSuccess);
             long gold = PlayerDataLoader.GetPlayerData().gold;
