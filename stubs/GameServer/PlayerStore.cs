@@ -46,6 +46,8 @@ namespace GameServerStandIn
         public long Gem;
         public long Trophy;
         public bool TutorialFinished;
+        /// <summary>When the tutorial ended (GameOver of the guide's match): the new-player pack unlocks then.</summary>
+        public long TutorialEndMil;
         public long LastChangeNameMil;
         public bool HasShownRate;
         public int BowId = 1, ArrowId = 1, ArmId = 1, SightId = 1, StabilizerId = 1;
@@ -272,8 +274,28 @@ namespace GameServerStandIn
             b.SetConWinChest(conWin.Build());
             b.SetAchievementData(CCAchievementData.CreateBuilder().SetPointsCount(p.AchievementPoints).SetRewardPoints(p.AchievementPoints)
                 .SetMatchData(match.Build()).Build());
+            // the new-player pack, once the tutorial is over: the LimitedTimeBuy rows of the client's
+            // NewPlayerLimitedID, unlocked from the tutorial's end for NewPlayerPackMil; one of them bought
+            // (LIMITED_TIME_BUY_REQUEST), the pack is sold out
+            if (p.TutorialFinished)
+            {
+                CCLimitedTimeBuyItem.Builder pack = CCLimitedTimeBuyItem.CreateBuilder()
+                    .SetPackUnlockStartTimeMil(p.TutorialEndMil).SetPackUnlockDurationTimeMil(NewPlayerPackMil);
+                bool sold = false;
+                foreach (int id in Enum.GetValues(typeof(NewPlayerLimitedID)))
+                {
+                    if (Tables.Row("LimitedTimeBuy", id) == null) continue;
+                    pack.AddPackUnlocIds(id);
+                    sold |= p.LimitedBought.Contains(id);
+                }
+                pack.SetPackState((int)(sold ? LimitedTimeBuyCtrl.PackageState.SellOut : LimitedTimeBuyCtrl.PackageState.Unlocked));
+                b.SetLimitedTimeBuy(CCLimitedTimeBuy.CreateBuilder().SetNewPlayerPack(pack.Build()).Build());
+            }
             return b.Build();
         }
+
+        /// <summary>How long the new-player pack stays on sale: the client's code and tables name no length, so one day.</summary>
+        public const long NewPlayerPackMil = 24L * 3600 * 1000;
 
         /// <summary>The wins today that each of the three ten-wins chests needs (the client's 5, 8 and 10 chests).</summary>
         public static readonly int[] ConWinNeeded = { 5, 8, 10 };
