@@ -1,4 +1,4 @@
-// The player stand-in's touch screen and display: stdin commands delivered as NGUI's UICamera would deliver touches
+// The player stand-in's touch screen, its keyboard and the display: stdin commands delivered as NGUI's UICamera would deliver touches
 // (through UICamera.Notify when the NGUI stand-in has it, else SendMessage without requiring a receiver), and
 // `screen`, which prints each active widget with its hierarchy path and its label text or sprite name, and each
 // active button (what a user can click).
@@ -49,6 +49,16 @@ namespace UnityPlayer
 						path = path.Substring(0, path.Length - parts[parts.Length - 1].Length).TrimEnd();
 						path = path.Substring(0, path.Length - parts[parts.Length - 2].Length).TrimEnd();
 						Deliver(path, "OnDrag", new Vector2(dx, dy));
+						break;
+					}
+					case "type":
+					{
+						// the on-screen keyboard: the text goes into the input field at PATH, as typing sets NGUI's UIInput.value
+						if (parts.Length < 3) { global::Program.Say("usage: type PATH TEXT"); return true; }
+						var go = Resolve(parts[1]);
+						var input = go?.GetComponent("UIInput");
+						if (input == null) { global::Program.Say("no active input field at " + parts[1]); return true; }
+						input.GetType().GetProperty("value").SetValue(input, rest.Substring(parts[1].Length).Trim());
 						break;
 					}
 					default:

@@ -2,6 +2,7 @@
 // folder, registers the scene table with the engine stand-in (EngineLoop.SceneLoader), loads the first scene, runs
 // frames at a fixed step, and stands in for the touch screen and the display through stdin commands:
 //   click PATH | press PATH | release PATH | drag PATH DX DY   -> OnClick / OnPress(true) / OnPress(false) / OnDrag(Vector2)
+//   type PATH TEXT                                             -> the text typed into the input field at PATH
 //   frames N | screen | quit
 // Usage: UnityPlayer [--server HOST] [--frames N] [--fast]
 //   --server HOST  connect to HOST (a literal IP, e.g. 127.0.0.1) as the game's "local" net type
