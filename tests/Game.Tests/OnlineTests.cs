@@ -98,7 +98,7 @@ public class OnlineTests
     // ---- issue 11: jobs from the main menu, each through SendMsgHandle -> server stand-in ->
     // RecMsgHandler_Global -> OnlineData, after a login through NetMgr as above.
 
-    static GameServerStandIn.GameServer StartAndLogin(out NetMgr net)
+    internal static GameServerStandIn.GameServer StartAndLogin(out NetMgr net)
     {
         GameServerStandIn.GameServer server = new GameServerStandIn.GameServer();
         server.Start(0, 0, Path.Combine(AppContext.BaseDirectory, "assets"));
@@ -113,7 +113,7 @@ public class OnlineTests
         return server;
     }
 
-    static void Stop(NetMgr net, GameServerStandIn.GameServer server)
+    internal static void Stop(NetMgr net, GameServerStandIn.GameServer server)
     {
         net.SetGameOnlineState(GameOnlineState.Offline);
         net.Close();

@@ -48,4 +48,65 @@ public class ScreensTests
 			try { Directory.Delete(folder, true); } catch (IOException) { }
 		}
 	}
+	/// <summary>
+	/// The mail screen opened after a login: it asks the server stand-in for the mails, lists the welcome mail as a
+	/// row, and Collect in the row's detail takes its gold into the player's data.
+	/// </summary>
+	[Fact]
+	public void MailScreen_ListsTheServersMail_AndCollectAddsItsGold()
+	{
+		string oldFolder = EngineLoop.DataFolder;
+		string folder = Path.Combine(Path.GetTempPath(), "screens-tests-" + Guid.NewGuid().ToString("N"));
+		NetMgr net = null;
+		GameServerStandIn.GameServer server = null;
+		try
+		{
+			EngineLoop.Reset();
+			EngineLoop.ResourcesRoot = Path.Combine(Repository(), "src", "Resources");
+			EngineLoop.DataFolder = folder;
+			GameInit.LoadData(true);
+			UnityPlayer.ServerSetting.Apply("127.0.0.1");
+			UnityEngine.Object.Instantiate(Resources.Load(ResourceString.strUICtrlPrefab));
+			// What the first scene holds beside GameInit: its clock, the sounds (one effect source) and the resend queue of
+			// the screens' requests.
+			GameObject first = new GameObject("GameInit");
+			first.AddComponent<TimeManager>();
+			first.AddComponent<MusicCtrl>().EffectSoundContral = new System.Collections.Generic.List<AudioSource> { new GameObject("EffectSound").AddComponent<AudioSource>() };
+			first.AddComponent<SendReQuestHandleCtrl>();
+			server = OnlineTests.StartAndLogin(out net);
+
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Mail_Show, null);
+			UI_Mail mail = MonoInstance<UI_Mail>.instance;
+			Run(net, () => mail.uiSystemMail.MailItem.Count == 1);
+			UI_MailItem row = mail.uiSystemMail.MailItem[0];
+			Assert.Equal("Welcome", row.lMaileName.text);
+
+			row.btRead.gameObject.SendMessage("OnClick");
+			// A user reads for a while: the collect and delete buttons take no click in the game's first second.
+			while (Time.realtimeSinceStartup < 1.5f) EngineLoop.RunFrame();
+			long gold = PlayerDataLoader.GetPlayerData().gold;
+			mail.uiMailDetail.btCollect.gameObject.SendMessage("OnClick");
+			Run(net, () => PlayerDataLoader.GetPlayerData().gold > gold);
+			Assert.Equal(gold + OnlineData.ccGetMailsResponse.GetMails(0).RewardCount, PlayerDataLoader.GetPlayerData().gold);
+		}
+		finally
+		{
+			if (net != null) OnlineTests.Stop(net, server);
+			EngineLoop.Reset();
+			EngineLoop.DataFolder = oldFolder;
+			try { Directory.Delete(folder, true); } catch (IOException) { }
+		}
+	}
+
+	static void Run(NetMgr net, Func<bool> done)
+	{
+		DateTime end = DateTime.UtcNow.AddSeconds(10);
+		while (!done() && DateTime.UtcNow < end)
+		{
+			net.Update();
+			EngineLoop.RunFrame();
+			System.Threading.Thread.Sleep(5);
+		}
+		Assert.True(done());
+	}
 }
