@@ -63,6 +63,15 @@ namespace GameServerStandIn
         /// <summary>Today's winning streak (UTC day ConWinDayMil) and how many of its three chests (5, 8, 10 wins) are taken.</summary>
         public int ConWinCount, ConWinRound;
         public long ConWinDayMil;
+
+        /// <summary>The streak of the UTC day that starts at today: a stored one of another day starts anew.</summary>
+        public void ConWinOf(long today)
+        {
+            if (ConWinDayMil == today) return;
+            ConWinDayMil = today;
+            ConWinCount = 0;
+            ConWinRound = 0;
+        }
         public int Wins, QuestScores;
         public long LastGiftMil;
         /// <summary>Achievement levels rewarded, by "big_small" type, and the points they gave.</summary>
@@ -265,9 +274,9 @@ namespace GameServerStandIn
             int segment = Segment(p);
             b.SetLeagueData(CCLeagueData.CreateBuilder().SetLeagueId(segment).SetSegment(segment).Build());
             // the ten-wins chests of today: the next one the WinTenGames row of the trophy grade names
-            long today = DayStartMil(NowMil());
-            int conWins = p.ConWinDayMil == today ? p.ConWinCount : 0, round = p.ConWinDayMil == today ? p.ConWinRound : 0;
-            CCPlayerConWinChest.Builder conWin = CCPlayerConWinChest.CreateBuilder().SetTodayStartMilNew(today)
+            p.ConWinOf(DayStartMil(NowMil()));
+            int conWins = p.ConWinCount, round = p.ConWinRound;
+            CCPlayerConWinChest.Builder conWin = CCPlayerConWinChest.CreateBuilder().SetTodayStartMilNew(p.ConWinDayMil)
                 .SetTodayConWinNew(conWins).SetRewardRoundNew(round)
                 .SetHasChestReward(round < ConWinNeeded.Length && conWins >= ConWinNeeded[round]);
             if (round < ConWinNeeded.Length) conWin.SetNextChestIdNew(ConWinChestId(p, round));

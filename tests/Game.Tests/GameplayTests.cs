@@ -79,7 +79,8 @@ public class GameplayTests
         {
             EngineLoop.DataFolder = saved;
             StartGame();
-            EngineLoop.SceneLoader = LoadScene;
+            // The player's scene table: the transition scene and the level scene with its standing places.
+            UnityPlayer.Scenes.Register();
             EngineLoop.RunFrames(2);
             // Offline, as the loading screen's offline button leaves the net; then the level map.
             NetMgr.Instance.SetGameOnlineState(GameOnlineState.Offline);
@@ -174,23 +175,6 @@ public class GameplayTests
             if (Directory.Exists(saved))
                 Directory.Delete(saved, true);
         }
-    }
-
-    /// <summary>The transition scene and a level scene with its middle standing place.</summary>
-    static bool LoadScene(string name)
-    {
-        if (name == "SceneTransition")
-        {
-            EngineLoop.SpawnRoot("LoadSceneCtrl", typeof(LoadSceneCtrl));
-            return true;
-        }
-        GameObject posGo = EngineLoop.SpawnRoot("PlayerPosCtrl", typeof(PlayerPosCtrl));
-        PlayerPos pos = EngineLoop.SpawnRoot("Player_Middle1", typeof(PlayerPos)).GetComponent<PlayerPos>();
-        pos.posType = ScenePosType.Player_Middle1;
-        pos.CamAimAfterTrans.position = new Vector3(0f, 1.5f, 0f);
-        posGo.GetComponent<PlayerPosCtrl>().playerPoss.Add(pos);
-        EngineLoop.SpawnRoot("SceneCtrl", typeof(SceneCtrl));
-        return true;
     }
 
     /// <summary>

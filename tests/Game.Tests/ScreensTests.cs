@@ -98,7 +98,8 @@ public class ScreensTests
 		}
 	}
 
-	static void Run(NetMgr net, Func<bool> done)
+	/// <summary>Frames run and the net's answers handed on, as the player does, until done (at most 10 s).</summary>
+	internal static void Run(NetMgr net, Func<bool> done)
 	{
 		DateTime end = DateTime.UtcNow.AddSeconds(10);
 		while (!done() && DateTime.UtcNow < end)

@@ -108,15 +108,7 @@ public class StartTests
 			net = NetMgr.Instance;
 			net.SetGameOnlineState(GameOnlineState.Connnecting);
 			Assert.True(net.Connect("127.0.0.1", server.Port, System.Net.Sockets.ProtocolType.Tcp));
-			DateTime end = DateTime.UtcNow.AddSeconds(20);
-			while ((MonoInstance<UI_MainMenu>.instance == null || !MonoInstance<UI_MainMenu>.instance.IsShowing()) && DateTime.UtcNow < end)
-			{
-				net.Update();
-				EngineLoop.RunFrame();
-				System.Threading.Thread.Sleep(5);
-			}
-
-			Assert.True(MonoInstance<UI_MainMenu>.instance != null && MonoInstance<UI_MainMenu>.instance.IsShowing());
+			ScreensTests.Run(net, () => MonoInstance<UI_MainMenu>.instance != null && MonoInstance<UI_MainMenu>.instance.IsShowing());
 			Assert.Equal("UI", EngineLoop.CurrentScene);
 			// The file that the stand-in's resource index lists came down over HTTP.
 			Assert.Equal(SingleFileState.Downloaded, AssetUpdate.ResourcesCtr.GetSingleFileState("ServerNotice", FileType.type_csv));
