@@ -359,7 +359,7 @@ public class OnlineTests
         {
             // test data: five wins today
             GameServerStandIn.StoredPlayer me = server.Store.Get(PlayerDataLoader.GetPlayerData().id);
-            me.ConWinDayMil = GameServerStandIn.PlayerStore.DayStartMil(GameServerStandIn.PlayerStore.NowMil());
+            me.ConWinOf(GameServerStandIn.PlayerStore.DayStartMil(GameServerStandIn.PlayerStore.NowMil()));
             me.ConWinCount = 5;
             OnlineData.ccConWinRefreshReponse = null;
             net.ConWinRefreshRequest();
