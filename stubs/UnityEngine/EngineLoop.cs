@@ -27,6 +27,10 @@ namespace UnityEngine
 		public static bool Pacing;
 		/// <summary>Builds a scene by name (creates its root objects); returns false for an unknown scene. Set by the player.</summary>
 		public static Func<string, bool> SceneLoader;
+		/// <summary>The prefab table (set by the player): what a prefab's inspector holds beyond the placeholder rule, asked with
+		/// (behaviour type name, field name) when a placeholder is filled. An int: the count of blank entries of that list or
+		/// array field; a string: a component type that the field's object also carries; null: nothing.</summary>
+		public static Func<string, string, object> PrefabRow;
 
 		static string resourcesRoot;
 		/// <summary>Folder that Resources.Load reads; default: the first "src/Resources" found upward from the current directory.</summary>

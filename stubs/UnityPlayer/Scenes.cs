@@ -26,16 +26,10 @@ namespace UnityPlayer
 		// looks up by ScenePosType (PlayerPosCtrl.GetPlayerPosScript), and SceneCtrl, which starts the level at once.
 		static readonly (string root, string[] types)[] levelScene = { ("PlayerPosCtrl", new[] { "PlayerPosCtrl" }), ("SceneCtrl", new[] { "SceneCtrl" }) };
 		static readonly string[] levelPlaces = { "Player_Left1", "Player_Middle1", "Player_Right1" };
-		// (behaviour, field, component): the object that a root behaviour's field points at also carries that component.
-		// UI_Manage.uiCamera is NGUI's event camera (UICamera.currentCamera).
-		static readonly (string owner, string field, string type)[] fieldComponents = { ("UI_Manage", "uiCamera", "UICamera") };
-		// (behaviour, list field): the list holds one blank child of its element type. MusicCtrl plays effects on the
-		// sources of EffectSoundContral and grows the pool by copying its first entry.
-		static readonly (string owner, string field)[] listEntries = { ("MusicCtrl", "EffectSoundContral") };
-
 		public static void Register()
 		{
 			EngineLoop.SceneLoader = Load;
+			Prefabs.Register();
 		}
 
 		public static bool Load(string scene)
@@ -54,32 +48,8 @@ namespace UnityPlayer
 				if (types.Count == 0) continue;
 				var go = EngineLoop.SpawnRoot(root, types.ToArray());
 				if (roots == levelScene && root == "PlayerPosCtrl") AddPlaces(go);
-				foreach (var (owner, field, type) in fieldComponents)
-					if (go.GetComponent(owner) != null) AddToField(go, owner, field, type);
-				foreach (var (owner, field) in listEntries)
-					if (go.GetComponent(owner) != null) AddListEntry(go, owner, field);
 			}
 			return true;
-		}
-
-		static void AddToField(GameObject go, string owner, string field, string typeName)
-		{
-			var c = go.GetComponent(owner);
-			var target = c?.GetType().GetField(field)?.GetValue(c) as Component;
-			var t = EngineLoop.FindType(typeName, typeof(Component));
-			if (target == null || t == null) { global::Program.Say(owner + "." + field + " or " + typeName + " is missing from the build"); return; }
-			if (target.GetComponent(t) == null) target.gameObject.AddComponent(t);
-		}
-
-		static void AddListEntry(GameObject go, string owner, string field)
-		{
-			var c = go.GetComponent(owner);
-			var list = c.GetType().GetField(field)?.GetValue(c) as System.Collections.IList;
-			var t = list?.GetType().GetGenericArguments()[0];
-			if (t == null || !typeof(Component).IsAssignableFrom(t)) { global::Program.Say(owner + "." + field + " is missing from the build"); return; }
-			var child = new GameObject(field);
-			child.transform.SetParent(go.transform, false);
-			list.Add(child.AddComponent(t));
 		}
 
 		/// <summary>The PlayerPos children of the level scene's PlayerPosCtrl, listed in its playerPoss.</summary>

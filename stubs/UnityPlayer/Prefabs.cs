@@ -1,0 +1,36 @@
+// The player stand-in's prefab table, beside the scene table: what a prefab's (or a scene object's) inspector would hold that
+// the code reads and that no code creates. Data only, handed to the engine stand-in's placeholder fill through one hook
+// (EngineLoop.PrefabRow), as Scenes.Register hands it scene loading. Two kinds of row, each with where the code reads it:
+// - lists: (behaviour, list or array field, count): the field gets that many blank entries, children named after the field
+//   and their index, each carrying the element type and filled by the same rule;
+// - components: (behaviour, field, component): the object that the field points at also carries that component.
+// No texts, sprites or positions: what the code writes into the entries comes from the code.
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace UnityPlayer
+{
+	public static class Prefabs
+	{
+		static readonly (string owner, string field, int count)[] lists =
+		{
+			// MusicCtrl.PlayEffectSound plays on the sources of EffectSoundContral and grows the pool by copying its first entry
+			("MusicCtrl", "EffectSoundContral", 1),
+		};
+
+		static readonly (string owner, string field, string component)[] components =
+		{
+			// UI_Manage.uiCamera is NGUI's event camera (UICamera.currentCamera)
+			("UI_Manage", "uiCamera", "UICamera"),
+		};
+
+		static readonly Dictionary<(string, string), object> rows = new Dictionary<(string, string), object>();
+
+		public static void Register()
+		{
+			foreach (var (owner, field, count) in lists) rows[(owner, field)] = count;
+			foreach (var (owner, field, component) in components) rows[(owner, field)] = component;
+			EngineLoop.PrefabRow = (owner, field) => rows.TryGetValue((owner, field), out var row) ? row : null;
+		}
+	}
+}
