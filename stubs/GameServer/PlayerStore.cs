@@ -72,7 +72,10 @@ namespace GameServerStandIn
             ConWinCount = 0;
             ConWinRound = 0;
         }
-        public int Wins, QuestScores;
+        public int Wins, QuestScores, QuestScoreRewardIndex;
+        /// <summary>The free gifts of the video reward: when the loop gift was last taken, the order gifts taken on day VideoOrderDayMil.</summary>
+        public long VideoLoopMil, VideoOrderDayMil;
+        public int VideoOrders;
         public long LastGiftMil;
         /// <summary>Achievement levels rewarded, by "big_small" type, and the points they gave.</summary>
         public readonly Dictionary<string, int> AchievementLevels = new Dictionary<string, int>();
@@ -247,8 +250,10 @@ namespace GameServerStandIn
             // the seven-day bonus: days claimed in this round of seven, and when the last was
             b.SetSevenDailyBonus(CCSevenDailyBonus.CreateBuilder().SetLastBonusDayStartTimeMil(p.SevenDailyLastMil)
                 .SetDailyRewardedIndex(p.SevenDailyDay).SetDailyRewardRound(1).Build());
-            // the score rewards of round 1 of QuestScoreReward
-            CCQuestData.Builder quest = CCQuestData.CreateBuilder().SetScoresCount(p.QuestScores).SetScoresRewardRound(1);
+            // the score rewards of round 1 of QuestScoreReward (the next one after ScoreRewardIndex taken), the daily
+            // gifts of round 1 of QuestDailyGifts, today's quests since the UTC day's start
+            CCQuestData.Builder quest = CCQuestData.CreateBuilder().SetScoresCount(p.QuestScores).SetScoresRewardRound(1)
+                .SetScoresRewardIndex(p.QuestScoreRewardIndex).SetGiftsRewardRound(1).SetSysQuestStartTimeMil(DayStartMil(NowMil()));
             for (int i = 0; i < p.Quests.Length; i++)
             {
                 QuestSlot q = p.Quests[i];
@@ -261,6 +266,11 @@ namespace GameServerStandIn
                 else quest.SetQuestItem3(item);
             }
             b.SetQuestData(quest.Build());
+            // the video reward's free gifts (DailyGifts rows): the loop gift row 1, the three order gifts row 2 once a day each
+            long today = DayStartMil(NowMil());
+            b.SetVideoFreeNew(CCVideoFreeNew.CreateBuilder().SetUpdateDayStartTimeMil(today).SetLoopUpdStartTimeMil(p.VideoLoopMil)
+                .SetLoopRewardNextId(1).SetOrderRewardIndex(p.VideoOrderDayMil == today ? p.VideoOrders : 0)
+                .SetOrderRewardNextId1(2).SetOrderRewardNextId2(2).SetOrderRewardNextId3(2).SetCountRewardNextId(1).Build());
             // the match achievements (big type 1) count wins
             CCAchievementSubData.Builder match = CCAchievementSubData.CreateBuilder().SetPointsCount(p.AchievementPoints);
             foreach (Dictionary<string, string> row in Tables.Rows("AchievementList"))

@@ -16,12 +16,26 @@ namespace UnityPlayer
 		{
 			// MusicCtrl.PlayEffectSound plays on the sources of EffectSoundContral and grows the pool by copying its first entry
 			("MusicCtrl", "EffectSoundContral", 1),
+			// UI_Quest.FirstUpdateItems/UpdateState show the player's three daily quests (quest_item_1..3), row i in
+			// DailyQuestLists[i], placed by DailyQuestItems[i] (RestPosition)
+			("UI_Quest", "DailyQuestLists", 3),
+			("UI_Quest", "DailyQuestItems", 3),
+			// UI_Quest_DailyGifts.UpdateState shows one gift per QuestDailyGifts row of a round (gitfs_index 1..3)
+			("UI_Quest_DailyGifts", "DailyQuestLists", 3),
+			// UI_DailyBonus_Daily.UpdateDailyState shows one day per DailyBonus row (7)
+			("UI_DailyBonus_Daily", "uiDailyBonusDayItems", 7),
+			// UI_MiniGamesSpin_Store.UpdateItems shows one pack per RouletteShop row (2)
+			("UI_MiniGamesSpin_Store", "uiLists", 2),
+			// UI_DailyBonus_FreeGift.UpdateFreeGiftState numbers its gifts 0..4 (loop, three order gifts, video count)
+			("UI_DailyBonus_FreeGift", "uiDailyBonusDayItems", 5),
 		};
 
 		static readonly (string owner, string field, string component)[] components =
 		{
 			// UI_Manage.uiCamera is NGUI's event camera (UICamera.currentCamera)
 			("UI_Manage", "uiCamera", "UICamera"),
+			// UI_DailyBonus_DayItem.UpdateState colours the day's button sprite (btnCollect.GetComponent<UISprite>())
+			("UI_DailyBonus_DayItem", "btnCollect", "UISprite"),
 		};
 
 		static readonly Dictionary<(string, string), object> rows = new Dictionary<(string, string), object>();
