@@ -28,6 +28,8 @@ namespace UnityPlayer
 			("UI_MiniGamesSpin_Store", "uiLists", 2),
 			// UI_DailyBonus_FreeGift.UpdateFreeGiftState numbers its gifts 0..4 (loop, three order gifts, video count)
 			("UI_DailyBonus_FreeGift", "uiDailyBonusDayItems", 5),
+			// UI_Tips_GetBuyReward.ShowData shows a reward's items in AllRewardItems[0..3] (the seven-day bonus's, a spin's)
+			("UI_Tips_GetBuyReward", "AllRewardItems", 4),
 		};
 
 		static readonly (string owner, string field, string component)[] components =

@@ -1,0 +1,132 @@
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The reward screens opened after a login as the main menu opens them (a message to UI_Manage), each claim sent by the
+/// screen's own button to the server stand-in and its answer handed back through RecMsgHandler_Global.
+/// </summary>
+public class RewardsTests
+{
+	static string Repository([CallerFilePath] string thisFile = "")
+	{
+		return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(thisFile), "..", ".."));
+	}
+
+	/// <summary>Brings up the saved data, tables, UI_Manage, the first scene's clock, sounds and resend queue, and a login.</summary>
+	static GameServerStandIn.GameServer Start(string folder, out NetMgr net)
+	{
+		EngineLoop.Reset();
+		EngineLoop.ResourcesRoot = Path.Combine(Repository(), "src", "Resources");
+		EngineLoop.DataFolder = folder;
+		GameInit.LoadData(true);
+		UnityPlayer.ServerSetting.Apply("127.0.0.1");
+		UnityPlayer.Prefabs.Register();
+		UnityEngine.Object.Instantiate(Resources.Load(ResourceString.strUICtrlPrefab));
+		GameObject first = new GameObject("GameInit");
+		first.AddComponent<TimeManager>();
+		first.AddComponent<MusicCtrl>().EffectSoundContral = new System.Collections.Generic.List<AudioSource> { new GameObject("EffectSound").AddComponent<AudioSource>() };
+		first.AddComponent<SendReQuestHandleCtrl>();
+		return OnlineTests.StartAndLogin(out net);
+	}
+
+	static void Run(Action<GameServerStandIn.GameServer, NetMgr> job)
+	{
+		string oldFolder = EngineLoop.DataFolder;
+		string folder = Path.Combine(Path.GetTempPath(), "rewards-tests-" + Guid.NewGuid().ToString("N"));
+		NetMgr net = null;
+		GameServerStandIn.GameServer server = null;
+		try
+		{
+			server = Start(folder, out net);
+			job(server, net);
+		}
+		finally
+		{
+			if (net != null) OnlineTests.Stop(net, server);
+			EngineLoop.Reset();
+			EngineLoop.DataFolder = oldFolder;
+			try { Directory.Delete(folder, true); } catch (IOException) { }
+		}
+	}
+
+	/// <summary>
+	/// The quest screen lists the three daily quests with their QuestList goals and progress; the collect of a quest
+	/// whose count is not reached sends no claim: the row and the gold stay as they were.
+	/// </summary>
+	[Fact]
+	public void QuestScreen_ListsTheQuests_AndAnUnfinishedOneCannotBeClaimed()
+	{
+		Run((server, net) =>
+		{
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Quest_Show, PlayerDataLoader.GetPlayerData().quest_data);
+			UI_Quest_DailyItem item = MonoInstance<UI_Quest>.instance.DailyQuestLists[0];
+			QuestItem quest = PlayerDataLoader.GetPlayerData().quest_data.quest_item_1;
+			QuestListOriData row = QuestListLoader.GetQuestListOriData(quest.quest_id);
+			Assert.Equal(row.describe, item.lDescribe.text);
+			Assert.Equal(quest.quest_value + "/" + row.count, item.lQuestProgress.text);
+
+			long gold = PlayerDataLoader.GetPlayerData().gold;
+			OnlineData.ccQuestHandleResponse = null;
+			while (Time.realtimeSinceStartup < 1.5f) EngineLoop.RunFrame();
+			item.btCollect.gameObject.SendMessage("OnClick");
+			for (int i = 0; i < 30; i++) { net.Update(); EngineLoop.RunFrame(); System.Threading.Thread.Sleep(5); }
+			Assert.Null(OnlineData.ccQuestHandleResponse);
+			Assert.Equal(gold, PlayerDataLoader.GetPlayerData().gold);
+			Assert.False(PlayerDataLoader.GetPlayerData().quest_data.quest_item_1.has_reward);
+		});
+	}
+
+	/// <summary>
+	/// The quest score chest (handle type 3, as UI_Quest_TotalPoint sends it) is refused below the first
+	/// QuestScoreReward row's score; at that score it pays its ClassicChest row's gold and the next score is named.
+	/// </summary>
+	[Fact]
+	public void QuestScoreChest_RefusedBelowItsScore_PaidAtIt()
+	{
+		Run((server, net) =>
+		{
+			QuestScoreRewardOriData first = QuestScoreRewardLoader.GetQuestScoreRewardBigTypeDatas(1, 1);
+			GameServerStandIn.StoredPlayer me = server.Store.Get(PlayerDataLoader.GetPlayerData().id);
+			me.QuestScores = first.score - 1;
+			OnlineData.ccQuestHandleResponse = null;
+			NetMgr.Instance.HandleQuestRequest(QuestHandleType.GetScoreReward, 1);
+			ScreensTests.Run(net, () => OnlineData.ccQuestHandleResponse != null);
+			Assert.Equal(3, OnlineData.ccQuestHandleResponse.Result);
+
+			me.QuestScores = first.score;
+			long gold = PlayerDataLoader.GetPlayerData().gold;
+			NetMgr.Instance.HandleQuestRequest(QuestHandleType.GetScoreReward, 1);
+			ScreensTests.Run(net, () => PlayerDataLoader.GetPlayerData().gold > gold);
+			int chestId = ChestCtrl.getChestClassicIdByMaterialGrade(first.chest_kind, ChestCtrl.GetChestGradeFromTrophy(0));
+			Assert.Equal(gold + ClassicChestLoader.GetClassicChestOriData(chestId).gold_min, PlayerDataLoader.GetPlayerData().gold);
+			Assert.Equal(1, PlayerDataLoader.GetPlayerData().quest_data.scores_reward_index);
+		});
+	}
+
+	/// <summary>
+	/// The main menu's video button opens the free gifts; the loop gift's collect offers the video, and the video
+	/// watched (ad stand-in) takes the DailyGifts row's gold twice.
+	/// </summary>
+	[Fact]
+	public void VideoReward_LoopGiftWatchedTakesItsGoldTwice()
+	{
+		Run((server, net) =>
+		{
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_DailyBonus_Show, new DailyAndFreeGiftData(ShowDailyOrFreeGift.FreeGift, PlayerDataLoader.GetPlayerData().id));
+			UI_DailyBonus bonus = MonoInstance<UI_DailyBonus>.instance;
+			UI_DailyBonus_GiftItem loop = bonus.uiDailyBonusFreeGift.uiDailyBonusDayItems[0];
+			DailyGiftsData gift = DailyGiftsLoader.GetDailyGiftsOriData(1);
+			ScreensTests.Run(net, () => true);
+
+			long gold = PlayerDataLoader.GetPlayerData().gold;
+			while (Time.realtimeSinceStartup < 1.5f) EngineLoop.RunFrame();
+			loop.btnCollect.gameObject.SendMessage("OnClick");
+			bonus.uiDailyBonusGetRewardTips.btCollect.gameObject.SendMessage("OnClick");
+			ScreensTests.Run(net, () => PlayerDataLoader.GetPlayerData().gold > gold);
+			Assert.Equal(gold + 2 * gift.reward_count, PlayerDataLoader.GetPlayerData().gold);
+		});
+	}
+}
