@@ -20,10 +20,18 @@ namespace GameServerStandIn
         private readonly List<ClientConnection> clients = new List<ClientConnection>();
         private AssetHttpServer assets;
 
-        public readonly PlayerStore Store = new PlayerStore();
+        public readonly PlayerStore Store;
+        public readonly string DataDir;
         public int Port { get; private set; }
         public string AssetBaseUrl { get { return assets == null ? "" : assets.BaseUrl; } }
         public AssetHttpServer Assets { get { return assets; } }
+
+        /// <summary>The server whose player store is kept in DATA_DIR/players.json.</summary>
+        public GameServer(string dataDir)
+        {
+            DataDir = dataDir;
+            Store = new PlayerStore(Path.Combine(dataDir, "players.json"));
+        }
 
         /// <summary>Port 0 picks a free port for the socket (and httpPort 0 one for HTTP).</summary>
         public void Start(int port, int httpPort, string assetDir)

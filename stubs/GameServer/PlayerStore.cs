@@ -1,8 +1,14 @@
-// The game server stand-in: its in-memory player store. A login with an unknown token makes a
-// new player; gold, gems, equipment, chests, level scores, mails and daily bonus days are kept per
-// player for as long as the program runs.
+// The game server stand-in: its player store. A login with an unknown token makes a new player;
+// gold, gems, equipment, chests, level scores, mails and daily bonus days are kept per player in a
+// file (ServerData/players.json under the working directory: a JSON array of the players, one
+// object each with the fields below), read at start and written on each change, as a server keeps
+// its database.
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Text.Json;
+using System.Text.Json.Nodes;
+using System.Text.Json.Serialization;
 using com.simple.proto;
 
 namespace GameServerStandIn
@@ -51,7 +57,7 @@ namespace GameServerStandIn
         public long LastChangeNameMil;
         public bool HasShownRate;
         public int BowId = 1, ArrowId = 1, ArmId = 1, SightId = 1, StabilizerId = 1;
-        public readonly ChestSlot[] Chests = new ChestSlot[4];
+        public ChestSlot[] Chests = new ChestSlot[4];
         public readonly Dictionary<int, int> LevelScores = new Dictionary<int, int>();
         public readonly HashSet<int> LevelRewarded = new HashSet<int>();
         public readonly List<long> MailIds = new List<long>();
@@ -79,7 +85,7 @@ namespace GameServerStandIn
         public int AchievementPoints;
         public string InvitedBy;
         /// <summary>The three daily quest slots, rows of QuestList (repeated when it has fewer).</summary>
-        public readonly QuestSlot[] Quests = new QuestSlot[3];
+        public QuestSlot[] Quests = new QuestSlot[3];
         public readonly HashSet<int> LimitedBought = new HashSet<int>();
         /// <summary>Owned equipment by the client's EquipType (1 bow, 3 arm, 4 sight, 5 stabilizer): type id to level and cards.</summary>
         public readonly Dictionary<int, Dictionary<int, OwnedEquip>> Equips = new Dictionary<int, Dictionary<int, OwnedEquip>>();
@@ -96,7 +102,7 @@ namespace GameServerStandIn
         /// <summary>The running 1v1 match: each side's shot scores, whose turn, the fee paid.</summary>
         public readonly List<int> RoomScoresMy = new List<int>(), RoomScoresOpp = new List<int>();
         public bool RoomMyTurn;
-        public int RoomBet, RoomMatchType;
+        public int RoomBet, RoomMatchType, RoomAiScore;
         public long RoomStartMil;
     }
 
@@ -108,6 +114,51 @@ namespace GameServerStandIn
         private readonly Dictionary<string, StoredPlayer> byToken = new Dictionary<string, StoredPlayer>();
         private readonly Dictionary<string, StoredPlayer> byId = new Dictionary<string, StoredPlayer>();
         private int next = 1;
+        private readonly string file;
+        private readonly object saveLock = new object();
+        private string written;
+
+        /// <summary>Fields by name, indented; the read-only lists and maps of a player are filled from the file.</summary>
+        static readonly JsonSerializerOptions FileFormat = new JsonSerializerOptions
+        {
+            IncludeFields = true,
+            WriteIndented = true,
+            PreferredObjectCreationHandling = JsonObjectCreationHandling.Populate,
+        };
+
+        /// <summary>The store kept in this file: its players are read now, if the file is there.</summary>
+        public PlayerStore(string file)
+        {
+            this.file = file;
+            if (!File.Exists(file)) return;
+            written = File.ReadAllText(file);
+            foreach (StoredPlayer p in JsonSerializer.Deserialize<List<StoredPlayer>>(written, FileFormat))
+            {
+                byToken[p.Token] = p;
+                byId[p.Id] = p;
+                int n;
+                if (p.Id.StartsWith("u") && int.TryParse(p.Id.Substring(1), out n) && n >= next) next = n + 1;
+            }
+        }
+
+        /// <summary>
+        /// Writes the players to the file when they differ from what it holds. Called outside any
+        /// player's lock: each player is read under its own lock, as the requests change it.
+        /// </summary>
+        public void Save()
+        {
+            lock (saveLock)
+            {
+                JsonArray players = new JsonArray();
+                foreach (StoredPlayer p in All())
+                    lock (p) players.Add(JsonSerializer.SerializeToNode(p, FileFormat));
+                string text = players.ToJsonString(FileFormat);
+                if (text == written) return;
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(file)));
+                File.WriteAllText(file, text);
+                written = text;
+            }
+        }
 
         /// <summary>The equipment tables by the client's EquipType.</summary>
         public static readonly Dictionary<int, string> EquipTables = new Dictionary<int, string>

@@ -1,6 +1,7 @@
 // The game server stand-in: a console program on 127.0.0.1 that speaks the game's socket frame
-// format and answers its requests from a small in-memory player store, and serves the asset files
-// its login response lists over HTTP on loopback. Not the real server.
+// format and answers its requests from a small player store, kept in ServerData/players.json under
+// the working directory, and serves the asset files its login response lists over HTTP on
+// loopback. Not the real server.
 //
 // Usage: GameServer [PORT [HTTP_PORT [ASSET_DIR]]]   (defaults 5678, PORT+1, the assets folder
 // next to the program). Stops on "quit" or end of stdin.
@@ -16,7 +17,7 @@ namespace GameServerStandIn
             int port = args.Length > 0 ? int.Parse(args[0]) : 5678;
             int httpPort = args.Length > 1 ? int.Parse(args[1]) : port + 1;
             string assetDir = args.Length > 2 ? args[2] : Path.Combine(AppContext.BaseDirectory, "assets");
-            GameServer server = new GameServer();
+            GameServer server = new GameServer("ServerData");
             server.Start(port, httpPort, assetDir);
             Console.WriteLine("game server stand-in on 127.0.0.1:" + server.Port + ", assets on " + server.AssetBaseUrl);
             string line;

@@ -16,7 +16,7 @@ public class OnlineTests
     [Fact]
     public void LoginRoundTripThroughNetMgr()
     {
-        GameServerStandIn.GameServer server = new GameServerStandIn.GameServer();
+        GameServerStandIn.GameServer server = NewServer();
         server.Start(0, 0, Path.Combine(AppContext.BaseDirectory, "assets"));
         try
         {
@@ -43,7 +43,7 @@ public class OnlineTests
         }
         finally
         {
-            server.Stop();
+            StopServer(server);
         }
     }
 
@@ -98,9 +98,22 @@ public class OnlineTests
     // ---- issue 11: jobs from the main menu, each through SendMsgHandle -> server stand-in ->
     // RecMsgHandler_Global -> OnlineData, after a login through NetMgr as above.
 
+    /// <summary>A server stand-in with a store folder of its own, under the temp folder.</summary>
+    internal static GameServerStandIn.GameServer NewServer()
+    {
+        return new GameServerStandIn.GameServer(Path.Combine(Path.GetTempPath(), "server-tests-" + Guid.NewGuid().ToString("N")));
+    }
+
+    /// <summary>Stops the server stand-in and removes its store folder.</summary>
+    internal static void StopServer(GameServerStandIn.GameServer server)
+    {
+        server.Stop();
+        if (Directory.Exists(server.DataDir)) Directory.Delete(server.DataDir, true);
+    }
+
     internal static GameServerStandIn.GameServer StartAndLogin(out NetMgr net)
     {
-        GameServerStandIn.GameServer server = new GameServerStandIn.GameServer();
+        GameServerStandIn.GameServer server = NewServer();
         server.Start(0, 0, Path.Combine(AppContext.BaseDirectory, "assets"));
         net = new NetMgr();
         NetMgr.Instance = net;
@@ -118,7 +131,7 @@ public class OnlineTests
         net.SetGameOnlineState(GameOnlineState.Offline);
         net.Close();
         NetMgr.Instance = null;
-        server.Stop();
+        StopServer(server);
     }
 
     static void Pump(NetMgr net, Func<bool> done)
@@ -468,7 +481,7 @@ public class OnlineTests
 
     /// <summary>
     /// A 1v1 classic match against the server's robot: matched for the level's bet, confirmed,
-    /// three turns each exchanged (the server naming the robot's next score), then the game over
+    /// the HuiHe turns exchanged (the server naming the robot's next score), then the game over
     /// with the win, the pot less commission and a chest.
     /// </summary>
     [Fact]
@@ -486,7 +499,9 @@ public class OnlineTests
             GameServerStandIn.StoredPlayer stored = server.Store.Get(PlayerDataLoader.GetPlayerData().id);
             Assert.Equal(GameServerStandIn.PlayerStore.StartGold - 100, stored.Gold);
             net.MatchConfirmRequest(true);
-            for (int i = 0; i < 3; i++)
+            // level 1's first round is HuiHe (LevelClassicTargets): five arrows a side, then
+            // shoot-offs while the robot's named scores (5..10) keep level with the player's tens
+            for (int i = 0; OnlineData.ccGameOverResponse == null; i++)
             {
                 OnlineData.ccPvpResponse = null;
                 OnlineData.AiNextScore = 0;
@@ -497,11 +512,12 @@ public class OnlineTests
                 OnlineData.ccPvpResponse = null;
                 net.PvpRequest(Shot(true, 0.35f));
                 Pump(net, () => OnlineData.ccPvpResponse != null);
+                Pump(net, () => OnlineData.ccGameOverResponse != null || OnlineData.OppScores.Count > i);
             }
-            Pump(net, () => OnlineData.ccGameOverResponse != null);
             CCGameOverResponse over = OnlineData.ccGameOverResponse;
             Assert.Equal((int)GameResultType.MyWin, over.GameResult);
-            Assert.Equal(new[] { 10, 10, 10 }, over.ScoreMyList);
+            Assert.True(over.ScoreMyList.Count >= OnlineData.HuiHeRegularArrows);
+            Assert.All(over.ScoreMyList, score => Assert.Equal(10, score));
             Assert.Equal(180, over.CoinRewardMy);
             Assert.True(over.HasChest);
             Assert.Equal(GameServerStandIn.PlayerStore.StartGold - 100 + 180, stored.Gold);

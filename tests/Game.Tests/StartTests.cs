@@ -79,7 +79,7 @@ public class StartTests
 		string root = EngineLoop.ResourcesRoot;
 		string oldFolder = EngineLoop.DataFolder;
 		string folder = Path.Combine(Path.GetTempPath(), "start-tests-" + Guid.NewGuid().ToString("N"));
-		GameServerStandIn.GameServer server = new GameServerStandIn.GameServer();
+		GameServerStandIn.GameServer server = new GameServerStandIn.GameServer(Path.Combine(folder, "ServerData"));
 		server.Start(0, 0, Path.Combine(AppContext.BaseDirectory, "assets"));
 		NetMgr net = null;
 		try
