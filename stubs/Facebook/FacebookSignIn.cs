@@ -1,9 +1,16 @@
-// Stand-in for the Facebook sign-in service (the Facebook SDK's login and friends calls): signing in
-// signs in a local account of this machine's user, with a fresh access token; no network is used.
+// Stand-in for the Facebook sign-in service (the Facebook SDK's login and friends calls): signing in signs in the
+// local account of this player's saved-data folder (UnityEngine.EngineLoop.DataFolder), with a fresh access token; no
+// network is used. The accounts signed in from one folder (the data folders' parent, where players run side by side)
+// are kept in one file there, SignIn.json, as the SDK keeps its token between starts; each account's friends are the
+// other accounts in that file.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Security.Cryptography;
 using System.Text;
+using System.Text.Json;
+using System.Threading;
+using UnityEngine;
 
 namespace Facebook.Login
 {
@@ -29,40 +36,104 @@ namespace Facebook.Login
 
 	public static class FacebookSignIn
 	{
-		private static FacebookSession session;
-		private static readonly List<FacebookUser> friends = new List<FacebookUser>();
+		/// <summary>One account of SignIn.json: the data folder it signs in from, its id and name, and its token
+		/// while signed in (empty after a sign-out).</summary>
+		sealed class Account
+		{
+			public string Folder { get; set; }
+			public string Id { get; set; }
+			public string Name { get; set; }
+			public string Token { get; set; }
+		}
 
-		public static bool IsSignedIn { get { return session != null; } }
+		static string Folder { get { return Path.GetFullPath(EngineLoop.DataFolder); } }
 
-		public static FacebookSession Session { get { return session; } }
+		static string FilePath { get { return Path.Combine(Path.GetDirectoryName(Folder), "SignIn.json"); } }
 
-		/// <summary>Signs in the local account (id derived from this machine's user, a new token each time)
+		public static bool IsSignedIn { get { return Session != null; } }
+
+		/// <summary>This folder's account while it holds a token, as the file has it.</summary>
+		public static FacebookSession Session
+		{
+			get
+			{
+				Account me = Update(null).Find(a => a.Folder == Folder);
+				if (me == null || string.IsNullOrEmpty(me.Token)) return null;
+				return new FacebookSession { User = new FacebookUser(me.Id, me.Name), AccessToken = me.Token };
+			}
+		}
+
+		/// <summary>Signs in this folder's account (added to the file at its first sign-in, a new token each time)
 		/// and reports the session.</summary>
 		public static void SignIn(Action<FacebookSession> done)
 		{
-			string name = Environment.UserName;
-			if (string.IsNullOrEmpty(name)) name = "local";
-			session = new FacebookSession
+			string user = Environment.UserName;
+			if (string.IsNullOrEmpty(user)) user = "local";
+			Update(accounts =>
 			{
-				User = new FacebookUser(LocalId(name + "@" + Environment.MachineName), name),
-				AccessToken = Guid.NewGuid().ToString("N"),
-			};
-			if (done != null) done(session);
+				Account me = accounts.Find(a => a.Folder == Folder);
+				if (me == null)
+				{
+					me = new Account { Folder = Folder, Id = LocalId(Folder + "@" + Environment.MachineName), Name = user + " " + Path.GetFileName(Folder) };
+					accounts.Add(me);
+				}
+				me.Token = Guid.NewGuid().ToString("N");
+			});
+			if (done != null) done(Session);
 		}
 
 		public static void SignOut(Action<bool> done)
 		{
-			bool wasSignedIn = session != null;
-			session = null;
+			bool wasSignedIn = false;
+			Update(accounts =>
+			{
+				Account me = accounts.Find(a => a.Folder == Folder);
+				wasSignedIn = me != null && !string.IsNullOrEmpty(me.Token);
+				if (me != null) me.Token = string.Empty;
+			});
 			if (done != null) done(wasSignedIn);
 		}
 
-		/// <summary>The signed-in user's friends (the local account has none);
+		/// <summary>The signed-in user's friends: the other accounts signed in from the same folder;
 		/// null when nobody is signed in.</summary>
 		public static void GetFriends(Action<IList<FacebookUser>> done)
 		{
 			if (done == null) return;
-			done(session == null ? null : new List<FacebookUser>(friends));
+			if (!IsSignedIn) { done(null); return; }
+			List<FacebookUser> friends = new List<FacebookUser>();
+			foreach (Account a in Update(null))
+			{
+				if (a.Folder != Folder) friends.Add(new FacebookUser(a.Id, a.Name));
+			}
+			done(friends);
+		}
+
+		/// <summary>Reads the file, applies the change (if any) and writes it back, holding the file against the
+		/// other players of the folder meanwhile; returns the accounts.</summary>
+		static List<Account> Update(Action<List<Account>> change)
+		{
+			if (change == null && !File.Exists(FilePath)) return new List<Account>();
+			for (int attempt = 0; ; attempt++)
+			{
+				try
+				{
+					using (FileStream f = new FileStream(FilePath, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None))
+					{
+						List<Account> accounts = f.Length == 0 ? new List<Account>() : JsonSerializer.Deserialize<List<Account>>(f);
+						if (change != null)
+						{
+							change(accounts);
+							f.SetLength(0);
+							JsonSerializer.Serialize(f, accounts, new JsonSerializerOptions { WriteIndented = true });
+						}
+						return accounts;
+					}
+				}
+				catch (IOException) when (attempt < 50)
+				{
+					Thread.Sleep(20);
+				}
+			}
 		}
 
 		private static string LocalId(string key)

@@ -4,8 +4,9 @@
 //   click PATH | press PATH | release PATH | drag PATH DX DY   -> OnClick / OnPress(true) / OnPress(false) / OnDrag(Vector2)
 //   type PATH TEXT                                             -> the text typed into the input field at PATH
 //   frames N | screen | quit
-// Usage: UnityPlayer [--server HOST] [--frames N] [--fast]
+// Usage: UnityPlayer [--server HOST] [--data DIR] [--frames N] [--fast]
 //   --server HOST  connect to HOST (a literal IP, e.g. 127.0.0.1) as the game's "local" net type
+//   --data DIR     the saved-data folder (EngineLoop.DataFolder; default ./PlayerData), so that players run side by side
 //   --frames N     frames to run after the first scene loads, before reading commands (default 30)
 //   --fast         do not pace frames to wall-clock time, and run frames only when commands ask for them
 using System;
@@ -22,6 +23,7 @@ static class Program
 	static int Main(string[] args)
 	{
 		string server = null;
+		string data = null;
 		int startFrames = 30;
 		bool fast = false;
 		for (int i = 0; i < args.Length; i++)
@@ -29,10 +31,11 @@ static class Program
 			switch (args[i])
 			{
 				case "--server" when i + 1 < args.Length: server = args[++i]; break;
+				case "--data" when i + 1 < args.Length: data = args[++i]; break;
 				case "--frames" when i + 1 < args.Length: startFrames = int.Parse(args[++i], CultureInfo.InvariantCulture); break;
 				case "--fast": fast = true; break;
 				default:
-					Console.Error.WriteLine("usage: UnityPlayer [--server HOST] [--frames N] [--fast]");
+					Console.Error.WriteLine("usage: UnityPlayer [--server HOST] [--data DIR] [--frames N] [--fast]");
 					return 2;
 			}
 		}
@@ -43,6 +46,7 @@ static class Program
 
 		EngineLoop.Pacing = !fast;
 		EngineLoop.FrameStep = 1f / 30f;
+		if (data != null) EngineLoop.DataFolder = System.IO.Path.GetFullPath(data);
 		Say("resources: " + EngineLoop.ResourcesRoot);
 		Say("data: " + EngineLoop.DataFolder);
 		Scenes.Register();
