@@ -553,6 +553,11 @@ public class RecMsgHandler_Global : INetMessageCallback
                     if (ui != null)
                     {
                         ui.AskFriendsResponse();
+                        // A friend's invitation to a match, pushed by the server, opens the invite pop-up.
+                        if (res.Type == (int)FriendsCtrl.FriendsHandleTypes.InvitePlaying && res.Result == 0)
+                        {
+                            ui.uiCommon.ShowWindow(UICommonWindow.FriendsInviteTips, new UIFriendsInviteTipsParam(res.FriendUid, res.FriendFbId, res.FriendName, (GameType)res.GameType, res.LevelId, res.HideFriendPhoto));
+                        }
                     }
                 }
                 break;

@@ -1,0 +1,176 @@
+// The game server stand-in: friend matches (the client's MatchType.match_friend), played between two players of the store
+// instead of against a robot. Its own rules: the inviter's match request, with the friend's uid, invites the friend when
+// online (pushed to the friend as a friend answer of type 3, InvitePlaying, naming the inviter, mode and level) and
+// fails as MATCH_FRIEND_NOT_ONLINE otherwise; the friend's answer (type 4) with accept starts the match for both, each
+// with the other as opponent (the inviter shoots first, from the left), and without accept tells the inviter
+// MATCH_ERR_FRIEND_DECLINED; the inviter's quit while waiting withdraws the invite (pushed to the friend as type 5,
+// CancelInviting). Each shot counts for the shooter and is sent on to the other; the turns change and the match ends
+// for both as a match against a robot does.
+using System.Collections.Generic;
+using com.simple.proto;
+
+namespace GameServerStandIn
+{
+    public static partial class RequestHandlers
+    {
+        /// <summary>The client's MatchResult.ErrorType values that these answers use.</summary>
+        const int FriendDeclined = 12, FriendNotOnline = 19;
+        /// <summary>The client's cap on a friend match's bet (UI_Matching.FRIEND_BET_MAX_COIN).</summary>
+        const int FriendBetMaxCoin = 10000;
+
+        sealed class FriendInvite { public string Friend; public int GameType, LevelId; }
+
+        /// <summary>Open invites by the inviter's id, and the opponent of each player in a friend match.</summary>
+        static readonly Dictionary<string, FriendInvite> invites = new Dictionary<string, FriendInvite>();
+        static readonly Dictionary<string, string> friendOpponents = new Dictionary<string, string>();
+
+        static void InviteFriend(GameServer server, ClientConnection conn, StoredPlayer me, CCMatchRequest req, long transId)
+        {
+            StoredPlayer friend = req.FriendUid == me.Id ? null : server.Store.Get(req.FriendUid);
+            if (friend == null || !server.IsOnline(friend.Id))
+            {
+                Reply(conn, transId, ResponseType.MATCH_RESPONSE, CCMatchResponse.CreateBuilder().SetIsSuccess(false).SetReason(FriendNotOnline)
+                    .SetMatchType(req.MatchType).SetGameType(req.GameType).SetLevelId(req.LevelId).BuildPartial().ToByteArray());
+                return;
+            }
+            lock (invites) invites[me.Id] = new FriendInvite { Friend = friend.Id, GameType = req.GameType, LevelId = req.LevelId };
+            friend.InvitedBy = me.Id;
+            server.SendTo(friend.Id, (int)ResponseType.ASK_FRIENDS_RESPONSE, CCAskFriendsResponse.CreateBuilder().SetType(3).SetResult(0)
+                .SetFriendUid(me.Id).SetFriendName(me.Name).SetFriendFbId(me.ThirdId ?? "").SetHideFriendPhoto(true)
+                .SetGameType(req.GameType).SetLevelId(req.LevelId).Build().ToByteArray());
+        }
+
+        static bool IsInviting(StoredPlayer me)
+        {
+            lock (invites) return invites.ContainsKey(me.Id);
+        }
+
+        /// <summary>The inviter's quit withdraws the open invite.</summary>
+        static void CancelInvite(GameServer server, StoredPlayer me)
+        {
+            FriendInvite invite;
+            lock (invites)
+            {
+                if (!invites.TryGetValue(me.Id, out invite)) return;
+                invites.Remove(me.Id);
+            }
+            StoredPlayer friend = server.Store.Get(invite.Friend);
+            if (friend != null && friend.InvitedBy == me.Id) friend.InvitedBy = null;
+            server.SendTo(invite.Friend, (int)ResponseType.ASK_FRIENDS_RESPONSE, CCAskFriendsResponse.CreateBuilder().SetType(5).SetResult(0)
+                .SetFriendUid(me.Id).SetFriendName(me.Name).SetGameType(invite.GameType).SetLevelId(invite.LevelId).Build().ToByteArray());
+        }
+
+        /// <summary>The friend's answer to the inviter's open invite: both are matched, or the inviter is told no.</summary>
+        static void AnswerInvite(GameServer server, StoredPlayer me, StoredPlayer inviter, bool accept)
+        {
+            FriendInvite invite;
+            lock (invites)
+            {
+                if (!invites.TryGetValue(inviter.Id, out invite) || invite.Friend != me.Id) return;
+                invites.Remove(inviter.Id);
+            }
+            if (!accept)
+            {
+                server.SendTo(inviter.Id, (int)ResponseType.MATCH_RESPONSE, CCMatchResponse.CreateBuilder().SetIsSuccess(false).SetReason(FriendDeclined)
+                    .SetMatchType(1).SetGameType(invite.GameType).SetLevelId(invite.LevelId).BuildPartial().ToByteArray());
+                return;
+            }
+            lock (friendOpponents)
+            {
+                friendOpponents[inviter.Id] = me.Id;
+                friendOpponents[me.Id] = inviter.Id;
+            }
+            lock (inviter) SeatFriend(server, inviter, me, invite, true);
+            SeatFriend(server, me, inviter, invite, false);
+        }
+
+        /// <summary>Opens the match for one side, its bet taken as a classic match's (capped for friends), and tells it.</summary>
+        static void SeatFriend(GameServer server, StoredPlayer p, StoredPlayer opponent, FriendInvite invite, bool first)
+        {
+            int bet = invite.GameType == 100 ? System.Math.Min(FriendBetMaxCoin, Tables.Int(Tables.Row("LevelClassic", invite.LevelId), "join_bet")) : 0;
+            bet = (int)System.Math.Min(bet, p.Gold);
+            p.Gold -= bet;
+            p.RoomBet = bet;
+            p.RoomMatchType = 1;
+            p.RoomScoresMy.Clear();
+            p.RoomScoresOpp.Clear();
+            p.RoomMyTurn = first;
+            p.RoomGameType = invite.GameType;
+            p.RoomLevelId = invite.LevelId;
+            p.RoomLevelIndex = 1;
+            p.RoomPvpType = 0;
+            p.RoomStartMil = PlayerStore.NowMil();
+            p.MatchTimes++;
+            server.SendTo(p.Id, (int)ResponseType.MATCH_RESPONSE, CCMatchResponse.CreateBuilder().SetIsSuccess(true).SetMatchType(1)
+                .SetGameType(invite.GameType).SetPvpType(0).SetLevelId(invite.LevelId).SetLevelIndex(1).SetIsFirst(first)
+                .SetIsStandLeft(first).SetIsNewGame(true).SetTargetMoveTime(0).SetOpponentInfo(PlayerStore.ToMessage(opponent, false))
+                .Build().ToByteArray());
+        }
+
+        /// <summary>A shot in a friend match: counted for the shooter, echoed to it and sent on to the opponent, then
+        /// the turn changes for both or the match ends for both. False when the player is in no friend match.</summary>
+        static bool FriendShot(GameServer server, ClientConnection conn, StoredPlayer me, CCPVPRequest req, long transId)
+        {
+            string oppId;
+            lock (friendOpponents)
+            {
+                if (!friendOpponents.TryGetValue(me.Id, out oppId)) return false;
+            }
+            StoredPlayer opp = server.Store.Get(oppId);
+            ClientConnection oppConn = server.Others(conn).Find(c => c.PlayerId == oppId);
+            if (opp == null || me.RoomGameType < 0) return false;
+            int score = 0;
+            if (req.HitTargetIdsCount > 0 && req.HitTargetPosCount > 0 && req.TargetPosCount > 0)
+            {
+                CCVector3 h = req.GetHitTargetPos(0), c = req.GetTargetPos(0);
+                double d = System.Math.Sqrt((h.X - c.X) * (h.X - c.X) + (h.Y - c.Y) * (h.Y - c.Y) + (h.Z - c.Z) * (h.Z - c.Z));
+                score = System.Math.Max(0, 10 - (int)(d / 0.1));
+            }
+            me.RoomScoresMy.Add(score);
+            lock (opp) opp.RoomScoresOpp.Add(score);
+            foreach (bool mine in new[] { true, false })
+            {
+                CCPVPResponse.Builder shot = CCPVPResponse.CreateBuilder().SetIsMyShoot(mine).SetHasShoot(req.HasShoot)
+                    .SetStatus(CCStatus.CreateBuilder().SetStatus(1).Build()).SetShootTargetTime(req.ShootTargetTime);
+                foreach (int id in req.HitTargetIdsList) shot.AddHitTargetIds(id);
+                foreach (CCVector3 v in req.HitTargetPosList) shot.AddHitTargetPos(v);
+                foreach (CCVector3 v in req.TargetPosList) shot.AddTargetPos(v);
+                foreach (CCVector3 v in req.HitTargetForwardList) shot.AddHitTargetForward(v);
+                foreach (CCVector3 v in req.HitTargetTopList) shot.AddHitTargetTop(v);
+                if (mine) Reply(conn, transId, ResponseType.AUTO_PVP_RESPONSE, shot.Build().ToByteArray());
+                else if (oppConn != null) Reply(oppConn, 0, ResponseType.AUTO_PVP_RESPONSE, shot.Build().ToByteArray());
+            }
+            bool over = me.RoomScoresMy.Count >= MatchRounds && me.RoomScoresOpp.Count >= MatchRounds;
+            CCRoundData wind = Wind();
+            foreach (KeyValuePair<StoredPlayer, ClientConnection> side in new[] { new KeyValuePair<StoredPlayer, ClientConnection>(me, conn), new KeyValuePair<StoredPlayer, ClientConnection>(opp, oppConn) })
+            {
+                StoredPlayer p = side.Key;
+                if (side.Value == null) continue;
+                lock (p)
+                {
+                    if (over)
+                    {
+                        GameOver(side.Value, p);
+                        continue;
+                    }
+                    p.RoomMyTurn = p.RoomScoresMy.Count < p.RoomScoresOpp.Count || (p.RoomScoresMy.Count == p.RoomScoresOpp.Count && p == opp);
+                    CCExchangeTurnResponse.Builder turn = CCExchangeTurnResponse.CreateBuilder()
+                        .SetGameType(p.RoomGameType).SetPvpType(p.RoomPvpType).SetIsTurn(p.RoomMyTurn)
+                        .SetStatus(CCStatus.CreateBuilder().SetStatus(1).Build())
+                        .SetNextRound(System.Math.Min(p.RoomScoresMy.Count, p.RoomScoresOpp.Count) + 1).SetRoundData(wind);
+                    AddScores(turn, p);
+                    Reply(side.Value, 0, ResponseType.EXCHANGE_TURN_RESPONSE, turn.Build().ToByteArray());
+                }
+            }
+            if (over)
+            {
+                lock (friendOpponents)
+                {
+                    friendOpponents.Remove(me.Id);
+                    friendOpponents.Remove(oppId);
+                }
+            }
+            return true;
+        }
+    }
+}
