@@ -1,0 +1,101 @@
+using System;
+using System.IO;
+using System.Net.Sockets;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// Friends between two players of one server: a friend match's invitation reaches the friend's screen.
+/// </summary>
+public class FriendsTests
+{
+	static string Repository([CallerFilePath] string thisFile = "")
+	{
+		return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(thisFile), "..", ".."));
+	}
+
+	static NetMgr Login(GameServerStandIn.GameServer server)
+	{
+		NetMgr net = new NetMgr();
+		NetMgr.Instance = net;
+		net.Init();
+		OnlineData.ccLoginResponse = null;
+		net.SetGameOnlineState(GameOnlineState.Connnecting);
+		Assert.True(net.Connect("127.0.0.1", server.Port, ProtocolType.Tcp));
+		ScreensTests.Run(net, () => OnlineData.ccLoginResponse != null);
+		return net;
+	}
+
+	/// <summary>The inviter's friend match request shows the invitation on the friend's pop-up; Not now tells the inviter
+	/// that it was declined; accepted, both are matched with each other.</summary>
+	[Fact]
+	public void FriendMatchInvitation_ShownToTheFriend_DeclinedThenAccepted()
+	{
+		string oldFolder = EngineLoop.DataFolder;
+		string folder = Path.Combine(Path.GetTempPath(), "friends-tests-" + Guid.NewGuid().ToString("N"));
+		GameServerStandIn.GameServer server = new GameServerStandIn.GameServer();
+		server.Start(0, 0, Path.Combine(AppContext.BaseDirectory, "assets"));
+		NetMgr inviter = null, friend = null;
+		try
+		{
+			EngineLoop.Reset();
+			EngineLoop.ResourcesRoot = Path.Combine(Repository(), "src", "Resources");
+			EngineLoop.DataFolder = folder;
+			GameInit.LoadData(true);
+			UnityPlayer.ServerSetting.Apply("127.0.0.1");
+			UnityEngine.Object.Instantiate(Resources.Load(ResourceString.strUICtrlPrefab));
+			GameObject first = new GameObject("GameInit");
+			first.AddComponent<TimeManager>();
+			first.AddComponent<MusicCtrl>().EffectSoundContral = new System.Collections.Generic.List<AudioSource> { new GameObject("EffectSound").AddComponent<AudioSource>() };
+			EngineLoop.RunFrame();
+			// Two players, each with its own saved-data folder: the inviter logs in first; the screens belong to the
+			// friend, who logs in last.
+			EngineLoop.DataFolder = Path.Combine(folder, "A");
+			PlayerDataLoader.LoadData();
+			inviter = Login(server);
+			string inviterId = OnlineData.ccLoginResponse.Player.Id, inviterName = OnlineData.ccLoginResponse.Player.Name;
+			EngineLoop.DataFolder = Path.Combine(folder, "B");
+			PlayerDataLoader.LoadData();
+			friend = Login(server);
+			string friendId = OnlineData.ccLoginResponse.Player.Id;
+			Action pump = () => inviter.Update();
+			UI_FriendsInviteTips tips = UI_Manage.Instance.uiCommon.uiFriendsInviteTips;
+
+			inviter.MatchingRequest(MatchType.match_friend, GameType.Classic, 1, 0, friendId);
+			ScreensTests.Run(friend, () => { pump(); return tips.lFriendsName.text == inviterName; });
+			Assert.Equal("Classic", tips.lGameMode.text);
+			OnlineData.ccMatchRoom = null;
+			tips.btNotNow.gameObject.SendMessage("OnClick");
+			ScreensTests.Run(friend, () => { pump(); return OnlineData.ccMatchRoom != null; });
+			Assert.False(OnlineData.ccMatchRoom.IsSuccess);
+			Assert.Equal((int)MatchResult.ErrorType.MATCH_ERR_FRIEND_DECLINED, OnlineData.ccMatchRoom.Reason);
+
+			// Invited again, the friend starts now (the answer that btStartNow sends): each is matched with the other.
+			tips.lFriendsName.text = string.Empty;
+			inviter.MatchingRequest(MatchType.match_friend, GameType.Classic, 1, 0, friendId);
+			ScreensTests.Run(friend, () => { pump(); return tips.lFriendsName.text == inviterName; });
+			OnlineData.ccMatchRoom = null;
+			friend.AskFriendsRequest_AnswerInviting(FriendsCtrl.FriendsHandleTypes.AnswerInviting, true, inviterId, (int)GameType.Classic, 1);
+			ScreensTests.Run(friend, () => OnlineData.ccMatchRoom != null);
+			Assert.True(OnlineData.ccMatchRoom.IsSuccess);
+			Assert.Equal(inviterId, OnlineData.oppPLayer.Id);
+			Assert.False(OnlineData.isRobot);
+			OnlineData.ccMatchRoom = null;
+			ScreensTests.Run(friend, () => { pump(); return OnlineData.ccMatchRoom != null; });
+			Assert.Equal(friendId, OnlineData.oppPLayer.Id);
+		}
+		finally
+		{
+			foreach (NetMgr n in new[] { inviter, friend })
+			{
+				if (n != null) { n.SetGameOnlineState(GameOnlineState.Offline); n.Close(); }
+			}
+			NetMgr.Instance = null;
+			server.Stop();
+			EngineLoop.Reset();
+			EngineLoop.DataFolder = oldFolder;
+			try { Directory.Delete(folder, true); } catch (IOException) { }
+		}
+	}
+}
