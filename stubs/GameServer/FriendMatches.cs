@@ -1,4 +1,4 @@
-// The game server stand-in: friend matches (the client's MatchType.match_friend), played between two players of the store
+// The game server stand-in: friends between two players of the store, friend matches (the client's MatchType.match_friend)
 // instead of against a robot. Its own rules: the inviter's match request, with the friend's uid, invites the friend when
 // online (pushed to the friend as a friend answer of type 3, InvitePlaying, naming the inviter, mode and level) and
 // fails as MATCH_FRIEND_NOT_ONLINE otherwise; the friend's answer (type 4) with accept starts the match for both, each
@@ -17,6 +17,8 @@ namespace GameServerStandIn
         const int FriendDeclined = 12, FriendNotOnline = 19;
         /// <summary>The client's cap on a friend match's bet (UI_Matching.FRIEND_BET_MAX_COIN).</summary>
         const int FriendBetMaxCoin = 10000;
+        /// <summary>The gold of a friend's gift, as the client counts it (MailGifts.friendGiftMoney).</summary>
+        const int FriendGiftGold = 50;
 
         sealed class FriendInvite { public string Friend; public int GameType, LevelId; }
 

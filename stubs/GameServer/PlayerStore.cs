@@ -24,6 +24,9 @@ namespace GameServerStandIn
         public string Subject, Content;
         public int State, RewardType, RewardCount;
         public long ValidEndMil;
+        /// <summary>The client's mail types: 1 system, 2 a friend's gift (from SenderId, SenderName).</summary>
+        public int MailType = 1;
+        public string SenderId, SenderName;
     }
 
     public class QuestSlot
@@ -332,7 +335,7 @@ namespace GameServerStandIn
 
         public static CCMailItem MailMessage(StoredPlayer p, StoredMail m)
         {
-            return CCMailItem.CreateBuilder().SetUid(p.Id).SetMailId(m.Id).SetMailType(1).SetSenderId("system").SetSenderName("System")
+            return CCMailItem.CreateBuilder().SetUid(p.Id).SetMailId(m.Id).SetMailType(m.MailType).SetSenderId(m.SenderId ?? "system").SetSenderName(m.SenderName ?? "System")
                 .SetSubject(m.Subject).SetContent(m.Content).SetState(m.State).SetRewardType(m.RewardType).SetRewardId(0)
                 .SetRewardCount(m.RewardCount).SetValidEt(m.ValidEndMil).SetHideSenderPhoto(true).Build();
         }
