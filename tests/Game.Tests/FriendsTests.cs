@@ -27,6 +27,21 @@ public class FriendsTests
 		return net;
 	}
 
+	/// <summary>A shot sent by one side arrives at the other as the opponent's shot.</summary>
+	static void Shoot(NetMgr shooter, NetMgr other, float off)
+	{
+		OnlineData.ccPvpResponse = null;
+		ShootingTarget t = new ShootingTarget();
+		t.hasShoot = true;
+		t.target_serve_ids.Add(1);
+		t.hit_targets_pos.Add(new Vector3(off, 0f, 0f));
+		t.targets_center_pos.Add(Vector3.zero);
+		t.hit_targets_forward.Add(Vector3.forward);
+		t.hit_targets_top.Add(Vector3.up);
+		shooter.PvpRequest(t);
+		ScreensTests.Run(other, () => OnlineData.ccPvpResponse != null && !OnlineData.ccPvpResponse.IsMyShoot);
+	}
+
 	/// <summary>The inviter's friend match request shows the invitation on the friend's pop-up; Not now tells the inviter
 	/// that it was declined; accepted, both are matched with each other.</summary>
 	[Fact]
@@ -84,6 +99,63 @@ public class FriendsTests
 			OnlineData.ccMatchRoom = null;
 			ScreensTests.Run(friend, () => { pump(); return OnlineData.ccMatchRoom != null; });
 			Assert.Equal(friendId, OnlineData.oppPLayer.Id);
+
+		}
+		finally
+		{
+			foreach (NetMgr n in new[] { inviter, friend })
+			{
+				if (n != null) { n.SetGameOnlineState(GameOnlineState.Offline); n.Close(); }
+			}
+			NetMgr.Instance = null;
+			server.Stop();
+			EngineLoop.Reset();
+			EngineLoop.DataFolder = oldFolder;
+			try { Directory.Delete(folder, true); } catch (IOException) { }
+		}
+	}
+
+	/// <summary>A friend match is played between the two: each shot reaches the other side as the opponent's, turn about,
+	/// until the game over comes to both, the inviter's closer shots winning.</summary>
+	[Fact]
+	public void FriendMatch_ShotsReachTheOpponent_GameOverForBoth()
+	{
+		string oldFolder = EngineLoop.DataFolder;
+		string folder = Path.Combine(Path.GetTempPath(), "friends-tests-" + Guid.NewGuid().ToString("N"));
+		GameServerStandIn.GameServer server = new GameServerStandIn.GameServer();
+		server.Start(0, 0, Path.Combine(AppContext.BaseDirectory, "assets"));
+		NetMgr inviter = null, friend = null;
+		try
+		{
+			EngineLoop.Reset();
+			EngineLoop.DataFolder = Path.Combine(folder, "A");
+			PlayerDataLoader.LoadData();
+			inviter = Login(server);
+			string inviterId = OnlineData.ccLoginResponse.Player.Id;
+			EngineLoop.DataFolder = Path.Combine(folder, "B");
+			PlayerDataLoader.LoadData();
+			friend = Login(server);
+			string friendId = OnlineData.ccLoginResponse.Player.Id;
+			inviter.MatchingRequest(MatchType.match_friend, GameType.Classic, 1, 0, friendId);
+			OnlineData.ccAskFriendsResponse = null;
+			ScreensTests.Run(friend, () => OnlineData.ccAskFriendsResponse != null);
+			OnlineData.ccMatchRoom = null;
+			friend.AskFriendsRequest_AnswerInviting(FriendsCtrl.FriendsHandleTypes.AnswerInviting, true, inviterId, (int)GameType.Classic, 1);
+			ScreensTests.Run(friend, () => OnlineData.ccMatchRoom != null);
+			Assert.False(OnlineData.ccMatchRoom.IsFirst);
+
+			OnlineData.ccGameOverResponse = null;
+			for (int round = 0; round < 10 && OnlineData.ccGameOverResponse == null; round++)
+			{
+				Shoot(inviter, friend, 0.05f);
+				Shoot(friend, inviter, 0.35f);
+			}
+			Assert.NotNull(OnlineData.ccGameOverResponse);
+			Assert.Equal((int)GameResultType.MyWin, OnlineData.ccGameOverResponse.GameResult);
+			Assert.Equal(OnlineData.ccGameOverResponse.ScoreMyCount, OnlineData.ccGameOverResponse.ScoreOppCount);
+			OnlineData.ccGameOverResponse = null;
+			ScreensTests.Run(friend, () => OnlineData.ccGameOverResponse != null);
+			Assert.Equal((int)GameResultType.OppWin, OnlineData.ccGameOverResponse.GameResult);
 		}
 		finally
 		{
