@@ -100,11 +100,11 @@ namespace GameServerStandIn
             p.RoomGameType = invite.GameType;
             p.RoomLevelId = invite.LevelId;
             p.RoomLevelIndex = 1;
-            p.RoomPvpType = 0;
+            p.RoomPvpType = PvpTypeOf(invite.GameType, invite.LevelId, 1);
             p.RoomStartMil = PlayerStore.NowMil();
             p.MatchTimes++;
             server.SendTo(p.Id, (int)ResponseType.MATCH_RESPONSE, CCMatchResponse.CreateBuilder().SetIsSuccess(true).SetMatchType(1)
-                .SetGameType(invite.GameType).SetPvpType(0).SetLevelId(invite.LevelId).SetLevelIndex(1).SetIsFirst(first)
+                .SetGameType(invite.GameType).SetPvpType(p.RoomPvpType).SetLevelId(invite.LevelId).SetLevelIndex(1).SetIsFirst(first)
                 .SetIsStandLeft(first).SetIsNewGame(true).SetTargetMoveTime(0).SetOpponentInfo(PlayerStore.ToMessage(opponent, false))
                 .Build().ToByteArray());
         }
@@ -142,7 +142,7 @@ namespace GameServerStandIn
                 if (mine) Reply(conn, transId, ResponseType.AUTO_PVP_RESPONSE, shot.Build().ToByteArray());
                 else if (oppConn != null) Reply(oppConn, 0, ResponseType.AUTO_PVP_RESPONSE, shot.Build().ToByteArray());
             }
-            bool over = me.RoomScoresMy.Count >= MatchRounds && me.RoomScoresOpp.Count >= MatchRounds;
+            bool over = Result(me) != 0;
             CCRoundData wind = Wind();
             foreach (KeyValuePair<StoredPlayer, ClientConnection> side in new[] { new KeyValuePair<StoredPlayer, ClientConnection>(me, conn), new KeyValuePair<StoredPlayer, ClientConnection>(opp, oppConn) })
             {

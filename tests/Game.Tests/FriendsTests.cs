@@ -49,7 +49,7 @@ public class FriendsTests
 	{
 		string oldFolder = EngineLoop.DataFolder;
 		string folder = Path.Combine(Path.GetTempPath(), "friends-tests-" + Guid.NewGuid().ToString("N"));
-		GameServerStandIn.GameServer server = new GameServerStandIn.GameServer();
+		GameServerStandIn.GameServer server = OnlineTests.NewServer();
 		server.Start(0, 0, Path.Combine(AppContext.BaseDirectory, "assets"));
 		NetMgr inviter = null, friend = null;
 		try
@@ -122,7 +122,7 @@ public class FriendsTests
 	{
 		string oldFolder = EngineLoop.DataFolder;
 		string folder = Path.Combine(Path.GetTempPath(), "friends-tests-" + Guid.NewGuid().ToString("N"));
-		GameServerStandIn.GameServer server = new GameServerStandIn.GameServer();
+		GameServerStandIn.GameServer server = OnlineTests.NewServer();
 		server.Start(0, 0, Path.Combine(AppContext.BaseDirectory, "assets"));
 		NetMgr inviter = null, friend = null;
 		try
