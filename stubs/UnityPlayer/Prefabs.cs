@@ -16,6 +16,15 @@ namespace UnityPlayer
 		{
 			// MusicCtrl.PlayEffectSound plays on the sources of EffectSoundContral and grows the pool by copying its first entry
 			("MusicCtrl", "EffectSoundContral", 1),
+			// UI_OfflineLevel_List.uiLists: the offline map's level nodes, one per LevelSingle row (OfflineLevelCtrl.Show and
+			// UpdateState read its count)
+			("UI_OfflineLevel_List", "uiLists", 3),
+			// UI_Offline_GameOver's three stars (bronze, silver, gold): UpdateState and SetLevelMaterial read sStart, lScores[2],
+			// uiAnimationCtrl and AnimaParticleSystem up to the star count
+			("UI_Offline_GameOver", "sStart", 3),
+			("UI_Offline_GameOver", "lScores", 3),
+			("UI_Offline_GameOver", "uiAnimationCtrl", 3),
+			("UI_Offline_GameOver", "AnimaParticleSystem", 3),
 		};
 
 		static readonly (string owner, string field, string component)[] components =

@@ -87,24 +87,25 @@ public class GameplayTests
             UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_OfflineLevel_Show, null);
             EngineLoop.RunFrames(40);
 
-            // The map node that the map prefab holds: its base, also the click target, is the child
-            // of its own name.
+            // The map's node for the level, one per LevelSingle row (the prefab table's list). Its model's base,
+            // also the click target, is the child of the node's own name: a part that the node finds by name,
+            // not an inspector field, so no prefab row gives it.
             UI_OfflineLevel_List list = MonoInstance<UI_OfflineLevel>.instance.offlineLevelCtrl.offlineLevel_List;
-            GameObject node = new GameObject("guanQia_1");
-            node.transform.SetParent(list.transform, false);
-            GameObject nodeBase = new GameObject("guanQia_1");
-            nodeBase.transform.SetParent(node.transform, false);
+            Assert.Equal(LevelSingleLoader.GetLevelKindIDs().Count, list.uiLists.Count);
+            UI_OfflineLevel_Item item = list.uiLists[LevelId];
+            GameObject nodeBase = new GameObject(item.name);
+            nodeBase.transform.SetParent(item.transform, false);
             nodeBase.AddComponent<MeshRenderer>();
             nodeBase.AddComponent<BoxCollider>();
-            UI_OfflineLevel_Item item = node.AddComponent<UI_OfflineLevel_Item>();
             item.OfflineCamera = list.OfflineCamera;
             // A node whose reward is not yet taken also shows the floating reward label, a prefab
             // whose two reward slots (UI_OfflineLevel_RewardInfo.sRewards) are inspector content
             // that a placeholder leaves empty; the reward is taken only online, so this offline
             // player is given it as taken.
             LevelSingleLoader.GetLevelSingleRealtimeData(LevelId).isGetRewards = true;
+            // As UI_OfflineLevel_List.CreateItems shows a node; then a click on it.
             item.Show(list, LevelId);
-            item.GetClick();
+            item.gameObject.SendMessage("OnClick");
             UI_OfflineLevel_IsEnterLevel popup = MonoInstance<UI_OfflineLevel>.instance.uiOfflineIsEnterLevel;
             Assert.True(popup.gameObject.activeInHierarchy);
             Assert.Equal(LevelId, popup.LevelID);
@@ -121,20 +122,11 @@ public class GameplayTests
             PlayerEntity player = GamePlayingCtrl.Instance.playerCtrl.myPlayer.playerEntity;
             GameCtrlEntity round = GameCtrl.Instance.gameCtrlEntity;
             RunUntil(() => round.m_sOnePlayerState == GameCtrlStates.OnePlayStates.PlayerShooting, 900);
-            // The game-over screen's three stars, set in its inspector.
+            // The game-over screen's three stars (the prefab table's lists); each star's fly-in tween is
+            // a component on its animation's object, which a list row does not give.
             UI_Offline_GameOver gameOver = MonoInstance<UI_Offline>.instance.uiGameOver;
-            gameOver.sStart = new UISprite[3];
-            gameOver.uiAnimationCtrl = new UI_AnimationCtrl[3];
-            gameOver.AnimaParticleSystem = new ParticleSystem[3];
-            gameOver.lScores = new UILabel[3];
-            for (int i = 0; i < 3; i++)
-            {
-                gameOver.sStart[i] = new GameObject("star").AddComponent<UISprite>();
-                gameOver.uiAnimationCtrl[i] = new GameObject("starAnim").AddComponent<UI_AnimationCtrl>();
-                gameOver.uiAnimationCtrl[i].gameObject.AddComponent<TweenPosition>();
-                gameOver.AnimaParticleSystem[i] = new GameObject("starEffect").AddComponent<ParticleSystem>();
-                gameOver.lScores[i] = new GameObject("starScore").AddComponent<UILabel>();
-            }
+            foreach (UI_AnimationCtrl star in gameOver.uiAnimationCtrl)
+                star.gameObject.AddComponent<TweenPosition>();
 
             // The first level gives ten arrows; each goes in the centre once the round waits for it.
             for (int i = 1; i <= 10; i++)
