@@ -78,66 +78,11 @@ public class GameplayTests
         try
         {
             EngineLoop.DataFolder = saved;
-            StartGame();
-            // The player's scene table: the transition scene and the level scene with its standing places.
-            UnityPlayer.Scenes.Register();
-            EngineLoop.RunFrames(2);
-            // Offline, as the loading screen's offline button leaves the net; then the level map.
-            NetMgr.Instance.SetGameOnlineState(GameOnlineState.Offline);
-            UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_OfflineLevel_Show, null);
-            EngineLoop.RunFrames(40);
-
-            // The map's node for the level, one per LevelSingle row (the prefab table's list). Its model's base,
-            // also the click target, is the child of the node's own name: a part that the node finds by name,
-            // not an inspector field, so no prefab row gives it.
-            UI_OfflineLevel_List list = MonoInstance<UI_OfflineLevel>.instance.offlineLevelCtrl.offlineLevel_List;
-            Assert.Equal(LevelSingleLoader.GetLevelKindIDs().Count, list.uiLists.Count);
-            UI_OfflineLevel_Item item = list.uiLists[LevelId];
-            GameObject nodeBase = new GameObject(item.name);
-            nodeBase.transform.SetParent(item.transform, false);
-            nodeBase.AddComponent<MeshRenderer>();
-            nodeBase.AddComponent<BoxCollider>();
-            item.OfflineCamera = list.OfflineCamera;
-            // A node whose reward is not yet taken also shows the floating reward label, a prefab
-            // whose two reward slots (UI_OfflineLevel_RewardInfo.sRewards) are inspector content
-            // that a placeholder leaves empty; the reward is taken only online, so this offline
-            // player is given it as taken.
-            LevelSingleLoader.GetLevelSingleRealtimeData(LevelId).isGetRewards = true;
-            // As UI_OfflineLevel_List.CreateItems shows a node; then a click on it.
-            item.Show(list, LevelId);
-            item.gameObject.SendMessage("OnClick");
-            UI_OfflineLevel_IsEnterLevel popup = MonoInstance<UI_OfflineLevel>.instance.uiOfflineIsEnterLevel;
-            Assert.True(popup.gameObject.activeInHierarchy);
-            Assert.Equal(LevelId, popup.LevelID);
-            Assert.Equal("Stage 1", popup.lLevelNum.text);
-            // The flying heart's start, set on the popup's tween in the inspector.
-            popup.animTran.from = new GameObject("heartFrom").transform;
-            EngineLoop.RunFrames(2);
-            popup.btEnterLevel.gameObject.SendMessage("OnClick");
-
-            RunUntil(() => GamePlayingCtrl.Instance != null, 600);
-            Assert.Equal("S_City", EngineLoop.CurrentScene);
-            Assert.Equal(LevelId, GameCtrlData.levelID);
-            Assert.Equal(25, LevelSingleHeartStoreDataLoader.GetLevelSingleHeartRealtimeData().heart_count);
-            PlayerEntity player = GamePlayingCtrl.Instance.playerCtrl.myPlayer.playerEntity;
-            GameCtrlEntity round = GameCtrl.Instance.gameCtrlEntity;
-            RunUntil(() => round.m_sOnePlayerState == GameCtrlStates.OnePlayStates.PlayerShooting, 900);
-            // The game-over screen's three stars (the prefab table's lists); each star's fly-in tween is
-            // a component on its animation's object, which a list row does not give.
-            UI_Offline_GameOver gameOver = MonoInstance<UI_Offline>.instance.uiGameOver;
-            foreach (UI_AnimationCtrl star in gameOver.uiAnimationCtrl)
-                star.gameObject.AddComponent<TweenPosition>();
+            UI_Offline_GameOver gameOver = EnterLevelOneFromTheMap();
 
             // The first level gives ten arrows; each goes in the centre once the round waits for it.
-            for (int i = 1; i <= 10; i++)
-            {
-                RunUntil(() => OfflineData.CurRound == i && round.m_sOnePlayerState == GameCtrlStates.OnePlayStates.PlayerShooting
-                    && player.m_sShootingState == PlayerStates.ShootingStates.WaitingTouch, 900);
-                Shoot(player, 0f);
-                Assert.Equal(i, OfflineData.ScoresList.Count);
-            }
-            RunUntil(() => gameOver.gameObject.activeInHierarchy, 900);
-            Assert.Empty(EngineLoop.CallbackExceptions);
+            PlayLevelOne(0f);
+            GameCtrlEntity round = GameCtrl.Instance.gameCtrlEntity;
 
             // 10 x 10 = 100, past the gold line (80): the round is over, three stars and no
             // reward request offline, so Back and Next show at once.
@@ -167,6 +112,128 @@ public class GameplayTests
             if (Directory.Exists(saved))
                 Directory.Delete(saved, true);
         }
+    }
+
+    /// <summary>
+    /// The first level played from its map node with every arrow over the target: the game-over
+    /// screen shows failure with three empty stars, and the level stays unpassed, so the second
+    /// stays locked and the hearts taken at the entry stay taken.
+    /// </summary>
+    [Fact]
+    public void OfflineLevelOne_EveryArrowMissed_FailsWithNoStars_AndLevelTwoStaysLocked()
+    {
+        string root = EngineLoop.ResourcesRoot;
+        string folder = EngineLoop.DataFolder;
+        System.Func<string, bool> loader = EngineLoop.SceneLoader;
+        string saved = Path.Combine(Path.GetTempPath(), "gameplay-" + System.Guid.NewGuid().ToString("N"));
+        try
+        {
+            EngineLoop.DataFolder = saved;
+            UI_Offline_GameOver gameOver = EnterLevelOneFromTheMap();
+
+            // 100 px up: each arrow flies 1 m over the face.
+            PlayLevelOne(100f);
+
+            Assert.Equal("0", gameOver.lGetScore.text);
+            Assert.True(gameOver.Failed.activeSelf);
+            Assert.False(gameOver.Success.activeSelf);
+            Assert.True(gameOver.btRetry.gameObject.activeSelf);
+            Assert.False(gameOver.btNext.gameObject.activeSelf);
+            Assert.All(gameOver.sStart, star => Assert.Equal(UISpriteName.GameOver_NotPassStar, star.spriteName));
+            Assert.False(LevelSingleLoader.GetLevelSingleRealtimeData(LevelId).isPassed);
+            Assert.Equal(LevelPassStart.NotPass, LevelSingleLoader.CompareRealTimeDataAndOriData(LevelId));
+            Assert.False(LevelSingleLoader.IsLevelUnlock(LevelId + 1));
+            Assert.Empty(PlayerDataLoader.GetPlayerData().single_data.level_infos);
+            Assert.Equal(25, LevelSingleHeartStoreDataLoader.GetLevelSingleHeartRealtimeData().heart_count);
+        }
+        finally
+        {
+            EngineLoop.Reset();
+            EngineLoop.SceneLoader = loader;
+            EngineLoop.ResourcesRoot = root;
+            EngineLoop.DataFolder = folder;
+            if (Directory.Exists(saved))
+                Directory.Delete(saved, true);
+        }
+    }
+
+    /// <summary>
+    /// Offline, the level map opened; the first level entered from its node on the map (as
+    /// UI_OfflineLevel_List.CreateItems shows a node, then a click on it), through the enter popup, the
+    /// transition scene and the level scene, up to the first arrow.
+    /// </summary>
+    static UI_Offline_GameOver EnterLevelOneFromTheMap()
+    {
+        StartGame();
+        // The player's scene table: the transition scene and the level scene with its standing places.
+        UnityPlayer.Scenes.Register();
+        EngineLoop.RunFrames(2);
+        // Offline, as the loading screen's offline button leaves the net; then the level map.
+        NetMgr.Instance.SetGameOnlineState(GameOnlineState.Offline);
+        UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_OfflineLevel_Show, null);
+        EngineLoop.RunFrames(40);
+
+        // The map's node for the level, one per LevelSingle row (the prefab table's list). Its model's base,
+        // also the click target, is the child of the node's own name: a part that the node finds by name,
+        // not an inspector field, so no prefab row gives it.
+        UI_OfflineLevel_List list = MonoInstance<UI_OfflineLevel>.instance.offlineLevelCtrl.offlineLevel_List;
+        Assert.Equal(LevelSingleLoader.GetLevelKindIDs().Count, list.uiLists.Count);
+        UI_OfflineLevel_Item item = list.uiLists[LevelId];
+        GameObject nodeBase = new GameObject(item.name);
+        nodeBase.transform.SetParent(item.transform, false);
+        nodeBase.AddComponent<MeshRenderer>();
+        nodeBase.AddComponent<BoxCollider>();
+        item.OfflineCamera = list.OfflineCamera;
+        // A new player's level, whatever an earlier game in this process left in the loader's session
+        // data. A node whose reward is not yet taken also shows the floating reward label, a prefab
+        // whose two reward slots (UI_OfflineLevel_RewardInfo.sRewards) are inspector content
+        // that a placeholder leaves empty; the reward is taken only online, so this offline
+        // player is given it as taken.
+        PlayerDataLoader.GetPlayerData().single_data.level_infos.Clear();
+        LevelSingleRealtimeData level = LevelSingleLoader.GetLevelSingleRealtimeData(LevelId);
+        level.maxScore = 0;
+        level.isPassed = level.isFirstPass = false;
+        level.isGetRewards = true;
+        // As UI_OfflineLevel_List.CreateItems shows a node; then a click on it.
+        item.Show(list, LevelId);
+        item.gameObject.SendMessage("OnClick");
+        UI_OfflineLevel_IsEnterLevel popup = MonoInstance<UI_OfflineLevel>.instance.uiOfflineIsEnterLevel;
+        Assert.True(popup.gameObject.activeInHierarchy);
+        Assert.Equal(LevelId, popup.LevelID);
+        Assert.Equal("Stage 1", popup.lLevelNum.text);
+        // The flying heart's start, set on the popup's tween in the inspector.
+        popup.animTran.from = new GameObject("heartFrom").transform;
+        EngineLoop.RunFrames(2);
+        popup.btEnterLevel.gameObject.SendMessage("OnClick");
+
+        RunUntil(() => GamePlayingCtrl.Instance != null, 600);
+        Assert.Equal("S_City", EngineLoop.CurrentScene);
+        Assert.Equal(LevelId, GameCtrlData.levelID);
+        Assert.Equal(25, LevelSingleHeartStoreDataLoader.GetLevelSingleHeartRealtimeData().heart_count);
+        GameCtrlEntity round = GameCtrl.Instance.gameCtrlEntity;
+        RunUntil(() => round.m_sOnePlayerState == GameCtrlStates.OnePlayStates.PlayerShooting, 900);
+        // The game-over screen's three stars (the prefab table's lists); each star's fly-in tween is
+        // a component on its animation's object, which a list row does not give.
+        UI_Offline_GameOver gameOver = MonoInstance<UI_Offline>.instance.uiGameOver;
+        foreach (UI_AnimationCtrl star in gameOver.uiAnimationCtrl)
+            star.gameObject.AddComponent<TweenPosition>();
+        return gameOver;
+    }
+
+    /// <summary>The ten arrows of the first level, each dragged by dy pixels once the round waits for it.</summary>
+    static void PlayLevelOne(float dy)
+    {
+        PlayerEntity player = GamePlayingCtrl.Instance.playerCtrl.myPlayer.playerEntity;
+        GameCtrlEntity round = GameCtrl.Instance.gameCtrlEntity;
+        for (int i = 1; i <= 10; i++)
+        {
+            RunUntil(() => OfflineData.CurRound == i && round.m_sOnePlayerState == GameCtrlStates.OnePlayStates.PlayerShooting
+                && player.m_sShootingState == PlayerStates.ShootingStates.WaitingTouch, 900);
+            Shoot(player, 0f, dy);
+            Assert.Equal(i, OfflineData.ScoresList.Count);
+        }
+        RunUntil(() => MonoInstance<UI_Offline>.instance.uiGameOver.gameObject.activeInHierarchy, 900);
+        Assert.Empty(EngineLoop.CallbackExceptions);
     }
 
     /// <summary>
