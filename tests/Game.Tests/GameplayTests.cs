@@ -158,11 +158,56 @@ public class GameplayTests
     }
 
     /// <summary>
-    /// Offline, the level map opened; the first level entered from its node on the map (as
-    /// UI_OfflineLevel_List.CreateItems shows a node, then a click on it), through the enter popup, the
-    /// transition scene and the level scene, up to the first arrow.
+    /// With every heart spent, Enter on the first level's popup opens the heart store instead of the
+    /// level and takes nothing; the store counts a heart back once one heart's time has passed.
     /// </summary>
-    static UI_Offline_GameOver EnterLevelOneFromTheMap()
+    [Fact]
+    public void OfflineLevelOne_WithNoHeartsLeft_OffersTheHeartStore_AndAHeartComesBackAfterItsTime()
+    {
+        string root = EngineLoop.ResourcesRoot;
+        string folder = EngineLoop.DataFolder;
+        System.Func<string, bool> loader = EngineLoop.SceneLoader;
+        string saved = Path.Combine(Path.GetTempPath(), "gameplay-" + System.Guid.NewGuid().ToString("N"));
+        try
+        {
+            EngineLoop.DataFolder = saved;
+            UI_OfflineLevel_IsEnterLevel popup = OpenLevelOneFromTheMap();
+            // The thirty hearts spent on earlier games.
+            LevelSingleHeartStoreDataLoader.SetLevelSingleHeartRealtimeData(-LevelSingleHeartStoreDataLoader.MaxHeart);
+
+            popup.btEnterLevel.gameObject.SendMessage("OnClick");
+            EngineLoop.RunFrames(10);
+            UI_OfflineLevel_HeartStore store = MonoInstance<UI_OfflineLevel>.instance.uiOfflineHeartStore;
+            Assert.True(store.gameObject.activeInHierarchy);
+            Assert.False(popup.gameObject.activeInHierarchy);
+            Assert.Equal("", EngineLoop.CurrentScene);
+            Assert.Equal("0/30", store.lHeartNum.text);
+            Assert.True(LevelSingleHeartStoreDataLoader.isRecoverHeart());
+
+            // One heart's time (five minutes) passes: the time at which all hearts are back comes one
+            // heart's time nearer.
+            LevelSingleHeartRealtimeData hearts = LevelSingleHeartStoreDataLoader.GetLevelSingleHeartRealtimeData();
+            hearts.add_allheart_time -= hearts.add_heart_time;
+            EngineLoop.RunFrames(2);
+            Assert.Equal("1/30", store.lHeartNum.text);
+            Assert.Empty(EngineLoop.CallbackExceptions);
+        }
+        finally
+        {
+            EngineLoop.Reset();
+            EngineLoop.SceneLoader = loader;
+            EngineLoop.ResourcesRoot = root;
+            EngineLoop.DataFolder = folder;
+            if (Directory.Exists(saved))
+                Directory.Delete(saved, true);
+        }
+    }
+
+    /// <summary>
+    /// Offline, the level map opened; a click on the first level's node (shown as
+    /// UI_OfflineLevel_List.CreateItems shows it) opens its enter popup.
+    /// </summary>
+    static UI_OfflineLevel_IsEnterLevel OpenLevelOneFromTheMap()
     {
         StartGame();
         // The player's scene table: the transition scene and the level scene with its standing places.
@@ -204,7 +249,16 @@ public class GameplayTests
         // The flying heart's start, set on the popup's tween in the inspector.
         popup.animTran.from = new GameObject("heartFrom").transform;
         EngineLoop.RunFrames(2);
-        popup.btEnterLevel.gameObject.SendMessage("OnClick");
+        return popup;
+    }
+
+    /// <summary>
+    /// The first level entered from its map node: Enter on its popup, the transition scene and the
+    /// level scene, up to the first arrow.
+    /// </summary>
+    static UI_Offline_GameOver EnterLevelOneFromTheMap()
+    {
+        OpenLevelOneFromTheMap().btEnterLevel.gameObject.SendMessage("OnClick");
 
         RunUntil(() => GamePlayingCtrl.Instance != null, 600);
         Assert.Equal("S_City", EngineLoop.CurrentScene);
