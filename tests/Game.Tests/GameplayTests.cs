@@ -229,16 +229,11 @@ public class GameplayTests
         nodeBase.AddComponent<MeshRenderer>();
         nodeBase.AddComponent<BoxCollider>();
         item.OfflineCamera = list.OfflineCamera;
-        // A new player's level, whatever an earlier game in this process left in the loader's session
-        // data. A node whose reward is not yet taken also shows the floating reward label, a prefab
-        // whose two reward slots (UI_OfflineLevel_RewardInfo.sRewards) are inspector content
-        // that a placeholder leaves empty; the reward is taken only online, so this offline
-        // player is given it as taken.
+        // A new player's level, whatever an earlier game in this process left in the loader's session data.
         PlayerDataLoader.GetPlayerData().single_data.level_infos.Clear();
         LevelSingleRealtimeData level = LevelSingleLoader.GetLevelSingleRealtimeData(LevelId);
         level.maxScore = 0;
-        level.isPassed = level.isFirstPass = false;
-        level.isGetRewards = true;
+        level.isPassed = level.isFirstPass = level.isGetRewards = false;
         // As UI_OfflineLevel_List.CreateItems shows a node; then a click on it.
         item.Show(list, LevelId);
         item.gameObject.SendMessage("OnClick");
