@@ -19,8 +19,8 @@ namespace UnityPlayer
 			// UI_OfflineLevel_List.uiLists: the offline map's level nodes, one per LevelSingle row (OfflineLevelCtrl.Show and
 			// UpdateState read its count)
 			("UI_OfflineLevel_List", "uiLists", 3),
-			// UI_OfflineLevel_RewardInfo.sRewards: the reward label over a map node shows sRewards[0] (gold, gems, chest) or
-			// sRewards[1] (the node's reward taken)
+			// UI_OfflineLevel_RewardInfo.sRewards: the reward label over a map node shows sRewards[0] (the level's reward, online)
+			// or sRewards[1] (the newest passed or the last level)
 			("UI_OfflineLevel_RewardInfo", "sRewards", 2),
 			// UI_Offline_GameOver's three stars (bronze, silver, gold): UpdateState and SetLevelMaterial read sStart, lScores[2],
 			// uiAnimationCtrl and AnimaParticleSystem up to the star count
