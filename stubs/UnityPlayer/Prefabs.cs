@@ -30,6 +30,18 @@ namespace UnityPlayer
 			("UI_DailyBonus_FreeGift", "uiDailyBonusDayItems", 5),
 			// UI_Tips_GetBuyReward.ShowData shows a reward's items in AllRewardItems[0..3] (the seven-day bonus's, a spin's)
 			("UI_Tips_GetBuyReward", "AllRewardItems", 4),
+			// UI_OfflineLevel_List.uiLists: the offline map's level nodes, one per LevelSingle row (OfflineLevelCtrl.Show and
+			// UpdateState read its count)
+			("UI_OfflineLevel_List", "uiLists", 3),
+			// UI_OfflineLevel_RewardInfo.sRewards: the reward label over a map node shows sRewards[0] (the level's reward, online)
+			// or sRewards[1] (the newest passed or the last level)
+			("UI_OfflineLevel_RewardInfo", "sRewards", 2),
+			// UI_Offline_GameOver's three stars (bronze, silver, gold): UpdateState and SetLevelMaterial read sStart, lScores[2],
+			// uiAnimationCtrl and AnimaParticleSystem up to the star count
+			("UI_Offline_GameOver", "sStart", 3),
+			("UI_Offline_GameOver", "lScores", 3),
+			("UI_Offline_GameOver", "uiAnimationCtrl", 3),
+			("UI_Offline_GameOver", "AnimaParticleSystem", 3),
 		};
 
 		static readonly (string owner, string field, string component)[] components =
