@@ -1,6 +1,10 @@
 // NGUI stand-in: UICamera. The player (the host) delivers touches through UICamera.Notify, which
-// keeps the current touch (press, drag delta, screen position) and sends the event to the object by SendMessage,
-// as NGUI's event camera does, then the touched position (OnTouchPos) after a press or drag. Raycast asks the engine's physics through each UI camera.
+// keeps the current touch (press, drag delta, screen position: the engine's finger when it is down, as NGUI reads
+// Input's touches) and sends the event to the object by SendMessage, as NGUI's event camera does, then the touched
+// position (OnTouchPos) after a press or drag. Raycast at the finger's place, in its frame, hits the touched object's
+// collider, or nothing when it has none (the screen has no layout: what is under the finger is what it touches);
+// elsewhere it asks the engine's physics through each UI camera. Each finger event is raycast, as NGUI raycasts each
+// touch, so lastHit follows the finger.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -24,6 +28,8 @@ public class UICamera : MonoBehaviour
 	public static GameObject hoveredObject;
 	public static RaycastHit lastHit;
 	static GameObject selectedObject;
+	/// <summary>The object that the finger touches (the last press, drag or release).</summary>
+	static GameObject touchedObject;
 
 	public LayerMask eventReceiverMask = -1;
 
@@ -58,6 +64,17 @@ public class UICamera : MonoBehaviour
 	/// <summary>Casts a ray from the screen position through each enabled UI camera; the first hit wins.</summary>
 	public static bool Raycast(Vector3 inPos, out RaycastHit hit)
 	{
+		if (Input.touchCount > 0 && Input.GetTouch(0).position == (Vector2)inPos && touchedObject != null)
+		{
+			// the ray from the camera through the finger's place meets the touched object's collider, if it has one
+			Collider c = touchedObject.GetComponent<Collider>();
+			Vector3 from = currentCamera != null ? currentCamera.transform.position : Vector3.zero;
+			hit = new RaycastHit();
+			if (c == null || !c.Raycast(new Ray(from, c.bounds.center - from), out hit, float.PositiveInfinity)) return false;
+			hoveredObject = touchedObject;
+			lastHit = hit;
+			return true;
+		}
 		for (int i = 0; i < list.Count; ++i)
 		{
 			UICamera cam = list[i];
@@ -99,7 +116,7 @@ public class UICamera : MonoBehaviour
 					go.SendMessage("OnSelect", true, SendMessageOptions.DontRequireReceiver);
 				}
 				touch.pressed = go;
-				touch.pos = new Vector2(Screen.width * 0.5f, Screen.height * 0.5f);
+				touch.pos = Input.touchCount > 0 ? Input.GetTouch(0).position : new Vector2(Screen.width * 0.5f, Screen.height * 0.5f);
 				touch.delta = Vector2.zero;
 				touch.totalDelta = Vector2.zero;
 			}
@@ -110,6 +127,11 @@ public class UICamera : MonoBehaviour
 			touch.pos += d;
 			touch.delta = d;
 			touch.totalDelta += d;
+		}
+		if (Input.touchCount > 0 && (funcName == "OnPress" || funcName == "OnDrag"))
+		{
+			touchedObject = go;
+			Raycast(Input.GetTouch(0).position, out lastHit);
 		}
 		go.SendMessage(funcName, obj, SendMessageOptions.DontRequireReceiver);
 		// the touched screen position follows each press (at the screen centre) and drag: OnTouchPos(Vector2)

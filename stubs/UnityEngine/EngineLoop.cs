@@ -200,6 +200,7 @@ namespace UnityEngine
 			live.Clear(); behaviours.Clear(); coroutines.Clear(); invokes.Clear(); destroyQueue.Clear(); sceneQueue.Clear();
 			CallbackExceptions.Clear();
 			Time.ResetClock();
+			Input.LiftFinger();
 			clock.Restart();
 			Resources.ClearCache();
 			CurrentScene = "";

@@ -1,5 +1,7 @@
-// Engine stand-in (UnityEngine): Input with no device attached (no touches, no keys, mouse idle at the origin),
-// Touch, TouchPhase, KeyCode and the device enums.
+// Engine stand-in (UnityEngine): Input with a touch screen of one finger and no keys, Touch, TouchPhase, KeyCode and the
+// device enums. The player (the touch screen) puts the finger down through SetFinger for one frame: then there is one touch
+// with its phase, the mouse follows it as the engine simulates the mouse with touches (GetMouseButtonDown(0) as it begins,
+// GetMouseButtonUp(0) as it ends, mousePosition at the last place touched).
 using System;
 
 namespace UnityEngine
@@ -44,14 +46,28 @@ namespace UnityEngine
 	public static class Input
 	{
 		private static readonly Gyroscope s_Gyro = new Gyroscope();
+		private static Touch s_Finger;
+		private static int s_FingerFrame = -1;
 
-		public static int touchCount => 0;
-		public static Touch[] touches => new Touch[0];
+		private static bool FingerDown => s_FingerFrame == Time.frameCount;
+
+		/// <summary>The touch screen: the finger at a screen position with its phase, for the frame now running (between frames, the coming one).</summary>
+		public static void SetFinger(TouchPhase phase, Vector2 position)
+		{
+			Vector2 delta = phase == TouchPhase.Began ? Vector2.zero : position - s_Finger.position;
+			s_Finger = new Touch { fingerId = 0, position = position, rawPosition = position, deltaPosition = delta, deltaTime = Time.deltaTime, tapCount = 1, phase = phase, type = TouchType.Direct, pressure = 1f };
+			s_FingerFrame = Time.frameCount;
+		}
+
+		internal static void LiftFinger() { s_Finger = new Touch(); s_FingerFrame = -1; }
+
+		public static int touchCount => FingerDown ? 1 : 0;
+		public static Touch[] touches => FingerDown ? new[] { s_Finger } : new Touch[0];
 		public static bool touchSupported => true;
 		public static bool multiTouchEnabled { get; set; } = true;
 		public static bool simulateMouseWithTouches { get; set; } = true;
 		public static bool mousePresent => false;
-		public static Vector3 mousePosition => Vector3.zero;
+		public static Vector3 mousePosition => s_Finger.position;
 		public static Vector2 mouseScrollDelta => Vector2.zero;
 		public static bool anyKey => false;
 		public static bool anyKeyDown => false;
@@ -68,11 +84,12 @@ namespace UnityEngine
 
 		public static Touch GetTouch(int index)
 		{
+			if (index == 0 && FingerDown) return s_Finger;
 			throw new ArgumentException("Index out of bounds.");
 		}
 
-		public static bool GetMouseButtonDown(int button) => false;
-		public static bool GetMouseButtonUp(int button) => false;
+		public static bool GetMouseButtonDown(int button) => button == 0 && FingerDown && s_Finger.phase == TouchPhase.Began;
+		public static bool GetMouseButtonUp(int button) => button == 0 && FingerDown && s_Finger.phase == TouchPhase.Ended;
 		public static bool GetKeyDown(KeyCode key) => false;
 		public static bool GetKeyDown(string name) => false;
 		public static float GetAxis(string axisName) => 0f;

@@ -1,5 +1,6 @@
 // The player stand-in's touch screen, its keyboard and the display: stdin commands delivered as NGUI's UICamera would deliver touches
-// (through UICamera.Notify when the NGUI stand-in has it, else SendMessage without requiring a receiver), and
+// (through UICamera.Notify when the NGUI stand-in has it, else SendMessage without requiring a receiver); press, drag and
+// release are also a finger on the screen (the engine's Input) for the frame that they are delivered in, and
 // `screen`, which prints each active widget with its hierarchy path and its label text or sprite name, and each
 // active button (what a user can click).
 using System;
@@ -35,10 +36,10 @@ namespace UnityPlayer
 						Deliver(rest, "OnClick", null);
 						break;
 					case "press":
-						Deliver(rest, "OnPress", true);
+						Deliver(rest, "OnPress", true, TouchPhase.Began);
 						break;
 					case "release":
-						Deliver(rest, "OnPress", false);
+						Deliver(rest, "OnPress", false, TouchPhase.Ended);
 						break;
 					case "drag":
 					{
@@ -48,7 +49,7 @@ namespace UnityPlayer
 						string path = line.Substring(parts[0].Length).Trim();
 						path = path.Substring(0, path.Length - parts[parts.Length - 1].Length).TrimEnd();
 						path = path.Substring(0, path.Length - parts[parts.Length - 2].Length).TrimEnd();
-						Deliver(path, "OnDrag", new Vector2(dx, dy));
+						Deliver(path, "OnDrag", new Vector2(dx, dy), TouchPhase.Moved, new Vector2(dx, dy));
 						break;
 					}
 					case "type":
@@ -71,10 +72,14 @@ namespace UnityPlayer
 			return true;
 		}
 
-		static void Deliver(string path, string message, object arg)
+		static void Deliver(string path, string message, object arg, TouchPhase? finger = null, Vector2 move = default(Vector2))
 		{
 			var go = Resolve(path);
 			if (go == null) { global::Program.Say("no active object at " + path); return; }
+			// The finger goes down at the object's place (the screen has no layout: its centre), a drag moves it, a release lifts it
+			// where it is; it holds for the coming frame, the first one that the command runs.
+			if (finger == TouchPhase.Began) Input.SetFinger(TouchPhase.Began, new Vector2(UnityEngine.Screen.width * 0.5f, UnityEngine.Screen.height * 0.5f));
+			else if (finger != null) Input.SetFinger(finger.Value, (Vector2)Input.mousePosition + move);
 			var notify = NotifyMethod();
 			if (notify != null) notify.Invoke(null, new[] { go, message, arg });
 			else go.SendMessage(message, arg, SendMessageOptions.DontRequireReceiver);

@@ -22,6 +22,13 @@ namespace UnityPlayer
 		{
 			// UI_Manage.uiCamera is NGUI's event camera (UICamera.currentCamera)
 			("UI_Manage", "uiCamera", "UICamera"),
+			// the tutorial's cancel button is hit by NGUI's raycast: UICancelButton.Update compares UICamera.lastHit.collider's object
+			// with its own (a shot released while the finger is over it is cancelled, UI_Guide.OnPressScreen)
+			("UI_Guide", "uiCancelButton", "BoxCollider"),
+			// the roulette's spin buttons are hit by NGUI's raycast: UI_MiniGames_Spin.ButtonOnPress spins only when the finger is
+			// lifted with UICamera.Raycast's hit.collider on the pressed button
+			("UI_MiniGames_Spin", "btSpinFree", "BoxCollider"),
+			("UI_MiniGames_Spin", "btSpin", "BoxCollider"),
 		};
 
 		static readonly Dictionary<(string, string), object> rows = new Dictionary<(string, string), object>();
