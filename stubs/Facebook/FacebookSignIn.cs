@@ -113,6 +113,7 @@ namespace Facebook.Login
 		static List<Account> Update(Action<List<Account>> change)
 		{
 			if (change == null && !File.Exists(FilePath)) return new List<Account>();
+			Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
 			for (int attempt = 0; ; attempt++)
 			{
 				try

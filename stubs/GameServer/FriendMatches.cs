@@ -22,9 +22,20 @@ namespace GameServerStandIn
 
         sealed class FriendInvite { public string Friend; public int GameType, LevelId; }
 
-        /// <summary>Open invites by the inviter's id, and the opponent of each player in a friend match.</summary>
-        static readonly Dictionary<string, FriendInvite> invites = new Dictionary<string, FriendInvite>();
-        static readonly Dictionary<string, string> friendOpponents = new Dictionary<string, string>();
+        /// <summary>A server's open invites by the inviter's id, and the opponent of each player in a friend match.</summary>
+        sealed class FriendState
+        {
+            public readonly Dictionary<string, FriendInvite> Invites = new Dictionary<string, FriendInvite>();
+            public readonly Dictionary<string, string> Opponents = new Dictionary<string, string>();
+        }
+
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<GameServer, FriendState> friendStates =
+            new System.Runtime.CompilerServices.ConditionalWeakTable<GameServer, FriendState>();
+
+        static FriendState Friends(GameServer server)
+        {
+            return friendStates.GetOrCreateValue(server);
+        }
 
         static void InviteFriend(GameServer server, ClientConnection conn, StoredPlayer me, CCMatchRequest req, long transId)
         {
@@ -35,26 +46,30 @@ namespace GameServerStandIn
                     .SetMatchType(req.MatchType).SetGameType(req.GameType).SetLevelId(req.LevelId).BuildPartial().ToByteArray());
                 return;
             }
-            lock (invites) invites[me.Id] = new FriendInvite { Friend = friend.Id, GameType = req.GameType, LevelId = req.LevelId };
+            FriendState state = Friends(server);
+            lock (state) state.Invites[me.Id] = new FriendInvite { Friend = friend.Id, GameType = req.GameType, LevelId = req.LevelId };
             friend.InvitedBy = me.Id;
             server.SendTo(friend.Id, (int)ResponseType.ASK_FRIENDS_RESPONSE, CCAskFriendsResponse.CreateBuilder().SetType(3).SetResult(0)
                 .SetFriendUid(me.Id).SetFriendName(me.Name).SetFriendFbId(me.ThirdId ?? "").SetHideFriendPhoto(true)
                 .SetGameType(req.GameType).SetLevelId(req.LevelId).Build().ToByteArray());
         }
 
-        static bool IsInviting(StoredPlayer me)
+        static bool IsInviting(GameServer server, StoredPlayer me)
         {
-            lock (invites) return invites.ContainsKey(me.Id);
+            FriendState state = Friends(server);
+            lock (state) return state.Invites.ContainsKey(me.Id);
         }
 
-        /// <summary>The inviter's quit withdraws the open invite.</summary>
+        /// <summary>The inviter's quit withdraws the open invite; a player who leaves is in no friend match.</summary>
         static void CancelInvite(GameServer server, StoredPlayer me)
         {
+            FriendState state = Friends(server);
             FriendInvite invite;
-            lock (invites)
+            lock (state)
             {
-                if (!invites.TryGetValue(me.Id, out invite)) return;
-                invites.Remove(me.Id);
+                state.Opponents.Remove(me.Id);
+                if (!state.Invites.TryGetValue(me.Id, out invite)) return;
+                state.Invites.Remove(me.Id);
             }
             StoredPlayer friend = server.Store.Get(invite.Friend);
             if (friend != null && friend.InvitedBy == me.Id) friend.InvitedBy = null;
@@ -65,11 +80,12 @@ namespace GameServerStandIn
         /// <summary>The friend's answer to the inviter's open invite: both are matched, or the inviter is told no.</summary>
         static void AnswerInvite(GameServer server, StoredPlayer me, StoredPlayer inviter, bool accept)
         {
+            FriendState state = Friends(server);
             FriendInvite invite;
-            lock (invites)
+            lock (state)
             {
-                if (!invites.TryGetValue(inviter.Id, out invite) || invite.Friend != me.Id) return;
-                invites.Remove(inviter.Id);
+                if (!state.Invites.TryGetValue(inviter.Id, out invite) || invite.Friend != me.Id) return;
+                state.Invites.Remove(inviter.Id);
             }
             if (!accept)
             {
@@ -77,13 +93,13 @@ namespace GameServerStandIn
                     .SetMatchType(1).SetGameType(invite.GameType).SetLevelId(invite.LevelId).BuildPartial().ToByteArray());
                 return;
             }
-            lock (friendOpponents)
+            lock (state)
             {
-                friendOpponents[inviter.Id] = me.Id;
-                friendOpponents[me.Id] = inviter.Id;
+                state.Opponents[inviter.Id] = me.Id;
+                state.Opponents[me.Id] = inviter.Id;
+                SeatFriend(server, inviter, me, invite, true);
+                SeatFriend(server, me, inviter, invite, false);
             }
-            lock (inviter) SeatFriend(server, inviter, me, invite, true);
-            SeatFriend(server, me, inviter, invite, false);
         }
 
         /// <summary>Opens the match for one side, its bet taken as a classic match's (capped for friends), and tells it.</summary>
@@ -110,14 +126,19 @@ namespace GameServerStandIn
         }
 
         /// <summary>A shot in a friend match: counted for the shooter, echoed to it and sent on to the opponent, then
-        /// the turn changes for both or the match ends for both. False when the player is in no friend match.</summary>
+        /// the turn changes for both or the match ends for both. False when the player is in no friend match. Both
+        /// sides' rooms change under the friend matches' one lock (never a player's, which the other side's request
+        /// may hold).</summary>
         static bool FriendShot(GameServer server, ClientConnection conn, StoredPlayer me, CCPVPRequest req, long transId)
         {
+            FriendState state = Friends(server);
+            lock (state) return FriendShotLocked(server, state, conn, me, req, transId);
+        }
+
+        static bool FriendShotLocked(GameServer server, FriendState state, ClientConnection conn, StoredPlayer me, CCPVPRequest req, long transId)
+        {
             string oppId;
-            lock (friendOpponents)
-            {
-                if (!friendOpponents.TryGetValue(me.Id, out oppId)) return false;
-            }
+            if (!state.Opponents.TryGetValue(me.Id, out oppId)) return false;
             StoredPlayer opp = server.Store.Get(oppId);
             ClientConnection oppConn = server.Others(conn).Find(c => c.PlayerId == oppId);
             if (opp == null || me.RoomGameType < 0) return false;
@@ -129,7 +150,7 @@ namespace GameServerStandIn
                 score = System.Math.Max(0, 10 - (int)(d / 0.1));
             }
             me.RoomScoresMy.Add(score);
-            lock (opp) opp.RoomScoresOpp.Add(score);
+            opp.RoomScoresOpp.Add(score);
             foreach (bool mine in new[] { true, false })
             {
                 CCPVPResponse.Builder shot = CCPVPResponse.CreateBuilder().SetIsMyShoot(mine).SetHasShoot(req.HasShoot)
@@ -148,29 +169,23 @@ namespace GameServerStandIn
             {
                 StoredPlayer p = side.Key;
                 if (side.Value == null) continue;
-                lock (p)
+                if (over)
                 {
-                    if (over)
-                    {
-                        GameOver(side.Value, p);
-                        continue;
-                    }
-                    p.RoomMyTurn = p.RoomScoresMy.Count < p.RoomScoresOpp.Count || (p.RoomScoresMy.Count == p.RoomScoresOpp.Count && p == opp);
-                    CCExchangeTurnResponse.Builder turn = CCExchangeTurnResponse.CreateBuilder()
-                        .SetGameType(p.RoomGameType).SetPvpType(p.RoomPvpType).SetIsTurn(p.RoomMyTurn)
-                        .SetStatus(CCStatus.CreateBuilder().SetStatus(1).Build())
-                        .SetNextRound(System.Math.Min(p.RoomScoresMy.Count, p.RoomScoresOpp.Count) + 1).SetRoundData(wind);
-                    AddScores(turn, p);
-                    Reply(side.Value, 0, ResponseType.EXCHANGE_TURN_RESPONSE, turn.Build().ToByteArray());
+                    GameOver(side.Value, p);
+                    continue;
                 }
+                p.RoomMyTurn = p.RoomScoresMy.Count < p.RoomScoresOpp.Count || (p.RoomScoresMy.Count == p.RoomScoresOpp.Count && p == opp);
+                CCExchangeTurnResponse.Builder turn = CCExchangeTurnResponse.CreateBuilder()
+                    .SetGameType(p.RoomGameType).SetPvpType(p.RoomPvpType).SetIsTurn(p.RoomMyTurn)
+                    .SetStatus(CCStatus.CreateBuilder().SetStatus(1).Build())
+                    .SetNextRound(System.Math.Min(p.RoomScoresMy.Count, p.RoomScoresOpp.Count) + 1).SetRoundData(wind);
+                AddScores(turn, p);
+                Reply(side.Value, 0, ResponseType.EXCHANGE_TURN_RESPONSE, turn.Build().ToByteArray());
             }
             if (over)
             {
-                lock (friendOpponents)
-                {
-                    friendOpponents.Remove(me.Id);
-                    friendOpponents.Remove(oppId);
-                }
+                state.Opponents.Remove(me.Id);
+                state.Opponents.Remove(oppId);
             }
             return true;
         }

@@ -27,8 +27,9 @@ public class FriendsTests
 		return net;
 	}
 
-	/// <summary>A shot sent by one side arrives at the other as the opponent's shot.</summary>
-	static void Shoot(NetMgr shooter, NetMgr other, float off)
+	/// <summary>A shot sent by one side arrives at the other as the opponent's shot, and the other's turn message then
+	/// counts it (or the game over comes).</summary>
+	static void Shoot(NetMgr shooter, NetMgr other, float off, int shots)
 	{
 		OnlineData.ccPvpResponse = null;
 		ShootingTarget t = new ShootingTarget();
@@ -39,7 +40,17 @@ public class FriendsTests
 		t.hit_targets_forward.Add(Vector3.forward);
 		t.hit_targets_top.Add(Vector3.up);
 		shooter.PvpRequest(t);
-		ScreensTests.Run(other, () => OnlineData.ccPvpResponse != null && !OnlineData.ccPvpResponse.IsMyShoot);
+		// Only the other side's messages are taken in (no frames run), so its view of the match is what is read.
+		bool seen = false;
+		DateTime end = DateTime.UtcNow.AddSeconds(10);
+		while (!(seen && (OnlineData.ccGameOverResponse != null || OnlineData.OppScores.Count == shots)) && DateTime.UtcNow < end)
+		{
+			other.Update();
+			seen |= OnlineData.ccPvpResponse != null && !OnlineData.ccPvpResponse.IsMyShoot;
+			System.Threading.Thread.Sleep(5);
+		}
+		Assert.True(seen);
+		Assert.True(OnlineData.ccGameOverResponse != null || OnlineData.OppScores.Count == shots);
 	}
 
 	/// <summary>The inviter's friend match request shows the invitation on the friend's pop-up; Not now tells the inviter
@@ -147,8 +158,8 @@ public class FriendsTests
 			OnlineData.ccGameOverResponse = null;
 			for (int round = 0; round < 10 && OnlineData.ccGameOverResponse == null; round++)
 			{
-				Shoot(inviter, friend, 0.05f);
-				Shoot(friend, inviter, 0.35f);
+				Shoot(inviter, friend, 0.05f, round + 1);
+				Shoot(friend, inviter, 0.35f, round + 1);
 			}
 			Assert.NotNull(OnlineData.ccGameOverResponse);
 			Assert.Equal((int)GameResultType.MyWin, OnlineData.ccGameOverResponse.GameResult);
@@ -165,6 +176,62 @@ public class FriendsTests
 			}
 			NetMgr.Instance = null;
 			server.Stop();
+			EngineLoop.Reset();
+			EngineLoop.DataFolder = oldFolder;
+			try { Directory.Delete(folder, true); } catch (IOException) { }
+		}
+	}
+
+	/// <summary>Two accounts signed in from one folder's players are each other's friends: the friends screen of one lists
+	/// the server's player linked to the other.</summary>
+	[Fact]
+	public void FriendsScreen_ListsThePlayerOfTheOtherAccountSignedInBesideIt()
+	{
+		string oldFolder = EngineLoop.DataFolder;
+		string folder = Path.Combine(Path.GetTempPath(), "friends-tests-" + Guid.NewGuid().ToString("N"));
+		GameServerStandIn.GameServer server = new GameServerStandIn.GameServer();
+		server.Start(0, 0, Path.Combine(AppContext.BaseDirectory, "assets"));
+		NetMgr net = null;
+		try
+		{
+			EngineLoop.Reset();
+			EngineLoop.ResourcesRoot = Path.Combine(Repository(), "src", "Resources");
+			EngineLoop.DataFolder = Path.Combine(folder, "A");
+			GameInit.LoadData(true);
+			UnityPlayer.ServerSetting.Apply("127.0.0.1");
+			UnityEngine.Object.Instantiate(Resources.Load(ResourceString.strUICtrlPrefab));
+			GameObject first = new GameObject("GameInit");
+			first.AddComponent<TimeManager>();
+			first.AddComponent<MusicCtrl>().EffectSoundContral = new System.Collections.Generic.List<AudioSource> { new GameObject("EffectSound").AddComponent<AudioSource>() };
+			string idA = null;
+			Platform.Instance().FacebookLink((id, token, name) => idA = id);
+			while (idA == null) EngineLoop.RunFrame();
+			// Test data: the first folder's player linked its account before.
+			GameServerStandIn.StoredPlayer a = server.Store.Login(null);
+			a.ThirdId = idA;
+
+			EngineLoop.DataFolder = Path.Combine(folder, "B");
+			PlayerDataLoader.LoadData();
+			net = Login(server);
+			// The guest links its player through the friends screen's button; Recover then leaves it no longer a guest.
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Friends_Show, null);
+			EngineLoop.RunFrame();
+			MonoInstance<UI_Friends>.instance.uiFriendsNoLogIn.btnConnectFB.gameObject.SendMessage("OnClick");
+			ScreensTests.Run(net, () => PlayerDataLoader.GetAccountData().IsBindFB());
+			GameDataSave.SavePlayerGuest(false);
+
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Friends_Hide, null);
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Friends_Show, null);
+			UI_Friends_LogIn list = MonoInstance<UI_Friends>.instance.uiFriendsLogIn;
+			ScreensTests.Run(net, () => list.offlineFriends.Count + list.OnlineFriends.Count > 0);
+			Assert.True(list.IsShowing());
+			Assert.Equal(new[] { a.Id }, list.offlineFriends.Keys);
+			Assert.Equal(a.Name, list.offlineFriends[a.Id].Name);
+		}
+		finally
+		{
+			if (net != null) OnlineTests.Stop(net, server);
+			else server.Stop();
 			EngineLoop.Reset();
 			EngineLoop.DataFolder = oldFolder;
 			try { Directory.Delete(folder, true); } catch (IOException) { }
