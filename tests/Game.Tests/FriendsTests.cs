@@ -6,7 +6,8 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Friends between two players of one server: a friend match's invitation reaches the friend's screen.
+/// Friends between two players of one server: the friends screen lists the other account's player, a friend match's
+/// invitation reaches the friend's screen, and the match is played between the two.
 /// </summary>
 public class FriendsTests
 {
