@@ -190,7 +190,7 @@ public class FriendsTests
 	{
 		string oldFolder = EngineLoop.DataFolder;
 		string folder = Path.Combine(Path.GetTempPath(), "friends-tests-" + Guid.NewGuid().ToString("N"));
-		GameServerStandIn.GameServer server = new GameServerStandIn.GameServer();
+		GameServerStandIn.GameServer server = OnlineTests.NewServer();
 		server.Start(0, 0, Path.Combine(AppContext.BaseDirectory, "assets"));
 		NetMgr net = null;
 		try
