@@ -85,8 +85,7 @@ public class UI_Setting_Toggle : MonoBehaviour
     }
     public void SettingValueChange(SystemSettingType _settingType)
     {
-        // The switch is on the field settingType; the _settingType argument is not read.
-        switch (settingType)
+        switch (_settingType)
         {
             case SystemSettingType.BgMusic:
                 {

@@ -16,12 +16,16 @@ namespace UnityPlayer
 		{
 			// MusicCtrl.PlayEffectSound plays on the sources of EffectSoundContral and grows the pool by copying its first entry
 			("MusicCtrl", "EffectSoundContral", 1),
+			// UI_Setting_Normal.ButtonOnClicked reads settingToggle[0..3] (music, effects, vibration, notify)
+			("UI_Setting_Normal", "settingToggle", 4),
 		};
 
 		static readonly (string owner, string field, string component)[] components =
 		{
 			// UI_Manage.uiCamera is NGUI's event camera (UICamera.currentCamera)
 			("UI_Manage", "uiCamera", "UICamera"),
+			// UI_Rank_MyItem_Panel.UpdateState copies the clip of the panel that uiWrapContentEx.GetMyPanel finds above the list
+			("UI_Rank_MyItem_Panel", "uiWrapContentEx", "UIPanel"),
 		};
 
 		static readonly Dictionary<(string, string), object> rows = new Dictionary<(string, string), object>();

@@ -1,0 +1,192 @@
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// Screens of the main menu opened the way the game opens them: the UI control prefab brings up UI_Manage and its
+/// screen creators (with the player's prefab table), and a message to UI_Manage shows the screen.
+/// </summary>
+public class MenuScreensTests
+{
+	static string Repository([CallerFilePath] string thisFile = "")
+	{
+		return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(thisFile), "..", ".."));
+	}
+
+	/// <summary>The UI scene's control prefab and what the first scene holds beside GameInit (clock, sounds).</summary>
+	static void BringUpUI(string folder)
+	{
+		EngineLoop.Reset();
+		EngineLoop.ResourcesRoot = Path.Combine(Repository(), "src", "Resources");
+		EngineLoop.DataFolder = folder;
+		GameInit.LoadData(true);
+		UnityPlayer.Scenes.Register();
+		UnityPlayer.ServerSetting.Apply("127.0.0.1");
+		GameObject first = new GameObject("GameInit");
+		first.AddComponent<TimeManager>();
+		MusicCtrl music = first.AddComponent<MusicCtrl>();
+		music.EffectSoundContral = new System.Collections.Generic.List<AudioSource> { new GameObject("EffectSound").AddComponent<AudioSource>() };
+		music.BGSoundContral = new GameObject("BGSound").AddComponent<AudioSource>();
+		music.rouletteBGSoundContral = new GameObject("RouletteBGSound").AddComponent<AudioSource>();
+		first.AddComponent<SendReQuestHandleCtrl>();
+		UnityEngine.Object.Instantiate(Resources.Load(ResourceString.strUICtrlPrefab));
+	}
+
+	static UI_Setting_Normal OpenSettings()
+	{
+		UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Setting_Show, null);
+		EngineLoop.RunFrame();
+		UI_Setting_Normal normal = MonoInstance<UI_Setting>.instance.uiSettingNormal;
+		Assert.True(normal.gameObject.activeInHierarchy);
+		return normal;
+	}
+
+	/// <summary>
+	/// Music and sound turned off on the settings screen are saved as the game saves on quit, and read back by the
+	/// game's settings loader on the next start, where the screen shows the music toggle off.
+	/// </summary>
+	[Fact]
+	public void Settings_MusicAndSoundOff_KeptAcrossARestart()
+	{
+		string oldFolder = EngineLoop.DataFolder;
+		string folder = Path.Combine(Path.GetTempPath(), "menu-tests-" + Guid.NewGuid().ToString("N"));
+		NetMgr net = null;
+		GameServerStandIn.GameServer server = null;
+		try
+		{
+			BringUpUI(folder);
+			GetSettingData.LoadData();
+			// Online, the screen shows its normal page (offline has its own).
+			server = OnlineTests.StartAndLogin(out net);
+			UI_Setting_Normal normal = OpenSettings();
+			normal.btSound.gameObject.SendMessage("OnClick");
+			normal.btEffectMusic.gameObject.SendMessage("OnClick");
+			normal.btClose.gameObject.SendMessage("OnClick");
+			// What GameInit.OnApplicationQuit saves.
+			GameDataSave.SaveDatas();
+
+			// Started again: GameInit.Awake reads the settings from the saved data.
+			EngineLoop.Reset();
+			GetSettingData.settingData = new SettingData();
+			EngineLoop.DataFolder = folder;
+			GetSettingData.LoadData();
+			Assert.False(GetSettingData.settingData.musicOn);
+			Assert.False(GetSettingData.settingData.effect_musicOn);
+			Assert.True(GetSettingData.settingData.vibratingOn);
+
+			BringUpUI(folder);
+			normal = OpenSettings();
+			// Shown again, the music toggle is off.
+			Assert.False(normal.settingToggle[0].isOn);
+			Assert.Equal(UISpriteName.ShowBtnOff, normal.settingToggle[0].sBackGround.spriteName);
+		}
+		finally
+		{
+			if (net != null) OnlineTests.Stop(net, server);
+			EngineLoop.Reset();
+			EngineLoop.DataFolder = oldFolder;
+			GetSettingData.settingData = new SettingData();
+			try { Directory.Delete(folder, true); } catch (IOException) { }
+		}
+	}
+
+	/// <summary>
+	/// The rank screen from the main menu's button: the league tab lists the league's players of the server's store in
+	/// trophy order with its time left and the player's own row pinned; the global tab does the same over all players.
+	/// </summary>
+	[Fact]
+	public void RankScreen_LeagueAndGlobalTabs_ListTheStorePlayersInOrder_OwnRowPinned()
+	{
+		string oldFolder = EngineLoop.DataFolder;
+		string folder = Path.Combine(Path.GetTempPath(), "menu-tests-" + Guid.NewGuid().ToString("N"));
+		NetMgr net = null;
+		GameServerStandIn.GameServer server = null;
+		try
+		{
+			BringUpUI(folder);
+			server = OnlineTests.StartAndLogin(out net);
+			string me = PlayerDataLoader.GetPlayerData().name;
+			// Two more players in the store, in the player's league (a segment is 400 trophies).
+			GameServerStandIn.StoredPlayer first = server.Store.Login("");
+			first.Name = "First";
+			first.Trophy = 300;
+			GameServerStandIn.StoredPlayer second = server.Store.Login("");
+			second.Name = "Second";
+			second.Trophy = 100;
+
+			// What the main menu's rank button does.
+			UI_DownHomeButtons.CommonButtonResponse(ButtonType.BtDownRank);
+			UI_Rank rank = MonoInstance<UI_Rank>.instance;
+			UI_Rank_League_Rank league = rank.uiLeague.uiLeagueRank;
+			ScreensTests.Run(net, () => league.uiRankLeagueItemsParam.Count > 0);
+			var names = league.uiRankLeagueItemsParam.FindAll(p => p.rankItem != null).ConvertAll(p => p.rankItem.Name);
+			Assert.Equal(new[] { "First", "Second", me }, names);
+			Assert.Equal(me, league.MyItem.lPlayerName.text);
+			Assert.NotEqual("", league.lTimeLeft.text);
+
+			rank.uiCommon.btGlobal.gameObject.SendMessage("OnClick");
+			UI_Rank_Global global = rank.uiGlobal;
+			ScreensTests.Run(net, () => global.uiRankGlobalItemsParam.Count > 0);
+			Assert.Equal(new[] { "First", "Second", me }, global.uiRankGlobalItemsParam.ConvertAll(p => p.rankItem.Name));
+			Assert.Equal(me, global.uiRankGlobalItem.lPlayerName.text);
+		}
+		finally
+		{
+			if (net != null) OnlineTests.Stop(net, server);
+			EngineLoop.Reset();
+			EngineLoop.DataFolder = oldFolder;
+			try { Directory.Delete(folder, true); } catch (IOException) { }
+		}
+	}
+
+	/// <summary>
+	/// The main menu offers the rate screen after a won game once the player has two wins; each answer closes it:
+	/// not really (then OK), yes then not now, yes then rate now (which is remembered).
+	/// </summary>
+	[Fact]
+	public void RateScreen_OfferedAfterTheSecondWin_EachAnswerClosesIt()
+	{
+		string oldFolder = EngineLoop.DataFolder;
+		string folder = Path.Combine(Path.GetTempPath(), "menu-tests-" + Guid.NewGuid().ToString("N"));
+		NetMgr net = null;
+		GameServerStandIn.GameServer server = null;
+		try
+		{
+			BringUpUI(folder);
+			server = OnlineTests.StartAndLogin(out net);
+			PlayerDataLoader.GetPlayerData().classic_data.win_games = 2;
+			UI_GO_Common_Player.isLastGameWin = true;
+			UI_Manage.Instance.uiMainMenuCreator.Init();
+			Assert.True(MonoInstance<UI_MainMenu>.instance.CheckIsShowRate());
+			UI_Rate rate = MonoInstance<UI_Rate>.instance;
+			EngineLoop.RunFrame();
+			Assert.True(rate.uiRateEnJoy.IsShowing());
+			rate.uiRateEnJoy.btnNotReally.gameObject.SendMessage("OnClick");
+			EngineLoop.RunFrame();
+			rate.uiRateendTips.btnOK.gameObject.SendMessage("OnClick");
+			Assert.False(rate.IsShowing());
+
+			foreach (bool rateNow in new[] { false, true })
+			{
+				UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Rate_Show, null);
+				rate.uiRateEnJoy.btnYes.gameObject.SendMessage("OnClick");
+				EngineLoop.RunFrame();
+				Assert.True(rate.uiRateFiveStar.IsShowing());
+				(rateNow ? rate.uiRateFiveStar.btnRateNow : rate.uiRateFiveStar.btnNotNow).gameObject.SendMessage("OnClick");
+				Assert.False(rate.IsShowing());
+			}
+			Assert.True(GameDataSave.ReadPlayerRate());
+			Assert.Empty(EngineLoop.CallbackExceptions);
+		}
+		finally
+		{
+			UI_GO_Common_Player.isLastGameWin = false;
+			if (net != null) OnlineTests.Stop(net, server);
+			EngineLoop.Reset();
+			EngineLoop.DataFolder = oldFolder;
+			try { Directory.Delete(folder, true); } catch (IOException) { }
+		}
+	}
+}
