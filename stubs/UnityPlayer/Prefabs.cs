@@ -18,6 +18,12 @@ namespace UnityPlayer
 			("MusicCtrl", "EffectSoundContral", 1),
 			// UI_Setting_Normal.ButtonOnClicked reads settingToggle[0..3] (music, effects, vibration, notify)
 			("UI_Setting_Normal", "settingToggle", 4),
+			// UI_Rank_League_Segment.CreateItems and UI_RankLeaguePopup_Segment.CreateItems copy uiList[0] and tDivisionList[0]
+			// into one row per segment and one divider between two
+			("UI_Rank_League_Segment", "uiList", 1),
+			("UI_Rank_League_Segment", "tDivisionList", 1),
+			("UI_RankLeaguePopup_Segment", "uiList", 1),
+			("UI_RankLeaguePopup_Segment", "tDivisionList", 1),
 		};
 
 		static readonly (string owner, string field, string component)[] components =

@@ -189,4 +189,56 @@ public class MenuScreensTests
 			try { Directory.Delete(folder, true); } catch (IOException) { }
 		}
 	}
+
+	/// <summary>
+	/// With last season's league reward pending, the main menu opens the league popup: its week result lists the
+	/// league's players with the player's own row pinned, and continue goes on to the league's segment page. With the
+	/// challenge rank to show, it opens the challenge popup.
+	/// </summary>
+	[Fact]
+	public void LeagueAndChallengePopups_OpenFromTheMainMenu()
+	{
+		string oldFolder = EngineLoop.DataFolder;
+		string folder = Path.Combine(Path.GetTempPath(), "menu-tests-" + Guid.NewGuid().ToString("N"));
+		NetMgr net = null;
+		GameServerStandIn.GameServer server = null;
+		try
+		{
+			BringUpUI(folder);
+			server = OnlineTests.StartAndLogin(out net);
+			PlayerData player = PlayerDataLoader.GetPlayerData();
+			GameServerStandIn.StoredPlayer other = server.Store.Login("");
+			other.Name = "Other";
+			other.Trophy = 200;
+			// What the player message of a new season says.
+			player.league_data.last_season_has_reward = true;
+			player.league_data.last_season_league_id = player.league_data.league_id;
+			player.league_data.last_season_segment = player.league_data.segment;
+			player.challenge_data.showld_show_chal_rank = true;
+			UI_Manage.Instance.uiMainMenuCreator.Init();
+			UI_MainMenu menu = MonoInstance<UI_MainMenu>.instance;
+
+			Assert.True(menu.CheckLeagueSegment());
+			UI_RankLeaguePopup league = MonoInstance<UI_RankLeaguePopup>.instance;
+			ScreensTests.Run(net, () => league.uiWeekResult.uiRankLeagueItemsParam.Count > 0);
+			var names = league.uiWeekResult.uiRankLeagueItemsParam.FindAll(p => p.rankItem != null).ConvertAll(p => p.rankItem.Name);
+			Assert.Equal(new[] { "Other", player.name }, names);
+			Assert.Equal(player.name, league.uiWeekResult.MyItem.lPlayerName.text);
+			EngineLoop.RunFrame();
+			league.uiWeekResult.btContinue.gameObject.SendMessage("OnClick");
+			Assert.True(league.uiCurSegment.IsShowing());
+
+			Assert.True(menu.CheckChallengeReward());
+			UI_RankChallengePopup challenge = MonoInstance<UI_RankChallengePopup>.instance;
+			Assert.True(challenge.uiWeekResult.IsShowing());
+			Assert.Empty(EngineLoop.CallbackExceptions);
+		}
+		finally
+		{
+			if (net != null) OnlineTests.Stop(net, server);
+			EngineLoop.Reset();
+			EngineLoop.DataFolder = oldFolder;
+			try { Directory.Delete(folder, true); } catch (IOException) { }
+		}
+	}
 }
