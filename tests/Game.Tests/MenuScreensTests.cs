@@ -241,4 +241,40 @@ public class MenuScreensTests
 			try { Directory.Delete(folder, true); } catch (IOException) { }
 		}
 	}
+
+	/// <summary>
+	/// The game modes as the main menu's play button opens them: the single mode's stars out of three per LevelSingle row, and
+	/// for a player with no trophies the time, bingo, arena and challenge modes locked; back closes it.
+	/// </summary>
+	[Fact]
+	public void GameModes_FromThePlayButton_LockedWithoutTrophies_BackCloses()
+	{
+		string oldFolder = EngineLoop.DataFolder;
+		string folder = Path.Combine(Path.GetTempPath(), "menu-tests-" + Guid.NewGuid().ToString("N"));
+		NetMgr net = null;
+		GameServerStandIn.GameServer server = null;
+		try
+		{
+			BringUpUI(folder);
+			server = OnlineTests.StartAndLogin(out net);
+			// What the main menu's play button does.
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_GameMode_Show, null);
+			UI_GameMode modes = MonoInstance<UI_GameMode>.instance;
+			Assert.True(modes.IsShowing());
+			Assert.Equal("0/" + LevelSingleLoader.GetLevelKindIDs().Count * 3, modes.lSingleModeStat.text);
+			Assert.True(modes.uiRushGameModeLock.IsShowing() && modes.uiBingoGameModeLock.IsShowing());
+			Assert.True(modes.uiArenaGameModeLock.IsShowing() && modes.uiChallengeGameModeLock.IsShowing());
+			EngineLoop.RunFrame();
+			modes.btBack.gameObject.SendMessage("OnClick");
+			Assert.False(modes.IsShowing());
+			Assert.True(MonoInstance<UI_MainMenu>.instance.IsShowing());
+		}
+		finally
+		{
+			if (net != null) OnlineTests.Stop(net, server);
+			EngineLoop.Reset();
+			EngineLoop.DataFolder = oldFolder;
+			try { Directory.Delete(folder, true); } catch (IOException) { }
+		}
+	}
 }
