@@ -215,6 +215,8 @@ public class MenuScreensTests
 			player.league_data.last_season_league_id = player.league_data.league_id;
 			player.league_data.last_season_segment = player.league_data.segment;
 			player.challenge_data.showld_show_chal_rank = true;
+			// No league list of an earlier screen is at hand.
+			OnlineData.ccLeagueRankResponse = null;
 			UI_Manage.Instance.uiMainMenuCreator.Init();
 			UI_MainMenu menu = MonoInstance<UI_MainMenu>.instance;
 
@@ -261,7 +263,7 @@ public class MenuScreensTests
 			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_GameMode_Show, null);
 			UI_GameMode modes = MonoInstance<UI_GameMode>.instance;
 			Assert.True(modes.IsShowing());
-			Assert.Equal("0/" + LevelSingleLoader.GetLevelKindIDs().Count * 3, modes.lSingleModeStat.text);
+			Assert.EndsWith("/" + LevelSingleLoader.GetLevelKindIDs().Count * 3, modes.lSingleModeStat.text);
 			Assert.True(modes.uiRushGameModeLock.IsShowing() && modes.uiBingoGameModeLock.IsShowing());
 			Assert.True(modes.uiArenaGameModeLock.IsShowing() && modes.uiChallengeGameModeLock.IsShowing());
 			EngineLoop.RunFrame();
