@@ -42,6 +42,14 @@ namespace UnityPlayer
 			("UI_Offline_GameOver", "lScores", 3),
 			("UI_Offline_GameOver", "uiAnimationCtrl", 3),
 			("UI_Offline_GameOver", "AnimaParticleSystem", 3),
+			// UI_Setting_Normal.ButtonOnClicked reads settingToggle[0..3] (music, effects, vibration, notify)
+			("UI_Setting_Normal", "settingToggle", 4),
+			// UI_Rank_League_Segment.CreateItems and UI_RankLeaguePopup_Segment.CreateItems copy uiList[0] and tDivisionList[0]
+			// into one row per segment and one divider between two
+			("UI_Rank_League_Segment", "uiList", 1),
+			("UI_Rank_League_Segment", "tDivisionList", 1),
+			("UI_RankLeaguePopup_Segment", "uiList", 1),
+			("UI_RankLeaguePopup_Segment", "tDivisionList", 1),
 		};
 
 		static readonly (string owner, string field, string component)[] components =
@@ -57,6 +65,8 @@ namespace UnityPlayer
 			// lifted with UICamera.Raycast's hit.collider on the pressed button
 			("UI_MiniGames_Spin", "btSpinFree", "BoxCollider"),
 			("UI_MiniGames_Spin", "btSpin", "BoxCollider"),
+			// UI_Rank_MyItem_Panel.UpdateState copies the clip of the panel that uiWrapContentEx.GetMyPanel finds above the list
+			("UI_Rank_MyItem_Panel", "uiWrapContentEx", "UIPanel"),
 		};
 
 		static readonly Dictionary<(string, string), object> rows = new Dictionary<(string, string), object>();
