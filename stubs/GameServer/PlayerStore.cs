@@ -292,6 +292,12 @@ namespace GameServerStandIn
             if (p.Chests[2] != null) chests.SetDataChest3(ChestMessage(p.Chests[2]));
             if (p.Chests[3] != null) chests.SetDataChest4(ChestMessage(p.Chests[3]));
             b.SetChestClassicData(chests.Build());
+            // the classic levels (LevelClassic rows), open from the row's trophy_need_min, as the level list's lock reads it
+            CCClassicData.Builder classic = CCClassicData.CreateBuilder().SetSumGames(p.MatchTimes).SetWinGames(p.Wins);
+            foreach (Dictionary<string, string> row in Tables.Rows("LevelClassic"))
+                classic.AddClassicLevelInfos(CCClassicLevel.CreateBuilder().SetId(Tables.Int(row, "ID"))
+                    .SetHasUnlocked(p.Trophy >= Tables.Int(row, "trophy_need_min")).Build());
+            b.SetClassicData(classic.Build());
             // the roulette: paid spins left and the last free spin (UI_MiniGames_Spin.GetRewardSuccess copies it)
             b.SetGamblingRoulette(CCGamblingRoulette.CreateBuilder().SetPayGamblingTimes(p.RouletteSpins)
                 .SetFreeLastRewardStartTimeMil(p.RouletteLastFreeMil).Build());
