@@ -56,6 +56,7 @@ namespace GameServerStandIn
                 clients.Clear();
             }
             if (assets != null) assets.Stop();
+            Store.Close();
         }
 
         private void AcceptLoop()

@@ -117,6 +117,7 @@ namespace GameServerStandIn
         private readonly string file;
         private readonly object saveLock = new object();
         private string written;
+        private bool closed;
 
         /// <summary>Fields by name, indented; the read-only lists and maps of a player are filled from the file.</summary>
         static readonly JsonSerializerOptions FileFormat = new JsonSerializerOptions
@@ -149,6 +150,7 @@ namespace GameServerStandIn
         {
             lock (saveLock)
             {
+                if (closed) return;
                 JsonArray players = new JsonArray();
                 foreach (StoredPlayer p in All())
                     lock (p) players.Add(JsonSerializer.SerializeToNode(p, FileFormat));
@@ -158,6 +160,12 @@ namespace GameServerStandIn
                 File.WriteAllText(file, text);
                 written = text;
             }
+        }
+
+        /// <summary>No more writes: the server has stopped (a write under way ends first).</summary>
+        public void Close()
+        {
+            lock (saveLock) closed = true;
         }
 
         /// <summary>The equipment tables by the client's EquipType.</summary>
