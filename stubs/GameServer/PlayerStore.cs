@@ -123,6 +123,7 @@ namespace GameServerStandIn
         private readonly string file;
         private readonly object saveLock = new object();
         private string written;
+        private bool closed;
 
         /// <summary>Fields by name, indented; the read-only lists and maps of a player are filled from the file.</summary>
         static readonly JsonSerializerOptions FileFormat = new JsonSerializerOptions
@@ -155,6 +156,7 @@ namespace GameServerStandIn
         {
             lock (saveLock)
             {
+                if (closed) return;
                 JsonArray players = new JsonArray();
                 foreach (StoredPlayer p in All())
                     lock (p) players.Add(JsonSerializer.SerializeToNode(p, FileFormat));
@@ -164,6 +166,12 @@ namespace GameServerStandIn
                 File.WriteAllText(file, text);
                 written = text;
             }
+        }
+
+        /// <summary>No more writes: the server has stopped (a write under way ends first).</summary>
+        public void Close()
+        {
+            lock (saveLock) closed = true;
         }
 
         /// <summary>The equipment tables by the client's EquipType.</summary>
@@ -298,6 +306,12 @@ namespace GameServerStandIn
             if (p.Chests[2] != null) chests.SetDataChest3(ChestMessage(p.Chests[2]));
             if (p.Chests[3] != null) chests.SetDataChest4(ChestMessage(p.Chests[3]));
             b.SetChestClassicData(chests.Build());
+            // the classic levels (LevelClassic rows), open from the row's trophy_need_min, as the level list's lock reads it
+            CCClassicData.Builder classic = CCClassicData.CreateBuilder().SetSumGames(p.MatchTimes).SetWinGames(p.Wins);
+            foreach (Dictionary<string, string> row in Tables.Rows("LevelClassic"))
+                classic.AddClassicLevelInfos(CCClassicLevel.CreateBuilder().SetId(Tables.Int(row, "ID"))
+                    .SetHasUnlocked(p.Trophy >= Tables.Int(row, "trophy_need_min")).Build());
+            b.SetClassicData(classic.Build());
             // the roulette: paid spins left and the last free spin (UI_MiniGames_Spin.GetRewardSuccess copies it)
             b.SetGamblingRoulette(CCGamblingRoulette.CreateBuilder().SetPayGamblingTimes(p.RouletteSpins)
                 .SetFreeLastRewardStartTimeMil(p.RouletteLastFreeMil).Build());

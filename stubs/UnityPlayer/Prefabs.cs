@@ -3,7 +3,8 @@
 // (EngineLoop.PrefabRow), as Scenes.Register hands it scene loading. Two kinds of row, each with where the code reads it:
 // - lists: (behaviour, list or array field, count): the field gets that many blank entries, children named after the field
 //   and their index, each carrying the element type and filled by the same rule;
-// - components: (behaviour, field, component): the object that the field points at also carries that component.
+// - components: (behaviour, field, component): the object that the field points at also carries that component (the field
+//   "gameObject": the behaviour's own object, a prefab's root).
 // No texts, sprites or positions: what the code writes into the entries comes from the code.
 using System.Collections.Generic;
 using UnityEngine;
@@ -50,6 +51,9 @@ namespace UnityPlayer
 			("UI_Rank_League_Segment", "tDivisionList", 1),
 			("UI_RankLeaguePopup_Segment", "uiList", 1),
 			("UI_RankLeaguePopup_Segment", "tDivisionList", 1),
+			// UI_Level1V1_Rule.Update pages AdPictures[NowCount +- 1]; Show turns allDots on: one page each for the two rules it numbers (SetPvpInfo 1, 2)
+			("UI_Level1V1_Rule", "AdPictures", 2),
+			("UI_Level1V1_Rule", "allDots", 2),
 		};
 
 		static readonly (string owner, string field, string component)[] components =
@@ -67,6 +71,10 @@ namespace UnityPlayer
 			("UI_MiniGames_Spin", "btSpin", "BoxCollider"),
 			// UI_Rank_MyItem_Panel.UpdateState copies the clip of the panel that uiWrapContentEx.GetMyPanel finds above the list
 			("UI_Rank_MyItem_Panel", "uiWrapContentEx", "UIPanel"),
+			// UI_LevelClassic_List.CreateItems: the level item's root is a widget (go.GetComponent<UIWidget>().ParentHasChanged())
+			("UI_Level1v1_CommonItem", "gameObject", "UIWidget"),
+			// UI_LevelClassic_List.ScrollToFirstItem: uiScrollView.GetComponent<UIPanel>().clipOffset
+			("UI_LevelClassic_List", "uiScrollView", "UIPanel"),
 		};
 
 		static readonly Dictionary<(string, string), object> rows = new Dictionary<(string, string), object>();
