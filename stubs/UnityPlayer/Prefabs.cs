@@ -16,6 +16,15 @@ namespace UnityPlayer
 		{
 			// MusicCtrl.PlayEffectSound plays on the sources of EffectSoundContral and grows the pool by copying its first entry
 			("MusicCtrl", "EffectSoundContral", 1),
+			// UI_Shop_List_Card.UpdateState reads uiCardList[0..2] (blue, purple, orange card) and uiDailyFreeList[0..2]
+			("UI_Shop_List_Card", "uiCardList", 3),
+			("UI_Shop_List_Card", "uiDailyFreeList", 3),
+			// UI_Equip_List_Case.Show reads uiEquipOthersItems[0..3] (arm, bow, sight, stabilizer)
+			("UI_Equip_List_Case", "uiEquipOthersItems", 4),
+			// UI_Equip_Model_AnimCtrl.Show plays the animation's clips by EquipAnimType (LeftHold, CenterMove)
+			("UI_Equip_Model_AnimCtrl", "animation", 2),
+			// UI_Equip_List.Show shows uiEquipList[0..4], one per kind (bow, sight, stabilizer, arm, arrow)
+			("UI_Equip_List", "uiEquipList", 5),
 		};
 
 		static readonly (string owner, string field, string component)[] components =
