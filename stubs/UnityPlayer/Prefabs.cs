@@ -25,6 +25,8 @@ namespace UnityPlayer
 			("UI_Equip_Model_AnimCtrl", "animation", 2),
 			// UI_Equip_List.Show shows uiEquipList[0..4], one per kind (bow, sight, stabilizer, arm, arrow)
 			("UI_Equip_List", "uiEquipList", 5),
+			// UI_MainMenu_ChestList.Show numbers its entries as the four chest slots (1..4) of the player's chest data
+			("UI_MainMenu_ChestList", "uiChestLists", 4),
 		};
 
 		static readonly (string owner, string field, string component)[] components =
