@@ -33,6 +33,8 @@ namespace UnityPlayer
 		{
 			// UI_Manage.uiCamera is NGUI's event camera (UICamera.currentCamera)
 			("UI_Manage", "uiCamera", "UICamera"),
+			// ChestOpenAnimCtrl.Show/Hide switch equipAllParent on and off; no code sets it (hidden in the inspector, held by the prefab)
+			("ChestOpenAnimCtrl", "equipAllParent", "Transform"),
 		};
 
 		static readonly Dictionary<(string, string), object> rows = new Dictionary<(string, string), object>();
