@@ -27,6 +27,29 @@ namespace UnityPlayer
 			("UI_Equip_List", "uiEquipList", 5),
 			// UI_MainMenu_ChestList.Show numbers its entries as the four chest slots (1..4) of the player's chest data
 			("UI_MainMenu_ChestList", "uiChestLists", 4),
+			// UI_Shop_List_Chest.UpdateState reads uiChestList[0..2] (the shop's gold, platinum and diamond chests)
+			("UI_Shop_List_Chest", "uiChestList", 3),
+			// UI_Equip_Detail_Normal.UpdateState_Common shows one property row per entry of the item's property list, which the
+			// equipment tables' columns make at most three long (EquipPropertiesCtrl.GetEquipPropertiesForUI)
+			("UI_Equip_Detail_Normal", "oEquipProperties", 3),
+			("UI_Equip_Detail_Normal", "oEquipPropertiesAddNum", 3),
+			("UI_Equip_Detail_Normal", "lPropName", 3),
+			("UI_Equip_Detail_Normal", "lPropCurNum", 3),
+			("UI_Equip_Detail_Normal", "lPropAddNum", 3),
+			("UI_Equip_Detail_Normal", "sPropCurProgress", 3),
+			("UI_Equip_Detail_Normal", "sPropNextProgress", 3),
+			("UI_Equip_Detail_Normal", "sPropFullProgress", 3),
+			// UI_Equip_Upgrade.UpdateState: the same property rows on the upgrade screen
+			("UI_Equip_Upgrade", "oEquipProperties", 3),
+			("UI_Equip_Upgrade", "oEquipPropertiesAddNum", 3),
+			("UI_Equip_Upgrade", "lPropName", 3),
+			("UI_Equip_Upgrade", "lPropCurNum", 3),
+			("UI_Equip_Upgrade", "lPropAddNum", 3),
+			("UI_Equip_Upgrade", "sPropCurProgress", 3),
+			("UI_Equip_Upgrade", "sPropNextProgress", 3),
+			("UI_Equip_Upgrade", "sPropFullProgress", 3),
+			// UI_Equip_Upgrade.PlayPropertiesAdd plays one CommonValueAnimationCtrl per property row
+			("UI_Equip_Upgrade", "CommonValueAnimationCtrl", 3),
 		};
 
 		static readonly (string owner, string field, string component)[] components =
