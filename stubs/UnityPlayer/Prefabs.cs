@@ -50,6 +50,8 @@ namespace UnityPlayer
 			("UI_Equip_Upgrade", "sPropFullProgress", 3),
 			// UI_Equip_Upgrade.PlayPropertiesAdd plays one CommonValueAnimationCtrl per property row
 			("UI_Equip_Upgrade", "CommonValueAnimationCtrl", 3),
+			// UI_Tips_GetBuyReward.ShowData shows a bought item in AllRewardItems[0], a package's four rewards in [0..3]
+			("UI_Tips_GetBuyReward", "AllRewardItems", 4),
 		};
 
 		static readonly (string owner, string field, string component)[] components =
