@@ -62,4 +62,81 @@ public class ShopChestEquipTests
 			Assert.Equal(bow.level.ToString(), slot.lCurLevel.text);
 		});
 	}
+
+	/// <summary>
+	/// The bow's detail screen, opened from its slot, upgrades it for the cards and gold of its level's row: the level,
+	/// the card count and the gold change; with the gold gone below the next row's price the same button shows the game's
+	/// low-on-coins tip and sends nothing.
+	/// </summary>
+	[Fact]
+	public void BowUpgradedFromItsDetailScreen_ThenRefusedWithTheLowOnCoinsTip()
+	{
+		LoggedIn((net, server) =>
+		{
+			// Test setup: the server's player holds 40 cards of the bow in hand.
+			GameServerStandIn.StoredPlayer stored = server.Store.Get(PlayerDataLoader.GetPlayerData().id);
+			stored.Equips[1][stored.BowId].Cards = 40;
+			net.ShopUpdateRequest();
+			ScreensTests.Run(net, () => PlayerDataLoader.GetPlayerData().equip_data.GetEquipOthersItem(EquipType.bow, stored.BowId).owned_card == 40);
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Equip_Show, new UIEquipParam(false, WhichCallEquip.Normal, EquipWindows.Lists, null));
+			// A user looks for a while: the detail takes no upgrade click in the game's first second.
+			while (Time.realtimeSinceStartup < 1.5f) EngineLoop.RunFrame();
+
+			MonoInstance<UI_Equip_List>.instance.uiCase.uiEquipOthersItems[1].btUpgrade.gameObject.SendMessage("OnClick");
+			UI_Equip_Detail_Normal detail = MonoInstance<UI_Equip>.instance.uiDetail.uiDetailNormal;
+			EngineLoop.RunFrames(2);
+			EquipBowsOriData level1 = EquipBowsLoader.GetEquipBowsOriData(PlayerDataLoader.GetPlayerData().equip_data.bow_id);
+			long gold = PlayerDataLoader.GetPlayerData().gold;
+			detail.btUpgrade.gameObject.SendMessage("OnClick");
+			ScreensTests.Run(net, () => PlayerDataLoader.GetPlayerData().equip_data.GetEquipOthersItem(EquipType.bow, stored.BowId).level == 2);
+			Assert.Equal(gold - level1.unlock_cost_gold, PlayerDataLoader.GetPlayerData().gold);
+			Assert.Equal(40 - level1.unlock_cost_card, stored.Equips[1][stored.BowId].Cards);
+			// the upgrade screen counts the level up after its card animation
+			ScreensTests.Run(net, () => MonoInstance<UI_Equip>.instance.uiUpgrade.lCurLevel.text == "2");
+
+			// The gold below the level 2 row's price: the tip, and the server is not asked.
+			stored.Gold = 10;
+			net.ShopUpdateRequest();
+			ScreensTests.Run(net, () => PlayerDataLoader.GetPlayerData().gold == 10);
+			MonoInstance<UI_Equip>.instance.uiUpgrade.btClose.gameObject.SendMessage("OnClick");
+			MonoInstance<UI_Equip_List>.instance.uiCase.uiEquipOthersItems[1].btUpgrade.gameObject.SendMessage("OnClick");
+			while (Time.realtimeSinceStartup < 3f) EngineLoop.RunFrame();
+			OnlineData.ccEquipOperateResponse = null;
+			detail.btUpgrade.gameObject.SendMessage("OnClick");
+			EngineLoop.RunFrames(5);
+			Assert.Equal(CommonTips.TitleGoldInadequate, MonoInstance<UI_Tips>.instance.uiTipsNormal.lTitle1.text);
+			Assert.Equal(2, stored.Equips[1][stored.BowId].Level);
+		});
+	}
+
+	/// <summary>
+	/// The steel arrow's detail screen, opened from the equipment's arrow list, buys its first bundle for the gems that
+	/// it shows, the reward tip shows the bundle, and its select button equips the arrow in the case's arrow slot.
+	/// </summary>
+	[Fact]
+	public void ArrowBundleBoughtAndEquippedFromTheArrowDetail()
+	{
+		LoggedIn((net, server) =>
+		{
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Equip_Show, new UIEquipParam(false, WhichCallEquip.Normal, EquipWindows.Lists, null));
+			EquipArrowsOriData steel = EquipArrowsLoader.GetEquipArrowsOriData(1);
+			MonoInstance<UI_Equip_List>.instance.EquipInfoClicked(EquipType.arrow, steel.type);
+			UI_Equip_Detail_Arrow detail = MonoInstance<UI_Equip>.instance.uiDetail.uiDetailArrow;
+			// A user looks for a while: the buy buttons take no click in the game's first second.
+			while (Time.realtimeSinceStartup < 1.5f) EngineLoop.RunFrame();
+			Assert.Equal(steel.buy_price_1.ToString(), detail.lPrice1.text);
+			long gems = PlayerDataLoader.GetPlayerData().gem;
+
+			detail.btBuy1.gameObject.SendMessage("OnClick");
+			ScreensTests.Run(net, () => PlayerDataLoader.GetPlayerData().gem == gems - steel.buy_price_1);
+			Assert.Equal("X " + steel.buy_num_1, MonoInstance<UI_Tips>.instance.uiTipsGetBuyReward.AllRewardItems[0].lRewardCount.text);
+			EngineLoop.RunFrames(2);
+			MonoInstance<UI_Tips>.instance.uiTipsGetBuyReward.btCollect.gameObject.SendMessage("OnClick");
+			EngineLoop.RunFrames(30);
+
+			detail.btSelect.gameObject.SendMessage("OnClick");
+			ScreensTests.Run(net, () => PlayerDataLoader.GetPlayerData().equip_data.arrow_id == steel.ID);
+			Assert.Equal(steel.buy_num_1.ToString(), MonoInstance<UI_Equip_List>.instance.uiCase.lArrowNum.text);
+		});
+	}
 }
