@@ -139,4 +139,42 @@ public class ShopChestEquipTests
 			Assert.Equal(steel.buy_num_1.ToString(), MonoInstance<UI_Equip_List>.instance.uiCase.lArrowNum.text);
 		});
 	}
+
+	/// <summary>
+	/// A won classic chest in the first main-menu slot: its info screen starts the unlock, the slot then counts its time
+	/// down, and the info screen's video (the ad stand-in reports it watched) takes the ChestSpeedupAd row's minutes off,
+	/// with the slot's gem price falling with it.
+	/// </summary>
+	[Fact]
+	public void ChestSlotUnlockedThenSpedUpWithAVideo()
+	{
+		LoggedIn((net, server) =>
+		{
+			// Test setup: the chest that a won match leaves (a ClassicChest row of grade 1, three hours) in slot 1.
+			GameServerStandIn.StoredPlayer stored = server.Store.Get(PlayerDataLoader.GetPlayerData().id);
+			stored.Chests[0] = new GameServerStandIn.ChestSlot { Kind = (int)ChestKind.chest_classic, Id = 10101, DurationMil = 3 * 3600 * 1000L };
+			net.ShopUpdateRequest();
+			ScreensTests.Run(net, () => PlayerDataLoader.GetPlayerData().chest_classic_data.data_chest_1.chest_id == 10101);
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_MainMenu_Show, new UIMainMenuParam(false, GameType.Classic));
+			EngineLoop.RunFrames(2);
+			UI_MainMenu_ChestItem slot = MonoInstance<UI_MainMenu>.instance.uiChestList.uiChestLists[0];
+			Assert.Equal(ClassicChestLoader.GetClassicChestOriData(10101).name, slot.uiLocked.lChestName1.text);
+
+			slot.uiLocked.btBackground.gameObject.SendMessage("OnClick");
+			UI_ChestInfo info = MonoInstance<UI_ChestInfo>.instance;
+			EngineLoop.RunFrames(2);
+			info.btStartUnlock.gameObject.SendMessage("OnClick");
+			ScreensTests.Run(net, () => slot.uiTimeLeft.gameObject.activeInHierarchy && slot.uiTimeLeft.lTimeLeft.text == "2h 59min");
+			Assert.True(stored.Chests[0].Unlocked);
+			int gemsBefore = int.Parse(slot.uiTimeLeft.lBuyTimeCost.text);
+
+			slot.uiTimeLeft.btBackground.gameObject.SendMessage("OnClick");
+			EngineLoop.RunFrames(2);
+			int minutes = ChestSpeedupAdLoader.GetChestSpeedupAdOriData(ClassicChestLoader.GetClassicChestOriData(10101).chest_kind).speedup_time;
+			Assert.Equal("-" + minutes + "min", info.lTimeReduce.text);
+			info.btnWatchVideo.gameObject.SendMessage("OnClick");
+			ScreensTests.Run(net, () => stored.Chests[0].VideoSubTimes == 1 && slot.uiTimeLeft.lTimeLeft.text == "2h 29min"
+				&& int.Parse(slot.uiTimeLeft.lBuyTimeCost.text) < gemsBefore);
+		});
+	}
 }
