@@ -83,6 +83,11 @@ namespace GameServerStandIn
         public readonly HashSet<int> LimitedBought = new HashSet<int>();
         /// <summary>Owned equipment by the client's EquipType (1 bow, 3 arm, 4 sight, 5 stabilizer): type id to level and cards.</summary>
         public readonly Dictionary<int, Dictionary<int, OwnedEquip>> Equips = new Dictionary<int, Dictionary<int, OwnedEquip>>();
+        /// <summary>The shop's UTC day and the cards of each quality (blue, purple, orange) bought that day.</summary>
+        public long ShopDayMil;
+        public readonly int[] ShopCardBuys = new int[3];
+        /// <summary>When each of the shop's three daily offers (ShopCardFree rows 1, 2, 3) was last taken.</summary>
+        public readonly long[] ShopOfferTakenMil = new long[3];
         public int SevenDailyDay;
         public long SevenDailyLastMil;
         public long RouletteLastFreeMil;
