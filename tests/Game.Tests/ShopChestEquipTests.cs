@@ -31,10 +31,8 @@ public class ShopChestEquipTests
 			UnityPlayer.Scenes.Register();
 			UnityPlayer.ServerSetting.Apply("127.0.0.1");
 			UnityEngine.Object.Instantiate(Resources.Load(ResourceString.strUICtrlPrefab));
-			GameObject first = new GameObject("GameInit");
-			first.AddComponent<TimeManager>();
-			first.AddComponent<MusicCtrl>().EffectSoundContral = new System.Collections.Generic.List<AudioSource> { new GameObject("EffectSound").AddComponent<AudioSource>() };
-			first.AddComponent<SendReQuestHandleCtrl>();
+			// What the first scene holds beside GameInit (its clock, the sounds, the resend queue), as the scene table builds it.
+			GameObject first = EngineLoop.SpawnRoot("GameInit", typeof(TimeManager), typeof(MusicCtrl), typeof(SendReQuestHandleCtrl));
 			server = OnlineTests.StartAndLogin(out net);
 			body(net, server);
 		}
@@ -175,6 +173,40 @@ public class ShopChestEquipTests
 			info.btnWatchVideo.gameObject.SendMessage("OnClick");
 			ScreensTests.Run(net, () => stored.Chests[0].VideoSubTimes == 1 && slot.uiTimeLeft.lTimeLeft.text == "2h 29min"
 				&& int.Parse(slot.uiTimeLeft.lBuyTimeCost.text) < gemsBefore);
+		});
+	}
+
+	/// <summary>
+	/// The shop's card offers, sent with its update, show each offer's name and gem price; a card of the purple offer, a
+	/// bow not owned, costs twice its ShopCard price and unlocks the bow; the equipment's compare screen then equips it in
+	/// the case's bow slot.
+	/// </summary>
+	[Fact]
+	public void CardOfANewBowBoughtInTheShop_ThenTheBowEquipped()
+	{
+		LoggedIn((net, server) =>
+		{
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Shop_Show, new UIShopParam(ShopBuyType.Card));
+			UI_Shop_List_Card_Item purple = MonoInstance<UI_Shop>.instance.uiShopList.uiCardList.uiCardList[1];
+			ScreensTests.Run(net, () => purple.lEquipName.text == "Yew Bow");
+			int price = ShopCardLoader.GetShopCardOriData(0).purple_price * GameParam.SHOP_CARD_NOT_OWNED_MULTIPLE;
+			Assert.Equal(price.ToString(), purple.lCostGemNum.text);
+			EngineLoop.RunFrames(2);
+			long gems = PlayerDataLoader.GetPlayerData().gem;
+
+			purple.btBackground.gameObject.SendMessage("OnClick");
+			UI_Equip_Detail_Normal detail = MonoInstance<UI_Equip>.instance.uiDetail.uiDetailNormal;
+			EngineLoop.RunFrames(2);
+			detail.btShopBuy.gameObject.SendMessage("OnClick");
+			ScreensTests.Run(net, () => PlayerDataLoader.GetPlayerData().equip_data.GetEquipOthersItem(EquipType.bow, 1005) != null);
+			Assert.Equal(gems - price, PlayerDataLoader.GetPlayerData().gem);
+
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Equip_Show, new UIEquipParam(false, WhichCallEquip.Normal, EquipWindows.Lists, null));
+			MonoInstance<UI_Equip_List>.instance.EquipCompare(WhichCallEquip.Normal, EquipType.bow, 1002, 1005);
+			EngineLoop.RunFrames(2);
+			MonoInstance<UI_Equip>.instance.uiCompare.uiPartRight.btSelect.gameObject.SendMessage("OnClick");
+			ScreensTests.Run(net, () => PlayerDataLoader.GetPlayerData().equip_data.GetEquippedType(EquipType.bow) == 1005);
+			Assert.Equal("Yew Bow", MonoInstance<UI_Equip_List>.instance.uiCase.uiEquipOthersItems[1].lEquipName.text);
 		});
 	}
 }
