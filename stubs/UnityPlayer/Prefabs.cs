@@ -2,8 +2,9 @@
 // the code reads and that no code creates. Data only, handed to the engine stand-in's placeholder fill through one hook
 // (EngineLoop.PrefabRow), as Scenes.Register hands it scene loading. Two kinds of row, each with where the code reads it:
 // - lists: (behaviour, list or array field, count): the field gets that many blank entries, children named after the field
-//   and their index, each carrying the element type and filled by the same rule;
+//   and their index, each carrying the element type and filled by the same rule (an Animation field: that many blank clips);
 // - components: (behaviour, field, component): the object that the field points at also carries that component.
+// A field hidden in the inspector ([HideInInspector]) that a row names is filled too: the prefab holds it.
 // No texts, sprites or positions: what the code writes into the entries comes from the code.
 using System.Collections.Generic;
 using UnityEngine;
