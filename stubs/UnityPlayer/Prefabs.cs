@@ -5,6 +5,9 @@
 //   and their index, each carrying the element type and filled by the same rule;
 // - components: (behaviour, field, component): the object that the field points at also carries that component (the field
 //   "gameObject": the behaviour's own object, a prefab's root).
+//   and their index, each carrying the element type and filled by the same rule (an Animation field: that many blank clips);
+// - components: (behaviour, field, component): the object that the field points at also carries that component.
+// A field hidden in the inspector ([HideInInspector]) that a row names is filled too: the prefab holds it.
 // No texts, sprites or positions: what the code writes into the entries comes from the code.
 using System.Collections.Generic;
 using UnityEngine;
@@ -54,6 +57,42 @@ namespace UnityPlayer
 			// UI_Level1V1_Rule.Update pages AdPictures[NowCount +- 1]; Show turns allDots on: one page each for the two rules it numbers (SetPvpInfo 1, 2)
 			("UI_Level1V1_Rule", "AdPictures", 2),
 			("UI_Level1V1_Rule", "allDots", 2),
+			// UI_Shop_List_Card.UpdateState reads uiCardList[0..2] (blue, purple, orange card) and uiDailyFreeList[0..2]
+			("UI_Shop_List_Card", "uiCardList", 3),
+			("UI_Shop_List_Card", "uiDailyFreeList", 3),
+			// UI_Equip_List_Case.Show reads uiEquipOthersItems[0..3] (arm, bow, sight, stabilizer)
+			("UI_Equip_List_Case", "uiEquipOthersItems", 4),
+			// UI_Equip_Model_AnimCtrl.Show plays the animation's clips by EquipAnimType (LeftHold, CenterMove)
+			("UI_Equip_Model_AnimCtrl", "animation", 2),
+			// UI_Equip_List.Show shows uiEquipList[0..4], one per kind (bow, sight, stabilizer, arm, arrow)
+			("UI_Equip_List", "uiEquipList", 5),
+			// UI_MainMenu_ChestList.Show numbers its entries as the four chest slots (1..4) of the player's chest data
+			("UI_MainMenu_ChestList", "uiChestLists", 4),
+			// UI_Shop_List_Chest.UpdateState reads uiChestList[0..2] (the shop's gold, platinum and diamond chests)
+			("UI_Shop_List_Chest", "uiChestList", 3),
+			// UI_Equip_Detail_Normal.UpdateState_Common shows one property row per entry of the item's property list, which the
+			// equipment tables' columns make at most three long (EquipPropertiesCtrl.GetEquipPropertiesForUI)
+			("UI_Equip_Detail_Normal", "oEquipProperties", 3),
+			("UI_Equip_Detail_Normal", "oEquipPropertiesAddNum", 3),
+			("UI_Equip_Detail_Normal", "lPropName", 3),
+			("UI_Equip_Detail_Normal", "lPropCurNum", 3),
+			("UI_Equip_Detail_Normal", "lPropAddNum", 3),
+			("UI_Equip_Detail_Normal", "sPropCurProgress", 3),
+			("UI_Equip_Detail_Normal", "sPropNextProgress", 3),
+			("UI_Equip_Detail_Normal", "sPropFullProgress", 3),
+			// UI_Equip_Upgrade.UpdateState: the same property rows on the upgrade screen
+			("UI_Equip_Upgrade", "oEquipProperties", 3),
+			("UI_Equip_Upgrade", "oEquipPropertiesAddNum", 3),
+			("UI_Equip_Upgrade", "lPropName", 3),
+			("UI_Equip_Upgrade", "lPropCurNum", 3),
+			("UI_Equip_Upgrade", "lPropAddNum", 3),
+			("UI_Equip_Upgrade", "sPropCurProgress", 3),
+			("UI_Equip_Upgrade", "sPropNextProgress", 3),
+			("UI_Equip_Upgrade", "sPropFullProgress", 3),
+			// UI_Equip_Upgrade.PlayPropertiesAdd plays one CommonValueAnimationCtrl per property row
+			("UI_Equip_Upgrade", "CommonValueAnimationCtrl", 3),
+			// UI_Tips_GetBuyReward.ShowData shows a bought item in AllRewardItems[0], a package's four rewards in [0..3]
+			("UI_Tips_GetBuyReward", "AllRewardItems", 4),
 		};
 
 		static readonly (string owner, string field, string component)[] components =
@@ -75,6 +114,8 @@ namespace UnityPlayer
 			("UI_Level1v1_CommonItem", "gameObject", "UIWidget"),
 			// UI_LevelClassic_List.ScrollToFirstItem: uiScrollView.GetComponent<UIPanel>().clipOffset
 			("UI_LevelClassic_List", "uiScrollView", "UIPanel"),
+			// ChestOpenAnimCtrl.Show/Hide switch equipAllParent on and off; no code sets it (hidden in the inspector, held by the prefab)
+			("ChestOpenAnimCtrl", "equipAllParent", "Transform"),
 		};
 
 		static readonly Dictionary<(string, string), object> rows = new Dictionary<(string, string), object>();
