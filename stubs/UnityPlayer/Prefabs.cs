@@ -32,7 +32,8 @@ namespace UnityPlayer
 			("UI_MiniGamesSpin_Store", "uiLists", 2),
 			// UI_DailyBonus_FreeGift.UpdateFreeGiftState numbers its gifts 0..4 (loop, three order gifts, video count)
 			("UI_DailyBonus_FreeGift", "uiDailyBonusDayItems", 5),
-			// UI_Tips_GetBuyReward.ShowData shows a reward's items in AllRewardItems[0..3] (the seven-day bonus's, a spin's)
+			// UI_Tips_GetBuyReward.ShowData shows a reward's items in AllRewardItems[0..3] (the seven-day bonus's, a spin's, a
+			// bought item in [0], a package's four rewards)
 			("UI_Tips_GetBuyReward", "AllRewardItems", 4),
 			// UI_OfflineLevel_List.uiLists: the offline map's level nodes, one per LevelSingle row (OfflineLevelCtrl.Show and
 			// UpdateState read its count)
@@ -91,8 +92,6 @@ namespace UnityPlayer
 			("UI_Equip_Upgrade", "sPropFullProgress", 3),
 			// UI_Equip_Upgrade.PlayPropertiesAdd plays one CommonValueAnimationCtrl per property row
 			("UI_Equip_Upgrade", "CommonValueAnimationCtrl", 3),
-			// UI_Tips_GetBuyReward.ShowData shows a bought item in AllRewardItems[0], a package's four rewards in [0..3]
-			("UI_Tips_GetBuyReward", "AllRewardItems", 4),
 		};
 
 		static readonly (string owner, string field, string component)[] components =
