@@ -4,6 +4,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using UnityEngine;
 using Xunit;
 
 public class OnlineTests
@@ -98,8 +99,34 @@ public class OnlineTests
     // ---- issue 11: jobs from the main menu, each through SendMsgHandle -> server stand-in ->
     // RecMsgHandler_Global -> OnlineData, after a login through NetMgr as above.
 
+    static string Repository([System.Runtime.CompilerServices.CallerFilePath] string thisFile = "")
+    {
+        return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(thisFile), "..", ".."));
+    }
+
+    static string dataFolder, oldDataFolder;
+
+    /// <summary>
+    /// What the game has up when a job's answer arrives, whatever an earlier test left: the saved data in a folder of
+    /// the test's own, the player data GameInit.Awake reads from it, the tables GameInit.LoadData reads, and the UI
+    /// scene's control prefab with UI_Manage and its creators (a quest's progress notice goes to one of them).
+    /// </summary>
+    internal static void BringUp()
+    {
+        oldDataFolder = EngineLoop.DataFolder;
+        dataFolder = Path.Combine(Path.GetTempPath(), "online-tests-" + Guid.NewGuid().ToString("N"));
+        EngineLoop.Reset();
+        EngineLoop.ResourcesRoot = Path.Combine(Repository(), "src", "Resources");
+        EngineLoop.DataFolder = dataFolder;
+        PlayerDataLoader.LoadData();
+        GameInit.LoadData(true);
+        UnityPlayer.ServerSetting.Apply("127.0.0.1");
+        UnityEngine.Object.Instantiate(Resources.Load(ResourceString.strUICtrlPrefab));
+    }
+
     internal static GameServerStandIn.GameServer StartAndLogin(out NetMgr net)
     {
+        BringUp();
         GameServerStandIn.GameServer server = new GameServerStandIn.GameServer();
         server.Start(0, 0, Path.Combine(AppContext.BaseDirectory, "assets"));
         net = new NetMgr();
@@ -119,6 +146,9 @@ public class OnlineTests
         net.Close();
         NetMgr.Instance = null;
         server.Stop();
+        EngineLoop.Reset();
+        EngineLoop.DataFolder = oldDataFolder;
+        try { Directory.Delete(dataFolder, true); } catch (IOException) { }
     }
 
     static void Pump(NetMgr net, Func<bool> done)

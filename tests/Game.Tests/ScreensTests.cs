@@ -55,25 +55,18 @@ public class ScreensTests
 	[Fact]
 	public void MailScreen_ListsTheServersMail_AndCollectAddsItsGold()
 	{
-		string oldFolder = EngineLoop.DataFolder;
-		string folder = Path.Combine(Path.GetTempPath(), "screens-tests-" + Guid.NewGuid().ToString("N"));
 		NetMgr net = null;
 		GameServerStandIn.GameServer server = null;
 		try
 		{
-			EngineLoop.Reset();
-			EngineLoop.ResourcesRoot = Path.Combine(Repository(), "src", "Resources");
-			EngineLoop.DataFolder = folder;
-			GameInit.LoadData(true);
-			UnityPlayer.ServerSetting.Apply("127.0.0.1");
-			UnityEngine.Object.Instantiate(Resources.Load(ResourceString.strUICtrlPrefab));
+			// The tables and UI_Manage come up with the login, as for the other online jobs.
+			server = OnlineTests.StartAndLogin(out net);
 			// What the first scene holds beside GameInit: its clock, the sounds (one effect source) and the resend queue of
 			// the screens' requests.
 			GameObject first = new GameObject("GameInit");
 			first.AddComponent<TimeManager>();
 			first.AddComponent<MusicCtrl>().EffectSoundContral = new System.Collections.Generic.List<AudioSource> { new GameObject("EffectSound").AddComponent<AudioSource>() };
 			first.AddComponent<SendReQuestHandleCtrl>();
-			server = OnlineTests.StartAndLogin(out net);
 
 			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Mail_Show, null);
 			UI_Mail mail = MonoInstance<UI_Mail>.instance;
@@ -92,9 +85,6 @@ public class ScreensTests
 		finally
 		{
 			if (net != null) OnlineTests.Stop(net, server);
-			EngineLoop.Reset();
-			EngineLoop.DataFolder = oldFolder;
-			try { Directory.Delete(folder, true); } catch (IOException) { }
 		}
 	}
 
