@@ -16,12 +16,25 @@ namespace UnityPlayer
 		{
 			// MusicCtrl.PlayEffectSound plays on the sources of EffectSoundContral and grows the pool by copying its first entry
 			("MusicCtrl", "EffectSoundContral", 1),
+			// SpringContenSc (the matching screen's scrolling opponent photos) moves its slots 136 apart and wraps one at +136
+			// (topLocalY): three keep the centre covered; SetFindOpp (:184) and SlowDownMoveSpeed (:82) read the lowest one
+			("SpringContenSc", "oppPhotoUITex", 3),
+			// SpringContenSc.GenerateOppPhotos: without social photos the scroll's pictures come from DefaultTexList only, and
+			// SetUITexture reads entry 0 of what it built
+			("SpringContenSc", "DefaultTexList", 1),
 		};
 
 		static readonly (string owner, string field, string component)[] components =
 		{
 			// UI_Manage.uiCamera is NGUI's event camera (UICamera.currentCamera)
 			("UI_Manage", "uiCamera", "UICamera"),
+			// UI_Matching.SetHasFoundAdversaryUI (:909) plays the opponent's trophy in with its UI_AnimationCtrl
+			("UI_Matching", "oOtherTrophy", "UI_AnimationCtrl"),
+			// UI_GO_HuiHe_Score.SetSetsScore (:219) plays the winner's (a draw: both) score digits in with their UI_AnimationCtrl
+			("UI_GO_HuiHe_Score", "oTwoDigitsMy", "UI_AnimationCtrl"),
+			("UI_GO_HuiHe_Score", "oTwoDigitsOpp", "UI_AnimationCtrl"),
+			("UI_GO_HuiHe_Score", "oThreeDigitsMy", "UI_AnimationCtrl"),
+			("UI_GO_HuiHe_Score", "oThreeDigitsOpp", "UI_AnimationCtrl"),
 		};
 
 		static readonly Dictionary<(string, string), object> rows = new Dictionary<(string, string), object>();

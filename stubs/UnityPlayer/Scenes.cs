@@ -17,8 +17,9 @@ namespace UnityPlayer
 			// NetCtrl children) with MusicCtrl and SendReQuestHandleCtrl (the resend queue of the screens' requests) beside
 			// it (nothing creates those two; they live on for GameInit's DontDestroyOnLoad)
 			// and UI_Manage (the UI; it keeps itself alive with DontDestroyOnLoad), whose uiCamera is the UI's event camera
-			// (it gets the UICamera, below).
-			["FirstLoading"] = new[] { ("GameInit", new[] { "GameInit", "MusicCtrl", "SendReQuestHandleCtrl" }), ("UI_Manage", new[] { "UI_Manage" }) },
+			// (it gets the UICamera, below), with Coin_MoveTimeCtrl beside it (the coin flights' timings that its screens read
+			// through MonoInstance; nothing creates it).
+			["FirstLoading"] = new[] { ("GameInit", new[] { "GameInit", "MusicCtrl", "SendReQuestHandleCtrl" }), ("UI_Manage", new[] { "UI_Manage", "Coin_MoveTimeCtrl" }) },
 			["SceneTransition"] = new[] { ("LoadSceneCtrl", new[] { "LoadSceneCtrl" }) },
 			["UI"] = new[] { ("SceneCtrl", new[] { "SceneCtrl" }) },
 		};
