@@ -22,6 +22,9 @@ namespace UnityPlayer
 			// SpringContenSc.GenerateOppPhotos: without social photos the scroll's pictures come from DefaultTexList only, and
 			// SetUITexture reads entry 0 of what it built
 			("SpringContenSc", "DefaultTexList", 1),
+			// UI_MainMenu_ChestList.uiChestLists: the four chest slots that the game numbers (chest_classic_data's
+			// has_chest_1..4, Show(i + 1)); UI_MainMenu.SetTutorialPanel (:111) reads slot 0
+			("UI_MainMenu_ChestList", "uiChestLists", 4),
 		};
 
 		static readonly (string owner, string field, string component)[] components =
@@ -35,6 +38,8 @@ namespace UnityPlayer
 			("UI_GO_HuiHe_Score", "oTwoDigitsOpp", "UI_AnimationCtrl"),
 			("UI_GO_HuiHe_Score", "oThreeDigitsMy", "UI_AnimationCtrl"),
 			("UI_GO_HuiHe_Score", "oThreeDigitsOpp", "UI_AnimationCtrl"),
+			// UI_GO_Common_Player.ShowWinAnimEffect (:165) plays the winner's title in with its UI_AnimationCtrl (a win)
+			("UI_GO_Common_Player", "objLeftWinTitle", "UI_AnimationCtrl"),
 		};
 
 		static readonly Dictionary<(string, string), object> rows = new Dictionary<(string, string), object>();

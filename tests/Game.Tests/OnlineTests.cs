@@ -109,7 +109,8 @@ public class OnlineTests
     /// <summary>
     /// What the game has up when a job's answer arrives, whatever an earlier test left: the saved data in a folder of
     /// the test's own, the player data GameInit.Awake reads from it, the tables GameInit.LoadData reads, and the UI
-    /// scene's control prefab with UI_Manage and its creators (a quest's progress notice goes to one of them).
+    /// scene's control prefab with UI_Manage and its creators (a quest's progress notice goes to one of them), filled
+    /// with the player's prefab table.
     /// </summary>
     internal static void BringUp()
     {
@@ -121,6 +122,7 @@ public class OnlineTests
         PlayerDataLoader.LoadData();
         GameInit.LoadData(true);
         UnityPlayer.ServerSetting.Apply("127.0.0.1");
+        UnityPlayer.Prefabs.Register();
         UnityEngine.Object.Instantiate(Resources.Load(ResourceString.strUICtrlPrefab));
     }
 
@@ -483,7 +485,7 @@ public class OnlineTests
         finally { Stop(net, server); }
     }
 
-    static ShootingTarget Shot(bool robot, float off)
+    internal static ShootingTarget Shot(bool robot, float off)
     {
         ShootingTarget t = new ShootingTarget();
         t.IsRobot = robot;
