@@ -92,6 +92,15 @@ namespace UnityPlayer
 			("UI_Equip_Upgrade", "sPropFullProgress", 3),
 			// UI_Equip_Upgrade.PlayPropertiesAdd plays one CommonValueAnimationCtrl per property row
 			("UI_Equip_Upgrade", "CommonValueAnimationCtrl", 3),
+			// SpringContenSc (the matching screen's scrolling opponent photos) moves its slots 136 apart and wraps one at +136
+			// (topLocalY): three keep the centre covered; SetFindOpp (:184) and SlowDownMoveSpeed (:82) read the lowest one
+			("SpringContenSc", "oppPhotoUITex", 3),
+			// SpringContenSc.GenerateOppPhotos: without social photos the scroll's pictures come from DefaultTexList only, and
+			// SetUITexture reads entry 0 of what it built
+			("SpringContenSc", "DefaultTexList", 1),
+			// UI_MainMenu_ChestList.uiChestLists: the four chest slots that the game numbers (chest_classic_data's
+			// has_chest_1..4, Show(i + 1)); UI_MainMenu.SetTutorialPanel (:111) reads slot 0
+			("UI_MainMenu_ChestList", "uiChestLists", 4),
 		};
 
 		static readonly (string owner, string field, string component)[] components =
@@ -115,6 +124,15 @@ namespace UnityPlayer
 			("UI_LevelClassic_List", "uiScrollView", "UIPanel"),
 			// ChestOpenAnimCtrl.Show/Hide switch equipAllParent on and off; no code sets it (hidden in the inspector, held by the prefab)
 			("ChestOpenAnimCtrl", "equipAllParent", "Transform"),
+			// UI_Matching.SetHasFoundAdversaryUI (:909) plays the opponent's trophy in with its UI_AnimationCtrl
+			("UI_Matching", "oOtherTrophy", "UI_AnimationCtrl"),
+			// UI_GO_HuiHe_Score.SetSetsScore (:219) plays the winner's (a draw: both) score digits in with their UI_AnimationCtrl
+			("UI_GO_HuiHe_Score", "oTwoDigitsMy", "UI_AnimationCtrl"),
+			("UI_GO_HuiHe_Score", "oTwoDigitsOpp", "UI_AnimationCtrl"),
+			("UI_GO_HuiHe_Score", "oThreeDigitsMy", "UI_AnimationCtrl"),
+			("UI_GO_HuiHe_Score", "oThreeDigitsOpp", "UI_AnimationCtrl"),
+			// UI_GO_Common_Player.ShowWinAnimEffect (:165) plays the winner's title in with its UI_AnimationCtrl (a win)
+			("UI_GO_Common_Player", "objLeftWinTitle", "UI_AnimationCtrl"),
 		};
 
 		static readonly Dictionary<(string, string), object> rows = new Dictionary<(string, string), object>();
