@@ -16,8 +16,6 @@ public class GuidedMatchTests
 		GameServerStandIn.GameServer server = OnlineTests.StartAndLogin(out net);
 		try
 		{
-			// The first scene's sounds (one effect source), which the game-over screen plays.
-			new GameObject("GameInit").AddComponent<MusicCtrl>().EffectSoundContral = new System.Collections.Generic.List<AudioSource> { new GameObject("EffectSound").AddComponent<AudioSource>() };
 			// What the tutorial's GreatJob button and the matching screen set before the match.
 			GameCtrlData.gameType = GameType.GuideVS;
 			GameCtrlData.levelID = LevelClassicLoader.GetLevelKindIDs()[0];
@@ -30,12 +28,14 @@ public class GuidedMatchTests
 			GameCtrlData.pvpType = (PvpType)LevelClassicTargetsLoader.GetLevelClassicTargetsOriData(GameCtrlData.levelID, GameCtrlData.levelIndex).pvp_type;
 			Assert.Equal(PvpType.HuiHe, GameCtrlData.pvpType);
 			net.MatchConfirmRequest(true);
-			// Each round: my shot near the centre (10), then the robot's a ring further out (7), until the server ends it.
+			// Each round: my shot near the centre (10), then the robot's, which scores what the server named, until the server ends it.
+			System.Collections.Generic.List<int> named = new System.Collections.Generic.List<int>();
 			for (int round = 0; round < 10 && OnlineData.ccGameOverResponse == null; round++)
 			{
 				OnlineData.AiNextScore = 0;
 				net.PvpRequest(OnlineTests.Shot(false, 0.05f));
 				ScreensTests.Run(net, () => OnlineData.AiNextScore >= 5);
+				named.Add(OnlineData.AiNextScore);
 				// the turn back to me names no robot score; or the match is over
 				OnlineData.AiNextScore = -1;
 				net.PvpRequest(OnlineTests.Shot(true, 0.35f));
@@ -45,13 +45,14 @@ public class GuidedMatchTests
 			CCGameOverResponse over = OnlineData.ccGameOverResponse;
 			Assert.Equal((int)GameResultType.MyWin, over.GameResult);
 			Assert.All(over.ScoreMyList, s => Assert.Equal(10, s));
-			Assert.All(over.ScoreOppList, s => Assert.Equal(7, s));
+			Assert.Equal(named, over.ScoreOppList);
 
 			// The game's own way to the game-over screen, then its HuiHe panel after the players' heads come in.
 			new GameCtrlEntity(null).UiShowGameOver(over);
 			UI_GO_HuiHe_Score score = MonoInstance<UI_GO_HuiHe>.instance.uiScore;
 			ScreensTests.Run(net, () => score.gameObject.activeInHierarchy);
-			int my = over.ScoreMyList.Sum(), opp = over.ScoreOppList.Sum();
+			// the first five rounds summed
+			int my = over.ScoreMyList.Take(5).Sum(), opp = over.ScoreOppList.Take(5).Sum();
 			Assert.Equal(UISpriteName.ScoreNumber[my / 10], score.sLTwo10.spriteName);
 			Assert.Equal(UISpriteName.ScoreNumber[my % 10], score.sLTwo1.spriteName);
 			Assert.Equal(UISpriteName.ScoreNumber[opp / 10], score.sRTwo10.spriteName);

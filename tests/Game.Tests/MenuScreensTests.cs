@@ -56,10 +56,10 @@ public class MenuScreensTests
 		GameServerStandIn.GameServer server = null;
 		try
 		{
-			BringUpUI(folder);
-			GetSettingData.LoadData();
 			// Online, the screen shows its normal page (offline has its own).
 			server = OnlineTests.StartAndLogin(out net);
+			folder = EngineLoop.DataFolder;
+			GetSettingData.LoadData();
 			UI_Setting_Normal normal = OpenSettings();
 			normal.btSound.gameObject.SendMessage("OnClick");
 			normal.btEffectMusic.gameObject.SendMessage("OnClick");
@@ -105,7 +105,6 @@ public class MenuScreensTests
 		GameServerStandIn.GameServer server = null;
 		try
 		{
-			BringUpUI(folder);
 			server = OnlineTests.StartAndLogin(out net);
 			string me = PlayerDataLoader.GetPlayerData().name;
 			// Two more players in the store, in the player's league (a segment is 400 trophies).
@@ -154,7 +153,6 @@ public class MenuScreensTests
 		GameServerStandIn.GameServer server = null;
 		try
 		{
-			BringUpUI(folder);
 			server = OnlineTests.StartAndLogin(out net);
 			PlayerDataLoader.GetPlayerData().classic_data.win_games = 2;
 			UI_GO_Common_Player.isLastGameWin = true;
@@ -204,7 +202,6 @@ public class MenuScreensTests
 		GameServerStandIn.GameServer server = null;
 		try
 		{
-			BringUpUI(folder);
 			server = OnlineTests.StartAndLogin(out net);
 			PlayerData player = PlayerDataLoader.GetPlayerData();
 			GameServerStandIn.StoredPlayer other = server.Store.Login("");
@@ -257,7 +254,6 @@ public class MenuScreensTests
 		GameServerStandIn.GameServer server = null;
 		try
 		{
-			BringUpUI(folder);
 			server = OnlineTests.StartAndLogin(out net);
 			// What the main menu's play button does.
 			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_GameMode_Show, null);

@@ -123,7 +123,8 @@ public class OnlineTests
     /// What the game has up when a job's answer arrives, whatever an earlier test left: the saved data in a folder of
     /// the test's own, the player data GameInit.Awake reads from it, the tables GameInit.LoadData reads, and the UI
     /// scene's control prefab with UI_Manage and its creators (a quest's progress notice goes to one of them), filled
-    /// with the player's prefab table.
+    /// with the player's prefab table, and what the first scene holds beside GameInit (its clock, the sounds, the
+    /// resend queue of the screens' requests), as the player's scene table builds it.
     /// </summary>
     internal static void BringUp()
     {
@@ -135,8 +136,9 @@ public class OnlineTests
         PlayerDataLoader.LoadData();
         GameInit.LoadData(true);
         UnityPlayer.ServerSetting.Apply("127.0.0.1");
-        UnityPlayer.Prefabs.Register();
+        UnityPlayer.Scenes.Register();
         UnityEngine.Object.Instantiate(Resources.Load(ResourceString.strUICtrlPrefab));
+        EngineLoop.SpawnRoot("GameInit", typeof(TimeManager), typeof(MusicCtrl), typeof(SendReQuestHandleCtrl));
     }
 
     internal static GameServerStandIn.GameServer StartAndLogin(out NetMgr net)

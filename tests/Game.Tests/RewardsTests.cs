@@ -10,45 +10,20 @@ using Xunit;
 /// </summary>
 public class RewardsTests
 {
-	static string Repository([CallerFilePath] string thisFile = "")
-	{
-		return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(thisFile), "..", ".."));
-	}
-
-	/// <summary>Brings up the saved data, tables, UI_Manage, the first scene's clock, sounds and resend queue, and a login.</summary>
-	static GameServerStandIn.GameServer Start(string folder, out NetMgr net)
-	{
-		EngineLoop.Reset();
-		EngineLoop.ResourcesRoot = Path.Combine(Repository(), "src", "Resources");
-		EngineLoop.DataFolder = folder;
-		GameInit.LoadData(true);
-		UnityPlayer.ServerSetting.Apply("127.0.0.1");
-		UnityPlayer.Prefabs.Register();
-		UnityEngine.Object.Instantiate(Resources.Load(ResourceString.strUICtrlPrefab));
-		GameObject first = new GameObject("GameInit");
-		first.AddComponent<TimeManager>();
-		first.AddComponent<MusicCtrl>().EffectSoundContral = new System.Collections.Generic.List<AudioSource> { new GameObject("EffectSound").AddComponent<AudioSource>() };
-		first.AddComponent<SendReQuestHandleCtrl>();
-		return OnlineTests.StartAndLogin(out net);
-	}
-
+	/// <summary>Brings up the saved data, tables, UI_Manage, the first scene's clock, sounds and resend queue, and a login;
+	/// runs the job, then takes it all down.</summary>
 	static void Run(Action<GameServerStandIn.GameServer, NetMgr> job)
 	{
-		string oldFolder = EngineLoop.DataFolder;
-		string folder = Path.Combine(Path.GetTempPath(), "rewards-tests-" + Guid.NewGuid().ToString("N"));
 		NetMgr net = null;
 		GameServerStandIn.GameServer server = null;
 		try
 		{
-			server = Start(folder, out net);
+			server = OnlineTests.StartAndLogin(out net);
 			job(server, net);
 		}
 		finally
 		{
 			if (net != null) OnlineTests.Stop(net, server);
-			EngineLoop.Reset();
-			EngineLoop.DataFolder = oldFolder;
-			try { Directory.Delete(folder, true); } catch (IOException) { }
 		}
 	}
 

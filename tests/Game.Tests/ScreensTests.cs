@@ -59,14 +59,8 @@ public class ScreensTests
 		GameServerStandIn.GameServer server = null;
 		try
 		{
-			// The tables and UI_Manage come up with the login, as for the other online jobs.
+			// The tables, UI_Manage and the first scene's parts come up with the login, as for the other online jobs.
 			server = OnlineTests.StartAndLogin(out net);
-			// What the first scene holds beside GameInit: its clock, the sounds (one effect source) and the resend queue of
-			// the screens' requests.
-			GameObject first = new GameObject("GameInit");
-			first.AddComponent<TimeManager>();
-			first.AddComponent<MusicCtrl>().EffectSoundContral = new System.Collections.Generic.List<AudioSource> { new GameObject("EffectSound").AddComponent<AudioSource>() };
-			first.AddComponent<SendReQuestHandleCtrl>();
 
 			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Mail_Show, null);
 			UI_Mail mail = MonoInstance<UI_Mail>.instance;

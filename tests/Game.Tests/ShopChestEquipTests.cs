@@ -10,38 +10,19 @@ using Xunit;
 /// </summary>
 public class ShopChestEquipTests
 {
-	static string Repository([CallerFilePath] string thisFile = "")
-	{
-		return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(thisFile), "..", ".."));
-	}
-
 	/// <summary>Brings up the tables, the prefab table, UI_Manage and the first scene's parts, and logs in to a new server stand-in; runs the body, then takes it all down.</summary>
 	static void LoggedIn(Action<NetMgr, GameServerStandIn.GameServer> body)
 	{
-		string oldFolder = EngineLoop.DataFolder;
-		string folder = Path.Combine(Path.GetTempPath(), "shop-chest-equip-tests-" + Guid.NewGuid().ToString("N"));
 		NetMgr net = null;
 		GameServerStandIn.GameServer server = null;
 		try
 		{
-			EngineLoop.Reset();
-			EngineLoop.ResourcesRoot = Path.Combine(Repository(), "src", "Resources");
-			EngineLoop.DataFolder = folder;
-			GameInit.LoadData(true);
-			UnityPlayer.Scenes.Register();
-			UnityPlayer.ServerSetting.Apply("127.0.0.1");
-			UnityEngine.Object.Instantiate(Resources.Load(ResourceString.strUICtrlPrefab));
-			// What the first scene holds beside GameInit (its clock, the sounds, the resend queue), as the scene table builds it.
-			GameObject first = EngineLoop.SpawnRoot("GameInit", typeof(TimeManager), typeof(MusicCtrl), typeof(SendReQuestHandleCtrl));
 			server = OnlineTests.StartAndLogin(out net);
 			body(net, server);
 		}
 		finally
 		{
 			if (net != null) OnlineTests.Stop(net, server);
-			EngineLoop.Reset();
-			EngineLoop.DataFolder = oldFolder;
-			try { Directory.Delete(folder, true); } catch (IOException) { }
 		}
 	}
 
