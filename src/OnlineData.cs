@@ -198,6 +198,8 @@ public partial class OnlineData
         {
             oppPLayer = res.OpponentInfo;
             isRobot = oppPLayer.IsRobot;
+            // A resumed match against a robot picks its emoji puppet, as a new match does.
+            if (isRobot) AiEmojiCtrl.GenerateAiEmojiProId();
         }
         isMyFirst = res.IsMyFirst;
         CopyTo(MyTargetIds, res.MyTargetIdsList);

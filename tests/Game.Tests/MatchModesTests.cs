@@ -61,4 +61,47 @@ public class MatchModesTests
             EngineLoop.ResourcesRoot = root;
         }
     }
+
+    /// <summary>
+    /// A classic match left after one shot a side: the game-state answer that the game asks for on its next start says
+    /// it is still being played, as the round's HuiHe, and gives the shots back to OnlineData.
+    /// </summary>
+    [Fact]
+    public void MatchLeftPartWayIsGivenBackWithItsShots()
+    {
+        NetMgr net;
+        GameServerStandIn.GameServer server = OnlineTests.StartAndLogin(out net);
+        try
+        {
+            OnlineData.ccMatchRoom = null;
+            net.MatchingRequest(MatchType.match_normal, GameType.Classic, 1);
+            Pump(net, () => OnlineData.ccMatchRoom != null);
+            net.MatchConfirmRequest(true);
+            ShootingTarget shot = new ShootingTarget();
+            shot.hasShoot = true;
+            shot.target_serve_ids.Add(1);
+            shot.hit_targets_pos.Add(Vector3.zero);
+            shot.targets_center_pos.Add(Vector3.zero);
+            shot.hit_targets_forward.Add(Vector3.forward);
+            shot.hit_targets_top.Add(Vector3.up);
+            OnlineData.AiNextScore = 0;
+            net.PvpRequest(shot);
+            Pump(net, () => OnlineData.AiNextScore >= 5);
+            int robot = OnlineData.AiNextScore;
+            shot.IsRobot = true;
+            net.PvpRequest(shot);
+            Pump(net, () => OnlineData.OppScores.Count == 1);
+
+            OnlineData.MyScores.Clear();
+            OnlineData.OppScores.Clear();
+            OnlineData.ccGameStatesResponse = null;
+            net.GamePlayingStateRequest();
+            Pump(net, () => OnlineData.ccGameStatesResponse != null);
+            Assert.True(OnlineData.ccGameStatesResponse.IsPlaying);
+            Assert.Equal((int)PvpType.HuiHe, OnlineData.ccGameStatesResponse.PvpType);
+            Assert.Equal(new[] { 10 }, OnlineData.MyScores);
+            Assert.Equal(new[] { robot }, OnlineData.OppScores);
+        }
+        finally { OnlineTests.Stop(net, server); }
+    }
 }
