@@ -98,7 +98,6 @@ namespace GameServerStandIn
         public int SevenDailyDay;
         public long SevenDailyLastMil;
         public long RouletteLastFreeMil;
-        public long GemRouletteLastFreeMil;
         public int RouletteSpins;
         public int MatchTimes;
         public int ThirdType;

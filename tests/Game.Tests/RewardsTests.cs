@@ -3,6 +3,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
+using com.simple.proto;
 
 /// <summary>
 /// The reward screens opened after a login as the main menu opens them (a message to UI_Manage), each claim sent by the
@@ -127,6 +128,36 @@ public class RewardsTests
 			bonus.uiDailyBonusGetRewardTips.btCollect.gameObject.SendMessage("OnClick");
 			ScreensTests.Run(net, () => PlayerDataLoader.GetPlayerData().gold > gold);
 			Assert.Equal(gold + 2 * gift.reward_count, PlayerDataLoader.GetPlayerData().gold);
+		});
+	}
+
+	/// <summary>
+	/// With today's free spin taken, the roulette's free wheel offers the gem spin: its spin (the click effect's end, as the
+	/// released button starts it) takes ParamFloat GAMBLING_COST_GEM gems, and the wheel stops on the prize the server chose,
+	/// which the result shows and which is added.
+	/// </summary>
+	[Fact]
+	public void Roulette_GemSpinTakesItsGems_TheWheelStopsOnTheServersPrize()
+	{
+		Run((server, net) =>
+		{
+			net.gamblingRouletteRequest(GamblingRouletteCtrl.RouletteType.FreeRoulette);
+			ScreensTests.Run(net, () => OnlineData.ccGamblingRouletteResponse != null);
+			MusicCtrl.Instance.rouletteBGSoundContral = new GameObject("RouletteSound").AddComponent<AudioSource>();
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_MiniGames_Show, null);
+			UI_MiniGames_Spin spin = MonoInstance<UI_MiniGames>.instance.uiMiniGamesSpin;
+			EngineLoop.RunFrames(30);
+			spin.btChangeSpinFreeType.gameObject.SendMessage("OnClick");
+			Assert.Equal(GamblingRouletteCtrl.RouletteType.FreeGemRoulette, spin.RouletteType);
+
+			long gem = PlayerDataLoader.GetPlayerData().gem;
+			OnlineData.ccGamblingRouletteResponse = null;
+			spin.FreeClickAnimEnd();
+			ScreensTests.Run(net, () => spin.uiMiniGamesSpinResult.IsShowing());
+			CCGamblingRouletteResponse answer = OnlineData.ccGamblingRouletteResponse;
+			Assert.True(answer.IsSuccess);
+			Assert.Equal(gem - GameParam.GAMBLING_COST_GEM + answer.ChestReward.Gem, PlayerDataLoader.GetPlayerData().gem);
+			Assert.Same(RouletteGiftsLoader.GetRouletteGiftsOriData(answer.RouletteId), spin.uiMiniGamesSpinResult.rouletteGiftsOriData);
 		});
 	}
 }
