@@ -89,6 +89,8 @@ namespace GameServerStandIn
         /// <summary>Achievement levels rewarded, by "big_small" type, and the points they gave.</summary>
         public readonly Dictionary<string, int> AchievementLevels = new Dictionary<string, int>();
         public int AchievementPoints;
+        /// <summary>The AchievementPointReward row (its achievement_point) last rewarded, 0 before the first.</summary>
+        public int AchievementRewardPoints;
         public string InvitedBy;
         /// <summary>The three daily quest slots, rows of QuestList (repeated when it has fewer).</summary>
         public QuestSlot[] Quests = new QuestSlot[3];
@@ -344,7 +346,7 @@ namespace GameServerStandIn
                 .SetHasChestReward(round < ConWinNeeded.Length && conWins >= ConWinNeeded[round]);
             if (round < ConWinNeeded.Length) conWin.SetNextChestIdNew(ConWinChestId(p, round));
             b.SetConWinChest(conWin.Build());
-            b.SetAchievementData(CCAchievementData.CreateBuilder().SetPointsCount(p.AchievementPoints).SetRewardPoints(p.AchievementPoints)
+            b.SetAchievementData(CCAchievementData.CreateBuilder().SetPointsCount(p.AchievementPoints).SetRewardPoints(p.AchievementRewardPoints)
                 .SetMatchData(match.Build()).Build());
             // the new-player pack, once the tutorial is over: the LimitedTimeBuy rows of the client's
             // NewPlayerLimitedID, unlocked from the tutorial's end for NewPlayerPackMil; one of them bought

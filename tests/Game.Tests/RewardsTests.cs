@@ -160,4 +160,35 @@ public class RewardsTests
 			Assert.Same(RouletteGiftsLoader.GetRouletteGiftsOriData(answer.RouletteId), spin.uiMiniGamesSpinResult.rouletteGiftsOriData);
 		});
 	}
+
+	/// <summary>
+	/// The achievement screen's point reward (UI_Achievement_TotalPoint's collect) at its AchievementPointReward row's points
+	/// pays that row's ChallengeChest (the screen closed before the answer, so the chest-open screen, which stops on its 3D
+	/// model, is not shown), and the screen opened again names the next row.
+	/// </summary>
+	[Fact]
+	public void AchievementPointReward_PaidAtItsPoints_ThenTheNextRowIsShown()
+	{
+		Run((server, net) =>
+		{
+			int first = AchievementPointRewardLoader.GetAchievementPointRewardOriData(0).achievement_point;
+			server.Store.Get(PlayerDataLoader.GetPlayerData().id).AchievementPoints = first;
+			PlayerDataLoader.GetPlayerData().achievement_data.points_count = first;
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Achievement_Show, new System.Collections.Generic.Dictionary<AchievementType, int>());
+			UI_Achievement_TotalPoint points = MonoInstance<UI_Achievement>.instance.uiAchievementTotalPoint;
+			Assert.Equal(first + "/" + first, points.lAchievementProgress.text);
+
+			long gold = PlayerDataLoader.GetPlayerData().gold;
+			OnlineData.ccAchievementRewardResponse = null;
+			while (Time.realtimeSinceStartup < 1.5f) EngineLoop.RunFrame();
+			points.btCollect.gameObject.SendMessage("OnClick");
+			MonoInstance<UI_Achievement>.instance.Hide(null);
+			ScreensTests.Run(net, () => OnlineData.ccAchievementRewardResponse != null);
+			Assert.Equal(0, OnlineData.ccAchievementRewardResponse.Result);
+			int chestId = AchievementPointRewardLoader.GetAchievementPointRewardOriData(0).chest_id;
+			Assert.Equal(gold + ChallengeChestLoader.GetChallengeChestOriData(chestId).gold, PlayerDataLoader.GetPlayerData().gold);
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Achievement_Show, new System.Collections.Generic.Dictionary<AchievementType, int>());
+			Assert.Equal(first + "/" + AchievementPointRewardLoader.GetAchievementPointRewardOriData(first).achievement_point, points.lAchievementProgress.text);
+		});
+	}
 }
