@@ -141,6 +141,7 @@ public class RewardsTests
 	{
 		Run((server, net) =>
 		{
+			OnlineData.ccGamblingRouletteResponse = null;
 			net.gamblingRouletteRequest(GamblingRouletteCtrl.RouletteType.FreeRoulette);
 			ScreensTests.Run(net, () => OnlineData.ccGamblingRouletteResponse != null);
 			MusicCtrl.Instance.rouletteBGSoundContral = new GameObject("RouletteSound").AddComponent<AudioSource>();
@@ -153,10 +154,11 @@ public class RewardsTests
 			long gem = PlayerDataLoader.GetPlayerData().gem;
 			OnlineData.ccGamblingRouletteResponse = null;
 			spin.FreeClickAnimEnd();
-			ScreensTests.Run(net, () => spin.uiMiniGamesSpinResult.IsShowing());
+			ScreensTests.Run(net, () => OnlineData.ccGamblingRouletteResponse != null);
 			CCGamblingRouletteResponse answer = OnlineData.ccGamblingRouletteResponse;
 			Assert.True(answer.IsSuccess);
 			Assert.Equal(gem - GameParam.GAMBLING_COST_GEM + answer.ChestReward.Gem, PlayerDataLoader.GetPlayerData().gem);
+			for (int i = 0; i < 3000 && !spin.uiMiniGamesSpinResult.IsShowing(); i++) EngineLoop.RunFrame();
 			Assert.Same(RouletteGiftsLoader.GetRouletteGiftsOriData(answer.RouletteId), spin.uiMiniGamesSpinResult.rouletteGiftsOriData);
 		});
 	}
