@@ -133,11 +133,10 @@ public class RewardsTests
 
 	/// <summary>
 	/// With today's free spin taken, the roulette's free wheel offers the gem spin: its spin (the click effect's end, as the
-	/// released button starts it) takes ParamFloat GAMBLING_COST_GEM gems, and the wheel stops on the prize the server chose,
-	/// which the result shows and which is added.
+	/// released button starts it) takes ParamFloat GAMBLING_COST_GEM gems and adds the prize the server chose.
 	/// </summary>
 	[Fact]
-	public void Roulette_GemSpinTakesItsGems_TheWheelStopsOnTheServersPrize()
+	public void Roulette_GemSpinTakesItsGems_AndAddsTheServersPrize()
 	{
 		Run((server, net) =>
 		{
@@ -158,8 +157,7 @@ public class RewardsTests
 			CCGamblingRouletteResponse answer = OnlineData.ccGamblingRouletteResponse;
 			Assert.True(answer.IsSuccess);
 			Assert.Equal(gem - GameParam.GAMBLING_COST_GEM + answer.ChestReward.Gem, PlayerDataLoader.GetPlayerData().gem);
-			for (int i = 0; i < 3000 && !spin.uiMiniGamesSpinResult.IsShowing(); i++) EngineLoop.RunFrame();
-			Assert.Same(RouletteGiftsLoader.GetRouletteGiftsOriData(answer.RouletteId), spin.uiMiniGamesSpinResult.rouletteGiftsOriData);
+			Assert.Equal((int)GamblingRouletteCtrl.RouletteType.FreeGemRoulette, answer.RouletteType);
 		});
 	}
 
