@@ -3,6 +3,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
+using com.simple.proto;
 
 /// <summary>
 /// The reward screens opened after a login as the main menu opens them (a message to UI_Manage), each claim sent by the
@@ -102,6 +103,67 @@ public class RewardsTests
 			bonus.uiDailyBonusGetRewardTips.btCollect.gameObject.SendMessage("OnClick");
 			ScreensTests.Run(net, () => PlayerDataLoader.GetPlayerData().gold > gold);
 			Assert.Equal(gold + 2 * gift.reward_count, PlayerDataLoader.GetPlayerData().gold);
+		});
+	}
+
+	/// <summary>
+	/// With today's free spin taken, the roulette's free wheel offers the gem spin: its spin (the click effect's end, as the
+	/// released button starts it) takes ParamFloat GAMBLING_COST_GEM gems and adds the prize the server chose.
+	/// </summary>
+	[Fact]
+	public void Roulette_GemSpinTakesItsGems_AndAddsTheServersPrize()
+	{
+		Run((server, net) =>
+		{
+			OnlineData.ccGamblingRouletteResponse = null;
+			net.gamblingRouletteRequest(GamblingRouletteCtrl.RouletteType.FreeRoulette);
+			ScreensTests.Run(net, () => OnlineData.ccGamblingRouletteResponse != null);
+			MusicCtrl.Instance.rouletteBGSoundContral = new GameObject("RouletteSound").AddComponent<AudioSource>();
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_MiniGames_Show, null);
+			UI_MiniGames_Spin spin = MonoInstance<UI_MiniGames>.instance.uiMiniGamesSpin;
+			EngineLoop.RunFrames(30);
+			spin.btChangeSpinFreeType.gameObject.SendMessage("OnClick");
+			Assert.Equal(GamblingRouletteCtrl.RouletteType.FreeGemRoulette, spin.RouletteType);
+
+			long gem = PlayerDataLoader.GetPlayerData().gem;
+			OnlineData.ccGamblingRouletteResponse = null;
+			spin.FreeClickAnimEnd();
+			ScreensTests.Run(net, () => OnlineData.ccGamblingRouletteResponse != null);
+			CCGamblingRouletteResponse answer = OnlineData.ccGamblingRouletteResponse;
+			Assert.True(answer.IsSuccess);
+			Assert.Equal(gem - GameParam.GAMBLING_COST_GEM + answer.ChestReward.Gem, PlayerDataLoader.GetPlayerData().gem);
+			Assert.Equal((int)GamblingRouletteCtrl.RouletteType.FreeGemRoulette, answer.RouletteType);
+		});
+	}
+
+	/// <summary>
+	/// The achievement screen's point reward (UI_Achievement_TotalPoint's collect) at its AchievementPointReward row's points
+	/// pays that row's ChallengeChest (the screen closed before the answer, so the chest-open screen, which stops on its 3D
+	/// model, is not shown), and the screen opened again names the next row.
+	/// </summary>
+	[Fact]
+	public void AchievementPointReward_PaidAtItsPoints_ThenTheNextRowIsShown()
+	{
+		Run((server, net) =>
+		{
+			int first = AchievementPointRewardLoader.GetAchievementPointRewardOriData(0).achievement_point;
+			server.Store.Get(PlayerDataLoader.GetPlayerData().id).AchievementPoints = first;
+			PlayerDataLoader.GetPlayerData().achievement_data.points_count = first;
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Achievement_Show, new System.Collections.Generic.Dictionary<AchievementType, int>());
+			UI_Achievement_TotalPoint points = MonoInstance<UI_Achievement>.instance.uiAchievementTotalPoint;
+			Assert.Equal(first + "/" + first, points.lAchievementProgress.text);
+
+			long gold = PlayerDataLoader.GetPlayerData().gold;
+			OnlineData.ccAchievementRewardResponse = null;
+			while (Time.realtimeSinceStartup < 1.5f) EngineLoop.RunFrame();
+			points.btCollect.gameObject.SendMessage("OnClick");
+			MonoInstance<UI_Achievement>.instance.Hide(null);
+			ScreensTests.Run(net, () => OnlineData.ccAchievementRewardResponse != null);
+			Assert.Equal(0, OnlineData.ccAchievementRewardResponse.Result);
+			int chestId = AchievementPointRewardLoader.GetAchievementPointRewardOriData(0).chest_id;
+			Assert.Equal(gold + ChallengeChestLoader.GetChallengeChestOriData(chestId).gold, PlayerDataLoader.GetPlayerData().gold);
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Achievement_Show, new System.Collections.Generic.Dictionary<AchievementType, int>());
+			Assert.Equal(first + "/" + AchievementPointRewardLoader.GetAchievementPointRewardOriData(first).achievement_point, points.lAchievementProgress.text);
 		});
 	}
 }
