@@ -22,26 +22,27 @@ public class GuidedMatchTests
 			OnlineData.ccMatchRoom = null;
 			OnlineData.ccGameOverResponse = null;
 			net.MatchingRequest(MatchType.match_normal, GameType.GuideVS, GameCtrlData.levelID, 0);
-			ScreensTests.Run(net, () => OnlineData.ccMatchRoom != null);
+			OnlineTests.Pump(net, () => OnlineData.ccMatchRoom != null);
 			Assert.True(OnlineData.isRobot);
 			// the matching screen takes the round's kind from the level's targets table
 			GameCtrlData.pvpType = (PvpType)LevelClassicTargetsLoader.GetLevelClassicTargetsOriData(GameCtrlData.levelID, GameCtrlData.levelIndex).pvp_type;
 			Assert.Equal(PvpType.HuiHe, GameCtrlData.pvpType);
 			net.MatchConfirmRequest(true);
-			// Each round: my shot near the centre (10), then the robot's, which scores what the server named, until the server ends it.
+			// The match at the message level, with no frames run (the level scene that the matching screen would load is not
+			// part of this test). Each round: my shot near the centre (10), then the robot's, which scores what the server named, until the server ends it.
 			System.Collections.Generic.List<int> named = new System.Collections.Generic.List<int>();
 			for (int round = 0; round < 10 && OnlineData.ccGameOverResponse == null; round++)
 			{
 				OnlineData.AiNextScore = 0;
 				net.PvpRequest(OnlineTests.Shot(false, 0.05f));
-				ScreensTests.Run(net, () => OnlineData.AiNextScore >= 5);
+				OnlineTests.Pump(net, () => OnlineData.AiNextScore >= 5);
 				named.Add(OnlineData.AiNextScore);
 				// the turn back to me names no robot score; or the match is over
 				OnlineData.AiNextScore = -1;
 				net.PvpRequest(OnlineTests.Shot(true, 0.35f));
-				ScreensTests.Run(net, () => OnlineData.AiNextScore == 0 || OnlineData.ccGameOverResponse != null);
+				OnlineTests.Pump(net, () => OnlineData.AiNextScore == 0 || OnlineData.ccGameOverResponse != null);
 			}
-			ScreensTests.Run(net, () => OnlineData.ccGameOverResponse != null);
+			OnlineTests.Pump(net, () => OnlineData.ccGameOverResponse != null);
 			CCGameOverResponse over = OnlineData.ccGameOverResponse;
 			Assert.Equal((int)GameResultType.MyWin, over.GameResult);
 			Assert.All(over.ScoreMyList, s => Assert.Equal(10, s));

@@ -164,11 +164,14 @@ public class OnlineTests
         NetMgr.Instance = null;
         StopServer(server);
         EngineLoop.Reset();
+        // a test that logged in through Login (FriendsTests) brought up its own folders
+        if (dataFolder == null) return;
         EngineLoop.DataFolder = oldDataFolder;
         try { Directory.Delete(dataFolder, true); } catch (IOException) { }
+        dataFolder = null;
     }
 
-    static void Pump(NetMgr net, Func<bool> done)
+    internal static void Pump(NetMgr net, Func<bool> done)
     {
         DateTime end = DateTime.UtcNow.AddSeconds(10);
         while (!done() && DateTime.UtcNow < end)
