@@ -133,6 +133,8 @@ namespace UnityPlayer
 			("UI_GO_HuiHe_Score", "oThreeDigitsOpp", "UI_AnimationCtrl"),
 			// UI_GO_Common_Player.ShowWinAnimEffect (:165) plays the winner's title in with its UI_AnimationCtrl (a win)
 			("UI_GO_Common_Player", "objLeftWinTitle", "UI_AnimationCtrl"),
+			// and the opponent's (:179, a loss)
+			("UI_GO_Common_Player", "objRightWinTitle", "UI_AnimationCtrl"),
 		};
 
 		static readonly Dictionary<(string, string), object> rows = new Dictionary<(string, string), object>();
