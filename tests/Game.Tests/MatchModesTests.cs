@@ -13,17 +13,6 @@ public class MatchModesTests
         return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(thisFile), "..", ".."));
     }
 
-    static void Pump(NetMgr net, Func<bool> done)
-    {
-        DateTime end = DateTime.UtcNow.AddSeconds(10);
-        while (!done() && DateTime.UtcNow < end)
-        {
-            net.Update();
-            Thread.Sleep(10);
-        }
-        Assert.True(done());
-    }
-
     /// <summary>
     /// A time (rush) match takes the join bet of its LevelChongCi row, as the matching screen shows it; with
     /// less gold than that bet the server refuses the match and takes nothing.
@@ -42,7 +31,7 @@ public class MatchModesTests
             GameServerStandIn.StoredPlayer stored = server.Store.Get(PlayerDataLoader.GetPlayerData().id);
             OnlineData.ccMatchRoom = null;
             net.MatchingRequest(MatchType.match_normal, GameType.ChongCi, 2);
-            Pump(net, () => OnlineData.ccMatchRoom != null);
+            OnlineTests.Pump(net, () => OnlineData.ccMatchRoom != null);
             Assert.True(OnlineData.ccMatchRoom.IsSuccess);
             Assert.Equal(PvpType.ChongCi, GameCtrlData.pvpType);
             Assert.Equal(GameServerStandIn.PlayerStore.StartGold - bet, stored.Gold);
@@ -51,7 +40,7 @@ public class MatchModesTests
             stored.Gold = bet - 1;
             OnlineData.ccMatchRoom = null;
             net.MatchingRequest(MatchType.match_normal, GameType.ChongCi, 2);
-            Pump(net, () => OnlineData.ccMatchRoom != null);
+            OnlineTests.Pump(net, () => OnlineData.ccMatchRoom != null);
             Assert.False(OnlineData.ccMatchRoom.IsSuccess);
             Assert.Equal(bet - 1, stored.Gold);
         }
@@ -75,7 +64,7 @@ public class MatchModesTests
         {
             OnlineData.ccMatchRoom = null;
             net.MatchingRequest(MatchType.match_normal, GameType.Classic, 1);
-            Pump(net, () => OnlineData.ccMatchRoom != null);
+            OnlineTests.Pump(net, () => OnlineData.ccMatchRoom != null);
             net.MatchConfirmRequest(true);
             ShootingTarget shot = new ShootingTarget();
             shot.hasShoot = true;
@@ -86,17 +75,17 @@ public class MatchModesTests
             shot.hit_targets_top.Add(Vector3.up);
             OnlineData.AiNextScore = 0;
             net.PvpRequest(shot);
-            Pump(net, () => OnlineData.AiNextScore >= 5);
+            OnlineTests.Pump(net, () => OnlineData.AiNextScore >= 5);
             int robot = OnlineData.AiNextScore;
             shot.IsRobot = true;
             net.PvpRequest(shot);
-            Pump(net, () => OnlineData.OppScores.Count == 1);
+            OnlineTests.Pump(net, () => OnlineData.OppScores.Count == 1);
 
             OnlineData.MyScores.Clear();
             OnlineData.OppScores.Clear();
             OnlineData.ccGameStatesResponse = null;
             net.GamePlayingStateRequest();
-            Pump(net, () => OnlineData.ccGameStatesResponse != null);
+            OnlineTests.Pump(net, () => OnlineData.ccGameStatesResponse != null);
             Assert.True(OnlineData.ccGameStatesResponse.IsPlaying);
             Assert.Equal((int)PvpType.HuiHe, OnlineData.ccGameStatesResponse.PvpType);
             Assert.Equal(new[] { 10 }, OnlineData.MyScores);
