@@ -99,8 +99,6 @@ public class MenuScreensTests
 	[Fact]
 	public void RankScreen_LeagueAndGlobalTabs_ListTheStorePlayersInOrder_OwnRowPinned()
 	{
-		string oldFolder = EngineLoop.DataFolder;
-		string folder = Path.Combine(Path.GetTempPath(), "menu-tests-" + Guid.NewGuid().ToString("N"));
 		NetMgr net = null;
 		GameServerStandIn.GameServer server = null;
 		try
@@ -134,9 +132,6 @@ public class MenuScreensTests
 		finally
 		{
 			if (net != null) OnlineTests.Stop(net, server);
-			EngineLoop.Reset();
-			EngineLoop.DataFolder = oldFolder;
-			try { Directory.Delete(folder, true); } catch (IOException) { }
 		}
 	}
 
@@ -147,8 +142,6 @@ public class MenuScreensTests
 	[Fact]
 	public void RateScreen_OfferedAfterTheSecondWin_EachAnswerClosesIt()
 	{
-		string oldFolder = EngineLoop.DataFolder;
-		string folder = Path.Combine(Path.GetTempPath(), "menu-tests-" + Guid.NewGuid().ToString("N"));
 		NetMgr net = null;
 		GameServerStandIn.GameServer server = null;
 		try
@@ -182,9 +175,6 @@ public class MenuScreensTests
 		{
 			UI_GO_Common_Player.isLastGameWin = false;
 			if (net != null) OnlineTests.Stop(net, server);
-			EngineLoop.Reset();
-			EngineLoop.DataFolder = oldFolder;
-			try { Directory.Delete(folder, true); } catch (IOException) { }
 		}
 	}
 
@@ -196,8 +186,6 @@ public class MenuScreensTests
 	[Fact]
 	public void LeagueAndChallengePopups_OpenFromTheMainMenu()
 	{
-		string oldFolder = EngineLoop.DataFolder;
-		string folder = Path.Combine(Path.GetTempPath(), "menu-tests-" + Guid.NewGuid().ToString("N"));
 		NetMgr net = null;
 		GameServerStandIn.GameServer server = null;
 		try
@@ -235,9 +223,6 @@ public class MenuScreensTests
 		finally
 		{
 			if (net != null) OnlineTests.Stop(net, server);
-			EngineLoop.Reset();
-			EngineLoop.DataFolder = oldFolder;
-			try { Directory.Delete(folder, true); } catch (IOException) { }
 		}
 	}
 
@@ -248,8 +233,6 @@ public class MenuScreensTests
 	[Fact]
 	public void GameModes_FromThePlayButton_LockedWithoutTrophies_BackCloses()
 	{
-		string oldFolder = EngineLoop.DataFolder;
-		string folder = Path.Combine(Path.GetTempPath(), "menu-tests-" + Guid.NewGuid().ToString("N"));
 		NetMgr net = null;
 		GameServerStandIn.GameServer server = null;
 		try
@@ -270,9 +253,6 @@ public class MenuScreensTests
 		finally
 		{
 			if (net != null) OnlineTests.Stop(net, server);
-			EngineLoop.Reset();
-			EngineLoop.DataFolder = oldFolder;
-			try { Directory.Delete(folder, true); } catch (IOException) { }
 		}
 	}
 }

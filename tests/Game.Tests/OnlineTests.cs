@@ -171,6 +171,22 @@ public class OnlineTests
         dataFolder = null;
     }
 
+    /// <summary>Brings up what a job's path reaches and logs in to a new server stand-in; runs the job, then takes it all down.</summary>
+    internal static void LoggedIn(Action<NetMgr, GameServerStandIn.GameServer> job)
+    {
+        NetMgr net = null;
+        GameServerStandIn.GameServer server = null;
+        try
+        {
+            server = StartAndLogin(out net);
+            job(net, server);
+        }
+        finally
+        {
+            if (net != null) Stop(net, server);
+        }
+    }
+
     internal static void Pump(NetMgr net, Func<bool> done)
     {
         DateTime end = DateTime.UtcNow.AddSeconds(10);

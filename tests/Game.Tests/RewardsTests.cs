@@ -1,6 +1,4 @@
 using System;
-using System.IO;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 using com.simple.proto;
@@ -11,23 +9,6 @@ using com.simple.proto;
 /// </summary>
 public class RewardsTests
 {
-	/// <summary>Brings up the saved data, tables, UI_Manage, the first scene's clock, sounds and resend queue, and a login;
-	/// runs the job, then takes it all down.</summary>
-	static void Run(Action<GameServerStandIn.GameServer, NetMgr> job)
-	{
-		NetMgr net = null;
-		GameServerStandIn.GameServer server = null;
-		try
-		{
-			server = OnlineTests.StartAndLogin(out net);
-			job(server, net);
-		}
-		finally
-		{
-			if (net != null) OnlineTests.Stop(net, server);
-		}
-	}
-
 	/// <summary>
 	/// The quest screen lists the three daily quests with their QuestList goals and progress; the collect of a quest
 	/// whose count is not reached sends no claim: the row and the gold stay as they were.
@@ -35,7 +16,7 @@ public class RewardsTests
 	[Fact]
 	public void QuestScreen_ListsTheQuests_AndAnUnfinishedOneCannotBeClaimed()
 	{
-		Run((server, net) =>
+		OnlineTests.LoggedIn((net, server) =>
 		{
 			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Quest_Show, PlayerDataLoader.GetPlayerData().quest_data);
 			UI_Quest_DailyItem item = MonoInstance<UI_Quest>.instance.DailyQuestLists[0];
@@ -62,7 +43,7 @@ public class RewardsTests
 	[Fact]
 	public void QuestScoreChest_RefusedBelowItsScore_PaidAtIt()
 	{
-		Run((server, net) =>
+		OnlineTests.LoggedIn((net, server) =>
 		{
 			QuestScoreRewardOriData first = QuestScoreRewardLoader.GetQuestScoreRewardBigTypeDatas(1, 1);
 			GameServerStandIn.StoredPlayer me = server.Store.Get(PlayerDataLoader.GetPlayerData().id);
@@ -89,7 +70,7 @@ public class RewardsTests
 	[Fact]
 	public void VideoReward_LoopGiftWatchedTakesItsGoldTwice()
 	{
-		Run((server, net) =>
+		OnlineTests.LoggedIn((net, server) =>
 		{
 			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_DailyBonus_Show, new DailyAndFreeGiftData(ShowDailyOrFreeGift.FreeGift, PlayerDataLoader.GetPlayerData().id));
 			UI_DailyBonus bonus = MonoInstance<UI_DailyBonus>.instance;
@@ -113,7 +94,7 @@ public class RewardsTests
 	[Fact]
 	public void Roulette_GemSpinTakesItsGems_AndAddsTheServersPrize()
 	{
-		Run((server, net) =>
+		OnlineTests.LoggedIn((net, server) =>
 		{
 			OnlineData.ccGamblingRouletteResponse = null;
 			net.gamblingRouletteRequest(GamblingRouletteCtrl.RouletteType.FreeRoulette);
@@ -144,7 +125,7 @@ public class RewardsTests
 	[Fact]
 	public void AchievementPointReward_PaidAtItsPoints_ThenTheNextRowIsShown()
 	{
-		Run((server, net) =>
+		OnlineTests.LoggedIn((net, server) =>
 		{
 			int first = AchievementPointRewardLoader.GetAchievementPointRewardOriData(0).achievement_point;
 			server.Store.Get(PlayerDataLoader.GetPlayerData().id).AchievementPoints = first;

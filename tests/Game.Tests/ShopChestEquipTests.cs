@@ -1,6 +1,4 @@
 using System;
-using System.IO;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
@@ -10,26 +8,10 @@ using Xunit;
 /// </summary>
 public class ShopChestEquipTests
 {
-	/// <summary>Brings up the tables, the prefab table, UI_Manage and the first scene's parts, and logs in to a new server stand-in; runs the body, then takes it all down.</summary>
-	static void LoggedIn(Action<NetMgr, GameServerStandIn.GameServer> body)
-	{
-		NetMgr net = null;
-		GameServerStandIn.GameServer server = null;
-		try
-		{
-			server = OnlineTests.StartAndLogin(out net);
-			body(net, server);
-		}
-		finally
-		{
-			if (net != null) OnlineTests.Stop(net, server);
-		}
-	}
-
 	[Fact]
 	public void EquipmentScreen_OpenedThroughUIManage_ShowsTheBowsNameAndLevelFromTheTables()
 	{
-		LoggedIn((net, server) =>
+		OnlineTests.LoggedIn((net, server) =>
 		{
 			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Equip_Show, new UIEquipParam(false, WhichCallEquip.Normal, EquipWindows.Lists, null));
 
@@ -50,7 +32,7 @@ public class ShopChestEquipTests
 	[Fact]
 	public void CardOfANewBowBoughtInTheShop_ThenTheBowEquipped()
 	{
-		LoggedIn((net, server) =>
+		OnlineTests.LoggedIn((net, server) =>
 		{
 			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Shop_Show, new UIShopParam(ShopBuyType.Card));
 			UI_Shop_List_Card_Item purple = MonoInstance<UI_Shop>.instance.uiShopList.uiCardList.uiCardList[1];
