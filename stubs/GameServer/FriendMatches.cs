@@ -112,6 +112,8 @@ namespace GameServerStandIn
             p.RoomMatchType = 1;
             p.RoomScoresMy.Clear();
             p.RoomScoresOpp.Clear();
+            p.RoomHitsMy.Clear();
+            p.RoomHitsOpp.Clear();
             p.RoomMyTurn = first;
             p.RoomGameType = invite.GameType;
             p.RoomLevelId = invite.LevelId;
@@ -122,6 +124,7 @@ namespace GameServerStandIn
             server.SendTo(p.Id, (int)ResponseType.MATCH_RESPONSE, CCMatchResponse.CreateBuilder().SetIsSuccess(true).SetMatchType(1)
                 .SetGameType(invite.GameType).SetPvpType(p.RoomPvpType).SetLevelId(invite.LevelId).SetLevelIndex(1).SetIsFirst(first)
                 .SetIsStandLeft(first).SetIsNewGame(true).SetTargetMoveTime(0).SetOpponentInfo(PlayerStore.ToMessage(opponent, false))
+                .AddRangeMyTargetIds(TargetIds(p, true, first)).AddRangeOppTargetIds(TargetIds(p, false, first))
                 .Build().ToByteArray());
         }
 
@@ -142,15 +145,11 @@ namespace GameServerStandIn
             StoredPlayer opp = server.Store.Get(oppId);
             ClientConnection oppConn = server.Others(conn).Find(c => c.PlayerId == oppId);
             if (opp == null || me.RoomGameType < 0) return false;
-            int score = 0;
-            if (req.HitTargetIdsCount > 0 && req.HitTargetPosCount > 0 && req.TargetPosCount > 0)
-            {
-                CCVector3 h = req.GetHitTargetPos(0), c = req.GetTargetPos(0);
-                double d = System.Math.Sqrt((h.X - c.X) * (h.X - c.X) + (h.Y - c.Y) * (h.Y - c.Y) + (h.Z - c.Z) * (h.Z - c.Z));
-                score = System.Math.Max(0, 10 - (int)(d / 0.1));
-            }
+            int score = ShotScore(req);
             me.RoomScoresMy.Add(score);
             opp.RoomScoresOpp.Add(score);
+            me.RoomHitsMy.Add(FirstHit(req));
+            opp.RoomHitsOpp.Add(FirstHit(req));
             foreach (bool mine in new[] { true, false })
             {
                 CCPVPResponse.Builder shot = CCPVPResponse.CreateBuilder().SetIsMyShoot(mine).SetHasShoot(req.HasShoot)
@@ -164,7 +163,7 @@ namespace GameServerStandIn
                 else if (oppConn != null) Reply(oppConn, 0, ResponseType.AUTO_PVP_RESPONSE, shot.Build().ToByteArray());
             }
             bool over = Result(me) != 0;
-            CCRoundData wind = Wind();
+            CCRoundData wind = Wind(me);
             foreach (KeyValuePair<StoredPlayer, ClientConnection> side in new[] { new KeyValuePair<StoredPlayer, ClientConnection>(me, conn), new KeyValuePair<StoredPlayer, ClientConnection>(opp, oppConn) })
             {
                 StoredPlayer p = side.Key;

@@ -113,6 +113,8 @@ namespace GameServerStandIn
         public int RoomGameType = -1, RoomPvpType, RoomLevelId, RoomLevelIndex;
         /// <summary>The running 1v1 match: each side's shot scores, whose turn, the fee paid.</summary>
         public readonly List<int> RoomScoresMy = new List<int>(), RoomScoresOpp = new List<int>();
+        /// <summary>The serve id of the target that each of those shots hit first (0 for a miss).</summary>
+        public readonly List<int> RoomHitsMy = new List<int>(), RoomHitsOpp = new List<int>();
         public bool RoomMyTurn;
         public int RoomBet, RoomMatchType, RoomAiScore;
         public long RoomStartMil;
@@ -233,8 +235,6 @@ namespace GameServerStandIn
                 // the first rows of QuestList fill the quest slots
                 List<Dictionary<string, string>> quests = Tables.Rows("QuestList");
                 for (int i = 0; i < p.Quests.Length && quests.Count > 0; i++) p.Quests[i] = new QuestSlot { Id = Tables.Int(quests[i % quests.Count], "id") };
-                // a new player starts with a wooden chest in the first slot
-                p.Chests[0] = new ChestSlot { Kind = 1, Id = 1, DurationMil = 15 * 60 * 1000L };
                 // and a welcome mail with 100 gold attached (reward type 1 is gold), kept 30 days
                 p.Mails.Add(new StoredMail { Id = n * 1000L + 1, Subject = "Welcome", Content = "Welcome, " + p.Name + "!",
                     RewardType = 1, RewardCount = 100, ValidEndMil = NowMil() + 30L * 24 * 3600 * 1000 });

@@ -75,6 +75,13 @@ namespace GameServerStandIn
             return row != null && row.TryGetValue(col, out s) && int.TryParse(s, out v) ? v : 0;
         }
 
+        public static double Double(Dictionary<string, string> row, string col)
+        {
+            string s;
+            double v;
+            return row != null && row.TryGetValue(col, out s) && double.TryParse(s, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out v) ? v : 0;
+        }
+
         /// <summary>The dirty words: the single-column table DirtyWords has one word a line after its first line (the count).</summary>
         public static List<string> DirtyWords()
         {

@@ -29,24 +29,26 @@ public class GuidedMatchTests
 			Assert.Equal(PvpType.HuiHe, GameCtrlData.pvpType);
 			net.MatchConfirmRequest(true);
 			// The match at the message level, with no frames run (the level scene that the matching screen would load is not
-			// part of this test). Each round: my shot near the centre (10), then the robot's, which scores what the server named, until the server ends it.
+			// part of this test). Each round: my shot near the centre (10), then the robot's, which scores what the server named
+			// (in the guide's match a miss), until the server ends it.
 			System.Collections.Generic.List<int> named = new System.Collections.Generic.List<int>();
 			for (int round = 0; round < 10 && OnlineData.ccGameOverResponse == null; round++)
 			{
-				OnlineData.AiNextScore = 0;
 				net.PvpRequest(OnlineTests.Shot(false, 0.05f));
-				OnlineTests.Pump(net, () => OnlineData.AiNextScore >= 5);
+				OnlineTests.Pump(net, () => OnlineData.MyScores.Count > round);
 				named.Add(OnlineData.AiNextScore);
-				// the turn back to me names no robot score; or the match is over
-				OnlineData.AiNextScore = -1;
 				net.PvpRequest(OnlineTests.Shot(true, 0.35f));
-				OnlineTests.Pump(net, () => OnlineData.AiNextScore == 0 || OnlineData.ccGameOverResponse != null);
+				OnlineTests.Pump(net, () => OnlineData.OppScores.Count > round || OnlineData.ccGameOverResponse != null);
 			}
 			OnlineTests.Pump(net, () => OnlineData.ccGameOverResponse != null);
 			CCGameOverResponse over = OnlineData.ccGameOverResponse;
 			Assert.Equal((int)GameResultType.MyWin, over.GameResult);
 			Assert.All(over.ScoreMyList, s => Assert.Equal(10, s));
 			Assert.Equal(named, over.ScoreOppList);
+			// the won chest is the Starter Chest that the main menu's chest tutorial opens
+			Assert.True(over.HasChest);
+			Assert.Equal((int)ChestKind.chest_guide, over.ChestKind);
+			Assert.Equal(1, over.ChestId);
 
 			// The game's own way to the game-over screen, then its HuiHe panel after the players' heads come in.
 			new GameCtrlEntity(null).UiShowGameOver(over);

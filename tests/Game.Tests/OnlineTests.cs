@@ -306,8 +306,8 @@ public class OnlineTests
     }
 
     /// <summary>
-    /// The won chest of slot 0: unlocked, sped up with gems, opened (gold and bow cards added), and
-    /// the bow upgraded with those cards and gold; a second upgrade lacks cards and is refused.
+    /// The chest of slot 0 (the Starter Chest that the guided match gives): unlocked, sped up with gems, opened (gold
+    /// and bow cards added), and the bow upgraded with those cards and gold; a second upgrade lacks cards and is refused.
     /// </summary>
     [Fact]
     public void ChestOpenedThenBowUpgradedWithCardsAndGold()
@@ -316,6 +316,7 @@ public class OnlineTests
         GameServerStandIn.GameServer server = StartAndLogin(out net);
         try
         {
+            server.Store.Get(PlayerDataLoader.GetPlayerData().id).Chests[0] = new GameServerStandIn.ChestSlot { Kind = 1, Id = 1, DurationMil = 15 * 60 * 1000L };
             OnlineData.ccChestUnlockResponse = null;
             net.UnlockChestRequest(1, 1, 1);
             Pump(net, () => OnlineData.ccChestUnlockResponse != null);
@@ -549,6 +550,10 @@ public class OnlineTests
             Pump(net, () => OnlineData.ccMatchRoom != null);
             Assert.True(OnlineData.ccMatchRoom.IsSuccess);
             Assert.True(OnlineData.isRobot);
+            // the round's targets (LevelClassicTargets 1001: Target 3 for the left side, where the player stands, and 4)
+            // by their serve ids: the client keeps only the targets listed
+            Assert.Equal(new[] { 1 }, OnlineData.MyTargetIds);
+            Assert.Equal(new[] { 101 }, OnlineData.OppTargetIds);
             GameServerStandIn.StoredPlayer stored = server.Store.Get(PlayerDataLoader.GetPlayerData().id);
             Assert.Equal(GameServerStandIn.PlayerStore.StartGold - 100, stored.Gold);
             net.MatchConfirmRequest(true);
@@ -573,6 +578,7 @@ public class OnlineTests
             Assert.All(over.ScoreMyList, score => Assert.Equal(10, score));
             Assert.Equal(180, over.CoinRewardMy);
             Assert.True(over.HasChest);
+            Assert.Equal(over.ChestId, ClassicChestLoader.GetClassicChestOriData(over.ChestId).chest_id);
             Assert.Equal(GameServerStandIn.PlayerStore.StartGold - 100 + 180, stored.Gold);
 
             // the win reaches the first "win a match" achievement; the next level needs ten wins
