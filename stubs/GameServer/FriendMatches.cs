@@ -108,19 +108,7 @@ namespace GameServerStandIn
             int bet = invite.GameType == 100 ? System.Math.Min(FriendBetMaxCoin, Tables.Int(Tables.Row("LevelClassic", invite.LevelId), "join_bet")) : 0;
             bet = (int)System.Math.Min(bet, p.Gold);
             p.Gold -= bet;
-            p.RoomBet = bet;
-            p.RoomMatchType = 1;
-            p.RoomScoresMy.Clear();
-            p.RoomScoresOpp.Clear();
-            p.RoomHitsMy.Clear();
-            p.RoomHitsOpp.Clear();
-            p.RoomMyTurn = first;
-            p.RoomGameType = invite.GameType;
-            p.RoomLevelId = invite.LevelId;
-            p.RoomLevelIndex = 1;
-            p.RoomPvpType = PvpTypeOf(invite.GameType, invite.LevelId, 1);
-            p.RoomStartMil = PlayerStore.NowMil();
-            p.MatchTimes++;
+            OpenRoom(p, invite.GameType, invite.LevelId, 1, 1, bet, first);
             server.SendTo(p.Id, (int)ResponseType.MATCH_RESPONSE, CCMatchResponse.CreateBuilder().SetIsSuccess(true).SetMatchType(1)
                 .SetGameType(invite.GameType).SetPvpType(p.RoomPvpType).SetLevelId(invite.LevelId).SetLevelIndex(1).SetIsFirst(first)
                 .SetIsStandLeft(first).SetIsNewGame(true).SetTargetMoveTime(0).SetOpponentInfo(PlayerStore.ToMessage(opponent, false))

@@ -75,6 +75,12 @@ namespace GameServerStandIn
             return row != null && row.TryGetValue(col, out s) && int.TryParse(s, out v) ? v : 0;
         }
 
+        /// <summary>The ParamFloat row of this name (its value is value1 / value2), or null.</summary>
+        public static Dictionary<string, string> Param(string name)
+        {
+            return Rows("ParamFloat").Find(r => r.ContainsKey("name") && r["name"] == name);
+        }
+
         public static double Double(Dictionary<string, string> row, string col)
         {
             string s;

@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Net.Sockets;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
@@ -11,21 +9,25 @@ using Xunit;
 /// </summary>
 public class FriendsTests
 {
-	static string Repository([CallerFilePath] string thisFile = "")
+	/// <summary>A player of its own saved-data folder, logged in.</summary>
+	static NetMgr LoginFrom(GameServerStandIn.GameServer server, string dataFolder)
 	{
-		return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(thisFile), "..", ".."));
+		EngineLoop.DataFolder = dataFolder;
+		PlayerDataLoader.LoadData();
+		return OnlineTests.Login(server);
 	}
 
-	static NetMgr Login(GameServerStandIn.GameServer server)
+	static void StopBoth(GameServerStandIn.GameServer server, NetMgr inviter, NetMgr friend, string oldFolder, string folder)
 	{
-		NetMgr net = new NetMgr();
-		NetMgr.Instance = net;
-		net.Init();
-		OnlineData.ccLoginResponse = null;
-		net.SetGameOnlineState(GameOnlineState.Connnecting);
-		Assert.True(net.Connect("127.0.0.1", server.Port, ProtocolType.Tcp));
-		ScreensTests.Run(net, () => OnlineData.ccLoginResponse != null);
-		return net;
+		foreach (NetMgr n in new[] { inviter, friend })
+		{
+			if (n != null) { n.SetGameOnlineState(GameOnlineState.Offline); n.Close(); }
+		}
+		NetMgr.Instance = null;
+		server.Stop();
+		EngineLoop.Reset();
+		EngineLoop.DataFolder = oldFolder;
+		try { Directory.Delete(folder, true); } catch (IOException) { }
 	}
 
 	/// <summary>A shot sent by one side arrives at the other as the opponent's shot, and the other's turn message then
@@ -66,25 +68,13 @@ public class FriendsTests
 		NetMgr inviter = null, friend = null;
 		try
 		{
-			EngineLoop.Reset();
-			EngineLoop.ResourcesRoot = Path.Combine(Repository(), "src", "Resources");
-			EngineLoop.DataFolder = folder;
-			GameInit.LoadData(true);
-			UnityPlayer.ServerSetting.Apply("127.0.0.1");
-			UnityEngine.Object.Instantiate(Resources.Load(ResourceString.strUICtrlPrefab));
-			GameObject first = new GameObject("GameInit");
-			first.AddComponent<TimeManager>();
-			first.AddComponent<MusicCtrl>().EffectSoundContral = new System.Collections.Generic.List<AudioSource> { new GameObject("EffectSound").AddComponent<AudioSource>() };
+			MenuScreensTests.BringUpUI(folder);
 			EngineLoop.RunFrame();
 			// Two players, each with its own saved-data folder: the inviter logs in first; the screens belong to the
 			// friend, who logs in last.
-			EngineLoop.DataFolder = Path.Combine(folder, "A");
-			PlayerDataLoader.LoadData();
-			inviter = Login(server);
+			inviter = LoginFrom(server, Path.Combine(folder, "A"));
 			string inviterId = OnlineData.ccLoginResponse.Player.Id, inviterName = OnlineData.ccLoginResponse.Player.Name;
-			EngineLoop.DataFolder = Path.Combine(folder, "B");
-			PlayerDataLoader.LoadData();
-			friend = Login(server);
+			friend = LoginFrom(server, Path.Combine(folder, "B"));
 			string friendId = OnlineData.ccLoginResponse.Player.Id;
 			Action pump = () => inviter.Update();
 			UI_FriendsInviteTips tips = UI_Manage.Instance.uiCommon.uiFriendsInviteTips;
@@ -113,18 +103,7 @@ public class FriendsTests
 			Assert.Equal(friendId, OnlineData.oppPLayer.Id);
 
 		}
-		finally
-		{
-			foreach (NetMgr n in new[] { inviter, friend })
-			{
-				if (n != null) { n.SetGameOnlineState(GameOnlineState.Offline); n.Close(); }
-			}
-			NetMgr.Instance = null;
-			server.Stop();
-			EngineLoop.Reset();
-			EngineLoop.DataFolder = oldFolder;
-			try { Directory.Delete(folder, true); } catch (IOException) { }
-		}
+		finally { StopBoth(server, inviter, friend, oldFolder, folder); }
 	}
 
 	/// <summary>A friend match is played between the two: each shot reaches the other side as the opponent's, turn about,
@@ -140,13 +119,9 @@ public class FriendsTests
 		try
 		{
 			EngineLoop.Reset();
-			EngineLoop.DataFolder = Path.Combine(folder, "A");
-			PlayerDataLoader.LoadData();
-			inviter = Login(server);
+			inviter = LoginFrom(server, Path.Combine(folder, "A"));
 			string inviterId = OnlineData.ccLoginResponse.Player.Id;
-			EngineLoop.DataFolder = Path.Combine(folder, "B");
-			PlayerDataLoader.LoadData();
-			friend = Login(server);
+			friend = LoginFrom(server, Path.Combine(folder, "B"));
 			string friendId = OnlineData.ccLoginResponse.Player.Id;
 			inviter.MatchingRequest(MatchType.match_friend, GameType.Classic, 1, 0, friendId);
 			OnlineData.ccAskFriendsResponse = null;
@@ -169,18 +144,7 @@ public class FriendsTests
 			ScreensTests.Run(friend, () => OnlineData.ccGameOverResponse != null);
 			Assert.Equal((int)GameResultType.OppWin, OnlineData.ccGameOverResponse.GameResult);
 		}
-		finally
-		{
-			foreach (NetMgr n in new[] { inviter, friend })
-			{
-				if (n != null) { n.SetGameOnlineState(GameOnlineState.Offline); n.Close(); }
-			}
-			NetMgr.Instance = null;
-			server.Stop();
-			EngineLoop.Reset();
-			EngineLoop.DataFolder = oldFolder;
-			try { Directory.Delete(folder, true); } catch (IOException) { }
-		}
+		finally { StopBoth(server, inviter, friend, oldFolder, folder); }
 	}
 
 	/// <summary>Two accounts signed in from one folder's players are each other's friends: the friends screen of one lists
@@ -195,15 +159,7 @@ public class FriendsTests
 		NetMgr net = null;
 		try
 		{
-			EngineLoop.Reset();
-			EngineLoop.ResourcesRoot = Path.Combine(Repository(), "src", "Resources");
-			EngineLoop.DataFolder = Path.Combine(folder, "A");
-			GameInit.LoadData(true);
-			UnityPlayer.ServerSetting.Apply("127.0.0.1");
-			UnityEngine.Object.Instantiate(Resources.Load(ResourceString.strUICtrlPrefab));
-			GameObject first = new GameObject("GameInit");
-			first.AddComponent<TimeManager>();
-			first.AddComponent<MusicCtrl>().EffectSoundContral = new System.Collections.Generic.List<AudioSource> { new GameObject("EffectSound").AddComponent<AudioSource>() };
+			MenuScreensTests.BringUpUI(Path.Combine(folder, "A"));
 			string idA = null;
 			Platform.Instance().FacebookLink((id, token, name) => idA = id);
 			while (idA == null) EngineLoop.RunFrame();
@@ -211,9 +167,7 @@ public class FriendsTests
 			GameServerStandIn.StoredPlayer a = server.Store.Login(null);
 			a.ThirdId = idA;
 
-			EngineLoop.DataFolder = Path.Combine(folder, "B");
-			PlayerDataLoader.LoadData();
-			net = Login(server);
+			net = LoginFrom(server, Path.Combine(folder, "B"));
 			// The guest links its player through the friends screen's button; Recover then leaves it no longer a guest.
 			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Friends_Show, null);
 			EngineLoop.RunFrame();

@@ -71,13 +71,8 @@ public class GameplayTests
     [Fact]
     public void OfflineLevelOne_FromItsMapNode_TenCentreArrows_PassWithThreeStars()
     {
-        string root = EngineLoop.ResourcesRoot;
-        string folder = EngineLoop.DataFolder;
-        System.Func<string, bool> loader = EngineLoop.SceneLoader;
-        string saved = Path.Combine(Path.GetTempPath(), "gameplay-" + System.Guid.NewGuid().ToString("N"));
-        try
+        WithSavedData(() =>
         {
-            EngineLoop.DataFolder = saved;
             UI_Offline_GameOver gameOver = EnterLevelOneFromTheMap();
 
             // The first level gives ten arrows; each goes in the centre once the round waits for it.
@@ -102,16 +97,7 @@ public class GameplayTests
             Assert.Equal(LevelId, record.id);
             Assert.Equal(100, record.sum_scores);
             Assert.True(LevelSingleLoader.IsLevelUnlock(LevelId + 1));
-        }
-        finally
-        {
-            EngineLoop.Reset();
-            EngineLoop.SceneLoader = loader;
-            EngineLoop.ResourcesRoot = root;
-            EngineLoop.DataFolder = folder;
-            if (Directory.Exists(saved))
-                Directory.Delete(saved, true);
-        }
+        });
     }
 
     /// <summary>
@@ -122,13 +108,8 @@ public class GameplayTests
     [Fact]
     public void OfflineLevelOne_EveryArrowMissed_FailsWithNoStars_AndLevelTwoStaysLocked()
     {
-        string root = EngineLoop.ResourcesRoot;
-        string folder = EngineLoop.DataFolder;
-        System.Func<string, bool> loader = EngineLoop.SceneLoader;
-        string saved = Path.Combine(Path.GetTempPath(), "gameplay-" + System.Guid.NewGuid().ToString("N"));
-        try
+        WithSavedData(() =>
         {
-            EngineLoop.DataFolder = saved;
             UI_Offline_GameOver gameOver = EnterLevelOneFromTheMap();
 
             // 100 px up: each arrow flies 1 m over the face.
@@ -145,16 +126,7 @@ public class GameplayTests
             Assert.False(LevelSingleLoader.IsLevelUnlock(LevelId + 1));
             Assert.Empty(PlayerDataLoader.GetPlayerData().single_data.level_infos);
             Assert.Equal(25, LevelSingleHeartStoreDataLoader.GetLevelSingleHeartRealtimeData().heart_count);
-        }
-        finally
-        {
-            EngineLoop.Reset();
-            EngineLoop.SceneLoader = loader;
-            EngineLoop.ResourcesRoot = root;
-            EngineLoop.DataFolder = folder;
-            if (Directory.Exists(saved))
-                Directory.Delete(saved, true);
-        }
+        });
     }
 
     /// <summary>
@@ -164,13 +136,8 @@ public class GameplayTests
     [Fact]
     public void OfflineLevelOne_WithNoHeartsLeft_OffersTheHeartStore_AndAHeartComesBackAfterItsTime()
     {
-        string root = EngineLoop.ResourcesRoot;
-        string folder = EngineLoop.DataFolder;
-        System.Func<string, bool> loader = EngineLoop.SceneLoader;
-        string saved = Path.Combine(Path.GetTempPath(), "gameplay-" + System.Guid.NewGuid().ToString("N"));
-        try
+        WithSavedData(() =>
         {
-            EngineLoop.DataFolder = saved;
             UI_OfflineLevel_IsEnterLevel popup = OpenLevelOneFromTheMap();
             // The thirty hearts spent on earlier games.
             LevelSingleHeartStoreDataLoader.SetLevelSingleHeartRealtimeData(-LevelSingleHeartStoreDataLoader.MaxHeart);
@@ -191,16 +158,7 @@ public class GameplayTests
             EngineLoop.RunFrames(2);
             Assert.Equal("1/30", store.lHeartNum.text);
             Assert.Empty(EngineLoop.CallbackExceptions);
-        }
-        finally
-        {
-            EngineLoop.Reset();
-            EngineLoop.SceneLoader = loader;
-            EngineLoop.ResourcesRoot = root;
-            EngineLoop.DataFolder = folder;
-            if (Directory.Exists(saved))
-                Directory.Delete(saved, true);
-        }
+        });
     }
 
     /// <summary>
@@ -363,6 +321,29 @@ public class GameplayTests
             || player.m_sShootingState == PlayerStates.ShootingStates.WaitingTouch && OfflineData.ScoresList.Count > 0, 900);
         InputPool.IsTouchEnd = false;
         Assert.Empty(EngineLoop.CallbackExceptions);
+    }
+
+    /// <summary>Runs a test with its saved data in a fresh folder; the engine's folders and scene loader are set back after.</summary>
+    static void WithSavedData(System.Action test)
+    {
+        string root = EngineLoop.ResourcesRoot;
+        string folder = EngineLoop.DataFolder;
+        System.Func<string, bool> loader = EngineLoop.SceneLoader;
+        string saved = Path.Combine(Path.GetTempPath(), "gameplay-" + System.Guid.NewGuid().ToString("N"));
+        try
+        {
+            EngineLoop.DataFolder = saved;
+            test();
+        }
+        finally
+        {
+            EngineLoop.Reset();
+            EngineLoop.SceneLoader = loader;
+            EngineLoop.ResourcesRoot = root;
+            EngineLoop.DataFolder = folder;
+            if (Directory.Exists(saved))
+                Directory.Delete(saved, true);
+        }
     }
 
     static void RunUntil(System.Func<bool> done, int maxFrames)

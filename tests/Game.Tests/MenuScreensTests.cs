@@ -16,7 +16,7 @@ public class MenuScreensTests
 	}
 
 	/// <summary>The UI scene's control prefab and what the first scene holds beside GameInit (clock, sounds).</summary>
-	static void BringUpUI(string folder)
+	internal static void BringUpUI(string folder)
 	{
 		EngineLoop.Reset();
 		EngineLoop.ResourcesRoot = Path.Combine(Repository(), "src", "Resources");
@@ -99,11 +99,8 @@ public class MenuScreensTests
 	[Fact]
 	public void RankScreen_LeagueAndGlobalTabs_ListTheStorePlayersInOrder_OwnRowPinned()
 	{
-		NetMgr net = null;
-		GameServerStandIn.GameServer server = null;
-		try
+		OnlineTests.LoggedIn((net, server) =>
 		{
-			server = OnlineTests.StartAndLogin(out net);
 			string me = PlayerDataLoader.GetPlayerData().name;
 			// Two more players in the store, in the player's league (a segment is 400 trophies).
 			GameServerStandIn.StoredPlayer first = server.Store.Login("");
@@ -128,11 +125,7 @@ public class MenuScreensTests
 			ScreensTests.Run(net, () => global.uiRankGlobalItemsParam.Count > 0);
 			Assert.Equal(new[] { "First", "Second", me }, global.uiRankGlobalItemsParam.ConvertAll(p => p.rankItem.Name));
 			Assert.Equal(me, global.uiRankGlobalItem.lPlayerName.text);
-		}
-		finally
-		{
-			if (net != null) OnlineTests.Stop(net, server);
-		}
+		});
 	}
 
 	/// <summary>
@@ -186,11 +179,8 @@ public class MenuScreensTests
 	[Fact]
 	public void LeagueAndChallengePopups_OpenFromTheMainMenu()
 	{
-		NetMgr net = null;
-		GameServerStandIn.GameServer server = null;
-		try
+		OnlineTests.LoggedIn((net, server) =>
 		{
-			server = OnlineTests.StartAndLogin(out net);
 			PlayerData player = PlayerDataLoader.GetPlayerData();
 			GameServerStandIn.StoredPlayer other = server.Store.Login("");
 			other.Name = "Other";
@@ -219,11 +209,7 @@ public class MenuScreensTests
 			UI_RankChallengePopup challenge = MonoInstance<UI_RankChallengePopup>.instance;
 			Assert.True(challenge.uiWeekResult.IsShowing());
 			Assert.Empty(EngineLoop.CallbackExceptions);
-		}
-		finally
-		{
-			if (net != null) OnlineTests.Stop(net, server);
-		}
+		});
 	}
 
 	/// <summary>
@@ -233,11 +219,8 @@ public class MenuScreensTests
 	[Fact]
 	public void GameModes_FromThePlayButton_LockedWithoutTrophies_BackCloses()
 	{
-		NetMgr net = null;
-		GameServerStandIn.GameServer server = null;
-		try
+		OnlineTests.LoggedIn((net, server) =>
 		{
-			server = OnlineTests.StartAndLogin(out net);
 			// What the main menu's play button does.
 			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_GameMode_Show, null);
 			UI_GameMode modes = MonoInstance<UI_GameMode>.instance;
@@ -249,10 +232,6 @@ public class MenuScreensTests
 			modes.btBack.gameObject.SendMessage("OnClick");
 			Assert.False(modes.IsShowing());
 			Assert.True(MonoInstance<UI_MainMenu>.instance.IsShowing());
-		}
-		finally
-		{
-			if (net != null) OnlineTests.Stop(net, server);
-		}
+		});
 	}
 }

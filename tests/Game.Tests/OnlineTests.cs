@@ -146,15 +146,21 @@ public class OnlineTests
         BringUp();
         GameServerStandIn.GameServer server = NewServer();
         server.Start(0, 0, Path.Combine(AppContext.BaseDirectory, "assets"));
-        net = new NetMgr();
+        net = Login(server);
+        return server;
+    }
+
+    /// <summary>A client connected to the server and logged in with the saved token (a new player without one).</summary>
+    internal static NetMgr Login(GameServerStandIn.GameServer server)
+    {
+        NetMgr net = new NetMgr();
         NetMgr.Instance = net;
         net.Init();
         OnlineData.ccLoginResponse = null;
         net.SetGameOnlineState(GameOnlineState.Connnecting);
         Assert.True(net.Connect("127.0.0.1", server.Port, ProtocolType.Tcp));
-        NetMgr n = net;
-        Pump(n, () => OnlineData.ccLoginResponse != null);
-        return server;
+        Pump(net, () => OnlineData.ccLoginResponse != null);
+        return net;
     }
 
     internal static void Stop(NetMgr net, GameServerStandIn.GameServer server)
