@@ -28,9 +28,14 @@ namespace UnityEngine
 		/// <summary>Builds a scene by name (creates its root objects); returns false for an unknown scene. Set by the player.</summary>
 		public static Func<string, bool> SceneLoader;
 		/// <summary>The prefab table (set by the player): what a prefab's inspector holds beyond the placeholder rule, asked with
-		/// (behaviour type name, field name) when a placeholder is filled. An int: the count of blank entries of that list or
-		/// array field; a string: a component type that the field's object also carries; null: nothing.</summary>
+		/// (behaviour type name, field name) when a placeholder is filled ("gameObject": the behaviour's own object; "field[i]",
+		/// "field[i].x", "field.x": an entry and a field of its behaviour). A row, or an object[] of rows: an int, the count of
+		/// blank entries of that list or array field; a string, a component type that the field's object also carries; a
+		/// (string[] names, string component), children of the field's object; a PrefabValue, an inspector value; null: nothing.</summary>
 		public static Func<string, string, object> PrefabRow;
+		/// <summary>The prefab table's resources rows (set by the player): the behaviours that the placeholder of a resource path
+		/// also carries, beside the one named after its last part; null: none.</summary>
+		public static Func<string, string[]> PrefabResource;
 
 		static string resourcesRoot;
 		/// <summary>Folder that Resources.Load reads; default: the first "src/Resources" found upward from the current directory.</summary>
@@ -638,5 +643,16 @@ namespace UnityEngine
 			}
 			return Path.Combine(Directory.GetCurrentDirectory(), relative);
 		}
+	}
+}
+
+namespace UnityEngine
+{
+	/// <summary>A values row of the prefab table: a plain inspector value (an enum member's name, a number, a bool), "active false"
+	/// (the object starts inactive) or "=otherField" (the same object as another field of the behaviour).</summary>
+	public sealed class PrefabValue
+	{
+		public readonly string Text;
+		public PrefabValue(string text) { Text = text; }
 	}
 }

@@ -1,7 +1,8 @@
 // Engine stand-in (UnityEngine.Resources, TextAsset, ResourceRequest): text assets are read from the resource folder
 // (EngineLoop.ResourcesRoot, default src/Resources found upward from the current directory), trying the path as given
 // and with the usual text-asset extensions. A path with no file gives a placeholder prefab: a GameObject asset named
-// after the path's last part, carrying the game MonoBehaviour of that name when one exists (see Cloner for how
+// after the path's last part, carrying the game MonoBehaviour of that name when one exists and the ones that the prefab
+// table's resources rows (EngineLoop.PrefabResource) name for that path (see Cloner for how
 // instantiating it fills its fields). Other asset types (textures, clips...) are blank objects of that type.
 using System;
 using System.Collections.Generic;
@@ -65,6 +66,11 @@ namespace UnityEngine
 			var go = new GameObject(last, true) { isPlaceholder = true };
 			var t = EngineLoop.FindType(last, typeof(MonoBehaviour));
 			if (t != null) EngineLoop.Attach(go, (Component)Activator.CreateInstance(t, true));
+			foreach (var name in EngineLoop.PrefabResource?.Invoke(path) ?? new string[0])
+			{
+				var extra = EngineLoop.FindType(name, typeof(MonoBehaviour));
+				if (extra != null && go.GetComponent(extra) == null) EngineLoop.Attach(go, (Component)Activator.CreateInstance(extra, true));
+			}
 			cache[key] = go;
 			return go;
 		}

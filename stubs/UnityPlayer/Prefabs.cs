@@ -1,12 +1,19 @@
-// The player stand-in's prefab table, beside the scene table: what a prefab's (or a scene object's) inspector would hold that
-// the code reads and that no code creates. Data only, handed to the engine stand-in's placeholder fill through one hook
-// (EngineLoop.PrefabRow), as Scenes.Register hands it scene loading. Two kinds of row, each with where the code reads it:
-// - lists: (behaviour, list or array field, count): the field gets that many blank entries, children named after the field
-//   and their index, each carrying the element type and filled by the same rule;
-// - components: (behaviour, field, component): the object that the field points at also carries that component (the field
-//   "gameObject": the behaviour's own object, a prefab's root).
-//   and their index, each carrying the element type and filled by the same rule (an Animation field: that many blank clips);
-// - components: (behaviour, field, component): the object that the field points at also carries that component.
+// The player stand-in's prefab table, beside the scene table: what a prefab's (or a scene object's) inspector and hierarchy
+// would hold that the code reads and that no code creates. Data only, handed to the engine stand-in's placeholder fill
+// through one hook (EngineLoop.PrefabRow, and EngineLoop.PrefabResource for the resources rows), as Scenes.Register hands
+// it scene loading. Five kinds of row, each with a comment saying where the code reads it:
+// - lists (behaviour, list or array field, count): the field gets that many blank entries, children named after the
+//   field and their index, each carrying the element type and filled by the same rule (an Animation field: that many
+//   blank clips);
+// - components (behaviour, field, component): the object that the field points at also carries that component (the
+//   field "gameObject": the behaviour's own object, a prefab's root);
+// - children (behaviour, field, child names, component): the object that the field points at gets children of those
+//   names, in that order, each carrying that component and filled by the same rule ("a/b": a grandchild b under a;
+//   "*": a child named like its parent);
+// - values (behaviour, field, value): a plain inspector value, through an entry where one is meant ("list[2].x",
+//   "field.x"), "active false" (the object starts inactive) or "=otherField" (the same object as another field);
+// - resources (resource path, behaviour): the placeholder that Resources.Load gives for that path also carries that
+//   behaviour.
 // A field hidden in the inspector ([HideInInspector]) that a row names is filled too: the prefab holds it.
 // No texts, sprites or positions: what the code writes into the entries comes from the code.
 using System.Collections.Generic;
@@ -68,6 +75,7 @@ namespace UnityPlayer
 			// UI_Equip_List.Show shows uiEquipList[0..4], one per kind (bow, sight, stabilizer, arm, arrow)
 			("UI_Equip_List", "uiEquipList", 5),
 			// UI_MainMenu_ChestList.Show numbers its entries as the four chest slots (1..4) of the player's chest data
+			// (chest_classic_data's has_chest_1..4, Show(i + 1)); UI_MainMenu.SetTutorialPanel (:111) reads slot 0
 			("UI_MainMenu_ChestList", "uiChestLists", 4),
 			// UI_Shop_List_Chest.UpdateState reads uiChestList[0..2] (the shop's gold, platinum and diamond chests)
 			("UI_Shop_List_Chest", "uiChestList", 3),
@@ -98,9 +106,6 @@ namespace UnityPlayer
 			// SpringContenSc.GenerateOppPhotos: without social photos the scroll's pictures come from DefaultTexList only, and
 			// SetUITexture reads entry 0 of what it built
 			("SpringContenSc", "DefaultTexList", 1),
-			// UI_MainMenu_ChestList.uiChestLists: the four chest slots that the game numbers (chest_classic_data's
-			// has_chest_1..4, Show(i + 1)); UI_MainMenu.SetTutorialPanel (:111) reads slot 0
-			("UI_MainMenu_ChestList", "uiChestLists", 4),
 		};
 
 		static readonly (string owner, string field, string component)[] components =
@@ -137,13 +142,46 @@ namespace UnityPlayer
 			("UI_GO_Common_Player", "objRightWinTitle", "UI_AnimationCtrl"),
 		};
 
-		static readonly Dictionary<(string, string), object> rows = new Dictionary<(string, string), object>();
+		static readonly (string owner, string field, string[] names, string component)[] children =
+		{
+		};
+
+		static readonly (string owner, string field, string value)[] values =
+		{
+		};
+
+		static readonly (string path, string behaviour)[] resources =
+		{
+			// UI_CoinGemAnim_Creator.Init (:34) takes the coin flight's CoinGemAnimCtr from the prefab UIPrefab/UI_CoinGemAnimCtr
+			("UIPrefab/UI_CoinGemAnimCtr", "CoinGemAnimCtr"),
+			// UI_OnSale_Creator.Init (:44) takes the sale screen's UI_OnSale from the prefab UIPrefab/UI_Sale
+			("UIPrefab/UI_Sale", "UI_OnSale"),
+		};
+
+		static readonly Dictionary<(string, string), List<object>> rows = new Dictionary<(string, string), List<object>>();
+		static readonly Dictionary<string, List<string>> resourceRows = new Dictionary<string, List<string>>();
 
 		public static void Register()
 		{
-			foreach (var (owner, field, count) in lists) rows[(owner, field)] = count;
-			foreach (var (owner, field, component) in components) rows[(owner, field)] = component;
-			EngineLoop.PrefabRow = (owner, field) => rows.TryGetValue((owner, field), out var row) ? row : null;
+			rows.Clear();
+			resourceRows.Clear();
+			foreach (var (owner, field, count) in lists) Add(owner, field, count);
+			foreach (var (owner, field, component) in components) Add(owner, field, component);
+			foreach (var (owner, field, names, component) in children) Add(owner, field, (names, component));
+			foreach (var (owner, field, value) in values) Add(owner, field, new PrefabValue(value));
+			foreach (var (path, behaviour) in resources)
+			{
+				if (!resourceRows.TryGetValue(path, out var list)) resourceRows[path] = list = new List<string>();
+				list.Add(behaviour);
+			}
+			EngineLoop.PrefabRow = (owner, field) => rows.TryGetValue((owner, field), out var row) ? row.ToArray() : null;
+			EngineLoop.PrefabResource = path => resourceRows.TryGetValue(path, out var list) ? list.ToArray() : null;
+		}
+
+		static void Add(string owner, string field, object row)
+		{
+			if (!rows.TryGetValue((owner, field), out var list)) rows[(owner, field)] = list = new List<object>();
+			list.Add(row);
 		}
 	}
 }
