@@ -77,6 +77,9 @@ namespace UnityPlayer
 			// UI_MainMenu_ChestList.Show numbers its entries as the four chest slots (1..4) of the player's chest data
 			// (chest_classic_data's has_chest_1..4, Show(i + 1)); UI_MainMenu.SetTutorialPanel (:111) reads slot 0
 			("UI_MainMenu_ChestList", "uiChestLists", 4),
+			// UI_DownHomeButtons.ShowEquipTutorial (:479) points the equip tutorial's tip at oDividingLine[1]; the layout loops
+			// (:737-834) move the dividing lines between the five home buttons: four, as its initializer makes them
+			("UI_DownHomeButtons", "oDividingLine", 4),
 			// UI_Shop_List_Chest.UpdateState reads uiChestList[0..2] (the shop's gold, platinum and diamond chests)
 			("UI_Shop_List_Chest", "uiChestList", 3),
 			// UI_Equip_Detail_Normal.UpdateState_Common shows one property row per entry of the item's property list, which the
