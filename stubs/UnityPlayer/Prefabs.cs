@@ -109,6 +109,9 @@ namespace UnityPlayer
 			// SpringContenSc.GenerateOppPhotos: without social photos the scroll's pictures come from DefaultTexList only, and
 			// SetUITexture reads entry 0 of what it built
 			("SpringContenSc", "DefaultTexList", 1),
+			// ChestAnim.Show (:20) takes the chest model's animation states into chestAnimState, and setCurrChestState plays
+			// chestAnimState[0..3] (fall, hold, open, open again)
+			("ChestAnim", "chestAnimation", 4),
 		};
 
 		static readonly (string owner, string field, string component)[] components =
@@ -159,6 +162,12 @@ namespace UnityPlayer
 			("UIPrefab/UI_CoinGemAnimCtr", "CoinGemAnimCtr"),
 			// UI_OnSale_Creator.Init (:44) takes the sale screen's UI_OnSale from the prefab UIPrefab/UI_Sale
 			("UIPrefab/UI_Sale", "UI_OnSale"),
+			// ChestOpenAnimCtrl.LoadResource (ChestOpenCtrl.cs:100) takes the chest model's ChestAnim from the model that
+			// LoadChestCtrl.InstantiateChests loads, Chests/baoXiang_NN by the chest's ChestType (the chest_kind of its table row):
+			// the Starter, Bronze and Amateur chests (1), the Silver and Professional (2), the Gold (3)
+			("Chests/baoXiang_01", "ChestAnim"),
+			("Chests/baoXiang_02", "ChestAnim"),
+			("Chests/baoXiang_03", "ChestAnim"),
 		};
 
 		static readonly Dictionary<(string, string), List<object>> rows = new Dictionary<(string, string), List<object>>();

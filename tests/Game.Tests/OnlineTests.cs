@@ -312,8 +312,10 @@ public class OnlineTests
     }
 
     /// <summary>
-    /// The chest of slot 0 (the Starter Chest that the guided match gives): unlocked, sped up with gems, opened (gold
-    /// and bow cards added), and the bow upgraded with those cards and gold; a second upgrade lacks cards and is refused.
+    /// The chest of slot 0 (the Starter Chest that the guided match gives): unlocked, sped up with gems, opened: it pays its
+    /// GuideChest row (100 gold, 5 gems, 3 Oak Bow, 2 Leather Guard and 1 Iron Sight cards, 10 steel arrows); the daily offer
+    /// "Oak Bow X 10" (ShopCardFree 2, 50 gold) adds its CardGroup's ten cards, and the bow is upgraded with the cards and
+    /// gold of its level's row; a second upgrade lacks cards and is refused.
     /// </summary>
     [Fact]
     public void ChestOpenedThenBowUpgradedWithCardsAndGold()
@@ -331,24 +333,38 @@ public class OnlineTests
             net.BuyTimeChestRequest(1, 1, 1);
             Pump(net, () => OnlineData.ccChestBuyTimeResponse != null);
             Assert.True(OnlineData.ccChestBuyTimeResponse.IsSuccess);
-            Assert.True(PlayerDataLoader.GetPlayerData().gem < GameServerStandIn.PlayerStore.StartGem);
+            long gem = PlayerDataLoader.GetPlayerData().gem;
+            Assert.True(gem < GameServerStandIn.PlayerStore.StartGem);
             OnlineData.ccChestOpenResponse = null;
             net.OpenChestRequest(ChestOpenType.mainmenu_1_VS_1, 1, 1, 1);
             Pump(net, () => OnlineData.ccChestOpenResponse != null);
             Assert.True(OnlineData.ccChestOpenResponse.IsSuccess);
+            CCChestReward reward = OnlineData.ccChestOpenResponse.ChestReward;
+            Assert.Equal(new[] { 1003, 1001, 1002 }, reward.CardEquipKindList);
+            Assert.Equal(new[] { 1, 2, 3 }, reward.CardEquipCountList);
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGold + 100, PlayerDataLoader.GetPlayerData().gold);
+            Assert.Equal(gem + 5, PlayerDataLoader.GetPlayerData().gem);
+            Assert.Equal(10, PlayerDataLoader.GetPlayerData().equip_data.GetEquipArrowItemByType(2001).number);
+            Assert.Equal(3, PlayerDataLoader.GetPlayerData().equip_data.GetEquipOthersItem(EquipType.bow, 1002).owned_card);
+
+            OnlineData.ccBuyShopResponse = null;
+            net.BuyShopRequest(ShopBuyType.ShopBuyFreeCard, 2);
+            Pump(net, () => OnlineData.ccBuyShopResponse != null);
+            Assert.Equal(new[] { 1002 }, OnlineData.ccBuyShopResponse.ChestReward.CardEquipKindList);
+            Assert.Equal(new[] { 10 }, OnlineData.ccBuyShopResponse.ChestReward.CardEquipCountList);
             long gold = PlayerDataLoader.GetPlayerData().gold;
-            Assert.Equal(GameServerStandIn.PlayerStore.StartGold + OnlineData.ccChestOpenResponse.ChestReward.Gold, gold);
-            EquipData equip = PlayerDataLoader.GetPlayerData().equip_data;
-            Assert.Equal(20, equip.equip_bow[0].owned_card);
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGold + 100 - 50, gold);
 
             OnlineData.ccEquipOperateResponse = null;
-            net.EquipOperateRequest(EquipType.bow, equip.equip_bow[0].type, 0);
+            net.EquipOperateRequest(EquipType.bow, 1002, 0);
             Pump(net, () => OnlineData.ccEquipOperateResponse != null);
             Assert.True(OnlineData.ccEquipOperateResponse.IsResultSuccess);
-            Assert.Equal(2, PlayerDataLoader.GetPlayerData().equip_data.equip_bow[0].level);
-            Assert.True(PlayerDataLoader.GetPlayerData().gold < gold);
+            EquipOthers bow = PlayerDataLoader.GetPlayerData().equip_data.GetEquipOthersItem(EquipType.bow, 1002);
+            Assert.Equal(2, bow.level);
+            Assert.Equal(3, bow.owned_card);
+            Assert.Equal(gold - 100, PlayerDataLoader.GetPlayerData().gold);
             OnlineData.ccEquipOperateResponse = null;
-            net.EquipOperateRequest(EquipType.bow, equip.equip_bow[0].type, 0);
+            net.EquipOperateRequest(EquipType.bow, 1002, 0);
             Pump(net, () => OnlineData.ccEquipOperateResponse != null);
             Assert.False(OnlineData.ccEquipOperateResponse.IsResultSuccess);
         }
