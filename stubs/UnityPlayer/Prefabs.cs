@@ -143,14 +143,38 @@ namespace UnityPlayer
 			("UI_GO_Common_Player", "objLeftWinTitle", "UI_AnimationCtrl"),
 			// and the opponent's (:179, a loss)
 			("UI_GO_Common_Player", "objRightWinTitle", "UI_AnimationCtrl"),
+			// UI_Rank_League_Rank.cs:196, UI_Rank_Global.cs:99 and UI_Rank_Challenge_Ranking.cs:276 lay their rows out with
+			// uiWrapContentEx.Init, which finds the scroll view's UIPanel above the wrap content (UIWrapContentEx.CacheScrollView):
+			// the wrap content lies on the scroll view's object (values: uiWrapContentEx =uiScrollView)
+			("UI_Rank_League_Rank", "uiScrollView", "UIPanel"),
+			("UI_Rank_League_Rank", "uiScrollView", "UIWrapContentEx"),
+			("UI_Rank_Global", "uiScrollView", "UIPanel"),
+			("UI_Rank_Global", "uiScrollView", "UIWrapContentEx"),
+			("UI_Rank_Challenge_Ranking", "uiScrollView", "UIPanel"),
+			("UI_Rank_Challenge_Ranking", "uiScrollView", "UIWrapContentEx"),
 		};
 
 		static readonly (string owner, string field, string[] names, string component)[] children =
 		{
+			// the wrap contents' recycled rows (UIWrapContentEx.Init walks mTrans.GetChild(i)), each read with GetComponent in
+			// OnInitializeItem: UI_Rank_League_Rank.cs:235, UI_Rank_Global.cs:315, UI_Rank_Challenge_Ranking.cs:324; only the
+			// layout fixes how many: 8
+			("UI_Rank_League_Rank", "uiScrollView", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_Rank_League_Item"),
+			("UI_Rank_Global", "uiScrollView", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_Rank_Global_Item"),
+			("UI_Rank_Challenge_Ranking", "uiScrollView", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_ChallengeLevel_Rank_Ranking_Item"),
 		};
 
 		static readonly (string owner, string field, string value)[] values =
 		{
+			// the wrap content lies on its scroll view's object (UIWrapContentEx.CacheScrollView takes the panel's UIScrollView)
+			("UI_Rank_League_Rank", "uiWrapContentEx", "=uiScrollView"),
+			("UI_Rank_Global", "uiWrapContentEx", "=uiScrollView"),
+			("UI_Rank_Challenge_Ranking", "uiWrapContentEx", "=uiScrollView"),
+			// the lists scroll vertically: each Init gives the range -(count - 1)..0, which a vertical wrap content counts
+			// downward from the first row (UIWrapContentEx.RealIndexOf)
+			("UI_Rank_League_Rank", "uiScrollView.movement", "Vertical"),
+			("UI_Rank_Global", "uiScrollView.movement", "Vertical"),
+			("UI_Rank_Challenge_Ranking", "uiScrollView.movement", "Vertical"),
 		};
 
 		static readonly (string path, string behaviour)[] resources =
