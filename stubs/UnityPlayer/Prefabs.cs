@@ -151,6 +151,17 @@ namespace UnityPlayer
 
 		static readonly (string owner, string field, string value)[] values =
 		{
+			// UI_Common's panels that their code only ever shows with SetActive(true) (UI_Common.ShowWindow: UI_Common_UnfinishedGame.cs:26,
+			// UI_FightingCommon.cs:64/101, UI_Friends.cs:505, UI_Dist_tips.cs:52, UI_LittleTips.cs:74, UI_GameOver_ShowTip.cs:26,
+			// UI_ChallengeStartTips.cs:58, UI_Common_LinkFacebook_tips.cs:64) and hides at UI_Common.HideWindow(All): they start hidden
+			("UI_Common", "uiUnfinishedGame", "active false"),
+			("UI_Common", "uiFightingCommon", "active false"),
+			("UI_Common", "uiFriendsInviteTips", "active false"),
+			("UI_Common", "uiDistTips", "active false"),
+			("UI_Common", "uiLittleTips", "active false"),
+			("UI_Common", "uiGameOverShowTip", "active false"),
+			("UI_Common", "uiChallengeStartTips", "active false"),
+			("UI_Common", "uiCommonLinkFacebookTips", "active false"),
 		};
 
 		static readonly (string path, string behaviour)[] resources =
