@@ -146,6 +146,9 @@ namespace UnityPlayer
 			("UI_GO_Common_Player", "objLeftWinTitle", "UI_AnimationCtrl"),
 			// and the opponent's (:179, a loss)
 			("UI_GO_Common_Player", "objRightWinTitle", "UI_AnimationCtrl"),
+			// UI_MiniGamesSpin_VideoTips.Show (:32) plays its ui_AnimationCtrl when the free spin's reward has flown
+			// (UI_MiniGames_Spin.AfterGetRewardChangeBtn :1481); no code sets it (hidden in the inspector, held by the prefab)
+			("UI_MiniGamesSpin_VideoTips", "ui_AnimationCtrl", "UI_AnimationCtrl"),
 		};
 
 		static readonly (string owner, string field, string[] names, string component)[] children =
@@ -154,6 +157,9 @@ namespace UnityPlayer
 
 		static readonly (string owner, string field, string value)[] values =
 		{
+			// the roulette's video offer starts hidden: the code only shows it (UI_MiniGames_Spin.cs:1112, :1481, once the
+			// free spin's reward has flown) and it hides itself (UI_MiniGamesSpin_VideoTips.Hide)
+			("UI_MiniGames_Spin", "uiMiniGamesSpinVideoTips", "active false"),
 		};
 
 		static readonly (string path, string behaviour)[] resources =

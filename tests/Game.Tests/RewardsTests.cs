@@ -9,6 +9,20 @@ using com.simple.proto;
 /// </summary>
 public class RewardsTests
 {
+	/// <summary>The coin flights' timings, beside UI_Manage as the player's scene table puts them (Coin_MoveTimeCtrl).</summary>
+	internal static void CoinFlightTimes()
+	{
+		UI_Manage.Instance.gameObject.AddComponent<Coin_MoveTimeCtrl>();
+	}
+
+	/// <summary>A claim's coins or gems fly (UI_CoinGemAnimCtr's pieces are out), then all have landed.</summary>
+	internal static void CoinsFlyAndLand(NetMgr net)
+	{
+		Func<int> flying = () => MonoInstance<CoinGemAnimCtr>.instance.GetComponentsInChildren<ChestOpen_CoinGemMoveAnim>().Length;
+		ScreensTests.Run(net, () => MonoInstance<CoinGemAnimCtr>.instance != null && flying() > 0);
+		ScreensTests.Run(net, () => flying() == 0);
+	}
+
 	/// <summary>
 	/// The quest screen lists the three daily quests with their QuestList goals and progress; the collect of a quest
 	/// whose count is not reached sends no claim: the row and the gold stay as they were.

@@ -50,7 +50,7 @@ public class ScreensTests
 	}
 	/// <summary>
 	/// The mail screen opened after a login: it asks the server stand-in for the mails, lists the welcome mail as a
-	/// row, and Collect in the row's detail takes its gold into the player's data.
+	/// row, and Collect in the row's detail takes its gold into the player's data; its coins fly to the top bar and land.
 	/// </summary>
 	[Fact]
 	public void MailScreen_ListsTheServersMail_AndCollectAddsItsGold()
@@ -61,6 +61,7 @@ public class ScreensTests
 		{
 			// The tables, UI_Manage and the first scene's parts come up with the login, as for the other online jobs.
 			server = OnlineTests.StartAndLogin(out net);
+			RewardsTests.CoinFlightTimes();
 
 			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Mail_Show, null);
 			UI_Mail mail = MonoInstance<UI_Mail>.instance;
@@ -75,6 +76,7 @@ public class ScreensTests
 			mail.uiMailDetail.btCollect.gameObject.SendMessage("OnClick");
 			Run(net, () => PlayerDataLoader.GetPlayerData().gold > gold);
 			Assert.Equal(gold + OnlineData.ccGetMailsResponse.GetMails(0).RewardCount, PlayerDataLoader.GetPlayerData().gold);
+			RewardsTests.CoinsFlyAndLand(net);
 		}
 		finally
 		{
