@@ -155,6 +155,9 @@ namespace UnityPlayer
 			("UI_Rank_Global", "uiScrollView", "UIWrapContentEx"),
 			("UI_Rank_Challenge_Ranking", "uiScrollView", "UIPanel"),
 			("UI_Rank_Challenge_Ranking", "uiScrollView", "UIWrapContentEx"),
+			// UI_MiniGamesSpin_VideoTips.Show (:32) plays its ui_AnimationCtrl when the free spin's reward has flown
+			// (UI_MiniGames_Spin.AfterGetRewardChangeBtn :1481); no code sets it (hidden in the inspector, held by the prefab)
+			("UI_MiniGamesSpin_VideoTips", "ui_AnimationCtrl", "UI_AnimationCtrl"),
 		};
 
 		static readonly (string owner, string field, string[] names, string component)[] children =
@@ -189,6 +192,9 @@ namespace UnityPlayer
 			("UI_Common", "uiGameOverShowTip", "active false"),
 			("UI_Common", "uiChallengeStartTips", "active false"),
 			("UI_Common", "uiCommonLinkFacebookTips", "active false"),
+			// the roulette's video offer starts hidden: the code only shows it (UI_MiniGames_Spin.cs:1112, :1481, once the
+			// free spin's reward has flown) and it hides itself (UI_MiniGamesSpin_VideoTips.Hide)
+			("UI_MiniGames_Spin", "uiMiniGamesSpinVideoTips", "active false"),
 		};
 
 		static readonly (string path, string behaviour)[] resources =
