@@ -28,6 +28,7 @@ public class UI_OfflineLevel : MonoInstance<UI_OfflineLevel>, UIBase
 
         uiOfflineIsEnterLevel.Hide();
         uiOfflineHeartStore.Hide(null);
+        offlineLevelCtrl.offlineLevel_List.CreateItems();
         offlineLevelCtrl.Show();
         uiOfflineLevelChoose.Show();
         uiOfflineLevelChoose.UpdateTimeAndHeart();

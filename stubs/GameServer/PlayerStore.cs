@@ -318,6 +318,12 @@ namespace GameServerStandIn
                 classic.AddClassicLevelInfos(CCClassicLevel.CreateBuilder().SetId(Tables.Int(row, "ID"))
                     .SetHasUnlocked(p.Trophy >= Tables.Int(row, "trophy_need_min")).Build());
             b.SetClassicData(classic.Build());
+            // the offline levels: each level's best score and whether its reward was taken (SINGLE_LEVEL_UPDATE and _REWARD),
+            // which the client's level map reads back after a restart (LevelSingleLoader.GetLevelSingleRealtimeData)
+            CCSingleData.Builder single = CCSingleData.CreateBuilder();
+            foreach (KeyValuePair<int, int> l in p.LevelScores)
+                single.AddLevelInfos(CCSingleLevel.CreateBuilder().SetId(l.Key).SetSumScores(l.Value).SetHasGetReward(p.LevelRewarded.Contains(l.Key)).Build());
+            b.SetSingleData(single.Build());
             // the roulette: paid spins left and the last free spin (UI_MiniGames_Spin.GetRewardSuccess copies it)
             b.SetGamblingRoulette(CCGamblingRoulette.CreateBuilder().SetPayGamblingTimes(p.RouletteSpins)
                 .SetFreeLastRewardStartTimeMil(p.RouletteLastFreeMil).Build());

@@ -109,6 +109,8 @@ namespace UnityPlayer
 			// SpringContenSc.GenerateOppPhotos: without social photos the scroll's pictures come from DefaultTexList only, and
 			// SetUITexture reads entry 0 of what it built
 			("SpringContenSc", "DefaultTexList", 1),
+			// UI_OfflineLevel_IsEnterLevel.UpdateState (:94-101) writes the bronze, silver and gold scores under sStart[0..2]
+			("UI_OfflineLevel_IsEnterLevel", "sStart", 3),
 		};
 
 		static readonly (string owner, string field, string component)[] components =
@@ -143,14 +145,36 @@ namespace UnityPlayer
 			("UI_GO_Common_Player", "objLeftWinTitle", "UI_AnimationCtrl"),
 			// and the opponent's (:179, a loss)
 			("UI_GO_Common_Player", "objRightWinTitle", "UI_AnimationCtrl"),
+			// UI_Offline_GameOver.SetLevelMaterial (:215) and AnimationInListener (:244) aim each won star's fly-in at its place
+			// (uiAnimationCtrl[i].GetComponent<TweenPosition>())
+			("UI_Offline_GameOver", "uiAnimationCtrl[0]", "TweenPosition"),
+			("UI_Offline_GameOver", "uiAnimationCtrl[1]", "TweenPosition"),
+			("UI_Offline_GameOver", "uiAnimationCtrl[2]", "TweenPosition"),
 		};
 
 		static readonly (string owner, string field, string[] names, string component)[] children =
 		{
+			// UI_OfflineLevel_List.CreateItems (:54-75) makes its first children (GetChild(i), one per LevelSingle row) the map's level nodes
+			("UI_OfflineLevel_List", "gameObject", new[] { "uiLists0", "uiLists1", "uiLists2" }, "UI_OfflineLevel_Item"),
+			// UI_OfflineLevel_Item.GetMeshRenderer (:236-258) finds a node's parts by name: its number (Contains("_shuZi")), its
+			// star group (Contains("_guanQiaXing_"), whose first three children are the stars), the line to the next node
+			// (Contains("_lianJie_")) and its base, the child named like the node
+			("UI_OfflineLevel_Item", "gameObject", new[] { "n_shuZi", "n_guanQiaXing_/mLevelStarts0", "n_guanQiaXing_/mLevelStarts1",
+				"n_guanQiaXing_/mLevelStarts2", "n_lianJie_", "*" }, "MeshRenderer"),
+			// the base is the click target (GetMeshRenderer :260-271): EnableButtons (:338) turns its collider on, and the map's
+			// touch (OfflineLevelCtrl.cs:239-249) hits it
+			("UI_OfflineLevel_Item", "gameObject", new[] { "*" }, "BoxCollider"),
+			// UI_OfflineLevel_IsEnterLevel.UpdateState (:96-100) writes each star's score into its first child's UILabel
+			("UI_OfflineLevel_IsEnterLevel", "sStart[0]", new[] { "sStart0" }, "UILabel"),
+			("UI_OfflineLevel_IsEnterLevel", "sStart[1]", new[] { "sStart0" }, "UILabel"),
+			("UI_OfflineLevel_IsEnterLevel", "sStart[2]", new[] { "sStart0" }, "UILabel"),
 		};
 
 		static readonly (string owner, string field, string value)[] values =
 		{
+			// UI_OfflineLevel_IsEnterLevel.ButtonOnClicked (:317) starts the flying heart at its tween's from (animTran.from): the
+			// tween's own place
+			("UI_OfflineLevel_IsEnterLevel", "animTran.from", "=animTran"),
 		};
 
 		static readonly (string path, string behaviour)[] resources =
