@@ -112,6 +112,8 @@ namespace UnityPlayer
 			// ChestAnim.Show (:20) takes the chest model's animation states into chestAnimState, and setCurrChestState plays
 			// chestAnimState[0..3] (fall, hold, open, open again)
 			("ChestAnim", "chestAnimation", 4),
+			// UI_OfflineLevel_IsEnterLevel.UpdateState (:94-101) writes the bronze, silver and gold scores under sStart[0..2]
+			("UI_OfflineLevel_IsEnterLevel", "sStart", 3),
 		};
 
 		static readonly (string owner, string field, string component)[] components =
@@ -158,6 +160,11 @@ namespace UnityPlayer
 			// UI_MiniGamesSpin_VideoTips.Show (:32) plays its ui_AnimationCtrl when the free spin's reward has flown
 			// (UI_MiniGames_Spin.AfterGetRewardChangeBtn :1481); no code sets it (hidden in the inspector, held by the prefab)
 			("UI_MiniGamesSpin_VideoTips", "ui_AnimationCtrl", "UI_AnimationCtrl"),
+			// UI_Offline_GameOver.SetLevelMaterial (:215) and AnimationInListener (:244) aim each won star's fly-in at its place
+			// (uiAnimationCtrl[i].GetComponent<TweenPosition>())
+			("UI_Offline_GameOver", "uiAnimationCtrl[0]", "TweenPosition"),
+			("UI_Offline_GameOver", "uiAnimationCtrl[1]", "TweenPosition"),
+			("UI_Offline_GameOver", "uiAnimationCtrl[2]", "TweenPosition"),
 		};
 
 		static readonly (string owner, string field, string[] names, string component)[] children =
@@ -168,6 +175,20 @@ namespace UnityPlayer
 			("UI_Rank_League_Rank", "uiScrollView", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_Rank_League_Item"),
 			("UI_Rank_Global", "uiScrollView", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_Rank_Global_Item"),
 			("UI_Rank_Challenge_Ranking", "uiScrollView", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_ChallengeLevel_Rank_Ranking_Item"),
+			// UI_OfflineLevel_List.CreateItems (:54-75) makes its first children (GetChild(i), one per LevelSingle row) the map's level nodes
+			("UI_OfflineLevel_List", "gameObject", new[] { "uiLists0", "uiLists1", "uiLists2" }, "UI_OfflineLevel_Item"),
+			// UI_OfflineLevel_Item.GetMeshRenderer (:236-258) finds a node's parts by name: its number (Contains("_shuZi")), its
+			// star group (Contains("_guanQiaXing_"), whose first three children are the stars), the line to the next node
+			// (Contains("_lianJie_")) and its base, the child named like the node
+			("UI_OfflineLevel_Item", "gameObject", new[] { "n_shuZi", "n_guanQiaXing_/mLevelStarts0", "n_guanQiaXing_/mLevelStarts1",
+				"n_guanQiaXing_/mLevelStarts2", "n_lianJie_", "*" }, "MeshRenderer"),
+			// the base is the click target (GetMeshRenderer :260-271): EnableButtons (:338) turns its collider on, and the map's
+			// touch (OfflineLevelCtrl.cs:239-249) hits it
+			("UI_OfflineLevel_Item", "gameObject", new[] { "*" }, "BoxCollider"),
+			// UI_OfflineLevel_IsEnterLevel.UpdateState (:96-100) writes each star's score into its first child's UILabel
+			("UI_OfflineLevel_IsEnterLevel", "sStart[0]", new[] { "sStart0" }, "UILabel"),
+			("UI_OfflineLevel_IsEnterLevel", "sStart[1]", new[] { "sStart0" }, "UILabel"),
+			("UI_OfflineLevel_IsEnterLevel", "sStart[2]", new[] { "sStart0" }, "UILabel"),
 		};
 
 		static readonly (string owner, string field, string value)[] values =
@@ -195,6 +216,9 @@ namespace UnityPlayer
 			// the roulette's video offer starts hidden: the code only shows it (UI_MiniGames_Spin.cs:1112, :1481, once the
 			// free spin's reward has flown) and it hides itself (UI_MiniGamesSpin_VideoTips.Hide)
 			("UI_MiniGames_Spin", "uiMiniGamesSpinVideoTips", "active false"),
+			// UI_OfflineLevel_IsEnterLevel.ButtonOnClicked (:317) starts the flying heart at its tween's from (animTran.from): the
+			// tween's own place
+			("UI_OfflineLevel_IsEnterLevel", "animTran.from", "=animTran"),
 		};
 
 		static readonly (string path, string behaviour)[] resources =
