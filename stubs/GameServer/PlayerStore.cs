@@ -86,6 +86,8 @@ namespace GameServerStandIn
         public long VideoLoopMil, VideoOrderDayMil;
         public int VideoOrders;
         public long LastGiftMil;
+        /// <summary>The friends' gifts sent on LastGiftMil's UTC day.</summary>
+        public int GiftsSent;
         /// <summary>Achievement levels rewarded, by "big_small" type, and the points they gave.</summary>
         public readonly Dictionary<string, int> AchievementLevels = new Dictionary<string, int>();
         public int AchievementPoints;
@@ -283,6 +285,8 @@ namespace GameServerStandIn
             b.SetHasShownRate(p.HasShownRate);
             b.SetMatchTimes(p.MatchTimes);
             b.SetIsRobot(false);
+            // the linked sign-in account, so that a player who linked it logs in no longer a guest
+            b.SetThirdAccount(RequestHandlers.Account(p));
             // the store keeps the equipped item's type; the client reads the equipped ids as the
             // table row ID of that type at its owned level
             CCEquipData.Builder equip = CCEquipData.CreateBuilder()
@@ -321,6 +325,8 @@ namespace GameServerStandIn
             // the roulette: paid spins left and the last free spin (UI_MiniGames_Spin.GetRewardSuccess copies it)
             b.SetGamblingRoulette(CCGamblingRoulette.CreateBuilder().SetPayGamblingTimes(p.RouletteSpins)
                 .SetFreeLastRewardStartTimeMil(p.RouletteLastFreeMil).Build());
+            // the friends' gifts sent today (the client allows 50 a day)
+            b.SetFriendsData(CCPlayerFriendsData.CreateBuilder().SetLastSendGiftsDayStartTime(DayStartMil(p.LastGiftMil)).SetSendGiftsNum(p.GiftsSent).Build());
             // the seven-day bonus: days claimed in this round of seven, and when the last was
             b.SetSevenDailyBonus(CCSevenDailyBonus.CreateBuilder().SetLastBonusDayStartTimeMil(p.SevenDailyLastMil)
                 .SetDailyRewardedIndex(p.SevenDailyDay).SetDailyRewardRound(1).Build());
