@@ -109,6 +109,13 @@ namespace UnityPlayer
 			// SpringContenSc.GenerateOppPhotos: without social photos the scroll's pictures come from DefaultTexList only, and
 			// SetUITexture reads entry 0 of what it built
 			("SpringContenSc", "DefaultTexList", 1),
+			// UI_ChallengeLevel_Rank_Prize_Item.Show reads lCards[0..2] (all, purple, orange cards) and the two arrow slots
+			// sArrows[0..1], lArrows[0..1] ("With 2 slots")
+			("UI_ChallengeLevel_Rank_Prize_Item", "lCards", 3),
+			("UI_ChallengeLevel_Rank_Prize_Item", "sArrows", 2),
+			("UI_ChallengeLevel_Rank_Prize_Item", "lArrows", 2),
+			// UI_Friends_LogIn_Item.SetTips shows LTips[0..2], one per PlayerOnlineState (offline, in the menu, in a match)
+			("UI_Friends_LogIn_Item", "LTips", 3),
 		};
 
 		static readonly (string owner, string field, string component)[] components =
@@ -152,6 +159,15 @@ namespace UnityPlayer
 			("UI_Rank_Global", "uiScrollView", "UIWrapContentEx"),
 			("UI_Rank_Challenge_Ranking", "uiScrollView", "UIPanel"),
 			("UI_Rank_Challenge_Ranking", "uiScrollView", "UIWrapContentEx"),
+			// the same for the challenge tab's prizes (UI_Rank_Challenge_Prize.cs:60)
+			("UI_Rank_Challenge_Prize", "uiScrollView", "UIPanel"),
+			("UI_Rank_Challenge_Prize", "uiScrollView", "UIWrapContentEx"),
+			// the friends screen's list has no scroll view field: UI_Friends_LogIn.cs:109's Init finds the panel and its scroll
+			// view on the wrap content's own object
+			("UI_Friends_LogIn", "uiWrapContentEx", "UIPanel"),
+			("UI_Friends_LogIn", "uiWrapContentEx", "UIScrollView"),
+			// UI_Friends_LogIn_Item.SetTips (UI_Friends_LogIn.cs:558) writes an offline friend's time into LTips[0].GetComponent<UILabel>()
+			("UI_Friends_LogIn_Item", "LTips[0]", "UILabel"),
 		};
 
 		static readonly (string owner, string field, string[] names, string component)[] children =
@@ -162,6 +178,10 @@ namespace UnityPlayer
 			("UI_Rank_League_Rank", "uiScrollView", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_Rank_League_Item"),
 			("UI_Rank_Global", "uiScrollView", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_Rank_Global_Item"),
 			("UI_Rank_Challenge_Ranking", "uiScrollView", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_ChallengeLevel_Rank_Ranking_Item"),
+			// UI_Rank_Challenge_Prize.cs:71
+			("UI_Rank_Challenge_Prize", "uiScrollView", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_ChallengeLevel_Rank_Prize_Item"),
+			// UI_Friends_LogIn.cs:170 and :181
+			("UI_Friends_LogIn", "uiWrapContentEx", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_Friends_LogIn_Item"),
 		};
 
 		static readonly (string owner, string field, string value)[] values =
@@ -170,11 +190,14 @@ namespace UnityPlayer
 			("UI_Rank_League_Rank", "uiWrapContentEx", "=uiScrollView"),
 			("UI_Rank_Global", "uiWrapContentEx", "=uiScrollView"),
 			("UI_Rank_Challenge_Ranking", "uiWrapContentEx", "=uiScrollView"),
+			("UI_Rank_Challenge_Prize", "uiWrapContentEx", "=uiScrollView"),
 			// the lists scroll vertically: each Init gives the range -(count - 1)..0, which a vertical wrap content counts
 			// downward from the first row (UIWrapContentEx.RealIndexOf)
 			("UI_Rank_League_Rank", "uiScrollView.movement", "Vertical"),
 			("UI_Rank_Global", "uiScrollView.movement", "Vertical"),
 			("UI_Rank_Challenge_Ranking", "uiScrollView.movement", "Vertical"),
+			("UI_Rank_Challenge_Prize", "uiScrollView.movement", "Vertical"),
+			("UI_Friends_LogIn", "uiWrapContentEx.movement", "Vertical"),
 		};
 
 		static readonly (string path, string behaviour)[] resources =
