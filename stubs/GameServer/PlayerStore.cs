@@ -351,15 +351,6 @@ namespace GameServerStandIn
             b.SetVideoFreeNew(CCVideoFreeNew.CreateBuilder().SetUpdateDayStartTimeMil(today).SetLoopUpdStartTimeMil(p.VideoLoopMil)
                 .SetLoopRewardNextId(1).SetOrderRewardIndex(p.VideoOrderDayMil == today ? p.VideoOrders : 0)
                 .SetOrderRewardNextId1(2).SetOrderRewardNextId2(2).SetOrderRewardNextId3(2).SetCountRewardNextId(1).Build());
-            // the match achievements (big type 1) count wins
-            CCAchievementSubData.Builder match = CCAchievementSubData.CreateBuilder().SetPointsCount(p.AchievementPoints);
-            foreach (Dictionary<string, string> row in Tables.Rows("AchievementList"))
-            {
-                if (Tables.Int(row, "big_type") != 1 || Tables.Int(row, "level") != 1) continue;
-                int sub = Tables.Int(row, "small_type"), level;
-                p.AchievementLevels.TryGetValue("1_" + sub, out level);
-                match.AddAchSubItems(CCAchievementSubItem.CreateBuilder().SetAchiSubType(sub).SetAchiValue(p.Wins).SetAchiRewardLevel(level).Build());
-            }
             // the league: the segment of SegmentInfo by trophies, its league id the segment's number
             int segment = Segment(p);
             b.SetLeagueData(CCLeagueData.CreateBuilder().SetLeagueId(segment).SetSegment(segment).Build());
@@ -371,8 +362,10 @@ namespace GameServerStandIn
                 .SetHasChestReward(round < ConWinNeeded.Length && conWins >= ConWinNeeded[round]);
             if (round < ConWinNeeded.Length) conWin.SetNextChestIdNew(ConWinChestId(p, round));
             b.SetConWinChest(conWin.Build());
+            // the achievements of each kind (RequestHandlers.AchievementKind)
             b.SetAchievementData(CCAchievementData.CreateBuilder().SetPointsCount(p.AchievementPoints).SetRewardPoints(p.AchievementRewardPoints)
-                .SetMatchData(match.Build()).Build());
+                .SetMatchData(RequestHandlers.AchievementKind(p, 1)).SetCupData(RequestHandlers.AchievementKind(p, 2))
+                .SetRichData(RequestHandlers.AchievementKind(p, 3)).SetChallengeData(RequestHandlers.AchievementKind(p, 4)).Build());
             // the new-player pack, once the tutorial is over: the LimitedTimeBuy rows of the client's
             // NewPlayerLimitedID, unlocked from the tutorial's end for NewPlayerPackMil; one of them bought
             // (LIMITED_TIME_BUY_REQUEST), the pack is sold out
