@@ -116,6 +116,13 @@ namespace UnityPlayer
 			("UI_ChallengeLevel_Rank_Prize_Item", "lArrows", 2),
 			// UI_Friends_LogIn_Item.SetTips shows LTips[0..2], one per PlayerOnlineState (offline, in the menu, in a match)
 			("UI_Friends_LogIn_Item", "LTips", 3),
+			// the achievement kinds (AchievementType MATCH..CHALLENGE): UI_AchieveClassify.UpdateAchieveInfo shows one entry of
+			// achievement per kind and SetSelectBtnBig (:88) numbers their buttons SelectShowachieve[i] / SelectShowachieveBig[i]
+			// by the kind's value - 1; UI_PlayerInfo_AchievePoint.Show (:65) and ShowAchieve read each kind's progress through its own
+			("UI_AchieveClassify", "achievement", 4),
+			("UI_AchieveClassify", "SelectShowachieve", 4),
+			("UI_AchieveClassify", "SelectShowachieveBig", 4),
+			("UI_PlayerInfo_AchievePoint", "achievement", 4),
 		};
 
 		static readonly (string owner, string field, string component)[] components =
@@ -168,6 +175,9 @@ namespace UnityPlayer
 			("UI_Friends_LogIn", "uiWrapContentEx", "UIScrollView"),
 			// UI_Friends_LogIn_Item.SetTips (UI_Friends_LogIn.cs:558) writes an offline friend's time into LTips[0].GetComponent<UILabel>()
 			("UI_Friends_LogIn_Item", "LTips[0]", "UILabel"),
+			// the achievement screen's list has no scroll view field either (UI_AchieveClassify.cs:143)
+			("UI_AchieveClassify", "uiWrapContentEx", "UIPanel"),
+			("UI_AchieveClassify", "uiWrapContentEx", "UIScrollView"),
 		};
 
 		static readonly (string owner, string field, string[] names, string component)[] children =
@@ -182,6 +192,8 @@ namespace UnityPlayer
 			("UI_Rank_Challenge_Prize", "uiScrollView", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_ChallengeLevel_Rank_Prize_Item"),
 			// UI_Friends_LogIn.cs:170 and :181
 			("UI_Friends_LogIn", "uiWrapContentEx", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_Friends_LogIn_Item"),
+			// UI_AchieveClassify.cs:118
+			("UI_AchieveClassify", "uiWrapContentEx", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_AchievementItem"),
 		};
 
 		static readonly (string owner, string field, string value)[] values =
@@ -198,6 +210,16 @@ namespace UnityPlayer
 			("UI_Rank_Challenge_Ranking", "uiScrollView.movement", "Vertical"),
 			("UI_Rank_Challenge_Prize", "uiScrollView.movement", "Vertical"),
 			("UI_Friends_LogIn", "uiWrapContentEx.movement", "Vertical"),
+			("UI_AchieveClassify", "uiWrapContentEx.movement", "Vertical"),
+			// each kind's entry holds its AchievementType, tied by its index (SetSelectBtnBig((int)type - 1), UI_AchieveClassify.cs:88)
+			("UI_AchieveClassify", "achievement[0].AchieveType", "MATCH"),
+			("UI_AchieveClassify", "achievement[1].AchieveType", "CUP"),
+			("UI_AchieveClassify", "achievement[2].AchieveType", "RICH"),
+			("UI_AchieveClassify", "achievement[3].AchieveType", "CHALLENGE"),
+			("UI_PlayerInfo_AchievePoint", "achievement[0].AchieveType", "MATCH"),
+			("UI_PlayerInfo_AchievePoint", "achievement[1].AchieveType", "CUP"),
+			("UI_PlayerInfo_AchievePoint", "achievement[2].AchieveType", "RICH"),
+			("UI_PlayerInfo_AchievePoint", "achievement[3].AchieveType", "CHALLENGE"),
 		};
 
 		static readonly (string path, string behaviour)[] resources =
