@@ -86,6 +86,8 @@ namespace GameServerStandIn
         public long VideoLoopMil, VideoOrderDayMil;
         public int VideoOrders;
         public long LastGiftMil;
+        /// <summary>The friends' gifts sent on LastGiftMil's UTC day.</summary>
+        public int GiftsSent;
         /// <summary>Achievement levels rewarded, by "big_small" type, and the points they gave.</summary>
         public readonly Dictionary<string, int> AchievementLevels = new Dictionary<string, int>();
         public int AchievementPoints;
@@ -283,6 +285,8 @@ namespace GameServerStandIn
             b.SetHasShownRate(p.HasShownRate);
             b.SetMatchTimes(p.MatchTimes);
             b.SetIsRobot(false);
+            // the linked sign-in account, so that a player who linked it logs in no longer a guest
+            b.SetThirdAccount(RequestHandlers.Account(p));
             // the store keeps the equipped item's type; the client reads the equipped ids as the
             // table row ID of that type at its owned level
             CCEquipData.Builder equip = CCEquipData.CreateBuilder()
@@ -327,6 +331,8 @@ namespace GameServerStandIn
             // the roulette: paid spins left and the last free spin (UI_MiniGames_Spin.GetRewardSuccess copies it)
             b.SetGamblingRoulette(CCGamblingRoulette.CreateBuilder().SetPayGamblingTimes(p.RouletteSpins)
                 .SetFreeLastRewardStartTimeMil(p.RouletteLastFreeMil).Build());
+            // the friends' gifts sent today (the client allows 50 a day)
+            b.SetFriendsData(CCPlayerFriendsData.CreateBuilder().SetLastSendGiftsDayStartTime(DayStartMil(p.LastGiftMil)).SetSendGiftsNum(p.GiftsSent).Build());
             // the seven-day bonus: days claimed in this round of seven, and when the last was
             b.SetSevenDailyBonus(CCSevenDailyBonus.CreateBuilder().SetLastBonusDayStartTimeMil(p.SevenDailyLastMil)
                 .SetDailyRewardedIndex(p.SevenDailyDay).SetDailyRewardRound(1).Build());
@@ -351,15 +357,6 @@ namespace GameServerStandIn
             b.SetVideoFreeNew(CCVideoFreeNew.CreateBuilder().SetUpdateDayStartTimeMil(today).SetLoopUpdStartTimeMil(p.VideoLoopMil)
                 .SetLoopRewardNextId(1).SetOrderRewardIndex(p.VideoOrderDayMil == today ? p.VideoOrders : 0)
                 .SetOrderRewardNextId1(2).SetOrderRewardNextId2(2).SetOrderRewardNextId3(2).SetCountRewardNextId(1).Build());
-            // the match achievements (big type 1) count wins
-            CCAchievementSubData.Builder match = CCAchievementSubData.CreateBuilder().SetPointsCount(p.AchievementPoints);
-            foreach (Dictionary<string, string> row in Tables.Rows("AchievementList"))
-            {
-                if (Tables.Int(row, "big_type") != 1 || Tables.Int(row, "level") != 1) continue;
-                int sub = Tables.Int(row, "small_type"), level;
-                p.AchievementLevels.TryGetValue("1_" + sub, out level);
-                match.AddAchSubItems(CCAchievementSubItem.CreateBuilder().SetAchiSubType(sub).SetAchiValue(p.Wins).SetAchiRewardLevel(level).Build());
-            }
             // the league: the segment of SegmentInfo by trophies, its league id the segment's number
             int segment = Segment(p);
             b.SetLeagueData(CCLeagueData.CreateBuilder().SetLeagueId(segment).SetSegment(segment).Build());
@@ -371,8 +368,10 @@ namespace GameServerStandIn
                 .SetHasChestReward(round < ConWinNeeded.Length && conWins >= ConWinNeeded[round]);
             if (round < ConWinNeeded.Length) conWin.SetNextChestIdNew(ConWinChestId(p, round));
             b.SetConWinChest(conWin.Build());
+            // the achievements of each kind (RequestHandlers.AchievementKind)
             b.SetAchievementData(CCAchievementData.CreateBuilder().SetPointsCount(p.AchievementPoints).SetRewardPoints(p.AchievementRewardPoints)
-                .SetMatchData(match.Build()).Build());
+                .SetMatchData(RequestHandlers.AchievementKind(p, 1)).SetCupData(RequestHandlers.AchievementKind(p, 2))
+                .SetRichData(RequestHandlers.AchievementKind(p, 3)).SetChallengeData(RequestHandlers.AchievementKind(p, 4)).Build());
             // the new-player pack, once the tutorial is over: the LimitedTimeBuy rows of the client's
             // NewPlayerLimitedID, unlocked from the tutorial's end for NewPlayerPackMil; one of them bought
             // (LIMITED_TIME_BUY_REQUEST), the pack is sold out

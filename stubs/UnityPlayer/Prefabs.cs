@@ -114,6 +114,20 @@ namespace UnityPlayer
 			("ChestAnim", "chestAnimation", 4),
 			// UI_OfflineLevel_IsEnterLevel.UpdateState (:94-101) writes the bronze, silver and gold scores under sStart[0..2]
 			("UI_OfflineLevel_IsEnterLevel", "sStart", 3),
+			// UI_ChallengeLevel_Rank_Prize_Item.Show reads lCards[0..2] (all, purple, orange cards) and the two arrow slots
+			// sArrows[0..1], lArrows[0..1] ("With 2 slots")
+			("UI_ChallengeLevel_Rank_Prize_Item", "lCards", 3),
+			("UI_ChallengeLevel_Rank_Prize_Item", "sArrows", 2),
+			("UI_ChallengeLevel_Rank_Prize_Item", "lArrows", 2),
+			// UI_Friends_LogIn_Item.SetTips shows LTips[0..2], one per PlayerOnlineState (offline, in the menu, in a match)
+			("UI_Friends_LogIn_Item", "LTips", 3),
+			// the achievement kinds (AchievementType MATCH..CHALLENGE): UI_AchieveClassify.UpdateAchieveInfo shows one entry of
+			// achievement per kind and SetSelectBtnBig (:88) numbers their buttons SelectShowachieve[i] / SelectShowachieveBig[i]
+			// by the kind's value - 1; UI_PlayerInfo_AchievePoint.Show (:65) and ShowAchieve read each kind's progress through its own
+			("UI_AchieveClassify", "achievement", 4),
+			("UI_AchieveClassify", "SelectShowachieve", 4),
+			("UI_AchieveClassify", "SelectShowachieveBig", 4),
+			("UI_PlayerInfo_AchievePoint", "achievement", 4),
 		};
 
 		static readonly (string owner, string field, string component)[] components =
@@ -165,6 +179,18 @@ namespace UnityPlayer
 			("UI_Offline_GameOver", "uiAnimationCtrl[0]", "TweenPosition"),
 			("UI_Offline_GameOver", "uiAnimationCtrl[1]", "TweenPosition"),
 			("UI_Offline_GameOver", "uiAnimationCtrl[2]", "TweenPosition"),
+			// the same for the challenge tab's prizes (UI_Rank_Challenge_Prize.cs:60)
+			("UI_Rank_Challenge_Prize", "uiScrollView", "UIPanel"),
+			("UI_Rank_Challenge_Prize", "uiScrollView", "UIWrapContentEx"),
+			// the friends screen's list has no scroll view field: UI_Friends_LogIn.cs:109's Init finds the panel and its scroll
+			// view on the wrap content's own object
+			("UI_Friends_LogIn", "uiWrapContentEx", "UIPanel"),
+			("UI_Friends_LogIn", "uiWrapContentEx", "UIScrollView"),
+			// UI_Friends_LogIn_Item.SetTips (UI_Friends_LogIn.cs:558) writes an offline friend's time into LTips[0].GetComponent<UILabel>()
+			("UI_Friends_LogIn_Item", "LTips[0]", "UILabel"),
+			// the achievement screen's list has no scroll view field either (UI_AchieveClassify.cs:143)
+			("UI_AchieveClassify", "uiWrapContentEx", "UIPanel"),
+			("UI_AchieveClassify", "uiWrapContentEx", "UIScrollView"),
 		};
 
 		static readonly (string owner, string field, string[] names, string component)[] children =
@@ -189,6 +215,12 @@ namespace UnityPlayer
 			("UI_OfflineLevel_IsEnterLevel", "sStart[0]", new[] { "sStart0" }, "UILabel"),
 			("UI_OfflineLevel_IsEnterLevel", "sStart[1]", new[] { "sStart0" }, "UILabel"),
 			("UI_OfflineLevel_IsEnterLevel", "sStart[2]", new[] { "sStart0" }, "UILabel"),
+			// UI_Rank_Challenge_Prize.cs:71
+			("UI_Rank_Challenge_Prize", "uiScrollView", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_ChallengeLevel_Rank_Prize_Item"),
+			// UI_Friends_LogIn.cs:170 and :181
+			("UI_Friends_LogIn", "uiWrapContentEx", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_Friends_LogIn_Item"),
+			// UI_AchieveClassify.cs:118
+			("UI_AchieveClassify", "uiWrapContentEx", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_AchievementItem"),
 		};
 
 		static readonly (string owner, string field, string value)[] values =
@@ -197,6 +229,7 @@ namespace UnityPlayer
 			("UI_Rank_League_Rank", "uiWrapContentEx", "=uiScrollView"),
 			("UI_Rank_Global", "uiWrapContentEx", "=uiScrollView"),
 			("UI_Rank_Challenge_Ranking", "uiWrapContentEx", "=uiScrollView"),
+			("UI_Rank_Challenge_Prize", "uiWrapContentEx", "=uiScrollView"),
 			// the lists scroll vertically: each Init gives the range -(count - 1)..0, which a vertical wrap content counts
 			// downward from the first row (UIWrapContentEx.RealIndexOf)
 			("UI_Rank_League_Rank", "uiScrollView.movement", "Vertical"),
@@ -219,6 +252,18 @@ namespace UnityPlayer
 			// UI_OfflineLevel_IsEnterLevel.ButtonOnClicked (:317) starts the flying heart at its tween's from (animTran.from): the
 			// tween's own place
 			("UI_OfflineLevel_IsEnterLevel", "animTran.from", "=animTran"),
+			("UI_Rank_Challenge_Prize", "uiScrollView.movement", "Vertical"),
+			("UI_Friends_LogIn", "uiWrapContentEx.movement", "Vertical"),
+			("UI_AchieveClassify", "uiWrapContentEx.movement", "Vertical"),
+			// each kind's entry holds its AchievementType, tied by its index (SetSelectBtnBig((int)type - 1), UI_AchieveClassify.cs:88)
+			("UI_AchieveClassify", "achievement[0].AchieveType", "MATCH"),
+			("UI_AchieveClassify", "achievement[1].AchieveType", "CUP"),
+			("UI_AchieveClassify", "achievement[2].AchieveType", "RICH"),
+			("UI_AchieveClassify", "achievement[3].AchieveType", "CHALLENGE"),
+			("UI_PlayerInfo_AchievePoint", "achievement[0].AchieveType", "MATCH"),
+			("UI_PlayerInfo_AchievePoint", "achievement[1].AchieveType", "CUP"),
+			("UI_PlayerInfo_AchievePoint", "achievement[2].AchieveType", "RICH"),
+			("UI_PlayerInfo_AchievePoint", "achievement[3].AchieveType", "CHALLENGE"),
 		};
 
 		static readonly (string path, string behaviour)[] resources =
