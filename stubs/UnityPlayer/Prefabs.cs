@@ -109,6 +109,10 @@ namespace UnityPlayer
 			// SpringContenSc.GenerateOppPhotos: without social photos the scroll's pictures come from DefaultTexList only, and
 			// SetUITexture reads entry 0 of what it built
 			("SpringContenSc", "DefaultTexList", 1),
+			// UI_Shop_List.Show shows each of uiOtherList; GetMoveToTarget scrolls through the arrow, gem and gold sections in that order
+			("UI_Shop_List", "uiOtherList", 3),
+			// UI_Pause_Setting.ButtonOnClicked reads settingToggle[0..2] (music, effects, vibration)
+			("UI_Pause_Setting", "settingToggle", 3),
 		};
 
 		static readonly (string owner, string field, string component)[] components =
@@ -162,6 +166,33 @@ namespace UnityPlayer
 			("UI_Common", "uiGameOverShowTip", "active false"),
 			("UI_Common", "uiChallengeStartTips", "active false"),
 			("UI_Common", "uiCommonLinkFacebookTips", "active false"),
+			// UI_Setting_Normal.ButtonOnClicked (:152-158) toggles settingToggle[0..3] as BgMusic, EffectMusic, Vibra and Notify;
+			// UI_Setting_Toggle.UpdateState shows the setting of its settingType
+			("UI_Setting_Normal", "settingToggle[0].settingType", "BgMusic"),
+			("UI_Setting_Normal", "settingToggle[1].settingType", "EffectMusic"),
+			("UI_Setting_Normal", "settingToggle[2].settingType", "Vibra"),
+			("UI_Setting_Normal", "settingToggle[3].settingType", "Notify"),
+			// UI_Pause_Setting.ButtonOnClicked toggles settingToggle[0..2] as BgMusic, EffectMusic and Vibra
+			("UI_Pause_Setting", "settingToggle[0].settingType", "BgMusic"),
+			("UI_Pause_Setting", "settingToggle[1].settingType", "EffectMusic"),
+			("UI_Pause_Setting", "settingToggle[2].settingType", "Vibra"),
+			// UI_Pause_Setting.ButtonOnClicked shows its uiPauseExit, the exit panel that UI_Pause.Show/Hide hide (UI_Pause.cs:39, :53)
+			("UI_Pause", "uiPausSetting.uiPauseExit", "=uiPauseExit"),
+			// the settings' account, report and code panels are UI_Setting's uiSettingOthers, whose panels UI_Setting.Show hides
+			// (UISettingExitHint.cs:81) and the normal and offline pages open (UI_Setting_Normal.cs:164-213, UI_Setting_Email_code.cs:131)
+			("UI_Setting", "uiSettingNormal.uiSettingOthers", "=uiSettingOthers"),
+			("UI_Setting", "uiSettingOffline.uiSettingOthers", "=uiSettingOthers"),
+			// UI_Shop_List_Others.Show lists the section of its shopBuyType: uiOtherList[0..2] are the arrow, gem and gold sections, the
+			// order that UI_Shop_List.GetMoveToTarget sums their heights in
+			("UI_Shop_List", "uiOtherList[0].shopBuyType", "Arrow"),
+			("UI_Shop_List", "uiOtherList[1].shopBuyType", "MoneyBuyGem"),
+			("UI_Shop_List", "uiOtherList[2].shopBuyType", "Gold"),
+			// UI_GameMode_Lock.Show reads its gameType for the trophies that the mode needs; UI_GameMode's four locks are the rush (ChongCi),
+			// bingo, arena and challenge modes' (UI_GameMode.cs:224-398)
+			("UI_GameMode", "uiRushGameModeLock.gameType", "ChongCi"),
+			("UI_GameMode", "uiBingoGameModeLock.gameType", "Bingo"),
+			("UI_GameMode", "uiArenaGameModeLock.gameType", "Arena"),
+			("UI_GameMode", "uiChallengeGameModeLock.gameType", "Challenge"),
 		};
 
 		static readonly (string path, string behaviour)[] resources =
