@@ -109,7 +109,9 @@ namespace GameServerStandIn
             bet = (int)System.Math.Min(bet, p.Gold);
             p.Gold -= bet;
             OpenRoom(p, invite.GameType, invite.LevelId, 1, 1, bet, first);
-            server.SendTo(p.Id, (int)ResponseType.MATCH_RESPONSE, CCMatchResponse.CreateBuilder().SetIsSuccess(true).SetMatchType(1)
+            // the second side's bingo grids are the first side's, swapped
+            if (!first) OpenMode(p, opponent);
+            server.SendTo(p.Id, (int)ResponseType.MATCH_RESPONSE, WithMode(CCMatchResponse.CreateBuilder(), p).SetIsSuccess(true).SetMatchType(1)
                 .SetGameType(invite.GameType).SetPvpType(p.RoomPvpType).SetLevelId(invite.LevelId).SetLevelIndex(1).SetIsFirst(first)
                 .SetIsStandLeft(first).SetIsNewGame(true).SetTargetMoveTime(0).SetOpponentInfo(PlayerStore.ToMessage(opponent, false))
                 .AddRangeMyTargetIds(TargetIds(p, true, first)).AddRangeOppTargetIds(TargetIds(p, false, first))

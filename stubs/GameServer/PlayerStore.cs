@@ -69,6 +69,11 @@ namespace GameServerStandIn
         public int ChallengeJoins;
         /// <summary>The challenge group joined (the client's ChallengeGroup) and the challenge matches' summed score and seconds.</summary>
         public int ChallengeGroup, ChallengeScore, ChallengeTime;
+        /// <summary>The best score of each challenge level played (ChallengeLevel id).</summary>
+        public readonly Dictionary<int, int> ChallengeLevelScores = new Dictionary<int, int>();
+        /// <summary>The arena run: joined, its ArenaType, its wins and losses; the runs finished.</summary>
+        public bool ArenaJoined;
+        public int ArenaType, ArenaWins, ArenaLosses, ArenaRuns;
         /// <summary>Today's winning streak (UTC day ConWinDayMil) and how many of its three chests (5, 8, 10 wins) are taken.</summary>
         public int ConWinCount, ConWinRound;
         public long ConWinDayMil;
@@ -118,6 +123,9 @@ namespace GameServerStandIn
         public bool RoomMyTurn;
         public int RoomBet, RoomMatchType, RoomAiScore;
         public long RoomStartMil;
+        /// <summary>A bingo match's two 5x5 grids (the player's, the opponent's); a timed match's clock has run out.</summary>
+        public readonly List<int> RoomBingoMy = new List<int>(), RoomBingoOpp = new List<int>();
+        public bool RoomTimeUp;
     }
 
     public class PlayerStore
@@ -318,6 +326,8 @@ namespace GameServerStandIn
                 classic.AddClassicLevelInfos(CCClassicLevel.CreateBuilder().SetId(Tables.Int(row, "ID"))
                     .SetHasUnlocked(p.Trophy >= Tables.Int(row, "trophy_need_min")).Build());
             b.SetClassicData(classic.Build());
+            // the modes' data: their locks, the time and bingo levels, the arena run and the challenge (Matches.cs)
+            RequestHandlers.AddModeData(p, b);
             // the roulette: paid spins left and the last free spin (UI_MiniGames_Spin.GetRewardSuccess copies it)
             b.SetGamblingRoulette(CCGamblingRoulette.CreateBuilder().SetPayGamblingTimes(p.RouletteSpins)
                 .SetFreeLastRewardStartTimeMil(p.RouletteLastFreeMil).Build());

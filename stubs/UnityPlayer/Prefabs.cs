@@ -109,6 +109,20 @@ namespace UnityPlayer
 			// SpringContenSc.GenerateOppPhotos: without social photos the scroll's pictures come from DefaultTexList only, and
 			// SetUITexture reads entry 0 of what it built
 			("SpringContenSc", "DefaultTexList", 1),
+			// UI_ArenaLevel_Select_RewardList.CreateItems copies items[0] into its 13 rows (one per win count, UpdateState :82)
+			("UI_ArenaLevel_Select_RewardList", "items", 1),
+			// UI_ArenaLevel_Select_RewardItem.UpdateState (:52) writes a chest's cards into lCards[0..2] (all, purple, orange)
+			("UI_ArenaLevel_Select_RewardItem", "lCards", 3),
+			// UI_ChallengeLevel_Join_CommonButton.UpdateState (:124) places one tab per challenge group (Amateur..Master),
+			// BtnGroup[0] first
+			("UI_ChallengeLevel_Join_CommonButton", "BtnGroup", 4),
+			// UI_Bingo_LineScore.UpdateLineScore (:39) and ShowLightScore (:97) fill a bingo grid's 25 cells (lScores[i],
+			// sScoreBack[i], sSRedcoreBack[i]) and show its full lines by LineDir (oLines[0..11]: five rows, five columns, two
+			// diagonals)
+			("UI_Bingo_LineScore", "lScores", 25),
+			("UI_Bingo_LineScore", "sScoreBack", 25),
+			("UI_Bingo_LineScore", "sSRedcoreBack", 25),
+			("UI_Bingo_LineScore", "oLines", 12),
 		};
 
 		static readonly (string owner, string field, string component)[] components =
@@ -130,6 +144,16 @@ namespace UnityPlayer
 			("UI_Level1v1_CommonItem", "gameObject", "UIWidget"),
 			// UI_LevelClassic_List.ScrollToFirstItem: uiScrollView.GetComponent<UIPanel>().clipOffset
 			("UI_LevelClassic_List", "uiScrollView", "UIPanel"),
+			// UI_LevelTimeMode_List.ScrollToFirstItem (:136): uiScrollView.GetComponent<UIPanel>().clipOffset, as the classic list
+			("UI_LevelTimeMode_List", "uiScrollView", "UIPanel"),
+			// UI_BingoLevel_List.ScrollToFirstItem (:128): the same for the bingo list
+			("UI_BingoLevel_List", "uiScrollView", "UIPanel"),
+			// UI_ChallengeLevel_Join_List.UpdateState (:47): uiScrollView.panel.SetDirty(), the panel on the scroll view's object
+			("UI_ChallengeLevel_Join_List", "uiScrollView", "UIPanel"),
+			// UI_ChallengeLevel_List.CreateItems (:64): a level item's root is a widget (clone.GetComponent<UIWidget>().ParentHasChanged())
+			("UI_ChallengeLevel_Item", "gameObject", "UIWidget"),
+			// UI_ChallengeLevel_Item: objUnlockNotPlayed is the not-played level's button (btUnlockedNotPlayed, a values row)
+			("UI_ChallengeLevel_Item", "objUnlockNotPlayed", "UIButton"),
 			// ChestOpenAnimCtrl.Show/Hide switch equipAllParent on and off; no code sets it (hidden in the inspector, held by the prefab)
 			("ChestOpenAnimCtrl", "equipAllParent", "Transform"),
 			// UI_Matching.SetHasFoundAdversaryUI (:909) plays the opponent's trophy in with its UI_AnimationCtrl
@@ -139,6 +163,11 @@ namespace UnityPlayer
 			("UI_GO_HuiHe_Score", "oTwoDigitsOpp", "UI_AnimationCtrl"),
 			("UI_GO_HuiHe_Score", "oThreeDigitsMy", "UI_AnimationCtrl"),
 			("UI_GO_HuiHe_Score", "oThreeDigitsOpp", "UI_AnimationCtrl"),
+			// UI_GO_ChongCi_Score.SetSetsScore (:220) plays the winner's (a draw: both) rush score in the same way
+			("UI_GO_ChongCi_Score", "oTwoDigitsMy", "UI_AnimationCtrl"),
+			("UI_GO_ChongCi_Score", "oTwoDigitsOpp", "UI_AnimationCtrl"),
+			("UI_GO_ChongCi_Score", "oThreeDigitsMy", "UI_AnimationCtrl"),
+			("UI_GO_ChongCi_Score", "oThreeDigitsOpp", "UI_AnimationCtrl"),
 			// UI_GO_Common_Player.ShowWinAnimEffect (:165) plays the winner's title in with its UI_AnimationCtrl (a win)
 			("UI_GO_Common_Player", "objLeftWinTitle", "UI_AnimationCtrl"),
 			// and the opponent's (:179, a loss)
@@ -151,6 +180,15 @@ namespace UnityPlayer
 
 		static readonly (string owner, string field, string value)[] values =
 		{
+			// UI_Level1v1_CommonItem.GetUIState (:1131) asks uiInfo.IsShowing() before a level card's click enters (:785): the
+			// card's info view starts hidden, as the prefab holds it
+			("UI_Level1v1_CommonItem", "uiInfo", "active false"),
+			// UI_Matching.Show (:325) declines a friend's invite when uiFriendsInviteTips.IsShowing(): the pop-up starts hidden
+			// (UI_Common.ShowWindow shows it on an invite, UI_FriendsInviteTips.Show)
+			("UI_Common", "uiFriendsInviteTips", "active false"),
+			// UI_ChallengeLevel_Item.ButtonOnClicked (:112) opens a level not yet played when the click comes from
+			// objUnlockNotPlayed, and Start listens on btUnlockedNotPlayed: the button is that object
+			("UI_ChallengeLevel_Item", "btUnlockedNotPlayed", "=objUnlockNotPlayed"),
 		};
 
 		static readonly (string path, string behaviour)[] resources =
@@ -159,6 +197,9 @@ namespace UnityPlayer
 			("UIPrefab/UI_CoinGemAnimCtr", "CoinGemAnimCtr"),
 			// UI_OnSale_Creator.Init (:44) takes the sale screen's UI_OnSale from the prefab UIPrefab/UI_Sale
 			("UIPrefab/UI_Sale", "UI_OnSale"),
+			// TargetNormalPoolCtrl.GenerateTargetNormalEffect (:23) takes the hit effect's TargetNormalEffectCtrl from the prefab
+			// Targets/Target_Normal_Effect (LoadTargetCtrl.InstantiateNormalEffect)
+			("Targets/Target_Normal_Effect", "TargetNormalEffectCtrl"),
 		};
 
 		static readonly Dictionary<(string, string), List<object>> rows = new Dictionary<(string, string), List<object>>();

@@ -306,7 +306,7 @@ public class OnlineTests
             net.ChallengeJoinRequest((ChallengeGroup)1);
             Pump(net, () => OnlineData.ccChallengeJoinResponse != null);
             Assert.True(OnlineData.ccChallengeJoinResponse.IsSuccess);
-            Assert.Equal(GameServerStandIn.PlayerStore.StartGold - GameServerStandIn.RequestHandlers.ChallengeJoinGold, PlayerDataLoader.GetPlayerData().gold);
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGold - GameParam.CHALLENGE_JOIN_Amateur, PlayerDataLoader.GetPlayerData().gold);
         }
         finally { Stop(net, server); }
     }
@@ -627,7 +627,7 @@ public class OnlineTests
         finally { Stop(net, server); }
     }
 
-    /// <summary>An arena entry takes its gem fee; with fewer gems than the fee it is refused.</summary>
+    /// <summary>An arena entry takes its type's gem fee; with fewer gems than the fee it is refused.</summary>
     [Fact]
     public void ArenaEntryTakesGemFeeAndRefusesWithoutGems()
     {
@@ -639,13 +639,15 @@ public class OnlineTests
             net.ArenaJoinRequest(ArenaType.Classic);
             Pump(net, () => OnlineData.ccArenaJoinResponse != null);
             Assert.True(OnlineData.ccArenaJoinResponse.IsSuccess);
-            Assert.Equal(GameServerStandIn.PlayerStore.StartGem - GameServerStandIn.RequestHandlers.ArenaJoinGems, PlayerDataLoader.GetPlayerData().gem);
-            server.Store.Get(PlayerDataLoader.GetPlayerData().id).Gem = GameServerStandIn.RequestHandlers.ArenaJoinGems - 1;
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGem - GameParam.ARENA_CLASSIC_NEED_GEM, PlayerDataLoader.GetPlayerData().gem);
+            GameServerStandIn.StoredPlayer stored = server.Store.Get(PlayerDataLoader.GetPlayerData().id);
+            stored.ArenaJoined = false;
+            stored.Gem = GameParam.ARENA_CLASSIC_NEED_GEM - 1;
             OnlineData.ccArenaJoinResponse = null;
             net.ArenaJoinRequest(ArenaType.Classic);
             Pump(net, () => OnlineData.ccArenaJoinResponse != null);
             Assert.False(OnlineData.ccArenaJoinResponse.IsSuccess);
-            Assert.Equal(GameServerStandIn.RequestHandlers.ArenaJoinGems - 1, PlayerDataLoader.GetPlayerData().gem);
+            Assert.Equal(GameParam.ARENA_CLASSIC_NEED_GEM - 1, PlayerDataLoader.GetPlayerData().gem);
         }
         finally { Stop(net, server); }
     }
