@@ -83,7 +83,7 @@ namespace GameServerStandIn
         /// <summary>Ends the arena run, paying the ArenaVictoryChest row of its wins (its type's chest) into the reward.</summary>
         static void EndArena(StoredPlayer me, CCChestReward.Builder reward)
         {
-            Dictionary<string, string> row = Tables.Row("ArenaVictoryChest", System.Math.Min(me.ArenaWins, 12));
+            Dictionary<string, string> row = Tables.Rows("ArenaVictoryChest").Find(r => Tables.Int(r, "con_victory_id") == System.Math.Min(me.ArenaWins, 12));
             int chest = Tables.Int(row, me.ArenaType == (int)global::ArenaType.Grand ? "chest_id_2" : "chest_id_1");
             Dictionary<string, string> chestRow = Tables.Rows("ChallengeChest").Find(r => Tables.Int(r, "chest_id") == chest);
             if (chestRow != null) PayChallengeChest(me, chestRow, reward);

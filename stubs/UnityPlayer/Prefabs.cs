@@ -148,6 +148,12 @@ namespace UnityPlayer
 			("UI_LevelTimeMode_List", "uiScrollView", "UIPanel"),
 			// UI_BingoLevel_List.ScrollToFirstItem (:128): the same for the bingo list
 			("UI_BingoLevel_List", "uiScrollView", "UIPanel"),
+			// UI_FriendMatch_List.ScrollToFirstItem (:168): the same for the friend match's level list
+			("UI_FriendMatch_List", "uiScrollView", "UIPanel"),
+			// UI_Friends_GradeChoose.ClickChange (:178) turns the chosen mode button's collider off and the others' on
+			("UI_Friends_GradeChoose", "btnClassic", "BoxCollider"),
+			("UI_Friends_GradeChoose", "btnRush", "BoxCollider"),
+			("UI_Friends_GradeChoose", "btnBingo", "BoxCollider"),
 			// UI_ChallengeLevel_Join_List.UpdateState (:47): uiScrollView.panel.SetDirty(), the panel on the scroll view's object
 			("UI_ChallengeLevel_Join_List", "uiScrollView", "UIPanel"),
 			// UI_ChallengeLevel_List.CreateItems (:64): a level item's root is a widget (clone.GetComponent<UIWidget>().ParentHasChanged())

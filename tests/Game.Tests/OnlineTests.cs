@@ -294,23 +294,6 @@ public class OnlineTests
         finally { Stop(net, server); }
     }
 
-    /// <summary>A challenge entry takes its gold fee from the player.</summary>
-    [Fact]
-    public void ChallengeEntryTakesFee()
-    {
-        NetMgr net;
-        GameServerStandIn.GameServer server = StartAndLogin(out net);
-        try
-        {
-            OnlineData.ccChallengeJoinResponse = null;
-            net.ChallengeJoinRequest((ChallengeGroup)1);
-            Pump(net, () => OnlineData.ccChallengeJoinResponse != null);
-            Assert.True(OnlineData.ccChallengeJoinResponse.IsSuccess);
-            Assert.Equal(GameServerStandIn.PlayerStore.StartGold - GameParam.CHALLENGE_JOIN_Amateur, PlayerDataLoader.GetPlayerData().gold);
-        }
-        finally { Stop(net, server); }
-    }
-
     /// <summary>
     /// The chest of slot 0 (the Starter Chest that the guided match gives): unlocked, sped up with gems, opened (gold
     /// and bow cards added), and the bow upgraded with those cards and gold; a second upgrade lacks cards and is refused.
@@ -540,9 +523,10 @@ public class OnlineTests
     }
 
     /// <summary>
-    /// A 1v1 classic match against the server's robot: matched for the level's bet, confirmed,
-    /// the HuiHe turns exchanged (the server naming the robot's next score), then the game over
-    /// with the win, the pot less commission and a chest.
+    /// A 1v1 classic match entered from the first classic level's card against the server's robot: matched for the level's
+    /// bet, confirmed, the HuiHe turns exchanged (the server naming the robot's next score), then the game over with the win,
+    /// the pot less commission, the row's trophies and a ClassicChest row in the first free slot; the game-over screen shows
+    /// each side's rounds summed.
     /// </summary>
     [Fact]
     public void OneVsOneMatchPlayedToGameOver()
@@ -551,41 +535,33 @@ public class OnlineTests
         GameServerStandIn.GameServer server = StartAndLogin(out net);
         try
         {
-            OnlineData.ccMatchRoom = null;
-            net.MatchingRequest(MatchType.match_normal, GameType.Classic, 1);
-            Pump(net, () => OnlineData.ccMatchRoom != null);
-            Assert.True(OnlineData.ccMatchRoom.IsSuccess);
+            GameServerStandIn.StoredPlayer stored = server.Store.Get(PlayerDataLoader.GetPlayerData().id);
+            MatchModesTests.EnterFromCard(net, UI_Manage_Message.UMM_LevelClassic_Show, new LevelClassicParam(), () => MonoInstance<UI_LevelClassic>.instance);
             Assert.True(OnlineData.isRobot);
             // the round's targets (LevelClassicTargets 1001: Target 3 for the left side, where the player stands, and 4)
             // by their serve ids: the client keeps only the targets listed
             Assert.Equal(new[] { 1 }, OnlineData.MyTargetIds);
             Assert.Equal(new[] { 101 }, OnlineData.OppTargetIds);
-            GameServerStandIn.StoredPlayer stored = server.Store.Get(PlayerDataLoader.GetPlayerData().id);
             Assert.Equal(GameServerStandIn.PlayerStore.StartGold - 100, stored.Gold);
-            net.MatchConfirmRequest(true);
-            // level 1's first round is HuiHe (LevelClassicTargets): five arrows a side, then
-            // shoot-offs while the robot's named scores (5..10) keep level with the player's tens
-            for (int i = 0; OnlineData.ccGameOverResponse == null; i++)
-            {
-                OnlineData.ccPvpResponse = null;
-                OnlineData.AiNextScore = 0;
-                net.PvpRequest(Shot(false, 0.05f));
-                Pump(net, () => OnlineData.ccPvpResponse != null);
-                Assert.True(OnlineData.ccPvpResponse.IsMyShoot);
-                Pump(net, () => OnlineData.AiNextScore >= 5);
-                OnlineData.ccPvpResponse = null;
-                net.PvpRequest(Shot(true, 0.35f));
-                Pump(net, () => OnlineData.ccPvpResponse != null);
-                Pump(net, () => OnlineData.ccGameOverResponse != null || OnlineData.OppScores.Count > i);
-            }
-            CCGameOverResponse over = OnlineData.ccGameOverResponse;
+            // level 1's first round is HuiHe (LevelClassicTargets): five arrows a side, then shoot-offs while the robot's
+            // named scores (5..10) keep level with the player's tens
+            CCGameOverResponse over = MatchModesTests.PlayTurns(net);
             Assert.Equal((int)GameResultType.MyWin, over.GameResult);
             Assert.True(over.ScoreMyList.Count >= OnlineData.HuiHeRegularArrows);
             Assert.All(over.ScoreMyList, score => Assert.Equal(10, score));
             Assert.Equal(180, over.CoinRewardMy);
+            Assert.Equal(30, over.TrophyRewardMy);
             Assert.True(over.HasChest);
             Assert.Equal(over.ChestId, ClassicChestLoader.GetClassicChestOriData(over.ChestId).chest_id);
             Assert.Equal(GameServerStandIn.PlayerStore.StartGold - 100 + 180, stored.Gold);
+
+            new GameCtrlEntity(null).UiShowGameOver(over);
+            UI_GO_HuiHe_Score shown = MonoInstance<UI_GO_HuiHe>.instance.uiScore;
+            ScreensTests.Run(net, () => shown.gameObject.activeInHierarchy);
+            int my = 0, opp = 0;
+            for (int i = 0; i < OnlineData.HuiHeRegularArrows; i++) { my += over.ScoreMyList[i]; opp += over.ScoreOppList[i]; }
+            Assert.Equal(UISpriteName.ScoreNumber[my / 10], shown.sLTwo10.spriteName);
+            Assert.Equal(UISpriteName.ScoreNumber[opp % 10], shown.sRTwo1.spriteName);
 
             // the win reaches the first "win a match" achievement; the next level needs ten wins
             OnlineData.ccAchievementRewardResponse = null;
@@ -623,31 +599,6 @@ public class OnlineTests
             net.gamblingRouletteRequest(GamblingRouletteCtrl.RouletteType.PayRoulette);
             Pump(net, () => OnlineData.ccGamblingRouletteResponse != null);
             Assert.False(OnlineData.ccGamblingRouletteResponse.IsSuccess);
-        }
-        finally { Stop(net, server); }
-    }
-
-    /// <summary>An arena entry takes its type's gem fee; with fewer gems than the fee it is refused.</summary>
-    [Fact]
-    public void ArenaEntryTakesGemFeeAndRefusesWithoutGems()
-    {
-        NetMgr net;
-        GameServerStandIn.GameServer server = StartAndLogin(out net);
-        try
-        {
-            OnlineData.ccArenaJoinResponse = null;
-            net.ArenaJoinRequest(ArenaType.Classic);
-            Pump(net, () => OnlineData.ccArenaJoinResponse != null);
-            Assert.True(OnlineData.ccArenaJoinResponse.IsSuccess);
-            Assert.Equal(GameServerStandIn.PlayerStore.StartGem - GameParam.ARENA_CLASSIC_NEED_GEM, PlayerDataLoader.GetPlayerData().gem);
-            GameServerStandIn.StoredPlayer stored = server.Store.Get(PlayerDataLoader.GetPlayerData().id);
-            stored.ArenaJoined = false;
-            stored.Gem = GameParam.ARENA_CLASSIC_NEED_GEM - 1;
-            OnlineData.ccArenaJoinResponse = null;
-            net.ArenaJoinRequest(ArenaType.Classic);
-            Pump(net, () => OnlineData.ccArenaJoinResponse != null);
-            Assert.False(OnlineData.ccArenaJoinResponse.IsSuccess);
-            Assert.Equal(GameParam.ARENA_CLASSIC_NEED_GEM - 1, PlayerDataLoader.GetPlayerData().gem);
         }
         finally { Stop(net, server); }
     }
