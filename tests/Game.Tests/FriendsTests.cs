@@ -148,7 +148,7 @@ public class FriendsTests
 	}
 
 	/// <summary>Two accounts signed in from one folder's players are each other's friends: the friends screen of one lists
-	/// the server's player linked to the other.</summary>
+	/// the server's player linked to the other in a row, and that row's gift reaches the other player's mail.</summary>
 	[Fact]
 	public void FriendsScreen_ListsThePlayerOfTheOtherAccountSignedInBesideIt()
 	{
@@ -181,7 +181,14 @@ public class FriendsTests
 			ScreensTests.Run(net, () => list.offlineFriends.Count + list.OnlineFriends.Count > 0);
 			Assert.True(list.IsShowing());
 			Assert.Equal(new[] { a.Id }, list.offlineFriends.Keys);
-			Assert.Equal(a.Name, list.offlineFriends[a.Id].Name);
+			UI_Friends_LogIn_Item row = Assert.Single(ListsTests.Shown<UI_Friends_LogIn_Item>(list.uiWrapContentEx));
+			Assert.Equal(a.Name, row.lFriendsName.text);
+
+			EngineLoop.RunFrame();
+			row.btnGiveGifts.gameObject.SendMessage("OnClick");
+			// the answer hides the row's gift button; the gift is in the other player's mail, from this player
+			ScreensTests.Run(net, () => !row.btnGiveGifts.gameObject.activeSelf);
+			Assert.Equal(PlayerDataLoader.GetPlayerData().id, Assert.Single(a.Mails.FindAll(m => m.MailType == 2)).SenderId);
 		}
 		finally
 		{

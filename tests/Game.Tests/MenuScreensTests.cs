@@ -93,8 +93,9 @@ public class MenuScreensTests
 	}
 
 	/// <summary>
-	/// The rank screen from the main menu's button: the league tab lists the league's players of the server's store in
-	/// trophy order with its time left and the player's own row pinned; the global tab does the same over all players.
+	/// The rank screen from the main menu's button: the league tab's rows list the league's players of the server's store in
+	/// trophy order (name, rank, trophies, the own row marked) with its time left and the player's own row pinned; the
+	/// global tab does the same over all players.
 	/// </summary>
 	[Fact]
 	public void RankScreen_LeagueAndGlobalTabs_ListTheStorePlayersInOrder_OwnRowPinned()
@@ -115,15 +116,23 @@ public class MenuScreensTests
 			UI_Rank rank = MonoInstance<UI_Rank>.instance;
 			UI_Rank_League_Rank league = rank.uiLeague.uiLeagueRank;
 			ScreensTests.Run(net, () => league.uiRankLeagueItemsParam.Count > 0);
-			var names = league.uiRankLeagueItemsParam.FindAll(p => p.rankItem != null).ConvertAll(p => p.rankItem.Name);
-			Assert.Equal(new[] { "First", "Second", me }, names);
+			// the list's rows as the screen shows them (a promotion divider after the third): name, rank, trophies, own row marked
+			var rows = ListsTests.Shown<UI_Rank_League_Item>(league.uiWrapContentEx).FindAll(r => r.oNormalItems.activeSelf);
+			Assert.Equal(new[] { "First", "Second", me }, rows.ConvertAll(r => r.lPlayerName.text));
+			Assert.Equal(new[] { "1", "2", "3" }, rows.ConvertAll(r => r.lRank.text));
+			Assert.Equal(new[] { "300", "100", "0" }, rows.ConvertAll(r => r.lPlayerGold.text));
+			Assert.Equal(new[] { "Rank_Board_White", "Rank_Board_White", "Rank_Board_Green" }, rows.ConvertAll(r => r.sBacground.spriteName));
 			Assert.Equal(me, league.MyItem.lPlayerName.text);
 			Assert.NotEqual("", league.lTimeLeft.text);
 
 			rank.uiCommon.btGlobal.gameObject.SendMessage("OnClick");
 			UI_Rank_Global global = rank.uiGlobal;
 			ScreensTests.Run(net, () => global.uiRankGlobalItemsParam.Count > 0);
-			Assert.Equal(new[] { "First", "Second", me }, global.uiRankGlobalItemsParam.ConvertAll(p => p.rankItem.Name));
+			var globalRows = ListsTests.Shown<UI_Rank_Global_Item>(global.uiWrapContentEx);
+			Assert.Equal(new[] { "First", "Second", me }, globalRows.ConvertAll(r => r.lPlayerName.text));
+			Assert.Equal(new[] { "1", "2", "3" }, globalRows.ConvertAll(r => r.lRank.text));
+			Assert.Equal(new[] { "300", "100", "0" }, globalRows.ConvertAll(r => r.lPlayerTrophy.text));
+			Assert.Equal("Rank_Board_Green", globalRows[2].sBacground.spriteName);
 			Assert.Equal(me, global.uiRankGlobalItem.lPlayerName.text);
 		});
 	}
