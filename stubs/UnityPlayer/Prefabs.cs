@@ -333,9 +333,6 @@ namespace UnityPlayer
 			// UI_Level1v1_CommonItem.GetUIState (:1131) asks uiInfo.IsShowing() before a level card's click enters (:785): the
 			// card's info view starts hidden, as the prefab holds it
 			("UI_Level1v1_CommonItem", "uiInfo", "active false"),
-			// UI_Matching.Show (:325) declines a friend's invite when uiFriendsInviteTips.IsShowing(): the pop-up starts hidden
-			// (UI_Common.ShowWindow shows it on an invite, UI_FriendsInviteTips.Show)
-			("UI_Common", "uiFriendsInviteTips", "active false"),
 			// UI_ChallengeLevel_Item.ButtonOnClicked (:112) opens a level not yet played when the click comes from
 			// objUnlockNotPlayed, and Start listens on btUnlockedNotPlayed: the button is that object
 			("UI_ChallengeLevel_Item", "btUnlockedNotPlayed", "=objUnlockNotPlayed"),
