@@ -97,6 +97,19 @@ public class GameplayTests
             Assert.Equal(LevelId, record.id);
             Assert.Equal(100, record.sum_scores);
             Assert.True(LevelSingleLoader.IsLevelUnlock(LevelId + 1));
+
+            // Back on the map: the first node shows its three stars and its line to the second, now open, is lit once
+            // its first-pass sweep has run; then the second level's popup opens.
+            UI_OfflineLevel_List list = BackToTheMap(gameOver);
+            UI_OfflineLevel_IsEnterLevel popup = MonoInstance<UI_OfflineLevel>.instance.uiOfflineIsEnterLevel;
+            RunUntil(() => popup.gameObject.activeInHierarchy, 600);
+            Assert.Equal(LevelId + 1, popup.LevelID);
+            Assert.All(list.uiLists[LevelId].mLevelStarts, star => Assert.Same(list.StarLightMat, star.sharedMaterial));
+            Assert.Same(list.LineLightMat, list.uiLists[LevelId].mLevelLine.sharedMaterial);
+            // (the sweep's mesh stands over the line at its end)
+            Assert.True(list.LineTransition.gameObject.activeSelf);
+            Assert.False(list.uiLists[LevelId + 1].objLock.activeSelf);
+            Assert.Empty(EngineLoop.CallbackExceptions);
         });
     }
 
@@ -126,6 +139,12 @@ public class GameplayTests
             Assert.False(LevelSingleLoader.IsLevelUnlock(LevelId + 1));
             Assert.Empty(PlayerDataLoader.GetPlayerData().single_data.level_infos);
             Assert.Equal(25, LevelSingleHeartStoreDataLoader.GetLevelSingleHeartRealtimeData().heart_count);
+
+            // Back on the map the first node's stars stay dark and the second node stays under its lock.
+            UI_OfflineLevel_List list = BackToTheMap(gameOver);
+            Assert.All(list.uiLists[LevelId].mLevelStarts, star => Assert.Same(list.StarDarkMat, star.sharedMaterial));
+            Assert.True(list.uiLists[LevelId + 1].objLock.activeSelf);
+            Assert.Empty(EngineLoop.CallbackExceptions);
         });
     }
 
@@ -162,8 +181,82 @@ public class GameplayTests
     }
 
     /// <summary>
-    /// Offline, the level map opened; a click on the first level's node (shown as
-    /// UI_OfflineLevel_List.CreateItems shows it) opens its enter popup.
+    /// Online, the first level's buy-arrows screen (the level out of arrows short of its bronze line): each gem buy
+    /// is priced by the level's row (10, then 20 gems) and gives its arrows (3 each) to continue; once the next
+    /// price (40) is more than the gems left, the buy opens the gem store instead and nothing is taken.
+    /// </summary>
+    [Fact]
+    public void OfflineLevelOne_OutOfArrows_GemBuysContinueAtTheRowsPrices_AndTooFewGemsOpenTheGemStore()
+    {
+        OnlineTests.LoggedIn((net, server) =>
+        {
+            GameCtrlData.levelID = LevelId;
+            LevelSingleLoader.GetLevelSingleRealtimeData(LevelId).buyCount = 0;
+            UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Single_Show, null);
+            UI_Offline offline = MonoInstance<UI_Offline>.instance;
+            UI_Offline_BuyArrows buy = offline.uiBuyArrows;
+            Assert.Equal(50, PlayerDataLoader.GetPlayerData().gem);
+            int[] gemsLeft = { 40, 20 };
+            for (int i = 0; i < gemsLeft.Length; i++)
+            {
+                UI_Manage.Instance.uiSingleCreator.ShowBuyArrows();
+                EngineLoop.RunFrames(2);
+                buy.btPayDiamond.gameObject.SendMessage("OnClick");
+                OnlineTests.Pump(net, () => buy.selectGameOverState == SelectGameOverState.SelectBuy);
+                Assert.Equal(gemsLeft[i], PlayerDataLoader.GetPlayerData().gem);
+                Assert.Equal(10 + 3 * (i + 1), OfflineData.AllRound);
+            }
+
+            UI_Manage.Instance.uiSingleCreator.ShowBuyArrows();
+            Assert.Equal("40", buy.labPayDiamondNum.text);
+            EngineLoop.RunFrames(2);
+            buy.btPayDiamond.gameObject.SendMessage("OnClick");
+            Assert.True(MonoInstance<UI_Offlinelevel_DiamondStore>.instance.IsShowing());
+            Assert.Equal(SelectGameOverState.waitSelecting, buy.selectGameOverState);
+            Assert.Equal(20, PlayerDataLoader.GetPlayerData().gem);
+        });
+    }
+
+    /// <summary>
+    /// Online, the first level passed with 100 (as its game-over screen sends the single data): the server keeps it,
+    /// and after a restart the login brings it back, so the map shows the three stars and the second level open.
+    /// </summary>
+    [Fact]
+    public void OfflineLevelOne_PassedOnline_IsBackAfterARestart()
+    {
+        OnlineTests.LoggedIn((net, server) =>
+        {
+            SingleData single = PlayerDataLoader.GetPlayerData().single_data;
+            single.level_infos.Clear();
+            single.level_infos.Add(new SingleLevel { id = LevelId, sum_scores = 100 });
+            OnlineData.ccSingleLevelUpdateResponse = null;
+            net.SingleLevelUpdateRequest(single);
+            OnlineTests.Pump(net, () => OnlineData.ccSingleLevelUpdateResponse != null);
+
+            // The restart: the saved token and nothing else, a level the session has not seen, a new login.
+            net.SetGameOnlineState(GameOnlineState.Offline);
+            net.Close();
+            PlayerDataLoader.LoadData();
+            LevelSingleRealtimeData level = LevelSingleLoader.GetLevelSingleRealtimeData(LevelId);
+            level.maxScore = 0;
+            level.isPassed = false;
+            NetMgr again = OnlineTests.Login(server);
+            try
+            {
+                Assert.Equal(LevelPassStart.ThreeStarts, LevelSingleLoader.CompareRealTimeDataAndOriData(LevelId));
+                Assert.True(LevelSingleLoader.IsLevelUnlock(LevelId + 1));
+            }
+            finally
+            {
+                again.SetGameOnlineState(GameOnlineState.Offline);
+                again.Close();
+            }
+        });
+    }
+
+    /// <summary>
+    /// Offline, the level map opened (its nodes shown as UI_OfflineLevel_List.CreateItems shows them, each with its
+    /// model's parts from the prefab table); a click on the first level's node opens its enter popup.
     /// </summary>
     static UI_OfflineLevel_IsEnterLevel OpenLevelOneFromTheMap()
     {
@@ -171,36 +264,29 @@ public class GameplayTests
         // The player's scene table: the transition scene and the level scene with its standing places.
         UnityPlayer.Scenes.Register();
         EngineLoop.RunFrames(2);
-        // Offline, as the loading screen's offline button leaves the net; then the level map.
-        NetMgr.Instance.SetGameOnlineState(GameOnlineState.Offline);
-        UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_OfflineLevel_Show, null);
-        EngineLoop.RunFrames(40);
-
-        // The map's node for the level, one per LevelSingle row (the prefab table's list). Its model's base,
-        // also the click target, is the child of the node's own name: a part that the node finds by name,
-        // not an inspector field, so no prefab row gives it.
-        UI_OfflineLevel_List list = MonoInstance<UI_OfflineLevel>.instance.offlineLevelCtrl.offlineLevel_List;
-        Assert.Equal(LevelSingleLoader.GetLevelKindIDs().Count, list.uiLists.Count);
-        UI_OfflineLevel_Item item = list.uiLists[LevelId];
-        GameObject nodeBase = new GameObject(item.name);
-        nodeBase.transform.SetParent(item.transform, false);
-        nodeBase.AddComponent<MeshRenderer>();
-        nodeBase.AddComponent<BoxCollider>();
-        item.OfflineCamera = list.OfflineCamera;
         // A new player's level, whatever an earlier game in this process left in the loader's session data.
         PlayerDataLoader.GetPlayerData().single_data.level_infos.Clear();
         LevelSingleRealtimeData level = LevelSingleLoader.GetLevelSingleRealtimeData(LevelId);
         level.maxScore = 0;
         level.isPassed = level.isFirstPass = level.isGetRewards = false;
-        // As UI_OfflineLevel_List.CreateItems shows a node; then a click on it.
-        item.Show(list, LevelId);
+        // Offline, as the loading screen's offline button leaves the net; then the level map.
+        NetMgr.Instance.SetGameOnlineState(GameOnlineState.Offline);
+        UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_OfflineLevel_Show, null);
+        EngineLoop.RunFrames(40);
+
+        // The map's node for the level, one per LevelSingle row; its base (the child of its own name) is the click target.
+        UI_OfflineLevel_List list = MonoInstance<UI_OfflineLevel>.instance.offlineLevelCtrl.offlineLevel_List;
+        Assert.Equal(LevelSingleLoader.GetLevelKindIDs().Count, list.uiLists.Count);
+        UI_OfflineLevel_Item item = list.uiLists[LevelId];
+        Assert.Equal(3, item.mLevelStarts.Count);
+        Assert.All(item.mLevelStarts, star => Assert.Same(list.StarDarkMat, star.sharedMaterial));
         item.gameObject.SendMessage("OnClick");
         UI_OfflineLevel_IsEnterLevel popup = MonoInstance<UI_OfflineLevel>.instance.uiOfflineIsEnterLevel;
         Assert.True(popup.gameObject.activeInHierarchy);
         Assert.Equal(LevelId, popup.LevelID);
         Assert.Equal("Stage 1", popup.lLevelNum.text);
-        // The flying heart's start, set on the popup's tween in the inspector.
-        popup.animTran.from = new GameObject("heartFrom").transform;
+        // The three star lines of LevelSingle's first row under the popup's stars.
+        Assert.Equal("80 score", popup.sStart[2].transform.GetChild(0).GetComponent<UILabel>().text);
         EngineLoop.RunFrames(2);
         return popup;
     }
@@ -219,12 +305,18 @@ public class GameplayTests
         Assert.Equal(25, LevelSingleHeartStoreDataLoader.GetLevelSingleHeartRealtimeData().heart_count);
         GameCtrlEntity round = GameCtrl.Instance.gameCtrlEntity;
         RunUntil(() => round.m_sOnePlayerState == GameCtrlStates.OnePlayStates.PlayerShooting, 900);
-        // The game-over screen's three stars (the prefab table's lists); each star's fly-in tween is
-        // a component on its animation's object, which a list row does not give.
-        UI_Offline_GameOver gameOver = MonoInstance<UI_Offline>.instance.uiGameOver;
-        foreach (UI_AnimationCtrl star in gameOver.uiAnimationCtrl)
-            star.gameObject.AddComponent<TweenPosition>();
-        return gameOver;
+        return MonoInstance<UI_Offline>.instance.uiGameOver;
+    }
+
+    /// <summary>Back from the game-over screen to the level map, through the transition scene and the UI scene.</summary>
+    static UI_OfflineLevel_List BackToTheMap(UI_Offline_GameOver gameOver)
+    {
+        // A user sees the screen before the click (its Start hooks up the buttons).
+        EngineLoop.RunFrames(2);
+        gameOver.btBack.gameObject.SendMessage("OnClick");
+        RunUntil(() => EngineLoop.CurrentScene == "UI" && MonoInstance<UI_OfflineLevel>.instance.IsShowing(), 900);
+        Assert.True(MonoInstance<UI_OfflineLevel>.instance.IsShowing());
+        return MonoInstance<UI_OfflineLevel>.instance.offlineLevelCtrl.offlineLevel_List;
     }
 
     /// <summary>The ten arrows of the first level, each dragged by dy pixels once the round waits for it.</summary>

@@ -16,7 +16,7 @@ public class ScreensTests
 	}
 
 	[Fact]
-	public void DiamondStore_OpenedThroughUIManage_ShowsEachGemPackFromTheTable()
+	public void DiamondStore_OpenedThroughUIManage_ShowsEachGemPackFromTheTable_AndAPackAnswersUnpaid()
 	{
 		string oldFolder = EngineLoop.DataFolder;
 		string folder = Path.Combine(Path.GetTempPath(), "screens-tests-" + Guid.NewGuid().ToString("N"));
@@ -28,8 +28,11 @@ public class ScreensTests
 			GameInit.LoadData(true);
 			// Any connection goes to this machine, never to an address that the code names.
 			UnityPlayer.ServerSetting.Apply("127.0.0.1");
-			// The UI scene's control prefab brings up the UI manager and its screen creators.
+			// The UI scene's control prefab brings up the UI manager and its screen creators (filled with the player's
+			// prefab table), and the first scene's sounds stand beside it (a pack's button plays its click).
+			UnityPlayer.Scenes.Register();
 			UnityEngine.Object.Instantiate(Resources.Load(ResourceString.strUICtrlPrefab));
+			EngineLoop.SpawnRoot("GameInit", typeof(MusicCtrl));
 
 			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_OfflineLevel_DiamondStore_Show, new ShowBuyDiamData(WhichCallDiamondStore.BuyHeart));
 
@@ -40,6 +43,17 @@ public class ScreensTests
 			ShopGemOriData first = ShopGemLoader.GetShopGemOriData(ids[0]);
 			Assert.Equal(first.name, store.uiLists[0].lGrade.text);
 			Assert.Equal("$ " + first.dollar, store.uiLists[0].lMoney.text);
+
+			// The pack's detail, then its buy: the store's billing answers unpaid, and no gems come.
+			EngineLoop.RunFrames(2);
+			store.uiLists[0].btPay.gameObject.SendMessage("OnClick");
+			Assert.Equal(first.name, store.uiMoneyDetail.lBuyItemName.text);
+			int answers = Purchasing.Store.Outcomes.Count;
+			long gems = PlayerDataLoader.GetPlayerData().gem;
+			EngineLoop.RunFrames(2);
+			store.uiMoneyDetail.btBuy.gameObject.SendMessage("OnClick");
+			Assert.Equal(Purchasing.PurchaseOutcome.Unpaid, Assert.Single(Purchasing.Store.Outcomes.GetRange(answers, Purchasing.Store.Outcomes.Count - answers)));
+			Assert.Equal(gems, PlayerDataLoader.GetPlayerData().gem);
 		}
 		finally
 		{
