@@ -230,6 +230,12 @@ namespace UnityPlayer
 			// the achievement screen's list has no scroll view field either (UI_AchieveClassify.cs:143)
 			("UI_AchieveClassify", "uiWrapContentEx", "UIPanel"),
 			("UI_AchieveClassify", "uiWrapContentEx", "UIScrollView"),
+			// the challenge screen's rank and prize lists (UI_ChallengeLevel_Rank_Ranking.cs:300, UI_ChallengeLevel_Rank_Prize.cs:79)
+			// lay their rows out as the rank screen's challenge tab: the panel and the wrap content on the scroll view's object
+			("UI_ChallengeLevel_Rank_Ranking", "uiScrollView", "UIPanel"),
+			("UI_ChallengeLevel_Rank_Ranking", "uiScrollView", "UIWrapContentEx"),
+			("UI_ChallengeLevel_Rank_Prize", "uiScrollView", "UIPanel"),
+			("UI_ChallengeLevel_Rank_Prize", "uiScrollView", "UIWrapContentEx"),
 		};
 
 		static readonly (string owner, string field, string[] names, string component)[] children =
@@ -260,6 +266,10 @@ namespace UnityPlayer
 			("UI_Friends_LogIn", "uiWrapContentEx", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_Friends_LogIn_Item"),
 			// UI_AchieveClassify.cs:118
 			("UI_AchieveClassify", "uiWrapContentEx", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_AchievementItem"),
+			// the challenge screen's recycled rows, read in OnInitializeItem: UI_ChallengeLevel_Rank_Ranking.cs:343,
+			// UI_ChallengeLevel_Rank_Prize.cs:90; only the layout fixes how many: 8
+			("UI_ChallengeLevel_Rank_Ranking", "uiScrollView", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_ChallengeLevel_Rank_Ranking_Item"),
+			("UI_ChallengeLevel_Rank_Prize", "uiScrollView", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_ChallengeLevel_Rank_Prize_Item"),
 		};
 
 		static readonly (string owner, string field, string value)[] values =
@@ -336,6 +346,12 @@ namespace UnityPlayer
 			// UI_ChallengeLevel_Item.ButtonOnClicked (:112) opens a level not yet played when the click comes from
 			// objUnlockNotPlayed, and Start listens on btUnlockedNotPlayed: the button is that object
 			("UI_ChallengeLevel_Item", "btUnlockedNotPlayed", "=objUnlockNotPlayed"),
+			// the challenge screen's lists: the wrap content on its scroll view's object, scrolling vertically (each Init gives
+			// -(count - 1)..0: UI_ChallengeLevel_Rank_Ranking.cs:300, UI_ChallengeLevel_Rank_Prize.cs:79)
+			("UI_ChallengeLevel_Rank_Ranking", "uiWrapContentEx", "=uiScrollView"),
+			("UI_ChallengeLevel_Rank_Ranking", "uiScrollView.movement", "Vertical"),
+			("UI_ChallengeLevel_Rank_Prize", "uiWrapContentEx", "=uiScrollView"),
+			("UI_ChallengeLevel_Rank_Prize", "uiScrollView.movement", "Vertical"),
 		};
 
 		static readonly (string path, string behaviour)[] resources =
