@@ -58,4 +58,49 @@ public class ListsTests
 			Assert.Equal(AchievementListLoader.GetAchievementListOriData(1, 2).describe, row.lDescribe.text);
 		});
 	}
+
+	/// <summary>
+	/// The challenge screen's rank button (a joined player): its rank list shows the group's players from the server's store,
+	/// the finished ones by score (name, rank, score, the own row marked), then those who have played no level unranked; its
+	/// prize tab lists the group's chest per rank, the player's rank marked.
+	/// </summary>
+	[Fact]
+	public void ChallengeScreenRank_ListsTheGroupsPlayersByScore_PrizesByRank()
+	{
+		OnlineTests.LoggedIn((net, server) =>
+		{
+			PlayerData player = PlayerDataLoader.GetPlayerData();
+			GameServerStandIn.StoredPlayer me = server.Store.Get(player.id);
+			// Test data: the player and three others in the amateur group, two of them ahead and behind, one with no level played.
+			foreach (var (name, score) in new[] { ("", 50), ("Anna", 80), ("Bert", 0), ("Cleo", 30) })
+			{
+				GameServerStandIn.StoredPlayer p = name == "" ? me : server.Store.Login("");
+				if (name != "") p.Name = name;
+				p.ChallengeJoins = 1;
+				p.ChallengeGroup = (int)ChallengeGroup.Amateur;
+				p.ChallengeScore = score;
+				p.ChallengeTime = score > 0 ? 60 : 0;
+			}
+			player.Update(GameServerStandIn.PlayerStore.ToMessage(me, false));
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_ChallengeLevel_Show, new UIChallengeLevelRootParam(false, 0, ChallengeGroup.Amateur));
+			UI_ChallengeLevel challenge = MonoInstance<UI_ChallengeLevel>.instance;
+			EngineLoop.RunFrame();
+			challenge.uiLevelList.btRank.gameObject.SendMessage("OnClick");
+			UI_ChallengeLevel_Rank_Ranking ranking = challenge.uiRank.uiRanking;
+			ScreensTests.Run(net, () => ranking.uiRankChallengeItemsParam.Count > 0);
+
+			var rows = Shown<UI_ChallengeLevel_Rank_Ranking_Item>(ranking.uiWrapContentEx).FindAll(r => r.oNormalRank.activeSelf);
+			Assert.Equal(new[] { "Anna", player.name, "Cleo", "Bert" }, rows.ConvertAll(r => r.lPlayerName.text));
+			Assert.Equal(new[] { "1", "2", "3", "No\nranking" }, rows.ConvertAll(r => r.lRank.text));
+			Assert.Equal(new[] { "80", "50", "30", "0" }, rows.ConvertAll(r => r.lValue.text));
+			Assert.Equal(new[] { "Rank_Board_White", "Rank_Board_Green", "Rank_Board_White", "Rank_Board_White" }, rows.ConvertAll(r => r.sBacground.spriteName));
+
+			challenge.uiRank.uiCommon.btPrizes.gameObject.SendMessage("OnClick");
+			var prizes = Shown<UI_ChallengeLevel_Rank_Prize_Item>(challenge.uiRank.uiPrize.uiWrapContentEx);
+			Assert.Equal(ChallengeGroupChestLoader.GetChallengeGroupChestKindIDs().Count, prizes.Count);
+			int chest = ChallengeGroupChestLoader.GetChallengeGroupChestOriData(1).GetChestId(ChallengeGroup.Amateur);
+			Assert.Equal(StringCtrl.NumberFormatToStringComma(ChallengeChestLoader.GetChallengeChestOriData(chest).gold), prizes[0].lMoney.text);
+			Assert.Equal(new[] { "Rank_Board_White", "Rank_Board_Green", "Rank_Board_White" }, prizes.ConvertAll(r => r.sBacground.spriteName));
+		});
+	}
 }
