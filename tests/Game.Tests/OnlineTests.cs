@@ -372,37 +372,6 @@ public class OnlineTests
     }
 
     /// <summary>
-    /// A daily quest not yet done is refused (result 3) and grants nothing; once its count of
-    /// matches is reached it pays its gold and score once.
-    /// </summary>
-    [Fact]
-    public void QuestRewardRefusedUntilFinishedThenPaid()
-    {
-        NetMgr net;
-        GameServerStandIn.GameServer server = StartAndLogin(out net);
-        try
-        {
-            OnlineData.ccQuestHandleResponse = null;
-            net.HandleQuestRequest(QuestHandleType.GetQuestReward, 1);
-            Pump(net, () => OnlineData.ccQuestHandleResponse != null);
-            Assert.Equal(3, OnlineData.ccQuestHandleResponse.Result);
-            Assert.Equal(GameServerStandIn.PlayerStore.StartGold, PlayerDataLoader.GetPlayerData().gold);
-
-            // test data: the three matches of quest 1 ("Play 3 matches", 100 gold, score 10) played
-            server.Store.Get(PlayerDataLoader.GetPlayerData().id).Quests[0].Value = 3;
-            OnlineData.ccQuestHandleResponse = null;
-            net.HandleQuestRequest(QuestHandleType.GetQuestReward, 1);
-            Pump(net, () => OnlineData.ccQuestHandleResponse != null);
-            Assert.Equal(0, OnlineData.ccQuestHandleResponse.Result);
-            QuestData quests = PlayerDataLoader.GetPlayerData().quest_data;
-            Assert.True(quests.quest_item_1.has_reward);
-            Assert.Equal(10, quests.scores_count);
-            Assert.Equal(GameServerStandIn.PlayerStore.StartGold + 100, PlayerDataLoader.GetPlayerData().gold);
-        }
-        finally { Stop(net, server); }
-    }
-
-    /// <summary>
     /// The arrow screen's select of steel arrows (type 2001) is refused while none are owned; its
     /// first buy button takes the EquipArrows row's gems for its pack, and the select then equips them.
     /// </summary>

@@ -25,15 +25,18 @@ public class RewardsTests
 
 	/// <summary>
 	/// The quest screen lists the three daily quests with their QuestList goals and progress; the collect of a quest
-	/// whose count is not reached sends no claim: the row and the gold stay as they were.
+	/// whose count is not reached sends no claim: the row and the gold stay as they were. Once its count is reached, the
+	/// collect pays its gold, whose coins fly to the top bar and land, and the screen's total shows the quest's score.
 	/// </summary>
 	[Fact]
-	public void QuestScreen_ListsTheQuests_AndAnUnfinishedOneCannotBeClaimed()
+	public void QuestScreen_AnUnfinishedQuestCannotBeClaimed_AFinishedOneIsPaidWithItsCoinFlight()
 	{
 		OnlineTests.LoggedIn((net, server) =>
 		{
+			CoinFlightTimes();
 			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Quest_Show, PlayerDataLoader.GetPlayerData().quest_data);
-			UI_Quest_DailyItem item = MonoInstance<UI_Quest>.instance.DailyQuestLists[0];
+			UI_Quest screen = MonoInstance<UI_Quest>.instance;
+			UI_Quest_DailyItem item = screen.DailyQuestLists[0];
 			QuestItem quest = PlayerDataLoader.GetPlayerData().quest_data.quest_item_1;
 			QuestListOriData row = QuestListLoader.GetQuestListOriData(quest.quest_id);
 			Assert.Equal(row.describe, item.lDescribe.text);
@@ -47,6 +50,18 @@ public class RewardsTests
 			Assert.Null(OnlineData.ccQuestHandleResponse);
 			Assert.Equal(gold, PlayerDataLoader.GetPlayerData().gold);
 			Assert.False(PlayerDataLoader.GetPlayerData().quest_data.quest_item_1.has_reward);
+
+			// test data: the quest's matches played, on the server and in the data the screen shows
+			server.Store.Get(PlayerDataLoader.GetPlayerData().id).Quests[0].Value = row.count;
+			quest.quest_value = row.count;
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Quest_Show, PlayerDataLoader.GetPlayerData().quest_data);
+			// the collect takes one click a second
+			for (float next = Time.realtimeSinceStartup + 1.1f; Time.realtimeSinceStartup < next; ) EngineLoop.RunFrame();
+			item.btCollect.gameObject.SendMessage("OnClick");
+			CoinsFlyAndLand(net);
+			Assert.Equal(gold + row.reward_count, PlayerDataLoader.GetPlayerData().gold);
+			Assert.True(PlayerDataLoader.GetPlayerData().quest_data.quest_item_1.has_reward);
+			Assert.Equal(row.score + "/" + QuestScoreRewardLoader.GetQuestScoreRewardBigTypeDatas(1, 1).score, screen.uiQuestTotalPoint.lQuestProgress.text);
 		});
 	}
 
@@ -103,7 +118,8 @@ public class RewardsTests
 
 	/// <summary>
 	/// With today's free spin taken, the roulette's free wheel offers the gem spin: its spin (the click effect's end, as the
-	/// released button starts it) takes ParamFloat GAMBLING_COST_GEM gems and adds the prize the server chose.
+	/// released button starts it) takes ParamFloat GAMBLING_COST_GEM gems and adds the prize the server chose; once the
+	/// wheel stops, the result's collect closes it and the wheel's gold and gem labels come to the player's new values.
 	/// </summary>
 	[Fact]
 	public void Roulette_GemSpinTakesItsGems_AndAddsTheServersPrize()
@@ -128,6 +144,16 @@ public class RewardsTests
 			Assert.True(answer.IsSuccess);
 			Assert.Equal(gem - GameParam.GAMBLING_COST_GEM + answer.ChestReward.Gem, PlayerDataLoader.GetPlayerData().gem);
 			Assert.Equal((int)GamblingRouletteCtrl.RouletteType.FreeGemRoulette, answer.RouletteType);
+
+			CoinFlightTimes();
+			UI_MiniGamesSpin_Result result = spin.uiMiniGamesSpinResult;
+			ScreensTests.Run(net, () => result.IsShowing() && result.btGetReward.isEnabled);
+			EngineLoop.RunFrames(2);
+			result.btGetReward.gameObject.SendMessage("OnClick");
+			Assert.False(result.IsShowing());
+			PlayerData player = PlayerDataLoader.GetPlayerData();
+			ScreensTests.Run(net, () => spin.lGoldCount.text == StringCtrl.NumberFormatToStringComma(player.gold)
+				&& spin.lDiamondCount.text == StringCtrl.NumberFormatToStringComma(player.gem));
 		});
 	}
 
