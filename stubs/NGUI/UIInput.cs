@@ -23,6 +23,8 @@ public class UIInput : MonoBehaviour
 	{
 		if (mInit) return;
 		mInit = true;
+		// as NGUI's UIInput: without a label set, the first one under the input
+		if (label == null) label = GetComponentInChildren<UILabel>();
 		if (label != null) mDefaultText = label.text;
 	}
 
