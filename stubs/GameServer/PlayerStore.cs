@@ -59,6 +59,8 @@ namespace GameServerStandIn
         public long TutorialEndMil;
         public long LastChangeNameMil;
         public bool HasShownRate;
+        /// <summary>When the player last paid real money (never here: no purchase is paid; a store file may hold one).</summary>
+        public long LastPayMil;
         public int BowId = 1, ArrowId = 1, ArmId = 1, SightId = 1, StabilizerId = 1;
         public ChestSlot[] Chests = new ChestSlot[4];
         public readonly Dictionary<int, int> LevelScores = new Dictionary<int, int>();
@@ -69,6 +71,14 @@ namespace GameServerStandIn
         public int ChallengeJoins;
         /// <summary>The challenge group joined (the client's ChallengeGroup) and the challenge matches' summed score and seconds.</summary>
         public int ChallengeGroup, ChallengeScore, ChallengeTime;
+        /// <summary>Last season's challenge result (a season's end is written into the store file): a reward to take (the
+        /// ChallengeChest row ChallengeLastSeasonChestId), its challenge id, group and rank; the week's rank to show.</summary>
+        public bool ChallengeLastSeasonHasReward, ChallengeShowRank;
+        public int ChallengeLastSeasonId, ChallengeLastSeasonGroup, ChallengeLastSeasonRank, ChallengeLastSeasonChestId;
+        /// <summary>Last season's league result (its segment and rank give the SegmentChest reward), and the player's rank in
+        /// the league's list that the server last sent (the rank a later list compares with).</summary>
+        public bool LeagueLastSeasonHasReward;
+        public int LeagueLastSeasonSegment, LeagueLastSeasonRank, LeagueLastRank;
         /// <summary>Today's winning streak (UTC day ConWinDayMil) and how many of its three chests (5, 8, 10 wins) are taken.</summary>
         public int ConWinCount, ConWinRound;
         public long ConWinDayMil;
@@ -82,6 +92,8 @@ namespace GameServerStandIn
             ConWinRound = 0;
         }
         public int Wins, QuestScores, QuestScoreRewardIndex;
+        /// <summary>Wins per mode (the guide's match is a classic one), as the client's classic, rush and bingo data count them.</summary>
+        public int ClassicWins, RushWins, BingoWins;
         /// <summary>The free gifts of the video reward: when the loop gift was last taken, the order gifts taken on day VideoOrderDayMil.</summary>
         public long VideoLoopMil, VideoOrderDayMil;
         public int VideoOrders;
@@ -109,6 +121,8 @@ namespace GameServerStandIn
         public int MatchTimes;
         public int ThirdType;
         public string ThirdId;
+        /// <summary>The codes sent to a mail or phone that this player asked for and has not used yet, by "type:address" (Seasons.cs).</summary>
+        public readonly Dictionary<string, string> AccountCodes = new Dictionary<string, string>();
         // the match in progress, if any
         public int RoomGameType = -1, RoomPvpType, RoomLevelId, RoomLevelIndex;
         /// <summary>The running 1v1 match: each side's shot scores, whose turn, the fee paid.</summary>
@@ -313,7 +327,7 @@ namespace GameServerStandIn
             if (p.Chests[3] != null) chests.SetDataChest4(ChestMessage(p.Chests[3]));
             b.SetChestClassicData(chests.Build());
             // the classic levels (LevelClassic rows), open from the row's trophy_need_min, as the level list's lock reads it
-            CCClassicData.Builder classic = CCClassicData.CreateBuilder().SetSumGames(p.MatchTimes).SetWinGames(p.Wins);
+            CCClassicData.Builder classic = CCClassicData.CreateBuilder().SetSumGames(p.MatchTimes).SetWinGames(p.ClassicWins);
             foreach (Dictionary<string, string> row in Tables.Rows("LevelClassic"))
                 classic.AddClassicLevelInfos(CCClassicLevel.CreateBuilder().SetId(Tables.Int(row, "ID"))
                     .SetHasUnlocked(p.Trophy >= Tables.Int(row, "trophy_need_min")).Build());
@@ -384,6 +398,8 @@ namespace GameServerStandIn
                 pack.SetPackState((int)(sold ? LimitedTimeBuyCtrl.PackageState.SellOut : LimitedTimeBuyCtrl.PackageState.Unlocked));
                 b.SetLimitedTimeBuy(CCLimitedTimeBuy.CreateBuilder().SetNewPlayerPack(pack.Build()).Build());
             }
+            // the rush and bingo wins, last season's league and challenge results (Seasons.cs)
+            RequestHandlers.AddSeasonData(p, b);
             return b.Build();
         }
 
