@@ -548,6 +548,7 @@ public class SendMsgHandle : INetMessageCallback {
                                          SetItem(item).
                                          SetIsLink(isBindThirdAccount).
                                          Build();
+        ThirdAccountInfo.lastTokenRequest = request;
         m_NetMgr.Request((int)(RequestType.GET_THIRD_TOKEN_REQUEST), request.ToByteArray(), -1, -1);
     }
 

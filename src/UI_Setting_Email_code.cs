@@ -141,6 +141,8 @@ public class UI_Setting_Email_code : MonoBehaviour {
 		}
 		//请求绑定，恢复回来的结果
 		void SeCureCode(){
+				// the answer came: the send is over (its timeout would report a failed request)
+				OnReceiveResp();
 				switch(getAcountType.settingType){
 				   case SettingType.Recover:
 					ThirdAccountInfo.SyncRestoreAccountResponse (OnlineData.ccRestoreAccountResponse);

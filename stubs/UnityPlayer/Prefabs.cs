@@ -147,6 +147,34 @@ namespace UnityPlayer
 			("UI_GO_Common_Player", "objLeftWinTitle", "UI_AnimationCtrl"),
 			// and the opponent's (:179, a loss)
 			("UI_GO_Common_Player", "objRightWinTitle", "UI_AnimationCtrl"),
+			// the secure-account page switches its bind buttons' colliders (UI_Setting_SecuredAccount.SetBindTypeEnable, :98)
+			("UI_Setting_SecuredAccount", "btSecuredFaceBook", "BoxCollider"),
+			("UI_Setting_SecuredAccount", "btSecuredEmail", "BoxCollider"),
+			("UI_Setting_SecuredAccount", "btSecuredPhone", "BoxCollider"),
+			// the e-mail, phone, code and report pages read their inputs' labels (UIInput.label: the label on the input, e.g.
+			// UISettingExitHint.cs:414, UI_Setting_AddPhone.cs:523, UI_Setting_Email_code.cs:197, UI_Setting_ReportAnIssue.cs:67),
+			// switch the inputs' colliders while sending (UISettingExitHint.cs:333, UI_Setting_AddPhone.cs, UI_Setting_Email_code.cs,
+			// UI_Setting_ReportAnIssue.cs) and tint their send buttons' sprites
+			("UI_Setting_AddEmail", "InEmailCode", "UILabel"),
+			("UI_Setting_AddEmail", "InEmailCode", "BoxCollider"),
+			("UI_Setting_AddEmail", "btSendEmail", "UISprite"),
+			("UI_Setting_AddPhone", "InPhoneCode", "UILabel"),
+			("UI_Setting_AddPhone", "InPhoneCode", "BoxCollider"),
+			("UI_Setting_AddPhone", "btSendPhone", "UISprite"),
+			("UI_Setting_AddPhone", "popIcon", "UISprite"),
+			("UI_Setting_Email_code", "InCode", "UILabel"),
+			("UI_Setting_Email_code", "InCode", "BoxCollider"),
+			("UI_Setting_Email_code", "btSendCode", "UISprite"),
+			("UI_Setting_Email_code", "btGetCodeAgain", "UISprite"),
+			("UI_Setting_ReportAnIssue", "InEmailCode", "UILabel"),
+			("UI_Setting_ReportAnIssue", "InEmailCode", "BoxCollider"),
+			("UI_Setting_ReportAnIssue", "InTitle", "UILabel"),
+			("UI_Setting_ReportAnIssue", "InContent", "UILabel"),
+			("UI_Setting_ReportAnIssue", "btSendEmail", "UISprite"),
+			// UI_Transaction_Details.GetTradeResponse (:187) lays out its list: UIWrapContentExNew.CacheScrollView and ResetScroll find the
+			// UIPanel above it and that panel's UIScrollView
+			("UI_Transaction_Details", "uiWrapContentExNew", "UIPanel"),
+			("UI_Transaction_Details", "uiWrapContentExNew", "UIScrollView"),
 		};
 
 		static readonly (string owner, string field, string[] names, string component)[] children =
@@ -182,6 +210,15 @@ namespace UnityPlayer
 			// (UISettingExitHint.cs:81) and the normal and offline pages open (UI_Setting_Normal.cs:164-213, UI_Setting_Email_code.cs:131)
 			("UI_Setting", "uiSettingNormal.uiSettingOthers", "=uiSettingOthers"),
 			("UI_Setting", "uiSettingOffline.uiSettingOthers", "=uiSettingOthers"),
+			// the secure-account and recovery pages hide themselves and open the others panel's e-mail or phone page
+			// (UI_Setting_SecuredAccount.cs:161, UI_Setting_RecoveryMethod.cs:91), which opens its code page (UISettingExitHint.cs:310,
+			// UI_Setting_AddPhone.cs:394), the one that UI_Setting_Email_code's callers reach through UI_Setting_Others
+			("UI_Setting_Others", "uiSettingSecuredAccount.uiSecuredEmail", "=uiSettingAddEmail"),
+			("UI_Setting_Others", "uiSettingSecuredAccount.uiSecuredPhone", "=uiSettingAddPhone"),
+			("UI_Setting_Others", "uiSettingRecoveryMethod.uiRecoveEmail", "=uiSettingAddEmail"),
+			("UI_Setting_Others", "uiSettingRecoveryMethod.uiRecovePhone", "=uiSettingAddPhone"),
+			("UI_Setting_Others", "uiSettingAddEmail.uiSettingAddEmailCode", "=uiSettingAddEmailCode"),
+			("UI_Setting_Others", "uiSettingAddPhone.uiSettingAddEmailCode", "=uiSettingAddEmailCode"),
 			// UI_Shop_List_Others.Show lists the section of its shopBuyType: uiOtherList[0..2] are the arrow, gem and gold sections, the
 			// order that UI_Shop_List.GetMoveToTarget sums their heights in
 			("UI_Shop_List", "uiOtherList[0].shopBuyType", "Arrow"),
