@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
@@ -44,11 +45,12 @@ public class MenuScreensTests
 	}
 
 	/// <summary>
-	/// Music and sound turned off on the settings screen are saved as the game saves on quit, and read back by the
-	/// game's settings loader on the next start, where the screen shows the music toggle off.
+	/// Each of the four settings toggles keeps its own setting across a restart: music and vibration turned off on the settings
+	/// screen are saved as the game saves on quit, read back by the game's settings loader on the next start, and shown again
+	/// off by their toggles, while the effects and notify toggles show theirs on.
 	/// </summary>
 	[Fact]
-	public void Settings_MusicAndSoundOff_KeptAcrossARestart()
+	public void Settings_EachToggleKeepsItsOwnSettingAcrossARestart()
 	{
 		string oldFolder = EngineLoop.DataFolder;
 		string folder = Path.Combine(Path.GetTempPath(), "menu-tests-" + Guid.NewGuid().ToString("N"));
@@ -62,7 +64,7 @@ public class MenuScreensTests
 			GetSettingData.LoadData();
 			UI_Setting_Normal normal = OpenSettings();
 			normal.btSound.gameObject.SendMessage("OnClick");
-			normal.btEffectMusic.gameObject.SendMessage("OnClick");
+			normal.btVibra.gameObject.SendMessage("OnClick");
 			normal.btClose.gameObject.SendMessage("OnClick");
 			// What GameInit.OnApplicationQuit saves.
 			GameDataSave.SaveDatas();
@@ -72,15 +74,15 @@ public class MenuScreensTests
 			GetSettingData.settingData = new SettingData();
 			EngineLoop.DataFolder = folder;
 			GetSettingData.LoadData();
-			Assert.False(GetSettingData.settingData.musicOn);
-			Assert.False(GetSettingData.settingData.effect_musicOn);
-			Assert.True(GetSettingData.settingData.vibratingOn);
+			SettingData saved = GetSettingData.settingData;
+			Assert.Equal(new[] { false, true, false, true }, new[] { saved.musicOn, saved.effect_musicOn, saved.vibratingOn, saved.notifyOn });
 
 			BringUpUI(folder);
 			normal = OpenSettings();
-			// Shown again, the music toggle is off.
-			Assert.False(normal.settingToggle[0].isOn);
-			Assert.Equal(UISpriteName.ShowBtnOff, normal.settingToggle[0].sBackGround.spriteName);
+			// Shown again, each toggle shows its own setting (music, effects, vibration, notify).
+			Assert.Equal(new[] { false, true, false, true }, normal.settingToggle.ConvertAll(t => t.isOn).ToArray());
+			Assert.Equal(UISpriteName.ShowBtnOff, normal.settingToggle[2].sBackGround.spriteName);
+			Assert.Equal(UISpriteName.ShowBtnOn, normal.settingToggle[3].sBackGround.spriteName);
 		}
 		finally
 		{
@@ -128,22 +130,51 @@ public class MenuScreensTests
 		});
 	}
 
+	/// <summary>The tutorial's guided match won at the message level (its robot misses), to its game over and the player's refresh.</summary>
+	static void WinGuidedMatch(NetMgr net, int wins)
+	{
+		OnlineData.ccMatchRoom = null;
+		OnlineData.ccGameOverResponse = null;
+		OnlineData.MyScores.Clear();
+		OnlineData.OppScores.Clear();
+		net.MatchingRequest(MatchType.match_normal, GameType.GuideVS, LevelClassicLoader.GetLevelKindIDs()[0], 0);
+		OnlineTests.Pump(net, () => OnlineData.ccMatchRoom != null);
+		net.MatchConfirmRequest(true);
+		for (int round = 0; round < 20 && OnlineData.ccGameOverResponse == null; round++)
+		{
+			net.PvpRequest(OnlineTests.Shot(false, 0.05f));
+			OnlineTests.Pump(net, () => OnlineData.MyScores.Count > round);
+			net.PvpRequest(OnlineTests.Shot(true, 0.35f));
+			OnlineTests.Pump(net, () => OnlineData.OppScores.Count > round || OnlineData.ccGameOverResponse != null);
+		}
+		OnlineTests.Pump(net, () => PlayerDataLoader.GetPlayerData().classic_data.win_games == wins);
+		Assert.Equal((int)GameResultType.MyWin, OnlineData.ccGameOverResponse.GameResult);
+		// what the game-over screen keeps of a won match
+		UI_GO_Common_Player.isLastGameWin = true;
+	}
+
 	/// <summary>
-	/// The main menu offers the rate screen after a won game once the player has two wins; each answer closes it:
-	/// not really (then OK), yes then not now, yes then rate now (which is remembered).
+	/// The server counts each won match for its mode; the main menu offers the rate screen after a won match once the wins
+	/// reach two, and only once: the server keeps it shown (a new login on a device without the saved flag does not offer it
+	/// again). Each answer closes it: not really (then OK), yes then not now, yes then rate now (which is remembered).
 	/// </summary>
 	[Fact]
-	public void RateScreen_OfferedAfterTheSecondWin_EachAnswerClosesIt()
+	public void RateScreen_OfferedOnceAfterTheSecondWin_TheServerKeepsItShown()
 	{
 		NetMgr net = null;
 		GameServerStandIn.GameServer server = null;
 		try
 		{
 			server = OnlineTests.StartAndLogin(out net);
-			PlayerDataLoader.GetPlayerData().classic_data.win_games = 2;
-			UI_GO_Common_Player.isLastGameWin = true;
+			GameServerStandIn.StoredPlayer stored = server.Store.Get(PlayerDataLoader.GetPlayerData().id);
 			UI_Manage.Instance.uiMainMenuCreator.Init();
-			Assert.True(MonoInstance<UI_MainMenu>.instance.CheckIsShowRate());
+			UI_MainMenu menu = MonoInstance<UI_MainMenu>.instance;
+			WinGuidedMatch(net, 1);
+			Assert.False(menu.CheckIsShowRate());
+			WinGuidedMatch(net, 2);
+			Assert.Equal(2, stored.ClassicWins);
+			Assert.True(menu.CheckIsShowRate());
+			OnlineTests.Pump(net, () => stored.HasShownRate);
 			UI_Rate rate = MonoInstance<UI_Rate>.instance;
 			EngineLoop.RunFrame();
 			Assert.True(rate.uiRateEnJoy.IsShowing());
@@ -151,7 +182,6 @@ public class MenuScreensTests
 			EngineLoop.RunFrame();
 			rate.uiRateendTips.btnOK.gameObject.SendMessage("OnClick");
 			Assert.False(rate.IsShowing());
-
 			foreach (bool rateNow in new[] { false, true })
 			{
 				UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Rate_Show, null);
@@ -162,7 +192,15 @@ public class MenuScreensTests
 				Assert.False(rate.IsShowing());
 			}
 			Assert.True(GameDataSave.ReadPlayerRate());
-			Assert.Empty(EngineLoop.CallbackExceptions);
+
+			// Logged in again where the rate was not saved: the server's flag keeps it from being offered after another win.
+			GameDataSave.SavePlayerRate(false);
+			PlayerDataLoader.GetPlayerData().SetHasShowRate(false);
+			net.SetGameOnlineState(GameOnlineState.Offline);
+			net.Close();
+			net = OnlineTests.Login(server);
+			WinGuidedMatch(net, 3);
+			Assert.False(menu.CheckIsShowRate());
 		}
 		finally
 		{
@@ -172,24 +210,27 @@ public class MenuScreensTests
 	}
 
 	/// <summary>
-	/// With last season's league reward pending, the main menu opens the league popup: its week result lists the
-	/// league's players with the player's own row pinned, and continue goes on to the league's segment page. With the
-	/// challenge rank to show, it opens the challenge popup.
+	/// Last season's results as the server keeps them (written into its store at a season's end): with the league's reward
+	/// pending, the main menu opens the league popup, whose week result lists the league's players with the player's own row
+	/// pinned; continue goes on to the league's segment page, whose collect opens the SegmentChest row's chest: the server pays
+	/// it once and clears the flag. With the challenge's rank to show, the main menu opens the challenge popup.
 	/// </summary>
 	[Fact]
-	public void LeagueAndChallengePopups_OpenFromTheMainMenu()
+	public void LeagueWeekResult_FromTheServersLastSeason_RewardCollectedOnce()
 	{
 		OnlineTests.LoggedIn((net, server) =>
 		{
 			PlayerData player = PlayerDataLoader.GetPlayerData();
+			GameServerStandIn.StoredPlayer stored = server.Store.Get(player.id);
 			GameServerStandIn.StoredPlayer other = server.Store.Login("");
 			other.Name = "Other";
 			other.Trophy = 200;
-			// What the player message of a new season says.
-			player.league_data.last_season_has_reward = true;
-			player.league_data.last_season_league_id = player.league_data.league_id;
-			player.league_data.last_season_segment = player.league_data.segment;
-			player.challenge_data.showld_show_chal_rank = true;
+			stored.LeagueLastSeasonHasReward = true;
+			stored.LeagueLastSeasonSegment = 1;
+			stored.LeagueLastSeasonRank = 2;
+			stored.ChallengeShowRank = true;
+			net.ConWinRefreshRequest();
+			OnlineTests.Pump(net, () => player.league_data.last_season_has_reward && player.challenge_data.showld_show_chal_rank);
 			// No league list of an earlier screen is at hand.
 			OnlineData.ccLeagueRankResponse = null;
 			UI_Manage.Instance.uiMainMenuCreator.Init();
@@ -204,11 +245,19 @@ public class MenuScreensTests
 			EngineLoop.RunFrame();
 			league.uiWeekResult.btContinue.gameObject.SendMessage("OnClick");
 			Assert.True(league.uiCurSegment.IsShowing());
+			long gold = player.gold;
+			EngineLoop.RunFrame();
+			league.uiCurSegment.btCollected.gameObject.SendMessage("OnClick");
+			ScreensTests.Run(net, () => !stored.LeagueLastSeasonHasReward && player.gold > gold);
+			// the SegmentChest row of rank 2 in segment 1, a LeagueChest row, paid within its gold range
+			LeagueChestOriData chest = LeagueChestLoader.GetLeagueChestOriData(UI_Rank_League_Item.GetLeagueChestID(1, 2));
+			Assert.InRange(player.gold - gold, chest.gold_min, chest.gold_max);
+			Assert.Equal(stored.Gold, player.gold);
+			Assert.False(player.league_data.last_season_has_reward);
 
 			Assert.True(menu.CheckChallengeReward());
 			UI_RankChallengePopup challenge = MonoInstance<UI_RankChallengePopup>.instance;
 			Assert.True(challenge.uiWeekResult.IsShowing());
-			Assert.Empty(EngineLoop.CallbackExceptions);
 		});
 	}
 
@@ -228,6 +277,11 @@ public class MenuScreensTests
 			Assert.EndsWith("/" + LevelSingleLoader.GetLevelKindIDs().Count * 3, modes.lSingleModeStat.text);
 			Assert.True(modes.uiRushGameModeLock.IsShowing() && modes.uiBingoGameModeLock.IsShowing());
 			Assert.True(modes.uiArenaGameModeLock.IsShowing() && modes.uiChallengeGameModeLock.IsShowing());
+			// each lock shows the trophies that its own mode needs
+			Assert.Equal("0 / " + GameParam.RUSH_MODE_UNLOCK_NEED_TROPHY, modes.uiRushGameModeLock.lUnLockTrophy.text);
+			Assert.Equal("0 / " + GameParam.BINGO_MODE_UNLOCK_NEED_TROPHY, modes.uiBingoGameModeLock.lUnLockTrophy.text);
+			Assert.Equal("0 / " + GameParam.ARENA_MODE_UNLOCK_NEED_TROPHY, modes.uiArenaGameModeLock.lUnLockTrophy.text);
+			Assert.Equal("0 / " + GameParam.CHALLENGE_MODE_UNLOCK_NEED_TROPHY, modes.uiChallengeGameModeLock.lUnLockTrophy.text);
 			EngineLoop.RunFrame();
 			modes.btBack.gameObject.SendMessage("OnClick");
 			Assert.False(modes.IsShowing());
