@@ -204,27 +204,43 @@ public class OnlineTests
         Assert.True(done());
     }
 
-    /// <summary>Gold bought with gems at the ShopGold table's price; gems bought with real money stay unpaid.</summary>
+    /// <summary>
+    /// The shop's gold section, as the home button opens it, sells gold for gems at the ShopGold table's price; a pack that costs
+    /// more gems than the player has shows "Low on gems" and spends nothing; the gem section's packs, bought with real money,
+    /// stay unpaid (the store answers unpaid and nothing goes to the server).
+    /// </summary>
     [Fact]
     public void ShopBuysGoldWithGemsAndLeavesMoneyItemUnpaid()
     {
-        NetMgr net;
-        GameServerStandIn.GameServer server = StartAndLogin(out net);
-        try
+        LoggedIn((net, server) =>
         {
-            OnlineData.ccBuyShopResponse = null;
-            net.BuyShopRequest(ShopBuyType.Gold, 1);
-            Pump(net, () => OnlineData.ccBuyShopResponse != null);
-            Assert.True(OnlineData.ccBuyShopResponse.IsSuccess);
+            UI_DownHomeButtons.CommonButtonResponse(ButtonType.BtDownStore);
+            UI_Shop shop = MonoInstance<UI_Shop>.instance;
+            UI_Shop_List_Others gems = shop.uiShopList.uiOtherList[1], gold = shop.uiShopList.uiOtherList[2];
+            Func<UI_Shop_List_Others, string, GameObject> item = (section, name) =>
+                section.transform.Find(name).GetComponent<UI_Shop_List_Others_Item>().btSelect.gameObject;
+            EngineLoop.RunFrame();
+            item(gold, "ShopItem1").SendMessage("OnClick");
+            EngineLoop.RunFrame();
+            shop.uiMoneyDetail.btBuy.gameObject.SendMessage("OnClick");
+            ScreensTests.Run(net, () => PlayerDataLoader.GetPlayerData().gold == GameServerStandIn.PlayerStore.StartGold + 1000);
             Assert.Equal(GameServerStandIn.PlayerStore.StartGem - 10, PlayerDataLoader.GetPlayerData().gem);
-            Assert.Equal(GameServerStandIn.PlayerStore.StartGold + 1000, PlayerDataLoader.GetPlayerData().gold);
-            OnlineData.ccBuyShopResponse = null;
-            net.BuyShopRequest(ShopBuyType.MoneyBuyGem, 1);
-            Pump(net, () => OnlineData.ccBuyShopResponse != null);
-            Assert.False(OnlineData.ccBuyShopResponse.IsSuccess);
-            Assert.Equal(GameServerStandIn.PlayerStore.StartGem - 10, PlayerDataLoader.GetPlayerData().gem);
-        }
-        finally { Stop(net, server); }
+
+            item(gold, "ShopItem3").SendMessage("OnClick");
+            EngineLoop.RunFrame();
+            shop.uiMoneyDetail.btBuy.gameObject.SendMessage("OnClick");
+            Assert.Equal(CommonTips.TitleGemInadequate, MonoInstance<UI_Tips>.instance.uiTipsNormal.lTitle1.text);
+
+            int outcomes = Purchasing.Store.Outcomes.Count;
+            item(gems, "ShopItem1").SendMessage("OnClick");
+            EngineLoop.RunFrame();
+            shop.uiMoneyDetail.btBuy.gameObject.SendMessage("OnClick");
+            EngineLoop.RunFrames(5);
+            Assert.Equal(outcomes + 1, Purchasing.Store.Outcomes.Count);
+            Assert.Equal(Purchasing.PurchaseOutcome.Unpaid, Purchasing.Store.Outcomes[outcomes]);
+            Assert.False(SendReQuestHandleCtrl.Instance.AllReSendEvent.ContainsKey(ReSendRequestType.BUY_SHOP_RESPONSE));
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGem - 10, server.Store.Get(PlayerDataLoader.GetPlayerData().id).Gem);
+        });
     }
 
     /// <summary>A name holding a word of DirtyWords is refused with the client's IllegalChar reason; a clean one is taken.</summary>
@@ -658,6 +674,9 @@ public class OnlineTests
         GameServerStandIn.GameServer server = StartAndLogin(out net);
         try
         {
+            // the seven-day screen numbers the DailyBonus rows from "Day 1"; the first day's row is 100 gold
+            UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_DailyBonus_Show, new DailyAndFreeGiftData(ShowDailyOrFreeGift.Daily, PlayerDataLoader.GetPlayerData().id));
+            Assert.Equal("Day 1", MonoInstance<UI_DailyBonus>.instance.uiDailyBonusDaily.uiDailyBonusDayItems[0].lDailyRewardDayTitle.text);
             OnlineData.ccSevenDailyBonusResponse = null;
             net.sevenDailyBonusRequest();
             Pump(net, () => OnlineData.ccSevenDailyBonusResponse != null);

@@ -3,8 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Game tweens played over the engine stand-in's frames (DOTween stand-in), and a shop purchase that
-/// the billing stand-in answers unpaid.
+/// Game tweens played over the engine stand-in's frames (DOTween stand-in).
 /// </summary>
 public class TweenAndShopTests
 {
@@ -89,22 +88,5 @@ public class TweenAndShopTests
 			top = Mathf.Max(top, chest.transform.localPosition.y);
 		}
 		Assert.Equal(175f, top, 1);
-	}
-
-	[Fact]
-	public void ShopGemPurchase_StoreAnswersUnpaid_NothingGoesToTheServer()
-	{
-		EngineLoop.Reset();
-		SendReQuestHandleCtrl requests = new GameObject("SendReQuestHandleCtrl").AddComponent<SendReQuestHandleCtrl>();
-		UI_Loading_Connect.is_infinite_gold = false;
-		Platform.CreateBilling("gems_100#gems_500");
-
-		DealMgr.PrepareBuyItemPlatform("gems_100");
-		EngineLoop.RunFrames(5);
-
-		Assert.Equal(Purchasing.PurchaseOutcome.Unpaid, Purchasing.Store.Outcomes[Purchasing.Store.Outcomes.Count - 1]);
-		Assert.Empty(Purchasing.Store.OwnedPurchases);
-		Assert.False(requests.AllReSendEvent.ContainsKey(ReSendRequestType.BUY_SHOP_RESPONSE));
-		Assert.Empty(EngineLoop.CallbackExceptions);
 	}
 }
