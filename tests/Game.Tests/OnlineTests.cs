@@ -138,6 +138,9 @@ public class OnlineTests
         UnityPlayer.ServerSetting.Apply("127.0.0.1");
         UnityPlayer.Scenes.Register();
         UnityEngine.Object.Instantiate(Resources.Load(ResourceString.strUICtrlPrefab));
+        // the test logs in through NetMgr itself: the start's loading screen, which UI_Manage shows and which would go on
+        // into the tutorial once its downloads end, whenever that is, is put away (StartTests runs it to its end)
+        UI_Manage.Instance.uiLoadingCreator.HideEnforce();
         EngineLoop.SpawnRoot("GameInit", typeof(TimeManager), typeof(MusicCtrl), typeof(SendReQuestHandleCtrl));
     }
 
