@@ -312,10 +312,11 @@ public class OnlineTests
     }
 
     /// <summary>
-    /// The chest of slot 0 (the Starter Chest that the guided match gives): unlocked, sped up with gems, opened: it pays its
-    /// GuideChest row (100 gold, 5 gems, 3 Oak Bow, 2 Leather Guard and 1 Iron Sight cards, 10 steel arrows); the daily offer
-    /// "Oak Bow X 10" (ShopCardFree 2, 50 gold) adds its CardGroup's ten cards, and the bow is upgraded with the cards and
-    /// gold of its level's row; a second upgrade lacks cards and is refused.
+    /// The chest of slot 0 (the Starter Chest that the guided match gives): unlocked and sped up with gems while the main menu
+    /// shows, which opens it on the chest-open screen: it shows each card and arrow of its GuideChest row (and its 100 gold
+    /// and 5 gems) and adds them to the equipment. The shop's daily offer "Oak Bow X 10" (ShopCardFree 2), bought for 50 gold,
+    /// gives its CardGroup's ten cards: its tip's collect shows them on the chest-open screen, and the offer is then taken
+    /// for the day. The bow is upgraded with the cards and gold of its level's row; a second upgrade lacks cards.
     /// </summary>
     [Fact]
     public void ChestOpenedThenBowUpgradedWithCardsAndGold()
@@ -324,7 +325,9 @@ public class OnlineTests
         GameServerStandIn.GameServer server = StartAndLogin(out net);
         try
         {
+            RewardsTests.ScreensReady();
             server.Store.Get(PlayerDataLoader.GetPlayerData().id).Chests[0] = new GameServerStandIn.ChestSlot { Kind = 1, Id = 1, DurationMil = 15 * 60 * 1000L };
+            UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_MainMenu_Show, new UIMainMenuParam(false, GameType.Classic));
             OnlineData.ccChestUnlockResponse = null;
             net.UnlockChestRequest(1, 1, 1);
             Pump(net, () => OnlineData.ccChestUnlockResponse != null);
@@ -333,28 +336,33 @@ public class OnlineTests
             net.BuyTimeChestRequest(1, 1, 1);
             Pump(net, () => OnlineData.ccChestBuyTimeResponse != null);
             Assert.True(OnlineData.ccChestBuyTimeResponse.IsSuccess);
-            long gem = PlayerDataLoader.GetPlayerData().gem;
-            Assert.True(gem < GameServerStandIn.PlayerStore.StartGem);
-            OnlineData.ccChestOpenResponse = null;
-            net.OpenChestRequest(ChestOpenType.mainmenu_1_VS_1, 1, 1, 1);
-            Pump(net, () => OnlineData.ccChestOpenResponse != null);
-            Assert.True(OnlineData.ccChestOpenResponse.IsSuccess);
-            CCChestReward reward = OnlineData.ccChestOpenResponse.ChestReward;
-            Assert.Equal(new[] { 1003, 1001, 1002 }, reward.CardEquipKindList);
-            Assert.Equal(new[] { 1, 2, 3 }, reward.CardEquipCountList);
+            Assert.Equal(new[] { "Iron Sight x 1", "Leather Guard x 2", "Oak Bow x 3", "Steel Arrow x 10" }, ShopChestEquipTests.ChestOpenScreen(net));
+            EquipData equip = PlayerDataLoader.GetPlayerData().equip_data;
+            Assert.Equal(3, equip.GetEquipOthersItem(EquipType.bow, 1002).owned_card);
+            Assert.Equal(2, equip.GetEquipOthersItem(EquipType.arm, 1001).owned_card);
+            Assert.Equal(1, equip.GetEquipOthersItem(EquipType.sight, 1003).owned_card);
+            Assert.Equal(10, equip.GetEquipArrowItemByType(2001).number);
             Assert.Equal(GameServerStandIn.PlayerStore.StartGold + 100, PlayerDataLoader.GetPlayerData().gold);
-            Assert.Equal(gem + 5, PlayerDataLoader.GetPlayerData().gem);
-            Assert.Equal(10, PlayerDataLoader.GetPlayerData().equip_data.GetEquipArrowItemByType(2001).number);
-            Assert.Equal(3, PlayerDataLoader.GetPlayerData().equip_data.GetEquipOthersItem(EquipType.bow, 1002).owned_card);
+            // the quarter of an hour bought at the client's price, then the chest's 5 gems
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGem - UI_MainMenu_ChestItem_TimeLeft.GetChestBuyTimeCost(15 * 60) + 5, PlayerDataLoader.GetPlayerData().gem);
 
-            OnlineData.ccBuyShopResponse = null;
-            net.BuyShopRequest(ShopBuyType.ShopBuyFreeCard, 2);
-            Pump(net, () => OnlineData.ccBuyShopResponse != null);
-            Assert.Equal(new[] { 1002 }, OnlineData.ccBuyShopResponse.ChestReward.CardEquipKindList);
-            Assert.Equal(new[] { 10 }, OnlineData.ccBuyShopResponse.ChestReward.CardEquipCountList);
+            UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Shop_Show, new UIShopParam(ShopBuyType.Card));
+            UI_Shop shop = MonoInstance<UI_Shop>.instance;
+            UI_Shop_List_Card_Item_DailyFree offer = shop.uiShopList.uiCardList.uiDailyFreeList[1];
+            ScreensTests.Run(net, () => offer.lName.text == "Oak Bow" && offer.btSelect.isEnabled);
+            EngineLoop.RunFrames(2);
+            offer.btSelect.gameObject.SendMessage("OnClick");
+            EngineLoop.RunFrames(2);
+            shop.uiMoneyDetail.btBuy.gameObject.SendMessage("OnClick");
+            ScreensTests.Run(net, () => MonoInstance<UI_Tips>.instance != null && MonoInstance<UI_Tips>.instance.uiTipsGetBuyReward.gameObject.activeInHierarchy);
+            EngineLoop.RunFrames(2);
+            MonoInstance<UI_Tips>.instance.uiTipsGetBuyReward.btCollect.gameObject.SendMessage("OnClick");
+            Assert.Equal(new[] { "Oak Bow x 10" }, ShopChestEquipTests.ChestOpenScreen(net));
+            Assert.Equal(13, PlayerDataLoader.GetPlayerData().equip_data.GetEquipOthersItem(EquipType.bow, 1002).owned_card);
+            offer.btSelect.gameObject.SendMessage("OnClick");
+            Assert.False(shop.uiMoneyDetail.gameObject.activeInHierarchy);
             long gold = PlayerDataLoader.GetPlayerData().gold;
             Assert.Equal(GameServerStandIn.PlayerStore.StartGold + 100 - 50, gold);
-
             OnlineData.ccEquipOperateResponse = null;
             net.EquipOperateRequest(EquipType.bow, 1002, 0);
             Pump(net, () => OnlineData.ccEquipOperateResponse != null);

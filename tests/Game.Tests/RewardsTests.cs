@@ -9,9 +9,16 @@ using com.simple.proto;
 /// </summary>
 public class RewardsTests
 {
-	/// <summary>The coin flights' timings, beside UI_Manage as the player's scene table puts them (Coin_MoveTimeCtrl).</summary>
-	internal static void CoinFlightTimes()
+	/// <summary>
+	/// What a reward screen needs beside the login's bring-up: the loading screen put away (its next step, the new player's
+	/// tutorial, would take the screens down while the job runs), the game's clock (TimeManager keeps an earlier test's time
+	/// until its first frame, and the screens' timers start from it) at the engine's new start, and the coin flights'
+	/// timings beside UI_Manage, as the player's scene table puts them (Coin_MoveTimeCtrl).
+	/// </summary>
+	internal static void ScreensReady()
 	{
+		UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Loading_Hide, null);
+		EngineLoop.RunFrame();
 		UI_Manage.Instance.gameObject.AddComponent<Coin_MoveTimeCtrl>();
 	}
 
@@ -33,7 +40,7 @@ public class RewardsTests
 	{
 		OnlineTests.LoggedIn((net, server) =>
 		{
-			CoinFlightTimes();
+			ScreensReady();
 			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Quest_Show, PlayerDataLoader.GetPlayerData().quest_data);
 			UI_Quest screen = MonoInstance<UI_Quest>.instance;
 			UI_Quest_DailyItem item = screen.DailyQuestLists[0];
@@ -126,6 +133,7 @@ public class RewardsTests
 	{
 		OnlineTests.LoggedIn((net, server) =>
 		{
+			ScreensReady();
 			OnlineData.ccGamblingRouletteResponse = null;
 			net.gamblingRouletteRequest(GamblingRouletteCtrl.RouletteType.FreeRoulette);
 			ScreensTests.Run(net, () => OnlineData.ccGamblingRouletteResponse != null);
@@ -145,7 +153,6 @@ public class RewardsTests
 			Assert.Equal(gem - GameParam.GAMBLING_COST_GEM + answer.ChestReward.Gem, PlayerDataLoader.GetPlayerData().gem);
 			Assert.Equal((int)GamblingRouletteCtrl.RouletteType.FreeGemRoulette, answer.RouletteType);
 
-			CoinFlightTimes();
 			UI_MiniGamesSpin_Result result = spin.uiMiniGamesSpinResult;
 			ScreensTests.Run(net, () => result.IsShowing() && result.btGetReward.isEnabled);
 			EngineLoop.RunFrames(2);
@@ -159,18 +166,21 @@ public class RewardsTests
 
 	/// <summary>
 	/// The achievement screen's point reward (UI_Achievement_TotalPoint's collect) at its AchievementPointReward row's points
-	/// pays that row's ChallengeChest (the screen closed before the answer, so the chest-open screen, which stops on its 3D
-	/// model, is not shown), and the screen opened again names the next row.
+	/// pays that row's ChallengeChest: the chest-open screen shows each of its cards and arrows, and the screen opened again
+	/// names the next row. The achievement screen opens from the player info, as the main menu's player button opens it.
 	/// </summary>
 	[Fact]
 	public void AchievementPointReward_PaidAtItsPoints_ThenTheNextRowIsShown()
 	{
 		OnlineTests.LoggedIn((net, server) =>
 		{
+			ScreensReady();
 			int first = AchievementPointRewardLoader.GetAchievementPointRewardOriData(0).achievement_point;
 			server.Store.Get(PlayerDataLoader.GetPlayerData().id).AchievementPoints = first;
 			PlayerDataLoader.GetPlayerData().achievement_data.points_count = first;
-			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Achievement_Show, new System.Collections.Generic.Dictionary<AchievementType, int>());
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_PlayerInfo_Show, new UserHeadData(PlayerDataLoader.GetPlayerData().id, null));
+			EngineLoop.RunFrames(2);
+			MonoInstance<UI_PlayerInfo>.instance.uiAchievePoint.btViewAchievement.gameObject.SendMessage("OnClick");
 			UI_Achievement_TotalPoint points = MonoInstance<UI_Achievement>.instance.uiAchievementTotalPoint;
 			Assert.Equal(first + "/" + first, points.lAchievementProgress.text);
 
@@ -178,10 +188,12 @@ public class RewardsTests
 			OnlineData.ccAchievementRewardResponse = null;
 			while (Time.realtimeSinceStartup < 1.5f) EngineLoop.RunFrame();
 			points.btCollect.gameObject.SendMessage("OnClick");
-			MonoInstance<UI_Achievement>.instance.Hide(null);
 			ScreensTests.Run(net, () => OnlineData.ccAchievementRewardResponse != null);
 			Assert.Equal(0, OnlineData.ccAchievementRewardResponse.Result);
+			com.simple.proto.CCChestReward reward = OnlineData.ccAchievementRewardResponse.ChestReward;
+			Assert.Equal(ShopChestEquipTests.ShownCounts(reward), ShopChestEquipTests.ChestOpenScreen(net).ConvertAll(c => c.Substring(c.LastIndexOf("x "))));
 			int chestId = AchievementPointRewardLoader.GetAchievementPointRewardOriData(0).chest_id;
+			Assert.Equal(ChallengeChestLoader.GetChallengeChestOriData(chestId).sum_cards, System.Linq.Enumerable.Sum(reward.CardEquipCountList));
 			Assert.Equal(gold + ChallengeChestLoader.GetChallengeChestOriData(chestId).gold, PlayerDataLoader.GetPlayerData().gold);
 			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Achievement_Show, new System.Collections.Generic.Dictionary<AchievementType, int>());
 			Assert.Equal(first + "/" + AchievementPointRewardLoader.GetAchievementPointRewardOriData(first).achievement_point, points.lAchievementProgress.text);

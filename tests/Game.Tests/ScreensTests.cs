@@ -61,7 +61,7 @@ public class ScreensTests
 		{
 			// The tables, UI_Manage and the first scene's parts come up with the login, as for the other online jobs.
 			server = OnlineTests.StartAndLogin(out net);
-			RewardsTests.CoinFlightTimes();
+			RewardsTests.ScreensReady();
 
 			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Mail_Show, null);
 			UI_Mail mail = MonoInstance<UI_Mail>.instance;

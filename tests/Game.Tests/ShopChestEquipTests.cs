@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -8,6 +9,44 @@ using Xunit;
 /// </summary>
 public class ShopChestEquipTests
 {
+	/// <summary>
+	/// The chest-open screen tapped through as a player does (a press of its background, then its release), until its list
+	/// of rewards shows; its continue closes it. Gives each card or arrow shown on the way ("Oak Bow x 3").
+	/// </summary>
+	internal static List<string> ChestOpenScreen(NetMgr net)
+	{
+		UI_ChestOpen open = MonoInstance<UI_ChestOpen>.instance;
+		UI_ChestOpen_Equip_Common card = open.uiEquip.uiCommon;
+		List<string> shown = new List<string>();
+		ScreensTests.Run(net, () => open.IsShowing() && open.OpenCount >= 0);
+		GameObject list = open.uiChestOpenRewardList.gameObject;
+		for (int tap = 0; tap < 20 && !list.activeInHierarchy; tap++)
+		{
+			open.btBackground.gameObject.SendMessage("OnPress", true);
+			EngineLoop.RunFrame();
+			open.btBackground.gameObject.SendMessage("OnPress", false);
+			// the tap's reveal plays until the screen waits for the next tap
+			int frames = 0;
+			ScreensTests.Run(net, () => ++frames > 5 && (list.activeInHierarchy
+				|| (open.openChestAnimState == OpenChestAnimState.WaitOpen && open.uiEquip.isAnimEnd() && open.uiCoinGem.isAnimEnd())));
+			string now = card.lEquipBigName.text + " " + card.lEquipNum.text;
+			if (open.uiEquip.gameObject.activeInHierarchy && !shown.Contains(now)) shown.Add(now);
+		}
+		Assert.True(list.activeInHierarchy);
+		open.uiChestOpenRewardList.btnContinue.gameObject.SendMessage("OnClick");
+		Assert.False(open.IsShowing());
+		return shown;
+	}
+
+	/// <summary>The counts that the chest-open screen shows for a reward's cards, then its arrows ("x 2").</summary>
+	internal static List<string> ShownCounts(com.simple.proto.CCChestReward reward)
+	{
+		List<string> counts = new List<string>();
+		foreach (int n in reward.CardEquipCountList) counts.Add("x " + n);
+		foreach (int n in reward.ArrowNumList) counts.Add("x " + n);
+		return counts;
+	}
+
 	[Fact]
 	public void EquipmentScreen_OpenedThroughUIManage_ShowsTheBowsNameAndLevelFromTheTables()
 	{
@@ -55,6 +94,40 @@ public class ShopChestEquipTests
 			MonoInstance<UI_Equip>.instance.uiCompare.uiPartRight.btSelect.gameObject.SendMessage("OnClick");
 			ScreensTests.Run(net, () => PlayerDataLoader.GetPlayerData().equip_data.GetEquippedType(EquipType.bow) == 1005);
 			Assert.Equal("Yew Bow", MonoInstance<UI_Equip_List>.instance.uiCase.uiEquipOthersItems[1].lEquipName.text);
+		});
+	}
+
+	/// <summary>
+	/// The shop's bronze chest (its ClassicChest row's chest_price in gems), bought from its info screen, opens at once on
+	/// the chest-open screen, which shows each card and arrow that the server drew from the row; the equipment gains them.
+	/// </summary>
+	[Fact]
+	public void ShopChestBoughtWithGems_OpensOnTheChestOpenScreen()
+	{
+		OnlineTests.LoggedIn((net, server) =>
+		{
+			RewardsTests.ScreensReady();
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Shop_Show, new UIShopParam(ShopBuyType.Chest));
+			UI_Shop_List_Others_Item bronze = MonoInstance<UI_Shop>.instance.uiShopList.uiChestList.uiChestList[0];
+			ScreensTests.Run(net, () => bronze.lNameOrNum.text == "Bronze Chest");
+			ClassicChestOriData row = ClassicChestLoader.GetClassicChestOriData(10101);
+			EngineLoop.RunFrames(2);
+			long gems = PlayerDataLoader.GetPlayerData().gem;
+			int bows = PlayerDataLoader.GetPlayerData().equip_data.GetEquipOthersItem(EquipType.bow, 1002).owned_card;
+
+			bronze.btSelect.gameObject.SendMessage("OnClick");
+			UI_ChestInfo info = MonoInstance<UI_ChestInfo>.instance;
+			Assert.Equal("+" + row.sum_cards, info.lTotalCards.text);
+			EngineLoop.RunFrames(2);
+			OnlineData.ccBuyShopResponse = null;
+			info.btBuy.gameObject.SendMessage("OnClick");
+			ScreensTests.Run(net, () => OnlineData.ccBuyShopResponse != null);
+			com.simple.proto.CCChestReward reward = OnlineData.ccBuyShopResponse.ChestReward;
+			Assert.Equal(ShownCounts(reward), ChestOpenScreen(net).ConvertAll(c => c.Substring(c.LastIndexOf("x "))));
+			Assert.Equal(row.sum_cards, System.Linq.Enumerable.Sum(reward.CardEquipCountList));
+			Assert.Equal(gems - row.chest_price + reward.Gem, PlayerDataLoader.GetPlayerData().gem);
+			int bowCards = reward.CardEquipKindList.IndexOf(1002) < 0 ? 0 : reward.CardEquipCountList[reward.CardEquipKindList.IndexOf(1002)];
+			Assert.Equal(bows + bowCards, PlayerDataLoader.GetPlayerData().equip_data.GetEquipOthersItem(EquipType.bow, 1002).owned_card);
 		});
 	}
 }
