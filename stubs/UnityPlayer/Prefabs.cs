@@ -207,9 +207,8 @@ namespace UnityPlayer
 			// UI_Pause_Setting.ButtonOnClicked shows its uiPauseExit, the exit panel that UI_Pause.Show/Hide hide (UI_Pause.cs:39, :53)
 			("UI_Pause", "uiPausSetting.uiPauseExit", "=uiPauseExit"),
 			// the settings' account, report and code panels are UI_Setting's uiSettingOthers, whose panels UI_Setting.Show hides
-			// (UISettingExitHint.cs:81) and the normal and offline pages open (UI_Setting_Normal.cs:164-213, UI_Setting_Email_code.cs:131)
+			// (UISettingExitHint.cs:81) and the normal page opens (UI_Setting_Normal.cs:164-213, UI_Setting_Email_code.cs:131)
 			("UI_Setting", "uiSettingNormal.uiSettingOthers", "=uiSettingOthers"),
-			("UI_Setting", "uiSettingOffline.uiSettingOthers", "=uiSettingOthers"),
 			// the secure-account and recovery pages hide themselves and open the others panel's e-mail or phone page
 			// (UI_Setting_SecuredAccount.cs:161, UI_Setting_RecoveryMethod.cs:91), which opens its code page (UISettingExitHint.cs:310,
 			// UI_Setting_AddPhone.cs:394), the one that UI_Setting_Email_code's callers reach through UI_Setting_Others
