@@ -109,10 +109,43 @@ namespace UnityPlayer
 			// SpringContenSc.GenerateOppPhotos: without social photos the scroll's pictures come from DefaultTexList only, and
 			// SetUITexture reads entry 0 of what it built
 			("SpringContenSc", "DefaultTexList", 1),
+			// ChestAnim.Show (:20) takes the chest model's animation states into chestAnimState, and setCurrChestState plays
+			// chestAnimState[0..3] (fall, hold, open, open again)
+			("ChestAnim", "chestAnimation", 4),
+			// UI_OfflineLevel_IsEnterLevel.UpdateState (:94-101) writes the bronze, silver and gold scores under sStart[0..2]
+			("UI_OfflineLevel_IsEnterLevel", "sStart", 3),
+			// UI_ChallengeLevel_Rank_Prize_Item.Show reads lCards[0..2] (all, purple, orange cards) and the two arrow slots
+			// sArrows[0..1], lArrows[0..1] ("With 2 slots")
+			("UI_ChallengeLevel_Rank_Prize_Item", "lCards", 3),
+			("UI_ChallengeLevel_Rank_Prize_Item", "sArrows", 2),
+			("UI_ChallengeLevel_Rank_Prize_Item", "lArrows", 2),
+			// UI_Friends_LogIn_Item.SetTips shows LTips[0..2], one per PlayerOnlineState (offline, in the menu, in a match)
+			("UI_Friends_LogIn_Item", "LTips", 3),
+			// the achievement kinds (AchievementType MATCH..CHALLENGE): UI_AchieveClassify.UpdateAchieveInfo shows one entry of
+			// achievement per kind and SetSelectBtnBig (:88) numbers their buttons SelectShowachieve[i] / SelectShowachieveBig[i]
+			// by the kind's value - 1; UI_PlayerInfo_AchievePoint.Show (:65) and ShowAchieve read each kind's progress through its own
+			("UI_AchieveClassify", "achievement", 4),
+			("UI_AchieveClassify", "SelectShowachieve", 4),
+			("UI_AchieveClassify", "SelectShowachieveBig", 4),
+			("UI_PlayerInfo_AchievePoint", "achievement", 4),
 			// UI_Shop_List.Show shows each of uiOtherList; GetMoveToTarget scrolls through the arrow, gem and gold sections in that order
 			("UI_Shop_List", "uiOtherList", 3),
 			// UI_Pause_Setting.ButtonOnClicked reads settingToggle[0..2] (music, effects, vibration)
 			("UI_Pause_Setting", "settingToggle", 3),
+			// UI_ArenaLevel_Select_RewardList.CreateItems copies items[0] into its 13 rows (one per win count, UpdateState :82)
+			("UI_ArenaLevel_Select_RewardList", "items", 1),
+			// UI_ArenaLevel_Select_RewardItem.UpdateState (:52) writes a chest's cards into lCards[0..2] (all, purple, orange)
+			("UI_ArenaLevel_Select_RewardItem", "lCards", 3),
+			// UI_ChallengeLevel_Join_CommonButton.UpdateState (:124) places one tab per challenge group (Amateur..Master),
+			// BtnGroup[0] first
+			("UI_ChallengeLevel_Join_CommonButton", "BtnGroup", 4),
+			// UI_Bingo_LineScore.UpdateLineScore (:39) and ShowLightScore (:97) fill a bingo grid's 25 cells (lScores[i],
+			// sScoreBack[i], sSRedcoreBack[i]) and show its full lines by LineDir (oLines[0..11]: five rows, five columns, two
+			// diagonals)
+			("UI_Bingo_LineScore", "lScores", 25),
+			("UI_Bingo_LineScore", "sScoreBack", 25),
+			("UI_Bingo_LineScore", "sSRedcoreBack", 25),
+			("UI_Bingo_LineScore", "oLines", 12),
 		};
 
 		static readonly (string owner, string field, string component)[] components =
@@ -134,6 +167,22 @@ namespace UnityPlayer
 			("UI_Level1v1_CommonItem", "gameObject", "UIWidget"),
 			// UI_LevelClassic_List.ScrollToFirstItem: uiScrollView.GetComponent<UIPanel>().clipOffset
 			("UI_LevelClassic_List", "uiScrollView", "UIPanel"),
+			// UI_LevelTimeMode_List.ScrollToFirstItem (:136): uiScrollView.GetComponent<UIPanel>().clipOffset, as the classic list
+			("UI_LevelTimeMode_List", "uiScrollView", "UIPanel"),
+			// UI_BingoLevel_List.ScrollToFirstItem (:128): the same for the bingo list
+			("UI_BingoLevel_List", "uiScrollView", "UIPanel"),
+			// UI_FriendMatch_List.ScrollToFirstItem (:168): the same for the friend match's level list
+			("UI_FriendMatch_List", "uiScrollView", "UIPanel"),
+			// UI_Friends_GradeChoose.ClickChange (:178) turns the chosen mode button's collider off and the others' on
+			("UI_Friends_GradeChoose", "btnClassic", "BoxCollider"),
+			("UI_Friends_GradeChoose", "btnRush", "BoxCollider"),
+			("UI_Friends_GradeChoose", "btnBingo", "BoxCollider"),
+			// UI_ChallengeLevel_Join_List.UpdateState (:47): uiScrollView.panel.SetDirty(), the panel on the scroll view's object
+			("UI_ChallengeLevel_Join_List", "uiScrollView", "UIPanel"),
+			// UI_ChallengeLevel_List.CreateItems (:64): a level item's root is a widget (clone.GetComponent<UIWidget>().ParentHasChanged())
+			("UI_ChallengeLevel_Item", "gameObject", "UIWidget"),
+			// UI_ChallengeLevel_Item: objUnlockNotPlayed is the not-played level's button (btUnlockedNotPlayed, a values row)
+			("UI_ChallengeLevel_Item", "objUnlockNotPlayed", "UIButton"),
 			// ChestOpenAnimCtrl.Show/Hide switch equipAllParent on and off; no code sets it (hidden in the inspector, held by the prefab)
 			("ChestOpenAnimCtrl", "equipAllParent", "Transform"),
 			// UI_Matching.SetHasFoundAdversaryUI (:909) plays the opponent's trophy in with its UI_AnimationCtrl
@@ -143,10 +192,50 @@ namespace UnityPlayer
 			("UI_GO_HuiHe_Score", "oTwoDigitsOpp", "UI_AnimationCtrl"),
 			("UI_GO_HuiHe_Score", "oThreeDigitsMy", "UI_AnimationCtrl"),
 			("UI_GO_HuiHe_Score", "oThreeDigitsOpp", "UI_AnimationCtrl"),
+			// UI_GO_ChongCi_Score.SetSetsScore (:220) plays the winner's (a draw: both) rush score in the same way
+			("UI_GO_ChongCi_Score", "oTwoDigitsMy", "UI_AnimationCtrl"),
+			("UI_GO_ChongCi_Score", "oTwoDigitsOpp", "UI_AnimationCtrl"),
+			("UI_GO_ChongCi_Score", "oThreeDigitsMy", "UI_AnimationCtrl"),
+			("UI_GO_ChongCi_Score", "oThreeDigitsOpp", "UI_AnimationCtrl"),
 			// UI_GO_Common_Player.ShowWinAnimEffect (:165) plays the winner's title in with its UI_AnimationCtrl (a win)
 			("UI_GO_Common_Player", "objLeftWinTitle", "UI_AnimationCtrl"),
 			// and the opponent's (:179, a loss)
 			("UI_GO_Common_Player", "objRightWinTitle", "UI_AnimationCtrl"),
+			// UI_Rank_League_Rank.cs:196, UI_Rank_Global.cs:99 and UI_Rank_Challenge_Ranking.cs:276 lay their rows out with
+			// uiWrapContentEx.Init, which finds the scroll view's UIPanel above the wrap content (UIWrapContentEx.CacheScrollView):
+			// the wrap content lies on the scroll view's object (values: uiWrapContentEx =uiScrollView)
+			("UI_Rank_League_Rank", "uiScrollView", "UIPanel"),
+			("UI_Rank_League_Rank", "uiScrollView", "UIWrapContentEx"),
+			("UI_Rank_Global", "uiScrollView", "UIPanel"),
+			("UI_Rank_Global", "uiScrollView", "UIWrapContentEx"),
+			("UI_Rank_Challenge_Ranking", "uiScrollView", "UIPanel"),
+			("UI_Rank_Challenge_Ranking", "uiScrollView", "UIWrapContentEx"),
+			// UI_MiniGamesSpin_VideoTips.Show (:32) plays its ui_AnimationCtrl when the free spin's reward has flown
+			// (UI_MiniGames_Spin.AfterGetRewardChangeBtn :1481); no code sets it (hidden in the inspector, held by the prefab)
+			("UI_MiniGamesSpin_VideoTips", "ui_AnimationCtrl", "UI_AnimationCtrl"),
+			// UI_Offline_GameOver.SetLevelMaterial (:215) and AnimationInListener (:244) aim each won star's fly-in at its place
+			// (uiAnimationCtrl[i].GetComponent<TweenPosition>())
+			("UI_Offline_GameOver", "uiAnimationCtrl[0]", "TweenPosition"),
+			("UI_Offline_GameOver", "uiAnimationCtrl[1]", "TweenPosition"),
+			("UI_Offline_GameOver", "uiAnimationCtrl[2]", "TweenPosition"),
+			// the same for the challenge tab's prizes (UI_Rank_Challenge_Prize.cs:60)
+			("UI_Rank_Challenge_Prize", "uiScrollView", "UIPanel"),
+			("UI_Rank_Challenge_Prize", "uiScrollView", "UIWrapContentEx"),
+			// the friends screen's list has no scroll view field: UI_Friends_LogIn.cs:109's Init finds the panel and its scroll
+			// view on the wrap content's own object
+			("UI_Friends_LogIn", "uiWrapContentEx", "UIPanel"),
+			("UI_Friends_LogIn", "uiWrapContentEx", "UIScrollView"),
+			// UI_Friends_LogIn_Item.SetTips (UI_Friends_LogIn.cs:558) writes an offline friend's time into LTips[0].GetComponent<UILabel>()
+			("UI_Friends_LogIn_Item", "LTips[0]", "UILabel"),
+			// the achievement screen's list has no scroll view field either (UI_AchieveClassify.cs:143)
+			("UI_AchieveClassify", "uiWrapContentEx", "UIPanel"),
+			("UI_AchieveClassify", "uiWrapContentEx", "UIScrollView"),
+			// the challenge screen's rank and prize lists (UI_ChallengeLevel_Rank_Ranking.cs:300, UI_ChallengeLevel_Rank_Prize.cs:79)
+			// lay their rows out as the rank screen's challenge tab: the panel and the wrap content on the scroll view's object
+			("UI_ChallengeLevel_Rank_Ranking", "uiScrollView", "UIPanel"),
+			("UI_ChallengeLevel_Rank_Ranking", "uiScrollView", "UIWrapContentEx"),
+			("UI_ChallengeLevel_Rank_Prize", "uiScrollView", "UIPanel"),
+			("UI_ChallengeLevel_Rank_Prize", "uiScrollView", "UIWrapContentEx"),
 			// the secure-account page switches its bind buttons' colliders (UI_Setting_SecuredAccount.SetBindTypeEnable, :98)
 			("UI_Setting_SecuredAccount", "btSecuredFaceBook", "BoxCollider"),
 			("UI_Setting_SecuredAccount", "btSecuredEmail", "BoxCollider"),
@@ -179,10 +268,50 @@ namespace UnityPlayer
 
 		static readonly (string owner, string field, string[] names, string component)[] children =
 		{
+			// the wrap contents' recycled rows (UIWrapContentEx.Init walks mTrans.GetChild(i)), each read with GetComponent in
+			// OnInitializeItem: UI_Rank_League_Rank.cs:235, UI_Rank_Global.cs:315, UI_Rank_Challenge_Ranking.cs:324; only the
+			// layout fixes how many: 8
+			("UI_Rank_League_Rank", "uiScrollView", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_Rank_League_Item"),
+			("UI_Rank_Global", "uiScrollView", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_Rank_Global_Item"),
+			("UI_Rank_Challenge_Ranking", "uiScrollView", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_ChallengeLevel_Rank_Ranking_Item"),
+			// UI_OfflineLevel_List.CreateItems (:54-75) makes its first children (GetChild(i), one per LevelSingle row) the map's level nodes
+			("UI_OfflineLevel_List", "gameObject", new[] { "uiLists0", "uiLists1", "uiLists2" }, "UI_OfflineLevel_Item"),
+			// UI_OfflineLevel_Item.GetMeshRenderer (:236-258) finds a node's parts by name: its number (Contains("_shuZi")), its
+			// star group (Contains("_guanQiaXing_"), whose first three children are the stars), the line to the next node
+			// (Contains("_lianJie_")) and its base, the child named like the node
+			("UI_OfflineLevel_Item", "gameObject", new[] { "n_shuZi", "n_guanQiaXing_/mLevelStarts0", "n_guanQiaXing_/mLevelStarts1",
+				"n_guanQiaXing_/mLevelStarts2", "n_lianJie_", "*" }, "MeshRenderer"),
+			// the base is the click target (GetMeshRenderer :260-271): EnableButtons (:338) turns its collider on, and the map's
+			// touch (OfflineLevelCtrl.cs:239-249) hits it
+			("UI_OfflineLevel_Item", "gameObject", new[] { "*" }, "BoxCollider"),
+			// UI_OfflineLevel_IsEnterLevel.UpdateState (:96-100) writes each star's score into its first child's UILabel
+			("UI_OfflineLevel_IsEnterLevel", "sStart[0]", new[] { "sStart0" }, "UILabel"),
+			("UI_OfflineLevel_IsEnterLevel", "sStart[1]", new[] { "sStart0" }, "UILabel"),
+			("UI_OfflineLevel_IsEnterLevel", "sStart[2]", new[] { "sStart0" }, "UILabel"),
+			// UI_Rank_Challenge_Prize.cs:71
+			("UI_Rank_Challenge_Prize", "uiScrollView", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_ChallengeLevel_Rank_Prize_Item"),
+			// UI_Friends_LogIn.cs:170 and :181
+			("UI_Friends_LogIn", "uiWrapContentEx", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_Friends_LogIn_Item"),
+			// UI_AchieveClassify.cs:118
+			("UI_AchieveClassify", "uiWrapContentEx", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_AchievementItem"),
+			// the challenge screen's recycled rows, read in OnInitializeItem: UI_ChallengeLevel_Rank_Ranking.cs:343,
+			// UI_ChallengeLevel_Rank_Prize.cs:90; only the layout fixes how many: 8
+			("UI_ChallengeLevel_Rank_Ranking", "uiScrollView", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_ChallengeLevel_Rank_Ranking_Item"),
+			("UI_ChallengeLevel_Rank_Prize", "uiScrollView", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_ChallengeLevel_Rank_Prize_Item"),
 		};
 
 		static readonly (string owner, string field, string value)[] values =
 		{
+			// the wrap content lies on its scroll view's object (UIWrapContentEx.CacheScrollView takes the panel's UIScrollView)
+			("UI_Rank_League_Rank", "uiWrapContentEx", "=uiScrollView"),
+			("UI_Rank_Global", "uiWrapContentEx", "=uiScrollView"),
+			("UI_Rank_Challenge_Ranking", "uiWrapContentEx", "=uiScrollView"),
+			("UI_Rank_Challenge_Prize", "uiWrapContentEx", "=uiScrollView"),
+			// the lists scroll vertically: each Init gives the range -(count - 1)..0, which a vertical wrap content counts
+			// downward from the first row (UIWrapContentEx.RealIndexOf)
+			("UI_Rank_League_Rank", "uiScrollView.movement", "Vertical"),
+			("UI_Rank_Global", "uiScrollView.movement", "Vertical"),
+			("UI_Rank_Challenge_Ranking", "uiScrollView.movement", "Vertical"),
 			// UI_Common's panels that their code only ever shows with SetActive(true) (UI_Common.ShowWindow: UI_Common_UnfinishedGame.cs:26,
 			// UI_FightingCommon.cs:64/101, UI_Friends.cs:505, UI_Dist_tips.cs:52, UI_LittleTips.cs:74, UI_GameOver_ShowTip.cs:26,
 			// UI_ChallengeStartTips.cs:58, UI_Common_LinkFacebook_tips.cs:64) and hides at UI_Common.HideWindow(All): they start hidden
@@ -194,6 +323,24 @@ namespace UnityPlayer
 			("UI_Common", "uiGameOverShowTip", "active false"),
 			("UI_Common", "uiChallengeStartTips", "active false"),
 			("UI_Common", "uiCommonLinkFacebookTips", "active false"),
+			// the roulette's video offer starts hidden: the code only shows it (UI_MiniGames_Spin.cs:1112, :1481, once the
+			// free spin's reward has flown) and it hides itself (UI_MiniGamesSpin_VideoTips.Hide)
+			("UI_MiniGames_Spin", "uiMiniGamesSpinVideoTips", "active false"),
+			// UI_OfflineLevel_IsEnterLevel.ButtonOnClicked (:317) starts the flying heart at its tween's from (animTran.from): the
+			// tween's own place
+			("UI_OfflineLevel_IsEnterLevel", "animTran.from", "=animTran"),
+			("UI_Rank_Challenge_Prize", "uiScrollView.movement", "Vertical"),
+			("UI_Friends_LogIn", "uiWrapContentEx.movement", "Vertical"),
+			("UI_AchieveClassify", "uiWrapContentEx.movement", "Vertical"),
+			// each kind's entry holds its AchievementType, tied by its index (SetSelectBtnBig((int)type - 1), UI_AchieveClassify.cs:88)
+			("UI_AchieveClassify", "achievement[0].AchieveType", "MATCH"),
+			("UI_AchieveClassify", "achievement[1].AchieveType", "CUP"),
+			("UI_AchieveClassify", "achievement[2].AchieveType", "RICH"),
+			("UI_AchieveClassify", "achievement[3].AchieveType", "CHALLENGE"),
+			("UI_PlayerInfo_AchievePoint", "achievement[0].AchieveType", "MATCH"),
+			("UI_PlayerInfo_AchievePoint", "achievement[1].AchieveType", "CUP"),
+			("UI_PlayerInfo_AchievePoint", "achievement[2].AchieveType", "RICH"),
+			("UI_PlayerInfo_AchievePoint", "achievement[3].AchieveType", "CHALLENGE"),
 			// UI_Setting_Normal.ButtonOnClicked (:152-158) toggles settingToggle[0..3] as BgMusic, EffectMusic, Vibra and Notify;
 			// UI_Setting_Toggle.UpdateState shows the setting of its settingType
 			("UI_Setting_Normal", "settingToggle[0].settingType", "BgMusic"),
@@ -229,6 +376,18 @@ namespace UnityPlayer
 			("UI_GameMode", "uiBingoGameModeLock.gameType", "Bingo"),
 			("UI_GameMode", "uiArenaGameModeLock.gameType", "Arena"),
 			("UI_GameMode", "uiChallengeGameModeLock.gameType", "Challenge"),
+			// UI_Level1v1_CommonItem.GetUIState (:1131) asks uiInfo.IsShowing() before a level card's click enters (:785): the
+			// card's info view starts hidden, as the prefab holds it
+			("UI_Level1v1_CommonItem", "uiInfo", "active false"),
+			// UI_ChallengeLevel_Item.ButtonOnClicked (:112) opens a level not yet played when the click comes from
+			// objUnlockNotPlayed, and Start listens on btUnlockedNotPlayed: the button is that object
+			("UI_ChallengeLevel_Item", "btUnlockedNotPlayed", "=objUnlockNotPlayed"),
+			// the challenge screen's lists: the wrap content on its scroll view's object, scrolling vertically (each Init gives
+			// -(count - 1)..0: UI_ChallengeLevel_Rank_Ranking.cs:300, UI_ChallengeLevel_Rank_Prize.cs:79)
+			("UI_ChallengeLevel_Rank_Ranking", "uiWrapContentEx", "=uiScrollView"),
+			("UI_ChallengeLevel_Rank_Ranking", "uiScrollView.movement", "Vertical"),
+			("UI_ChallengeLevel_Rank_Prize", "uiWrapContentEx", "=uiScrollView"),
+			("UI_ChallengeLevel_Rank_Prize", "uiScrollView.movement", "Vertical"),
 		};
 
 		static readonly (string path, string behaviour)[] resources =
@@ -237,6 +396,15 @@ namespace UnityPlayer
 			("UIPrefab/UI_CoinGemAnimCtr", "CoinGemAnimCtr"),
 			// UI_OnSale_Creator.Init (:44) takes the sale screen's UI_OnSale from the prefab UIPrefab/UI_Sale
 			("UIPrefab/UI_Sale", "UI_OnSale"),
+			// ChestOpenAnimCtrl.LoadResource (ChestOpenCtrl.cs:100) takes the chest model's ChestAnim from the model that
+			// LoadChestCtrl.InstantiateChests loads, Chests/baoXiang_NN by the chest's ChestType (the chest_kind of its table row):
+			// the Starter, Bronze and Amateur chests (1), the Silver and Professional (2), the Gold (3)
+			("Chests/baoXiang_01", "ChestAnim"),
+			("Chests/baoXiang_02", "ChestAnim"),
+			("Chests/baoXiang_03", "ChestAnim"),
+			// TargetNormalPoolCtrl.GenerateTargetNormalEffect (:23) takes the hit effect's TargetNormalEffectCtrl from the prefab
+			// Targets/Target_Normal_Effect (LoadTargetCtrl.InstantiateNormalEffect)
+			("Targets/Target_Normal_Effect", "TargetNormalEffectCtrl"),
 		};
 
 		static readonly Dictionary<(string, string), List<object>> rows = new Dictionary<(string, string), List<object>>();

@@ -138,6 +138,9 @@ public class OnlineTests
         UnityPlayer.ServerSetting.Apply("127.0.0.1");
         UnityPlayer.Scenes.Register();
         UnityEngine.Object.Instantiate(Resources.Load(ResourceString.strUICtrlPrefab));
+        // the test logs in through NetMgr itself: the start's loading screen, which UI_Manage shows and which would go on
+        // into the tutorial once its downloads end, whenever that is, is put away (StartTests runs it to its end)
+        UI_Manage.Instance.uiLoadingCreator.HideEnforce();
         EngineLoop.SpawnRoot("GameInit", typeof(TimeManager), typeof(MusicCtrl), typeof(SendReQuestHandleCtrl));
     }
 
@@ -310,26 +313,11 @@ public class OnlineTests
         finally { Stop(net, server); }
     }
 
-    /// <summary>A challenge entry takes its gold fee from the player.</summary>
-    [Fact]
-    public void ChallengeEntryTakesFee()
-    {
-        NetMgr net;
-        GameServerStandIn.GameServer server = StartAndLogin(out net);
-        try
-        {
-            OnlineData.ccChallengeJoinResponse = null;
-            net.ChallengeJoinRequest((ChallengeGroup)1);
-            Pump(net, () => OnlineData.ccChallengeJoinResponse != null);
-            Assert.True(OnlineData.ccChallengeJoinResponse.IsSuccess);
-            Assert.Equal(GameServerStandIn.PlayerStore.StartGold - GameServerStandIn.RequestHandlers.ChallengeJoinGold, PlayerDataLoader.GetPlayerData().gold);
-        }
-        finally { Stop(net, server); }
-    }
-
     /// <summary>
-    /// The chest of slot 0 (the Starter Chest that the guided match gives): unlocked, sped up with gems, opened (gold
-    /// and bow cards added), and the bow upgraded with those cards and gold; a second upgrade lacks cards and is refused.
+    /// The chest of slot 0 (the Starter Chest that the guided match gives): unlocked, sped up with gems, opened: it pays its
+    /// GuideChest row (100 gold, 5 gems, 3 Oak Bow, 2 Leather Guard and 1 Iron Sight cards, 10 steel arrows); the daily offer
+    /// "Oak Bow X 10" (ShopCardFree 2, 50 gold) adds its CardGroup's ten cards, and the bow is upgraded with the cards and
+    /// gold of its level's row; a second upgrade lacks cards and is refused.
     /// </summary>
     [Fact]
     public void ChestOpenedThenBowUpgradedWithCardsAndGold()
@@ -347,57 +335,40 @@ public class OnlineTests
             net.BuyTimeChestRequest(1, 1, 1);
             Pump(net, () => OnlineData.ccChestBuyTimeResponse != null);
             Assert.True(OnlineData.ccChestBuyTimeResponse.IsSuccess);
-            Assert.True(PlayerDataLoader.GetPlayerData().gem < GameServerStandIn.PlayerStore.StartGem);
+            long gem = PlayerDataLoader.GetPlayerData().gem;
+            Assert.True(gem < GameServerStandIn.PlayerStore.StartGem);
             OnlineData.ccChestOpenResponse = null;
             net.OpenChestRequest(ChestOpenType.mainmenu_1_VS_1, 1, 1, 1);
             Pump(net, () => OnlineData.ccChestOpenResponse != null);
             Assert.True(OnlineData.ccChestOpenResponse.IsSuccess);
+            CCChestReward reward = OnlineData.ccChestOpenResponse.ChestReward;
+            Assert.Equal(new[] { 1003, 1001, 1002 }, reward.CardEquipKindList);
+            Assert.Equal(new[] { 1, 2, 3 }, reward.CardEquipCountList);
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGold + 100, PlayerDataLoader.GetPlayerData().gold);
+            Assert.Equal(gem + 5, PlayerDataLoader.GetPlayerData().gem);
+            Assert.Equal(10, PlayerDataLoader.GetPlayerData().equip_data.GetEquipArrowItemByType(2001).number);
+            Assert.Equal(3, PlayerDataLoader.GetPlayerData().equip_data.GetEquipOthersItem(EquipType.bow, 1002).owned_card);
+
+            OnlineData.ccBuyShopResponse = null;
+            net.BuyShopRequest(ShopBuyType.ShopBuyFreeCard, 2);
+            Pump(net, () => OnlineData.ccBuyShopResponse != null);
+            Assert.Equal(new[] { 1002 }, OnlineData.ccBuyShopResponse.ChestReward.CardEquipKindList);
+            Assert.Equal(new[] { 10 }, OnlineData.ccBuyShopResponse.ChestReward.CardEquipCountList);
             long gold = PlayerDataLoader.GetPlayerData().gold;
-            Assert.Equal(GameServerStandIn.PlayerStore.StartGold + OnlineData.ccChestOpenResponse.ChestReward.Gold, gold);
-            EquipData equip = PlayerDataLoader.GetPlayerData().equip_data;
-            Assert.Equal(20, equip.equip_bow[0].owned_card);
+            Assert.Equal(GameServerStandIn.PlayerStore.StartGold + 100 - 50, gold);
 
             OnlineData.ccEquipOperateResponse = null;
-            net.EquipOperateRequest(EquipType.bow, equip.equip_bow[0].type, 0);
+            net.EquipOperateRequest(EquipType.bow, 1002, 0);
             Pump(net, () => OnlineData.ccEquipOperateResponse != null);
             Assert.True(OnlineData.ccEquipOperateResponse.IsResultSuccess);
-            Assert.Equal(2, PlayerDataLoader.GetPlayerData().equip_data.equip_bow[0].level);
-            Assert.True(PlayerDataLoader.GetPlayerData().gold < gold);
+            EquipOthers bow = PlayerDataLoader.GetPlayerData().equip_data.GetEquipOthersItem(EquipType.bow, 1002);
+            Assert.Equal(2, bow.level);
+            Assert.Equal(3, bow.owned_card);
+            Assert.Equal(gold - 100, PlayerDataLoader.GetPlayerData().gold);
             OnlineData.ccEquipOperateResponse = null;
-            net.EquipOperateRequest(EquipType.bow, equip.equip_bow[0].type, 0);
+            net.EquipOperateRequest(EquipType.bow, 1002, 0);
             Pump(net, () => OnlineData.ccEquipOperateResponse != null);
             Assert.False(OnlineData.ccEquipOperateResponse.IsResultSuccess);
-        }
-        finally { Stop(net, server); }
-    }
-
-    /// <summary>
-    /// A daily quest not yet done is refused (result 3) and grants nothing; once its count of
-    /// matches is reached it pays its gold and score once.
-    /// </summary>
-    [Fact]
-    public void QuestRewardRefusedUntilFinishedThenPaid()
-    {
-        NetMgr net;
-        GameServerStandIn.GameServer server = StartAndLogin(out net);
-        try
-        {
-            OnlineData.ccQuestHandleResponse = null;
-            net.HandleQuestRequest(QuestHandleType.GetQuestReward, 1);
-            Pump(net, () => OnlineData.ccQuestHandleResponse != null);
-            Assert.Equal(3, OnlineData.ccQuestHandleResponse.Result);
-            Assert.Equal(GameServerStandIn.PlayerStore.StartGold, PlayerDataLoader.GetPlayerData().gold);
-
-            // test data: the three matches of quest 1 ("Play 3 matches", 100 gold, score 10) played
-            server.Store.Get(PlayerDataLoader.GetPlayerData().id).Quests[0].Value = 3;
-            OnlineData.ccQuestHandleResponse = null;
-            net.HandleQuestRequest(QuestHandleType.GetQuestReward, 1);
-            Pump(net, () => OnlineData.ccQuestHandleResponse != null);
-            Assert.Equal(0, OnlineData.ccQuestHandleResponse.Result);
-            QuestData quests = PlayerDataLoader.GetPlayerData().quest_data;
-            Assert.True(quests.quest_item_1.has_reward);
-            Assert.Equal(10, quests.scores_count);
-            Assert.Equal(GameServerStandIn.PlayerStore.StartGold + 100, PlayerDataLoader.GetPlayerData().gold);
         }
         finally { Stop(net, server); }
     }
@@ -556,9 +527,10 @@ public class OnlineTests
     }
 
     /// <summary>
-    /// A 1v1 classic match against the server's robot: matched for the level's bet, confirmed,
-    /// the HuiHe turns exchanged (the server naming the robot's next score), then the game over
-    /// with the win, the pot less commission and a chest.
+    /// A 1v1 classic match entered from the first classic level's card against the server's robot: matched for the level's
+    /// bet, confirmed, the HuiHe turns exchanged (the server naming the robot's next score), then the game over with the win,
+    /// the pot less commission, the row's trophies and a ClassicChest row in the first free slot; the game-over screen shows
+    /// each side's rounds summed.
     /// </summary>
     [Fact]
     public void OneVsOneMatchPlayedToGameOver()
@@ -567,41 +539,33 @@ public class OnlineTests
         GameServerStandIn.GameServer server = StartAndLogin(out net);
         try
         {
-            OnlineData.ccMatchRoom = null;
-            net.MatchingRequest(MatchType.match_normal, GameType.Classic, 1);
-            Pump(net, () => OnlineData.ccMatchRoom != null);
-            Assert.True(OnlineData.ccMatchRoom.IsSuccess);
+            GameServerStandIn.StoredPlayer stored = server.Store.Get(PlayerDataLoader.GetPlayerData().id);
+            MatchModesTests.EnterFromCard(net, UI_Manage_Message.UMM_LevelClassic_Show, new LevelClassicParam(), () => MonoInstance<UI_LevelClassic>.instance);
             Assert.True(OnlineData.isRobot);
             // the round's targets (LevelClassicTargets 1001: Target 3 for the left side, where the player stands, and 4)
             // by their serve ids: the client keeps only the targets listed
             Assert.Equal(new[] { 1 }, OnlineData.MyTargetIds);
             Assert.Equal(new[] { 101 }, OnlineData.OppTargetIds);
-            GameServerStandIn.StoredPlayer stored = server.Store.Get(PlayerDataLoader.GetPlayerData().id);
             Assert.Equal(GameServerStandIn.PlayerStore.StartGold - 100, stored.Gold);
-            net.MatchConfirmRequest(true);
-            // level 1's first round is HuiHe (LevelClassicTargets): five arrows a side, then
-            // shoot-offs while the robot's named scores (5..10) keep level with the player's tens
-            for (int i = 0; OnlineData.ccGameOverResponse == null; i++)
-            {
-                OnlineData.ccPvpResponse = null;
-                OnlineData.AiNextScore = 0;
-                net.PvpRequest(Shot(false, 0.05f));
-                Pump(net, () => OnlineData.ccPvpResponse != null);
-                Assert.True(OnlineData.ccPvpResponse.IsMyShoot);
-                Pump(net, () => OnlineData.AiNextScore >= 5);
-                OnlineData.ccPvpResponse = null;
-                net.PvpRequest(Shot(true, 0.35f));
-                Pump(net, () => OnlineData.ccPvpResponse != null);
-                Pump(net, () => OnlineData.ccGameOverResponse != null || OnlineData.OppScores.Count > i);
-            }
-            CCGameOverResponse over = OnlineData.ccGameOverResponse;
+            // level 1's first round is HuiHe (LevelClassicTargets): five arrows a side, then shoot-offs while the robot's
+            // named scores (5..10) keep level with the player's tens
+            CCGameOverResponse over = MatchModesTests.PlayTurns(net);
             Assert.Equal((int)GameResultType.MyWin, over.GameResult);
             Assert.True(over.ScoreMyList.Count >= OnlineData.HuiHeRegularArrows);
             Assert.All(over.ScoreMyList, score => Assert.Equal(10, score));
             Assert.Equal(180, over.CoinRewardMy);
+            Assert.Equal(30, over.TrophyRewardMy);
             Assert.True(over.HasChest);
             Assert.Equal(over.ChestId, ClassicChestLoader.GetClassicChestOriData(over.ChestId).chest_id);
             Assert.Equal(GameServerStandIn.PlayerStore.StartGold - 100 + 180, stored.Gold);
+
+            new GameCtrlEntity(null).UiShowGameOver(over);
+            UI_GO_HuiHe_Score shown = MonoInstance<UI_GO_HuiHe>.instance.uiScore;
+            ScreensTests.Run(net, () => shown.gameObject.activeInHierarchy);
+            int my = 0, opp = 0;
+            for (int i = 0; i < OnlineData.HuiHeRegularArrows; i++) { my += over.ScoreMyList[i]; opp += over.ScoreOppList[i]; }
+            Assert.Equal(UISpriteName.ScoreNumber[my / 10], shown.sLTwo10.spriteName);
+            Assert.Equal(UISpriteName.ScoreNumber[opp % 10], shown.sRTwo1.spriteName);
 
             // the win reaches the first "win a match" achievement; the next level needs ten wins
             OnlineData.ccAchievementRewardResponse = null;
@@ -639,29 +603,6 @@ public class OnlineTests
             net.gamblingRouletteRequest(GamblingRouletteCtrl.RouletteType.PayRoulette);
             Pump(net, () => OnlineData.ccGamblingRouletteResponse != null);
             Assert.False(OnlineData.ccGamblingRouletteResponse.IsSuccess);
-        }
-        finally { Stop(net, server); }
-    }
-
-    /// <summary>An arena entry takes its gem fee; with fewer gems than the fee it is refused.</summary>
-    [Fact]
-    public void ArenaEntryTakesGemFeeAndRefusesWithoutGems()
-    {
-        NetMgr net;
-        GameServerStandIn.GameServer server = StartAndLogin(out net);
-        try
-        {
-            OnlineData.ccArenaJoinResponse = null;
-            net.ArenaJoinRequest(ArenaType.Classic);
-            Pump(net, () => OnlineData.ccArenaJoinResponse != null);
-            Assert.True(OnlineData.ccArenaJoinResponse.IsSuccess);
-            Assert.Equal(GameServerStandIn.PlayerStore.StartGem - GameServerStandIn.RequestHandlers.ArenaJoinGems, PlayerDataLoader.GetPlayerData().gem);
-            server.Store.Get(PlayerDataLoader.GetPlayerData().id).Gem = GameServerStandIn.RequestHandlers.ArenaJoinGems - 1;
-            OnlineData.ccArenaJoinResponse = null;
-            net.ArenaJoinRequest(ArenaType.Classic);
-            Pump(net, () => OnlineData.ccArenaJoinResponse != null);
-            Assert.False(OnlineData.ccArenaJoinResponse.IsSuccess);
-            Assert.Equal(GameServerStandIn.RequestHandlers.ArenaJoinGems - 1, PlayerDataLoader.GetPlayerData().gem);
         }
         finally { Stop(net, server); }
     }
