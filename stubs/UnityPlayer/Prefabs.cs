@@ -132,6 +132,9 @@ namespace UnityPlayer
 			("UI_Shop_List", "uiOtherList", 3),
 			// UI_Pause_Setting.ButtonOnClicked reads settingToggle[0..2] (music, effects, vibration)
 			("UI_Pause_Setting", "settingToggle", 3),
+			// UI_RankLeaguePopup_Promotion.UpdateState (:150-222) shows the rank-up popup's window of league rows around the player, one
+			// to an entry: ChooseRelativeItems makes it up to six rows
+			("UI_RankLeaguePopup_Promotion", "uiLists", 6),
 			// UI_ArenaLevel_Select_RewardList.CreateItems copies items[0] into its 13 rows (one per win count, UpdateState :82)
 			("UI_ArenaLevel_Select_RewardList", "items", 1),
 			// UI_ArenaLevel_Select_RewardItem.UpdateState (:52) writes a chest's cards into lCards[0..2] (all, purple, orange)

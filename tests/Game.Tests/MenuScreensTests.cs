@@ -271,6 +271,54 @@ public class MenuScreensTests
 	}
 
 	/// <summary>
+	/// A won classic match that moves the player up its league (the server's last rank, from the league list it last sent, is
+	/// third; the win's trophies put the player second): the game-over screen's exit shows the league's rank-up popup.
+	/// </summary>
+	[Fact]
+	public void LeagueRankUp_AfterAWonMatch_ThePopupShows()
+	{
+		OnlineTests.LoggedIn((net, server) =>
+		{
+			PlayerData player = PlayerDataLoader.GetPlayerData();
+			GameServerStandIn.StoredPlayer stored = server.Store.Get(player.id);
+			server.Store.Login("").Trophy = 50;
+			server.Store.Login("").Trophy = 20;
+			// the league list as the rank screen asks for it: the player third
+			OnlineData.ccLeagueRankResponse = null;
+			net.LeagueRankeRequest(player.league_data.league_id);
+			OnlineTests.Pump(net, () => OnlineData.ccLeagueRankResponse != null);
+			Assert.Equal(3, stored.LeagueLastRank);
+
+			// a classic match at the message level, the player's arrows all tens (the robot's named scores keep level until
+			// it falls behind), to its game over
+			GameCtrlData.gameType = GameType.Classic;
+			GameCtrlData.levelID = 1;
+			OnlineData.ccMatchRoom = null;
+			OnlineData.ccGameOverResponse = null;
+			net.MatchingRequest(MatchType.match_normal, GameType.Classic, 1);
+			OnlineTests.Pump(net, () => OnlineData.ccMatchRoom != null);
+			net.MatchConfirmRequest(true);
+			for (int i = 0; OnlineData.ccGameOverResponse == null; i++)
+			{
+				OnlineData.AiNextScore = 0;
+				net.PvpRequest(OnlineTests.Shot(false, 0.05f));
+				OnlineTests.Pump(net, () => OnlineData.AiNextScore >= 5);
+				net.PvpRequest(OnlineTests.Shot(true, 0.35f));
+				OnlineTests.Pump(net, () => OnlineData.ccGameOverResponse != null || OnlineData.OppScores.Count > i);
+			}
+			Assert.Equal((int)GameResultType.MyWin, OnlineData.ccGameOverResponse.GameResult);
+			OnlineTests.Pump(net, () => player.league_data.last_rank == 3 && player.get_trophy == stored.Trophy);
+
+			// the game's own game-over screen asks for the league list; its exit compares the player's place with the last rank
+			new GameCtrlEntity(null).UiShowGameOver(OnlineData.ccGameOverResponse);
+			UI_GO_Reward reward = MonoInstance<UI_GameOver>.instance.uiReward;
+			ScreensTests.Run(net, () => reward.gameObject.activeInHierarchy && OnlineData.ccLeagueRankResponse != null);
+			Assert.True(reward.CheckLeagueRankResponseShow());
+			Assert.True(MonoInstance<UI_RankLeaguePopup>.instance.uiRankPromotion.IsShowing());
+		});
+	}
+
+	/// <summary>
 	/// The game modes as the main menu's play button opens them: the single mode's stars out of three per LevelSingle row, and
 	/// for a player with no trophies the time, bingo, arena and challenge modes locked; back closes it.
 	/// </summary>
