@@ -2,8 +2,8 @@
 // RequestHandlers.cs (the last payment: never made here, a store file may hold one). Each win counts for its mode (a guide's match for the classic one, as its level table is the classic
 // one). A season's end is not reckoned here: its result is written into the store file (last season's league segment and
 // rank, the challenge's id, group, rank and reward chest), sent with the player, and its reward taken once through the
-// chest that the week-result popup opens: the league's the SegmentChest row of its rank and segment (a LeagueChest row,
-// gold and gems within its ranges), the challenge's the ChallengeChest row of the store file. A league list that the server
+// chest that the week-result popup opens (paid as Chests.cs pays a chest row): the league's the LeagueChest row that the
+// SegmentChest row of its rank and segment names, the challenge's the ChallengeChest row of the store file. A league list that the server
 // sends for the player's own segment keeps the player's place in it, sent as the league's last rank, which the game-over
 // screen compares with the next list (a move up shows the rank-up popup). A mail or phone is linked to the player, or
 // a player restored by it, with the six-digit code sent to it at the player's asking (the client's code screen reads six),
@@ -55,21 +55,12 @@ namespace GameServerStandIn
             int chestId = league ? LeagueChestId(me.LeagueLastSeasonSegment, me.LeagueLastSeasonRank) : me.ChallengeLastSeasonChestId;
             bool ok = (league ? me.LeagueLastSeasonHasReward : me.ChallengeLastSeasonHasReward) && req.ChestId == chestId;
             CCChestReward.Builder reward = CCChestReward.CreateBuilder();
-            if (ok && league)
+            if (ok)
             {
-                Dictionary<string, string> row = Tables.Rows("LeagueChest").Find(r => Tables.Int(r, "chest_id") == chestId);
-                int gold = random.Next(Tables.Int(row, "gold_min"), Tables.Int(row, "gold_max") + 1);
-                int gem = random.Next(Tables.Int(row, "gem_min"), Tables.Int(row, "gem_max") + 1);
-                me.Gold += gold;
-                me.Gem += gem;
-                reward.SetGold(gold).SetGem(gem);
-                me.LeagueLastSeasonHasReward = false;
-            }
-            else if (ok)
-            {
-                Dictionary<string, string> row = Tables.Rows("ChallengeChest").Find(r => Tables.Int(r, "chest_id") == chestId);
-                if (row != null) PayChallengeChest(me, row, reward);
-                me.ChallengeLastSeasonHasReward = false;
+                // the chest's table row (Chests.cs), paid once
+                Dictionary<string, string> row = ChestRow((int)(league ? ChestKind.chest_league : ChestKind.chest_challenge), chestId);
+                if (row != null) PayChest(me, row, reward);
+                if (league) me.LeagueLastSeasonHasReward = false; else me.ChallengeLastSeasonHasReward = false;
             }
             Reply(conn, transId, ResponseType.OPEN_CHEST_RESPONSE, CCChestOpenResponse.CreateBuilder()
                 .SetChestClassicIndex(req.ChestClassicIndex).SetChestKind(req.ChestKind).SetChestId(req.ChestId)
