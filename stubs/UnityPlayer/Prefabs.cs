@@ -132,6 +132,9 @@ namespace UnityPlayer
 			("UI_Shop_List", "uiOtherList", 3),
 			// UI_Pause_Setting.ButtonOnClicked reads settingToggle[0..2] (music, effects, vibration)
 			("UI_Pause_Setting", "settingToggle", 3),
+			// UI_RankLeaguePopup_Promotion.UpdateState (:150-222) shows the rank-up popup's window of league rows around the player, one
+			// to an entry: ChooseRelativeItems makes it up to six rows
+			("UI_RankLeaguePopup_Promotion", "uiLists", 6),
 			// UI_ArenaLevel_Select_RewardList.CreateItems copies items[0] into its 13 rows (one per win count, UpdateState :82)
 			("UI_ArenaLevel_Select_RewardList", "items", 1),
 			// UI_ArenaLevel_Select_RewardItem.UpdateState (:52) writes a chest's cards into lCards[0..2] (all, purple, orange)
@@ -354,9 +357,8 @@ namespace UnityPlayer
 			// UI_Pause_Setting.ButtonOnClicked shows its uiPauseExit, the exit panel that UI_Pause.Show/Hide hide (UI_Pause.cs:39, :53)
 			("UI_Pause", "uiPausSetting.uiPauseExit", "=uiPauseExit"),
 			// the settings' account, report and code panels are UI_Setting's uiSettingOthers, whose panels UI_Setting.Show hides
-			// (UISettingExitHint.cs:81) and the normal and offline pages open (UI_Setting_Normal.cs:164-213, UI_Setting_Email_code.cs:131)
+			// (UISettingExitHint.cs:81) and the normal page opens (UI_Setting_Normal.cs:164-213, UI_Setting_Email_code.cs:131)
 			("UI_Setting", "uiSettingNormal.uiSettingOthers", "=uiSettingOthers"),
-			("UI_Setting", "uiSettingOffline.uiSettingOthers", "=uiSettingOthers"),
 			// the secure-account and recovery pages hide themselves and open the others panel's e-mail or phone page
 			// (UI_Setting_SecuredAccount.cs:161, UI_Setting_RecoveryMethod.cs:91), which opens its code page (UISettingExitHint.cs:310,
 			// UI_Setting_AddPhone.cs:394), the one that UI_Setting_Email_code's callers reach through UI_Setting_Others
