@@ -689,16 +689,16 @@ public class OnlineTests
         try
         {
             OnlineData.ccLimitedTimeBuyResponse = null;
-            net.limitedTimeBuyRequest(LimitedTimeBuyCtrl.HandleType.BuyPackage, LimitedTimeBuyCtrl.PackageType.NewPlayer, 0);
+            net.limitedTimeBuyRequest(LimitedTimeBuyCtrl.HandleType.BuyPackage, LimitedTimeBuyCtrl.PackageType.NewPlayer, 24);
             Pump(net, () => OnlineData.ccLimitedTimeBuyResponse != null);
             Assert.True(OnlineData.ccLimitedTimeBuyResponse.IsSuccess);
-            // LimitedTimeBuy 0: 50 gems for 1000 gold and ChallengeChest 1 (100 gold, 1 gem, 10 steel arrows)
+            // LimitedTimeBuy 24: 50 gems for 1000 gold and ChallengeChest 1 (100 gold, 1 gem, 10 steel arrows)
             Assert.Equal(GameServerStandIn.PlayerStore.StartGem - 50 + 1, PlayerDataLoader.GetPlayerData().gem);
             Assert.Equal(GameServerStandIn.PlayerStore.StartGold + 1000 + 100, PlayerDataLoader.GetPlayerData().gold);
             Assert.Equal(10, PlayerDataLoader.GetPlayerData().equip_data.GetEquipArrowItemByType(2001).number);
             Assert.Equal(1100, OnlineData.ccLimitedTimeBuyResponse.ChestReward.Gold);
             OnlineData.ccLimitedTimeBuyResponse = null;
-            net.limitedTimeBuyRequest(LimitedTimeBuyCtrl.HandleType.BuyPackage, LimitedTimeBuyCtrl.PackageType.NewPlayer, 0);
+            net.limitedTimeBuyRequest(LimitedTimeBuyCtrl.HandleType.BuyPackage, LimitedTimeBuyCtrl.PackageType.NewPlayer, 24);
             Pump(net, () => OnlineData.ccLimitedTimeBuyResponse != null);
             Assert.False(OnlineData.ccLimitedTimeBuyResponse.IsSuccess);
         }
