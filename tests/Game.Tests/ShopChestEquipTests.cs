@@ -91,6 +91,8 @@ public class ShopChestEquipTests
 			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Equip_Show, new UIEquipParam(false, WhichCallEquip.Normal, EquipWindows.Lists, null));
 			MonoInstance<UI_Equip_List>.instance.EquipCompare(WhichCallEquip.Normal, EquipType.bow, 1002, 1005);
 			EngineLoop.RunFrames(2);
+			// the right view shows the Yew Bow's own model (EquipBowSources row 2), not the first row's
+			Assert.Equal("bow_mod_02(Clone)", MonoInstance<UI_Equip>.instance.uiModelCtrl.singleBowParentB.transform.GetChild(0).name);
 			MonoInstance<UI_Equip>.instance.uiCompare.uiPartRight.btSelect.gameObject.SendMessage("OnClick");
 			ScreensTests.Run(net, () => PlayerDataLoader.GetPlayerData().equip_data.GetEquippedType(EquipType.bow) == 1005);
 			Assert.Equal("Yew Bow", MonoInstance<UI_Equip_List>.instance.uiCase.uiEquipOthersItems[1].lEquipName.text);
