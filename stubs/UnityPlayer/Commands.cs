@@ -97,7 +97,7 @@ namespace UnityPlayer
 			return notifyMethod;
 		}
 
-		/// <summary>An active object by its full hierarchy path "Root/child/..." (as `screen` prints it), else as GameObject.Find takes it.</summary>
+		/// <summary>An active object by its full hierarchy path "Root/child/..." (as `screen` prints it, "name#2" for a second same-named sibling), else as GameObject.Find takes it.</summary>
 		static GameObject Resolve(string path)
 		{
 			path = path.Trim().Trim('/');
@@ -120,11 +120,23 @@ namespace UnityPlayer
 			for (int c = 0; c < t.childCount; c++)
 			{
 				var ch = t.GetChild(c);
-				if (ch.name != parts[i] || !ch.gameObject.activeSelf) continue;
+				if (!ch.gameObject.activeSelf || PathName(ch) != parts[i]) continue;
 				var r = FindActive(ch, parts, i + 1);
 				if (r != null) return r;
 			}
 			return null;
+		}
+
+		/// <summary>A child's name in a path: the second and later of same-named active siblings are "name#2", "name#3".</summary>
+		static string PathName(Transform ch)
+		{
+			int n = 1;
+			for (int c = 0; ch.parent.GetChild(c) != ch; c++)
+			{
+				var s = ch.parent.GetChild(c);
+				if (s.name == ch.name && s.gameObject.activeSelf) n++;
+			}
+			return n == 1 ? ch.name : ch.name + "#" + n;
 		}
 
 		static void Screen()
@@ -153,7 +165,7 @@ namespace UnityPlayer
 			for (int i = 0; i < t.childCount; i++)
 			{
 				var ch = t.GetChild(i);
-				n += Print(ch, path + "/" + ch.name);
+				n += Print(ch, path + "/" + PathName(ch));
 			}
 			return n;
 		}
