@@ -401,10 +401,13 @@ namespace UnityPlayer
 			("UIPrefab/UI_Sale", "UI_OnSale"),
 			// ChestOpenAnimCtrl.LoadResource (ChestOpenCtrl.cs:100) takes the chest model's ChestAnim from the model that
 			// LoadChestCtrl.InstantiateChests loads, Chests/baoXiang_NN by the chest's ChestType (the chest_kind of its table row):
-			// the Starter, Bronze and Amateur chests (1), the Silver and Professional (2), the Gold (3)
+			// the Starter, Bronze and Amateur chests (1), the Silver and Professional (2), the Gold and Expert (3), the Platinum and
+			// Master (4), the Diamond (5)
 			("Chests/baoXiang_01", "ChestAnim"),
 			("Chests/baoXiang_02", "ChestAnim"),
 			("Chests/baoXiang_03", "ChestAnim"),
+			("Chests/baoXiang_04", "ChestAnim"),
+			("Chests/baoXiang_05", "ChestAnim"),
 			// TargetNormalPoolCtrl.GenerateTargetNormalEffect (:23) takes the hit effect's TargetNormalEffectCtrl from the prefab
 			// Targets/Target_Normal_Effect (LoadTargetCtrl.InstantiateNormalEffect)
 			("Targets/Target_Normal_Effect", "TargetNormalEffectCtrl"),
