@@ -11,7 +11,8 @@
 //   names, in that order, each carrying that component and filled by the same rule ("a/b": a grandchild b under a;
 //   "*": a child named like its parent);
 // - values (behaviour, field, value): a plain inspector value, through an entry where one is meant ("list[2].x",
-//   "field.x"), "active false" (the object starts inactive) or "=otherField" (the same object as another field);
+//   "field.x"), "active false" (the object starts inactive), "=otherField" (the same object as another field) or
+//   "=otherField/child" (a child that a children row gives that field's object);
 // - resources (resource path, behaviour): the placeholder that Resources.Load gives for that path also carries that
 //   behaviour.
 // A field hidden in the inspector ([HideInInspector]) that a row names is filled too: the prefab holds it.
@@ -267,6 +268,9 @@ namespace UnityPlayer
 			// UIPanel above it and that panel's UIScrollView
 			("UI_Transaction_Details", "uiWrapContentExNew", "UIPanel"),
 			("UI_Transaction_Details", "uiWrapContentExNew", "UIScrollView"),
+			// the sale's arrows: UI_Sale_List.Update (:125-132) centres an offer with uiCenterOnChild.CenterOn, which finds the
+			// UIScrollView above it and its panel (UICenterOnChild.FindScrollView): the scroll view lies on pScrollPanel
+			("UI_Sale_List", "pScrollPanel", "UIScrollView"),
 		};
 
 		static readonly (string owner, string field, string[] names, string component)[] children =
@@ -301,6 +305,9 @@ namespace UnityPlayer
 			// UI_ChallengeLevel_Rank_Prize.cs:90; only the layout fixes how many: 8
 			("UI_ChallengeLevel_Rank_Ranking", "uiScrollView", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_ChallengeLevel_Rank_Ranking_Item"),
 			("UI_ChallengeLevel_Rank_Prize", "uiScrollView", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_ChallengeLevel_Rank_Prize_Item"),
+			// the sale's content under its scroll panel, carrying the centring that UI_Sale_List.Update and WaitingRecenter use
+			// (values: ItemParent and uiCenterOnChild =pScrollPanel/ItemParent)
+			("UI_Sale_List", "pScrollPanel", new[] { "ItemParent" }, "UICenterOnChild"),
 		};
 
 		static readonly (string owner, string field, string value)[] values =
@@ -391,6 +398,10 @@ namespace UnityPlayer
 			("UI_ChallengeLevel_Rank_Ranking", "uiScrollView.movement", "Vertical"),
 			("UI_ChallengeLevel_Rank_Prize", "uiWrapContentEx", "=uiScrollView"),
 			("UI_ChallengeLevel_Rank_Prize", "uiScrollView.movement", "Vertical"),
+			// UI_Sale_List.Update (:125-148) and WaitingRecenter (:94) read uiCenterOnChild: the centring on the list's content
+			// ItemParent (which no code reads), the child under pScrollPanel
+			("UI_Sale_List", "ItemParent", "=pScrollPanel/ItemParent"),
+			("UI_Sale_List", "uiCenterOnChild", "=pScrollPanel/ItemParent"),
 		};
 
 		static readonly (string path, string behaviour)[] resources =
