@@ -1,9 +1,10 @@
 // Engine stand-in (UnityEngine.Resources, TextAsset, ResourceRequest): text assets are read from the resource folder
 // (EngineLoop.ResourcesRoot, default src/Resources found upward from the current directory), trying the path as given
 // and with the usual text-asset extensions. A path with no file gives a placeholder prefab: a GameObject asset named
-// after the path's last part, carrying the game MonoBehaviour of that name when one exists and the ones that the prefab
-// table's resources rows (EngineLoop.PrefabResource) name for that path (see Cloner for how
-// instantiating it fills its fields). Other asset types (textures, clips...) are blank objects of that type.
+// after the path's last part, carrying the game MonoBehaviour of that name when one exists and the components that the
+// prefab table's resources rows (EngineLoop.PrefabResource) name for that path (a renderer with a blank material; see
+// Cloner for how instantiating it fills its fields), or a blank asset of the type that such a row names (Material), as
+// an untyped load gives it. Other asset types (textures, clips...) are blank objects of that type.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -39,6 +40,12 @@ namespace UnityEngine
 			}
 			if (result == null)
 			{
+				// a resources row that names an asset type (Material): the path's placeholder is a blank asset of that type
+				foreach (var name in EngineLoop.PrefabResource?.Invoke(path) ?? new string[0])
+				{
+					var asset = EngineLoop.FindType(name, typeof(Object));
+					if (asset != null && !typeof(Component).IsAssignableFrom(asset) && type.IsAssignableFrom(asset)) type = asset;
+				}
 				if (type.IsAssignableFrom(typeof(GameObject)))
 					result = Placeholder(path, last);
 				else if (typeof(Component).IsAssignableFrom(type))
@@ -68,8 +75,11 @@ namespace UnityEngine
 			if (t != null) EngineLoop.Attach(go, (Component)Activator.CreateInstance(t, true));
 			foreach (var name in EngineLoop.PrefabResource?.Invoke(path) ?? new string[0])
 			{
-				var extra = EngineLoop.FindType(name, typeof(MonoBehaviour));
-				if (extra != null && go.GetComponent(extra) == null) EngineLoop.Attach(go, (Component)Activator.CreateInstance(extra, true));
+				var extra = EngineLoop.FindType(name, typeof(Component));
+				if (extra == null || go.GetComponent(extra) != null) continue;
+				var added = EngineLoop.Attach(go, (Component)Activator.CreateInstance(extra, true));
+				// missing art is a blank placeholder: a renderer that the prefab holds has a blank material
+				if (added is Renderer renderer) renderer.sharedMaterial = new Material { name = last };
 			}
 			cache[key] = go;
 			return go;

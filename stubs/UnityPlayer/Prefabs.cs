@@ -13,8 +13,9 @@
 // - values (behaviour, field, value): a plain inspector value, through an entry where one is meant ("list[2].x",
 //   "field.x"), "active false" (the object starts inactive), "=otherField" (the same object as another field) or
 //   "=otherField/child" (a child that a children row gives that field's object);
-// - resources (resource path, behaviour): the placeholder that Resources.Load gives for that path also carries that
-//   behaviour.
+// - resources (resource path, behaviour or asset type): the placeholder that Resources.Load gives for that path also
+//   carries that behaviour (or component), or is a blank asset of that type (Material) where the code loads it untyped
+//   and casts it.
 // A field hidden in the inspector ([HideInInspector]) that a row names is filled too: the prefab holds it.
 // No texts, sprites or positions: what the code writes into the entries comes from the code.
 using System.Collections.Generic;
@@ -422,6 +423,23 @@ namespace UnityPlayer
 			// TargetNormalPoolCtrl.GenerateTargetNormalEffect (:23) takes the hit effect's TargetNormalEffectCtrl from the prefab
 			// Targets/Target_Normal_Effect (LoadTargetCtrl.InstantiateNormalEffect)
 			("Targets/Target_Normal_Effect", "TargetNormalEffectCtrl"),
+			// AssetLoadManager.GetMaterial (:268) casts what Resources.Load gives for Players/Materials/NAME to a Material: the arm's
+			// EquipArmSources.arm_mat_name (LoadEquipCtrl.GetArmMaterialModelPrefab :405) and the ring's EquipRingSources.mat_name
+			// (LoadEquipCtrl.GetRingMaterialPrefab :601)
+			("Players/Materials/arm_mat_01", "Material"),
+			("Players/Materials/arm_ring_mat_01", "Material"),
+			// LoadEquipCtrl.GetPlayerPrefab (:120) takes the arm and ring preview's PlayerMount, which AssembleArm (:242) and
+			// AssembleRing (:536) hang the parts under, from the root model EquipArmSources.root_name (Players/NAME)
+			("Players/arm_root_01", "PlayerMount"),
+			// LoadEquipCtrl.AssembleArm (:217, :251) and AssembleRing (:516) bind the arm's, its decoration's and the ring's models
+			// (EquipArmSources.arm_name, decoration_name, EquipRingSources.model_name, loaded from Players/NAME) through their
+			// SkinnedMeshRenderer and BonesHolder
+			("Players/arm_mod_01", "SkinnedMeshRenderer"),
+			("Players/arm_mod_01", "BonesHolder"),
+			("Players/arm_deco_01", "SkinnedMeshRenderer"),
+			("Players/arm_deco_01", "BonesHolder"),
+			("Players/arm_ring_mod_01", "SkinnedMeshRenderer"),
+			("Players/arm_ring_mod_01", "BonesHolder"),
 		};
 
 		static readonly Dictionary<(string, string), List<object>> rows = new Dictionary<(string, string), List<object>>();
