@@ -11,9 +11,11 @@
 //   names, in that order, each carrying that component and filled by the same rule ("a/b": a grandchild b under a;
 //   "*": a child named like its parent);
 // - values (behaviour, field, value): a plain inspector value, through an entry where one is meant ("list[2].x",
-//   "field.x"), "active false" (the object starts inactive) or "=otherField" (the same object as another field);
-// - resources (resource path, behaviour): the placeholder that Resources.Load gives for that path also carries that
-//   behaviour.
+//   "field.x"), "active false" (the object starts inactive), "=otherField" (the same object as another field) or
+//   "=otherField/child" (a child that a children row gives that field's object);
+// - resources (resource path, behaviour or asset type): the placeholder that Resources.Load gives for that path also
+//   carries that behaviour (or component), or is a blank asset of that type (Material) where the code loads it untyped
+//   and casts it.
 // A field hidden in the inspector ([HideInInspector]) that a row names is filled too: the prefab holds it.
 // No texts, sprites or positions: what the code writes into the entries comes from the code.
 using System.Collections.Generic;
@@ -267,6 +269,9 @@ namespace UnityPlayer
 			// UIPanel above it and that panel's UIScrollView
 			("UI_Transaction_Details", "uiWrapContentExNew", "UIPanel"),
 			("UI_Transaction_Details", "uiWrapContentExNew", "UIScrollView"),
+			// the sale's arrows: UI_Sale_List.Update (:125-132) centres an offer with uiCenterOnChild.CenterOn, which finds the
+			// UIScrollView above it and its panel (UICenterOnChild.FindScrollView): the scroll view lies on pScrollPanel
+			("UI_Sale_List", "pScrollPanel", "UIScrollView"),
 		};
 
 		static readonly (string owner, string field, string[] names, string component)[] children =
@@ -301,6 +306,9 @@ namespace UnityPlayer
 			// UI_ChallengeLevel_Rank_Prize.cs:90; only the layout fixes how many: 8
 			("UI_ChallengeLevel_Rank_Ranking", "uiScrollView", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_ChallengeLevel_Rank_Ranking_Item"),
 			("UI_ChallengeLevel_Rank_Prize", "uiScrollView", new[] { "uiWrapContentEx0", "uiWrapContentEx1", "uiWrapContentEx2", "uiWrapContentEx3", "uiWrapContentEx4", "uiWrapContentEx5", "uiWrapContentEx6", "uiWrapContentEx7" }, "UI_ChallengeLevel_Rank_Prize_Item"),
+			// the sale's content under its scroll panel, carrying the centring that UI_Sale_List.Update and WaitingRecenter use
+			// (values: ItemParent and uiCenterOnChild =pScrollPanel/ItemParent)
+			("UI_Sale_List", "pScrollPanel", new[] { "ItemParent" }, "UICenterOnChild"),
 		};
 
 		static readonly (string owner, string field, string value)[] values =
@@ -391,6 +399,10 @@ namespace UnityPlayer
 			("UI_ChallengeLevel_Rank_Ranking", "uiScrollView.movement", "Vertical"),
 			("UI_ChallengeLevel_Rank_Prize", "uiWrapContentEx", "=uiScrollView"),
 			("UI_ChallengeLevel_Rank_Prize", "uiScrollView.movement", "Vertical"),
+			// UI_Sale_List.Update (:125-148) and WaitingRecenter (:94) read uiCenterOnChild: the centring on the list's content
+			// ItemParent (which no code reads), the child under pScrollPanel
+			("UI_Sale_List", "ItemParent", "=pScrollPanel/ItemParent"),
+			("UI_Sale_List", "uiCenterOnChild", "=pScrollPanel/ItemParent"),
 		};
 
 		static readonly (string path, string behaviour)[] resources =
@@ -401,13 +413,33 @@ namespace UnityPlayer
 			("UIPrefab/UI_Sale", "UI_OnSale"),
 			// ChestOpenAnimCtrl.LoadResource (ChestOpenCtrl.cs:100) takes the chest model's ChestAnim from the model that
 			// LoadChestCtrl.InstantiateChests loads, Chests/baoXiang_NN by the chest's ChestType (the chest_kind of its table row):
-			// the Starter, Bronze and Amateur chests (1), the Silver and Professional (2), the Gold (3)
+			// the Starter, Bronze and Amateur chests (1), the Silver and Professional (2), the Gold and Expert (3), the Platinum and
+			// Master (4), the Diamond (5)
 			("Chests/baoXiang_01", "ChestAnim"),
 			("Chests/baoXiang_02", "ChestAnim"),
 			("Chests/baoXiang_03", "ChestAnim"),
+			("Chests/baoXiang_04", "ChestAnim"),
+			("Chests/baoXiang_05", "ChestAnim"),
 			// TargetNormalPoolCtrl.GenerateTargetNormalEffect (:23) takes the hit effect's TargetNormalEffectCtrl from the prefab
 			// Targets/Target_Normal_Effect (LoadTargetCtrl.InstantiateNormalEffect)
 			("Targets/Target_Normal_Effect", "TargetNormalEffectCtrl"),
+			// AssetLoadManager.GetMaterial (:268) casts what Resources.Load gives for Players/Materials/NAME to a Material: the arm's
+			// EquipArmSources.arm_mat_name (LoadEquipCtrl.GetArmMaterialModelPrefab :405) and the ring's EquipRingSources.mat_name
+			// (LoadEquipCtrl.GetRingMaterialPrefab :601)
+			("Players/Materials/arm_mat_01", "Material"),
+			("Players/Materials/arm_ring_mat_01", "Material"),
+			// LoadEquipCtrl.GetPlayerPrefab (:120) takes the arm and ring preview's PlayerMount, which AssembleArm (:242) and
+			// AssembleRing (:536) hang the parts under, from the root model EquipArmSources.root_name (Players/NAME)
+			("Players/arm_root_01", "PlayerMount"),
+			// LoadEquipCtrl.AssembleArm (:217, :251) and AssembleRing (:516) bind the arm's, its decoration's and the ring's models
+			// (EquipArmSources.arm_name, decoration_name, EquipRingSources.model_name, loaded from Players/NAME) through their
+			// SkinnedMeshRenderer and BonesHolder
+			("Players/arm_mod_01", "SkinnedMeshRenderer"),
+			("Players/arm_mod_01", "BonesHolder"),
+			("Players/arm_deco_01", "SkinnedMeshRenderer"),
+			("Players/arm_deco_01", "BonesHolder"),
+			("Players/arm_ring_mod_01", "SkinnedMeshRenderer"),
+			("Players/arm_ring_mod_01", "BonesHolder"),
 		};
 
 		static readonly Dictionary<(string, string), List<object>> rows = new Dictionary<(string, string), List<object>>();
