@@ -6,7 +6,9 @@ using com.simple.proto;
 /// <summary>
 /// Handles every message the server sends: it reads the body as the message class of its code,
 /// stores it in OnlineData (and the player's data when it carries the player), and tells the
-/// screens through the UI_Manage listener calls, the match through GameCtrl.
+/// screens through the UI_Manage listener calls, the match through GameCtrl. A chest open, shop buy,
+/// mail, roulette or limited time buy answer that no showing screen took (its listeners return false)
+/// goes on to the bottom bar's handler through UI_Common, which takes it off the resend queue.
 /// </summary>
 public class RecMsgHandler_Global : INetMessageCallback
 {
@@ -308,9 +310,9 @@ public class RecMsgHandler_Global : INetMessageCallback
                     {
                         UpdatePlayer(res.Player);
                     }
-                    if (ui != null)
+                    if (ui != null && !ui.ChestOpenResponse())
                     {
-                        ui.ChestOpenResponse();
+                        ui.uiCommon.ChestOpenResponse();
                     }
                 }
                 break;
@@ -383,9 +385,9 @@ public class RecMsgHandler_Global : INetMessageCallback
                     {
                         UpdatePlayer(res.Player);
                     }
-                    if (ui != null)
+                    if (ui != null && !ui.BuyShopResponse())
                     {
-                        ui.BuyShopResponse();
+                        ui.uiCommon.BuyShopResponse();
                     }
                 }
                 break;
@@ -496,9 +498,9 @@ public class RecMsgHandler_Global : INetMessageCallback
                     {
                         UpdatePlayer(res.Player);
                     }
-                    if (ui != null)
+                    if (ui != null && !ui.HandleMailsRewardResponse())
                     {
-                        ui.HandleMailsRewardResponse();
+                        ui.uiCommon.MailHandleResponse();
                     }
                 }
                 break;
@@ -578,9 +580,9 @@ public class RecMsgHandler_Global : INetMessageCallback
                     {
                         UpdatePlayer(res.Player);
                     }
-                    if (ui != null)
+                    if (ui != null && !ui.GamblingRouletteResponse())
                     {
-                        ui.GamblingRouletteResponse();
+                        ui.uiCommon.RouletteGiftsResponse();
                     }
                 }
                 break;
@@ -593,9 +595,9 @@ public class RecMsgHandler_Global : INetMessageCallback
                     {
                         UpdatePlayer(res.Player);
                     }
-                    if (ui != null)
+                    if (ui != null && !ui.LimitedTimeBuyResponse())
                     {
-                        ui.LimitedTimeBuyResponse();
+                        ui.uiCommon.LimitedTimeBuyResponse();
                     }
                 }
                 break;

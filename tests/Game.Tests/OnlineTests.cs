@@ -268,7 +268,10 @@ public class OnlineTests
         finally { Stop(net, server); }
     }
 
-    /// <summary>The welcome mail is listed; taking its attachment adds its gold once.</summary>
+    /// <summary>
+    /// The welcome mail is listed; taking its attachment adds its gold once. Its answer takes the collect's resend (as the mail
+    /// detail's collect registers it) off the queue while the main menu's bottom bar shows, so it is not sent again.
+    /// </summary>
     [Fact]
     public void MailAttachmentTakenOnce()
     {
@@ -276,16 +279,19 @@ public class OnlineTests
         GameServerStandIn.GameServer server = StartAndLogin(out net);
         try
         {
+            UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_MainMenu_Show, new UIMainMenuParam(false, GameType.Classic));
             OnlineData.ccGetMailsResponse = null;
             net.GetMailRequest();
             Pump(net, () => OnlineData.ccGetMailsResponse != null);
             Assert.Equal(1, OnlineData.ccGetMailsResponse.MailsCount);
             CCMailItem mail = OnlineData.ccGetMailsResponse.GetMails(0);
             OnlineData.ccHandleMailsResponse = null;
+            SendReQuestHandleCtrl.Instance.AddReSendRequestData(new ReSendRequestData(ReSendRequestType.MAILS_HANDLE_RESPONSE, 3f, 2, null));
             net.GetHandleMailsRequest(HandleType_Mail.RewardOne, new System.Collections.Generic.List<long> { mail.MailId });
             Pump(net, () => OnlineData.ccHandleMailsResponse != null);
             Assert.Equal(0, OnlineData.ccHandleMailsResponse.Result);
             Assert.Equal(GameServerStandIn.PlayerStore.StartGold + mail.RewardCount, PlayerDataLoader.GetPlayerData().gold);
+            Assert.False(SendReQuestHandleCtrl.Instance.AllReSendEvent.ContainsKey(ReSendRequestType.MAILS_HANDLE_RESPONSE));
             OnlineData.ccHandleMailsResponse = null;
             net.GetHandleMailsRequest(HandleType_Mail.RewardOne, new System.Collections.Generic.List<long> { mail.MailId });
             Pump(net, () => OnlineData.ccHandleMailsResponse != null);
