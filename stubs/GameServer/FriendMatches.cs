@@ -109,6 +109,7 @@ namespace GameServerStandIn
             bet = (int)System.Math.Min(bet, p.Gold);
             p.Gold -= bet;
             OpenRoom(p, invite.GameType, invite.LevelId, 1, 1, bet, first);
+            p.RoomOppTrophy = opponent.Trophy;
             // the second side's bingo grids are the first side's, swapped
             if (!first) OpenMode(p, opponent);
             server.SendTo(p.Id, (int)ResponseType.MATCH_RESPONSE, WithMode(CCMatchResponse.CreateBuilder(), p).SetIsSuccess(true).SetMatchType(1)

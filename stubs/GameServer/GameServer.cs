@@ -31,6 +31,8 @@ namespace GameServerStandIn
         {
             DataDir = dataDir;
             Store = new PlayerStore(Path.Combine(dataDir, "players.json"));
+            // the chest grades (ChestCtrl) stop at PLAYER_MAX_GRADE, which only the client's ParamFloatLoader loads: the same row here
+            GameParam.PLAYER_MAX_GRADE = RequestHandlers.Need("PLAYER_MAX_GRADE");
         }
 
         /// <summary>Port 0 picks a free port for the socket (and httpPort 0 one for HTTP).</summary>

@@ -61,7 +61,7 @@ namespace GameServerStandIn
         }
 
         /// <summary>A ParamFloat row's value, value1 / value2.</summary>
-        static int Need(string name)
+        internal static int Need(string name)
         {
             Dictionary<string, string> row = Tables.Param(name);
             return Tables.Int(row, "value1") / System.Math.Max(1, Tables.Int(row, "value2"));

@@ -99,9 +99,11 @@ namespace GameServerStandIn
         public int Wins, QuestScores, QuestScoreRewardIndex;
         /// <summary>Wins per mode (the guide's match is a classic one), as the client's classic, rush and bingo data count them.</summary>
         public int ClassicWins, RushWins, BingoWins;
-        /// <summary>The free gifts of the video reward: when the loop gift was last taken, the order gifts taken on day VideoOrderDayMil.</summary>
+        /// <summary>The free gifts of the video reward: when the loop gift was last taken; the order gifts taken, the videos
+        /// watched and whether the count gift was taken on day VideoOrderDayMil.</summary>
         public long VideoLoopMil, VideoOrderDayMil;
-        public int VideoOrders;
+        public int VideoOrders, VideoCount;
+        public bool VideoCountTaken;
         public long LastGiftMil;
         /// <summary>The friends' gifts sent on LastGiftMil's UTC day.</summary>
         public int GiftsSent;
@@ -138,6 +140,8 @@ namespace GameServerStandIn
         public readonly List<int> RoomHitsMy = new List<int>(), RoomHitsOpp = new List<int>();
         public bool RoomMyTurn;
         public int RoomBet, RoomMatchType, RoomAiScore;
+        /// <summary>The opponent's trophies when the match began.</summary>
+        public long RoomOppTrophy;
         public long RoomStartMil;
         /// <summary>A bingo match's two 5x5 grids (the player's, the opponent's); a timed match's clock has run out.</summary>
         public readonly List<int> RoomBingoMy = new List<int>(), RoomBingoOpp = new List<int>();
@@ -376,11 +380,14 @@ namespace GameServerStandIn
                 else quest.SetQuestItem3(item);
             }
             b.SetQuestData(quest.Build());
-            // the video reward's free gifts (DailyGifts rows): the loop gift row 1, the three order gifts row 2 once a day each
+            // the video reward's free gifts (DailyGifts rows): the loop gift row 1, the three order gifts row 2 once a day each,
+            // the count gift row 1 with today's videos watched
             long today = DayStartMil(NowMil());
+            bool videoToday = p.VideoOrderDayMil == today;
             b.SetVideoFreeNew(CCVideoFreeNew.CreateBuilder().SetUpdateDayStartTimeMil(today).SetLoopUpdStartTimeMil(p.VideoLoopMil)
-                .SetLoopRewardNextId(1).SetOrderRewardIndex(p.VideoOrderDayMil == today ? p.VideoOrders : 0)
-                .SetOrderRewardNextId1(2).SetOrderRewardNextId2(2).SetOrderRewardNextId3(2).SetCountRewardNextId(1).Build());
+                .SetLoopRewardNextId(1).SetOrderRewardIndex(videoToday ? p.VideoOrders : 0)
+                .SetOrderRewardNextId1(2).SetOrderRewardNextId2(2).SetOrderRewardNextId3(2).SetCountRewardNextId(1)
+                .SetCountWatchedVideoCount(videoToday ? p.VideoCount : 0).SetCountHasRewarded(videoToday && p.VideoCountTaken).Build());
             // the league: the segment of SegmentInfo by trophies, its league id the segment's number
             int segment = Segment(p);
             b.SetLeagueData(CCLeagueData.CreateBuilder().SetLeagueId(segment).SetSegment(segment).Build());

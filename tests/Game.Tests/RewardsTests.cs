@@ -74,7 +74,8 @@ public class RewardsTests
 
 	/// <summary>
 	/// The quest score chest (handle type 3, as UI_Quest_TotalPoint sends it) is refused below the first
-	/// QuestScoreReward row's score; at that score it pays its ClassicChest row's gold and the next score is named.
+	/// QuestScoreReward row's score; at that score it pays its ClassicChest row (gold and gems within its ranges, its
+	/// cards into the equipment) and the next score is named.
 	/// </summary>
 	[Fact]
 	public void QuestScoreChest_RefusedBelowItsScore_PaidAtIt()
@@ -90,11 +91,20 @@ public class RewardsTests
 			Assert.Equal(3, OnlineData.ccQuestHandleResponse.Result);
 
 			me.QuestScores = first.score;
-			long gold = PlayerDataLoader.GetPlayerData().gold;
+			long gold = PlayerDataLoader.GetPlayerData().gold, gems = PlayerDataLoader.GetPlayerData().gem;
+			int bows = PlayerDataLoader.GetPlayerData().equip_data.GetEquipOthersItem(EquipType.bow, 1002).owned_card;
+			OnlineData.ccQuestHandleResponse = null;
 			NetMgr.Instance.HandleQuestRequest(QuestHandleType.GetScoreReward, 1);
-			ScreensTests.Run(net, () => PlayerDataLoader.GetPlayerData().gold > gold);
-			int chestId = ChestCtrl.getChestClassicIdByMaterialGrade(first.chest_kind, ChestCtrl.GetChestGradeFromTrophy(0));
-			Assert.Equal(gold + ClassicChestLoader.GetClassicChestOriData(chestId).gold_min, PlayerDataLoader.GetPlayerData().gold);
+			ScreensTests.Run(net, () => OnlineData.ccQuestHandleResponse != null);
+			CCChestReward reward = OnlineData.ccQuestHandleResponse.ChestReward;
+			ClassicChestOriData row = ClassicChestLoader.GetClassicChestOriData(ChestCtrl.getChestClassicIdByMaterialGrade(first.chest_kind, ChestCtrl.GetChestGradeFromTrophy(0)));
+			Assert.InRange(reward.Gold, row.gold_min, row.gold_max);
+			Assert.InRange(reward.Gem, row.gem_min, row.gem_max);
+			Assert.Equal(gold + reward.Gold, PlayerDataLoader.GetPlayerData().gold);
+			Assert.Equal(gems + reward.Gem, PlayerDataLoader.GetPlayerData().gem);
+			Assert.Equal(row.sum_cards, System.Linq.Enumerable.Sum(reward.CardEquipCountList));
+			int bowCards = reward.CardEquipKindList.IndexOf(1002) < 0 ? 0 : reward.CardEquipCountList[reward.CardEquipKindList.IndexOf(1002)];
+			Assert.Equal(bows + bowCards, PlayerDataLoader.GetPlayerData().equip_data.GetEquipOthersItem(EquipType.bow, 1002).owned_card);
 			Assert.Equal(1, PlayerDataLoader.GetPlayerData().quest_data.scores_reward_index);
 		});
 	}
