@@ -322,19 +322,19 @@ public class UI_GO_Common_Player : MonoBehaviour
         }
         else if (_uiGameOverParam.TrophyRewardMy < 0 && _uiGameOverParam.TrophyRewardOpp < 0)
         {
-            lMyAddTrophy.text = "-" + _uiGameOverParam.TrophyRewardMy.ToString();
-            lOtherAddTrophy.text = "-" + _uiGameOverParam.TrophyRewardOpp.ToString();
+            lMyAddTrophy.text = _uiGameOverParam.TrophyRewardMy.ToString();
+            lOtherAddTrophy.text = _uiGameOverParam.TrophyRewardOpp.ToString();
         }
         else if (_uiGameOverParam.TrophyRewardMy < 0)
         {
-            lMyAddTrophy.text = "-" + _uiGameOverParam.TrophyRewardMy.ToString();
+            lMyAddTrophy.text = _uiGameOverParam.TrophyRewardMy.ToString();
             lOtherAddTrophy.text = "+" + _uiGameOverParam.TrophyRewardOpp.ToString();
             ShowFull(PlayerType.Opponent);
         }
         else if (_uiGameOverParam.TrophyRewardOpp < 0)
         {
             lMyAddTrophy.text = "+" + _uiGameOverParam.TrophyRewardMy.ToString();
-            lOtherAddTrophy.text = "-" + _uiGameOverParam.TrophyRewardOpp.ToString();
+            lOtherAddTrophy.text = _uiGameOverParam.TrophyRewardOpp.ToString();
             ShowFull(PlayerType.Myself);
         }
     }
@@ -429,14 +429,14 @@ public class UI_GO_Common_Player : MonoBehaviour
             {
                 isMy = true;
                 isOpp = true;
-                lMyAddTrophy.text = "-" + _uiGameOverParam.TrophyRewardMy.ToString();
-                lOtherAddTrophy.text = "-" + _uiGameOverParam.TrophyRewardOpp.ToString();
+                lMyAddTrophy.text = _uiGameOverParam.TrophyRewardMy.ToString();
+                lOtherAddTrophy.text = _uiGameOverParam.TrophyRewardOpp.ToString();
                 PlayTrophyLoseShow();
             }
             else if (_uiGameOverParam.TrophyRewardMy < 0)
             {
                 isMy = true;
-                lMyAddTrophy.text = "-" + _uiGameOverParam.TrophyRewardMy.ToString();
+                lMyAddTrophy.text = _uiGameOverParam.TrophyRewardMy.ToString();
                 lOtherAddTrophy.text = "+" + _uiGameOverParam.TrophyRewardOpp.ToString();
                 PlayTrophyLoseShow();
             }
@@ -444,7 +444,7 @@ public class UI_GO_Common_Player : MonoBehaviour
             {
                 isOpp = true;
                 lMyAddTrophy.text = "+" + _uiGameOverParam.TrophyRewardMy.ToString();
-                lOtherAddTrophy.text = "-" + _uiGameOverParam.TrophyRewardOpp.ToString();
+                lOtherAddTrophy.text = _uiGameOverParam.TrophyRewardOpp.ToString();
                 PlayTrophyLoseShow();
             }
         }
