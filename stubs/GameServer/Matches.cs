@@ -191,6 +191,13 @@ namespace GameServerStandIn
             return sum;
         }
 
+        /// <summary>The time that the match in progress has left, for the game-state reply: the stand-in times no turns
+        /// (it waits for the client's shot), so a turn that is resumed has its whole time.</summary>
+        static float TimeLeft(StoredPlayer me)
+        {
+            return GameParam.PvpTimeOut;
+        }
+
         /// <summary>The level has loaded: a timed match's clock starts, and its end sends the time's end and the game over.</summary>
         static void StartClock(GameServer server, ClientConnection conn, StoredPlayer me)
         {
