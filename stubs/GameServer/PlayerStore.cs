@@ -107,6 +107,9 @@ namespace GameServerStandIn
         public long LastGiftMil;
         /// <summary>The friends' gifts sent on LastGiftMil's UTC day.</summary>
         public int GiftsSent;
+        public long LastGiftTakenMil;
+        /// <summary>The friends' gifts taken from the mail on LastGiftTakenMil's UTC day.</summary>
+        public int GiftsTaken;
         /// <summary>Achievement levels rewarded, by "big_small" type, and the points they gave.</summary>
         public readonly Dictionary<string, int> AchievementLevels = new Dictionary<string, int>();
         public int AchievementPoints;
@@ -359,8 +362,11 @@ namespace GameServerStandIn
             // the roulette: paid spins left and the last free spin (UI_MiniGames_Spin.GetRewardSuccess copies it)
             b.SetGamblingRoulette(CCGamblingRoulette.CreateBuilder().SetPayGamblingTimes(p.RouletteSpins)
                 .SetFreeLastRewardStartTimeMil(p.RouletteLastFreeMil).Build());
-            // the friends' gifts sent today (the client allows 50 a day)
-            b.SetFriendsData(CCPlayerFriendsData.CreateBuilder().SetLastSendGiftsDayStartTime(DayStartMil(p.LastGiftMil)).SetSendGiftsNum(p.GiftsSent).Build());
+            // the friends' gifts sent today (the client allows 50 a day), and those taken today, which the mail's friend tab
+            // counts down from its day's gift gold and never resets itself: another day's count is sent as today's 0
+            long giftDay = DayStartMil(NowMil());
+            b.SetFriendsData(CCPlayerFriendsData.CreateBuilder().SetLastSendGiftsDayStartTime(DayStartMil(p.LastGiftMil)).SetSendGiftsNum(p.GiftsSent)
+                .SetLastRewardGiftsDayStartTime(giftDay).SetRewardGiftsGoldCount(DayStartMil(p.LastGiftTakenMil) == giftDay ? p.GiftsTaken : 0).Build());
             // the seven-day bonus: days claimed in this round of seven, and when the last was
             b.SetSevenDailyBonus(CCSevenDailyBonus.CreateBuilder().SetLastBonusDayStartTimeMil(p.SevenDailyLastMil)
                 .SetDailyRewardedIndex(p.SevenDailyDay).SetDailyRewardRound(1).Build());
