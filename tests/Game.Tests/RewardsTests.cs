@@ -111,7 +111,7 @@ public class RewardsTests
 
 	/// <summary>
 	/// The main menu's video button opens the free gifts; the loop gift's collect offers the video, and the video
-	/// watched (ad stand-in) takes the DailyGifts row's gold twice.
+	/// watched (ad stand-in) takes the DailyGifts row's gold twice, and the reward tip shows the doubled amount.
 	/// </summary>
 	[Fact]
 	public void VideoReward_LoopGiftWatchedTakesItsGoldTwice()
@@ -130,6 +130,9 @@ public class RewardsTests
 			bonus.uiDailyBonusGetRewardTips.btCollect.gameObject.SendMessage("OnClick");
 			ScreensTests.Run(net, () => PlayerDataLoader.GetPlayerData().gold > gold);
 			Assert.Equal(gold + 2 * gift.reward_count, PlayerDataLoader.GetPlayerData().gold);
+			UI_Tips tips = MonoInstance<UI_Tips>.instance;
+			Assert.True(tips != null && tips.uiTipsGetBuyReward.gameObject.activeInHierarchy);
+			Assert.Equal("X " + 2 * gift.reward_count, tips.uiTipsGetBuyReward.AllRewardItems[0].lRewardCount.text);
 		});
 	}
 
