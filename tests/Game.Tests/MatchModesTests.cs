@@ -318,6 +318,7 @@ public class MatchModesTests
             OnlineTests.Pump(net, () => OnlineData.ccGameStatesResponse != null);
             Assert.True(OnlineData.ccGameStatesResponse.IsPlaying);
             Assert.Equal((int)PvpType.HuiHe, OnlineData.ccGameStatesResponse.PvpType);
+            Assert.Equal(GameParam.PvpTimeOut, OnlineData.ccGameStatesResponse.TimeLeftSeconds);
             Assert.Equal(new[] { 10 }, OnlineData.MyScores);
             Assert.Equal(new[] { robot }, OnlineData.OppScores);
         }
