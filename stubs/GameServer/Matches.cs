@@ -192,22 +192,28 @@ namespace GameServerStandIn
         }
 
         /// <summary>The time that the match in progress has left, for the game-state reply: the stand-in times no turns
-        /// (it waits for the client's shot), so a turn that is resumed has its whole time.</summary>
+        /// (it waits for the client's shot), so a turn that is resumed has its whole time; a timed match has what its clock
+        /// has left (the whole clock before it has started).</summary>
         static float TimeLeft(StoredPlayer me)
         {
-            return GameParam.PvpTimeOut;
+            if (!Timed(me)) return GameParam.PvpTimeOut;
+            int seconds = me.RoomGameType == (int)GameType.Challenge
+                ? Tables.Int(Tables.Row("ChallengeLevel", me.RoomLevelId), "set_time") : RushSeconds;
+            return me.RoomClockMil < me.RoomStartMil ? seconds : System.Math.Max(0, seconds - (PlayerStore.NowMil() - me.RoomClockMil) / 1000f);
         }
 
-        /// <summary>The level has loaded: a timed match's clock starts, and its end sends the time's end and the game over.</summary>
+        /// <summary>The level has loaded: a timed match's clock starts, and its end sends the time's end and the game over. A
+        /// resumed match loads its level again, on its new connection: its clock runs on, so the time begins at what it has
+        /// left and ends with the first load's (that end fails at its send on the closed connection, the open one's ends the match).</summary>
         static void StartClock(GameServer server, ClientConnection conn, StoredPlayer me)
         {
             if (!Timed(me)) return;
-            int seconds = me.RoomGameType == (int)GameType.Challenge
-                ? Tables.Int(Tables.Row("ChallengeLevel", me.RoomLevelId), "set_time") : RushSeconds;
+            if (me.RoomClockMil < me.RoomStartMil) me.RoomClockMil = PlayerStore.NowMil();
+            float seconds = TimeLeft(me);
             long match = me.RoomStartMil;
             Reply(conn, 0, ResponseType.GAME_TIME_BEGIN, CCGameTimeBegin.CreateBuilder().SetGameType(me.RoomGameType)
                 .SetPvpType(me.RoomPvpType).SetIsFinals(false).SetTimeLeftSeconds(seconds).Build().ToByteArray());
-            Task.Delay(seconds * 1000).ContinueWith(_ =>
+            Task.Delay((int)(seconds * 1000)).ContinueWith(_ =>
             {
                 lock (me)
                 {

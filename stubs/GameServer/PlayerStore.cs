@@ -143,6 +143,8 @@ namespace GameServerStandIn
         /// <summary>The opponent's trophies when the match began.</summary>
         public long RoomOppTrophy;
         public long RoomStartMil;
+        /// <summary>When a timed match's clock started (Matches.StartClock); before RoomStartMil: not yet.</summary>
+        public long RoomClockMil;
         /// <summary>A bingo match's two 5x5 grids (the player's, the opponent's); a timed match's clock has run out.</summary>
         public readonly List<int> RoomBingoMy = new List<int>(), RoomBingoOpp = new List<int>();
         public bool RoomTimeUp;
