@@ -366,16 +366,16 @@ namespace GameServerStandIn
                 .SetFreeLastRewardStartTimeMil(p.RouletteLastFreeMil).Build());
             // the friends' gifts sent today (the client allows 50 a day), and those taken today, which the mail's friend tab
             // counts down from its day's gift gold and never resets itself: another day's count is sent as today's 0
-            long giftDay = DayStartMil(NowMil());
+            long today = DayStartMil(NowMil());
             b.SetFriendsData(CCPlayerFriendsData.CreateBuilder().SetLastSendGiftsDayStartTime(DayStartMil(p.LastGiftMil)).SetSendGiftsNum(p.GiftsSent)
-                .SetLastRewardGiftsDayStartTime(giftDay).SetRewardGiftsGoldCount(DayStartMil(p.LastGiftTakenMil) == giftDay ? p.GiftsTaken : 0).Build());
+                .SetLastRewardGiftsDayStartTime(today).SetRewardGiftsGoldCount(DayStartMil(p.LastGiftTakenMil) == today ? p.GiftsTaken : 0).Build());
             // the seven-day bonus: days claimed in this round of seven, and when the last was
             b.SetSevenDailyBonus(CCSevenDailyBonus.CreateBuilder().SetLastBonusDayStartTimeMil(p.SevenDailyLastMil)
                 .SetDailyRewardedIndex(p.SevenDailyDay).SetDailyRewardRound(1).Build());
             // the score rewards of round 1 of QuestScoreReward (the next one after ScoreRewardIndex taken), the daily
             // gifts of round 1 of QuestDailyGifts, today's quests since the UTC day's start
             CCQuestData.Builder quest = CCQuestData.CreateBuilder().SetScoresCount(p.QuestScores).SetScoresRewardRound(1)
-                .SetScoresRewardIndex(p.QuestScoreRewardIndex).SetGiftsRewardRound(1).SetSysQuestStartTimeMil(DayStartMil(NowMil()));
+                .SetScoresRewardIndex(p.QuestScoreRewardIndex).SetGiftsRewardRound(1).SetSysQuestStartTimeMil(today);
             for (int i = 0; i < p.Quests.Length; i++)
             {
                 QuestSlot q = p.Quests[i];
@@ -390,7 +390,6 @@ namespace GameServerStandIn
             b.SetQuestData(quest.Build());
             // the video reward's free gifts (DailyGifts rows): the loop gift row 1, the three order gifts row 2 once a day each,
             // the count gift row 1 with today's videos watched
-            long today = DayStartMil(NowMil());
             bool videoToday = p.VideoOrderDayMil == today;
             b.SetVideoFreeNew(CCVideoFreeNew.CreateBuilder().SetUpdateDayStartTimeMil(today).SetLoopUpdStartTimeMil(p.VideoLoopMil)
                 .SetLoopRewardNextId(1).SetOrderRewardIndex(videoToday ? p.VideoOrders : 0)
