@@ -118,7 +118,9 @@ public class FriendsTests
 		NetMgr inviter = null, friend = null;
 		try
 		{
-			EngineLoop.Reset();
+			// the screens as the game has them: the winner's first win reaches its achievement notice (UI_Manage's creator)
+			MenuScreensTests.BringUpUI(folder);
+			EngineLoop.RunFrame();
 			inviter = LoginFrom(server, Path.Combine(folder, "A"));
 			string inviterId = OnlineData.ccLoginResponse.Player.Id;
 			friend = LoginFrom(server, Path.Combine(folder, "B"));
