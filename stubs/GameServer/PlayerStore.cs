@@ -107,6 +107,8 @@ namespace GameServerStandIn
         public long LastGiftMil;
         /// <summary>The friends' gifts sent on LastGiftMil's UTC day.</summary>
         public int GiftsSent;
+        /// <summary>The friends (their ids) given a gift on LastGiftMil's UTC day.</summary>
+        public readonly HashSet<string> GiftedToday = new HashSet<string>();
         public long LastGiftTakenMil;
         /// <summary>The friends' gifts taken from the mail on LastGiftTakenMil's UTC day.</summary>
         public int GiftsTaken;
