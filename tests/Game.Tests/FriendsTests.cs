@@ -149,8 +149,9 @@ public class FriendsTests
 		finally { StopBoth(server, inviter, friend, oldFolder, folder); }
 	}
 
-	/// <summary>Two accounts signed in from one folder's players are each other's friends: the friends screen of one lists
-	/// the server's player linked to the other in a row, and that row's gift reaches the other player's mail.</summary>
+	/// <summary>Accounts signed in from one folder's players are each other's friends: the friends screen of one lists
+	/// the server's players linked to the others in rows, and a row's gift reaches that player's mail; reopened, the
+	/// screen shows that friend as given today and the other still with its gift button.</summary>
 	[Fact]
 	public void FriendsScreen_ListsThePlayerOfTheOtherAccountSignedInBesideIt()
 	{
@@ -162,12 +163,18 @@ public class FriendsTests
 		try
 		{
 			MenuScreensTests.BringUpUI(Path.Combine(folder, "A"));
-			string idA = null;
-			Platform.Instance().FacebookLink((id, token, name) => idA = id);
-			while (idA == null) EngineLoop.RunFrame();
-			// Test data: the first folder's player linked its account before.
-			GameServerStandIn.StoredPlayer a = server.Store.Login(null);
-			a.ThirdId = idA;
+			// Test data: the players of two other folders linked their accounts before.
+			Func<string, GameServerStandIn.StoredPlayer> linked = name =>
+			{
+				EngineLoop.DataFolder = Path.Combine(folder, name);
+				string thirdId = null;
+				Platform.Instance().FacebookLink((id, token, fbName) => thirdId = id);
+				while (thirdId == null) EngineLoop.RunFrame();
+				GameServerStandIn.StoredPlayer p = server.Store.Login(null);
+				p.ThirdId = thirdId;
+				return p;
+			};
+			GameServerStandIn.StoredPlayer a = linked("A"), c = linked("C");
 
 			net = LoginFrom(server, Path.Combine(folder, "B"));
 			// The guest links its player through the friends screen's button; Recover then leaves it no longer a guest.
@@ -182,8 +189,8 @@ public class FriendsTests
 			UI_Friends_LogIn list = MonoInstance<UI_Friends>.instance.uiFriendsLogIn;
 			ScreensTests.Run(net, () => list.offlineFriends.Count + list.OnlineFriends.Count > 0);
 			Assert.True(list.IsShowing());
-			Assert.Equal(new[] { a.Id }, list.offlineFriends.Keys);
-			UI_Friends_LogIn_Item row = Assert.Single(ListsTests.Shown<UI_Friends_LogIn_Item>(list.uiWrapContentEx));
+			Assert.Equal(new[] { a.Id, c.Id }, list.offlineFriends.Keys);
+			UI_Friends_LogIn_Item row = ListsTests.Shown<UI_Friends_LogIn_Item>(list.uiWrapContentEx).Find(r => r.uid == a.Id);
 			Assert.Equal(a.Name, row.lFriendsName.text);
 
 			EngineLoop.RunFrame();
@@ -191,6 +198,14 @@ public class FriendsTests
 			// the answer hides the row's gift button; the gift is in the other player's mail, from this player
 			ScreensTests.Run(net, () => !row.btnGiveGifts.gameObject.activeSelf);
 			Assert.Equal(PlayerDataLoader.GetPlayerData().id, Assert.Single(a.Mails.FindAll(m => m.MailType == 2)).SenderId);
+
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Friends_Hide, null);
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Friends_Show, null);
+			ScreensTests.Run(net, () => !list.uiWaitLoading.gameObject.activeSelf);
+			System.Collections.Generic.List<UI_Friends_LogIn_Item> rows = ListsTests.Shown<UI_Friends_LogIn_Item>(list.uiWrapContentEx);
+			Assert.Equal(2, rows.Count);
+			Assert.False(rows.Find(r => r.uid == a.Id).btnGiveGifts.gameObject.activeSelf);
+			Assert.True(rows.Find(r => r.uid == c.Id).btnGiveGifts.gameObject.activeSelf);
 		}
 		finally
 		{
