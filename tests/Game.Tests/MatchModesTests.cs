@@ -282,18 +282,21 @@ public class MatchModesTests
     }
 
     /// <summary>
-    /// A classic match left after one shot a side: the game-state answer that the game asks for on its next start says
-    /// it is still being played, as the round's HuiHe, and gives the shots back to OnlineData.
+    /// A classic or a time match left after one shot a side: the game-state answer that the game asks for on its next start
+    /// says it is still being played, as its pvp type (the classic round's HuiHe, the rush's ChongCi, whose clock has not
+    /// started), and gives the shots back to OnlineData from that type's block.
     /// </summary>
-    [Fact]
-    public void MatchLeftPartWayIsGivenBackWithItsShots()
+    [Theory]
+    [InlineData(GameType.Classic, PvpType.HuiHe)]
+    [InlineData(GameType.ChongCi, PvpType.ChongCi)]
+    public void MatchLeftPartWayIsGivenBackWithItsShots(GameType gameType, PvpType pvpType)
     {
         NetMgr net;
         GameServerStandIn.GameServer server = OnlineTests.StartAndLogin(out net);
         try
         {
             OnlineData.ccMatchRoom = null;
-            net.MatchingRequest(MatchType.match_normal, GameType.Classic, 1);
+            net.MatchingRequest(MatchType.match_normal, gameType, 1);
             OnlineTests.Pump(net, () => OnlineData.ccMatchRoom != null);
             net.MatchConfirmRequest(true);
             ShootingTarget shot = new ShootingTarget();
@@ -317,8 +320,9 @@ public class MatchModesTests
             net.GamePlayingStateRequest();
             OnlineTests.Pump(net, () => OnlineData.ccGameStatesResponse != null);
             Assert.True(OnlineData.ccGameStatesResponse.IsPlaying);
-            Assert.Equal((int)PvpType.HuiHe, OnlineData.ccGameStatesResponse.PvpType);
-            Assert.Equal(GameParam.PvpTimeOut, OnlineData.ccGameStatesResponse.TimeLeftSeconds);
+            Assert.Equal((int)pvpType, OnlineData.ccGameStatesResponse.PvpType);
+            Assert.Equal(gameType == GameType.ChongCi ? GameServerStandIn.RequestHandlers.RushSeconds : GameParam.PvpTimeOut,
+                OnlineData.ccGameStatesResponse.TimeLeftSeconds);
             Assert.Equal(new[] { 10 }, OnlineData.MyScores);
             Assert.Equal(new[] { robot }, OnlineData.OppScores);
         }
