@@ -31,9 +31,9 @@ public class ArrowCtrl : MonoBehaviour
             if (!ArrowPrefabs.ContainsKey(arrowModelIndex))
             {
                 arrow = arrowModel.GetComponent<ArrowFly>();
-                // ModelIndex keeps the requested index even when a fallback index was used, so
-                // collected arrows are pooled under the requested index.
-                arrow.ModelIndex = extraPara.ArrowModelIndex;
+                // ModelIndex takes the index actually used, including a fallback index, so
+                // collected arrows are pooled under the index they are looked up by.
+                arrow.ModelIndex = arrowModelIndex;
                 ArrowPrefabs.Add(arrowModelIndex, arrow);
             }
             else
@@ -113,10 +113,12 @@ public class ArrowCtrl : MonoBehaviour
 
     public void CollectArrow(ArrowFly arrowFly)
     {
-        // A collected arrow leaves the flying set but stays in ArrowList, so CollectAllArrows can
-        // add it to the pool a second time.
+        // A collected arrow leaves the flying set and ArrowList, so CollectAllArrows does not
+        // add it to the pool a second time; it is put back under this controller here instead.
         if (FlyingArrow.Contains(arrowFly))
             FlyingArrow.Remove(arrowFly);
+        ArrowList.Remove(arrowFly);
+        arrowFly.transform.parent = transform;
 
         GameCtrl.SetActiveRecursively(arrowFly.transform, false);
         if (UnusedList.ContainsKey(arrowFly.ModelIndex))
