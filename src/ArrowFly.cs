@@ -265,6 +265,8 @@ public class ArrowFly : MonoBehaviour
     {
         InitFlyingParam(_arrowFlyParam);
         arrowExtraParam = _arrowFlyParam;
+        float flyTime = 0f;
+        GetArrowFlyingTimeAndMaxZ(_arrowFlyParam, ref flyTime, ref arrowMaxZ);
         SetRotation(rotation);
         arrowModel.position = _startPos;
         SetPosition(arrowStart.position);
@@ -284,8 +286,8 @@ public class ArrowFly : MonoBehaviour
         // 得到该箭矢的最远飞行距离
         List<TargetCtrl> allTargets = GamePlayingCtrl.Instance.targetManage.GetAllTargets(_arrowFlyParam.playerType == PlayerType.Myself);
         float maxDist = 0f;
-        // This also writes the static cut-off later read by IsArrowArrivePos, so the last call
-        // made decides it for all arrows.
+        // This also writes the static cut-off; IsArrowArrivePos reads each arrow's own copy,
+        // taken in InitArrow.
         _barMaxZ = 1000 * 1000;
         float minDist = 1000 * 1000;
         bool isAllTargetNonFragile = true;
@@ -714,6 +716,7 @@ public class ArrowFly : MonoBehaviour
     /// Shared by every arrow and set by GetArrowFlyingTimeAndMaxZ.
     /// </summary>
     private static float _barMaxZ = 0;
+    private float arrowMaxZ = 0;
 
     /// <summary>
     /// 箭矢是否击中了靶标
@@ -741,7 +744,7 @@ public class ArrowFly : MonoBehaviour
     /// <returns></returns>
     public bool IsArrowArrivePos()
     {
-        if (transform.position.z < _barMaxZ)
+        if (transform.position.z < arrowMaxZ)
         {
             return false;
         }
