@@ -74,7 +74,14 @@ public class AssetLoadManager
             {
                 UnityEngine.Object obj = localAssetRef[pathName];
                 localAssetRef.Remove(pathName);//remove to unused
-                Resources.UnloadAsset(obj);//只能卸载用不到的
+                if (obj is GameObject)
+                {
+                    Resources.UnloadUnusedAssets();//只能卸载用不到的
+                }
+                else
+                {
+                    Resources.UnloadAsset(obj);//只能卸载用不到的
+                }
             }
         }
         else
@@ -202,11 +209,18 @@ public class AssetLoadManager
         if (assetbundle != null)
         {
             GameObject go = assetbundle.Load(objName, typeof(GameObject)) as GameObject;
-            uiAtlas = go.GetComponent<UIAtlas>();
-            uiAtlasRef.Add(objName, uiAtlas);
-            // Unload(false) keeps the loaded atlas alive while the file handle is released.
-            assetbundle.Unload(false);
-            return uiAtlas;
+            if (go == null)
+            {
+                assetbundle.Unload(false);
+            }
+            else
+            {
+                uiAtlas = go.GetComponent<UIAtlas>();
+                uiAtlasRef.Add(objName, uiAtlas);
+                // Unload(false) keeps the loaded atlas alive while the file handle is released.
+                assetbundle.Unload(false);
+                return uiAtlas;
+            }
         }
         UnityEngine.Object obj = Resources.Load(localPathFullName, typeof(UIAtlas));
         if (obj != null)
