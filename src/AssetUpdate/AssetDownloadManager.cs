@@ -102,6 +102,7 @@ namespace AssetUpdate
             }
             // Files are appended, not replaced, so a second call for the same priority also waits
             // on the files queued earlier.
+            int firstNew = dlAssetsInfoPros[priority].Count;
             dlAssetsInfoPros[priority].AddRange(files);
 
             if (dlAssetsSuccessCallbacks.ContainsKey(priority))
@@ -122,7 +123,7 @@ namespace AssetUpdate
                 }
                 return;
             }
-            for (int i = 0; i < dlAssetsInfoPros[priority].Count; i++)
+            for (int i = firstNew; i < dlAssetsInfoPros[priority].Count; i++)
             {
                 // The MD5 is already in flight or done elsewhere, so the file is marked updated
                 // rather than fetched twice. The group callback may then fire before that other
@@ -140,6 +141,10 @@ namespace AssetUpdate
                     dlAssetsInfoPros[priority][i].OverTimer = TimerScheduler.Instance.StartTimer(dlAssetsInfoPros[priority][i].GetMaxTimeOver(), dlAssetsInfoPros[priority][i].OnOverTime, true, false);
                     StartCoroutine(DownloadFile(dlAssetsInfoPros[priority][i], priority));
                 }
+            }
+            if (dlAssetsInfoPros[priority].TrueForAll(f => f.Updated) && dlAssetsSuccessCallbacks[priority] != null)
+            {
+                dlAssetsSuccessCallbacks[priority]();
             }
         }
 
@@ -167,6 +172,10 @@ namespace AssetUpdate
             if (dlRsMd5Set.Contains(configFileInfo.MD5))
             {
                 dlAssetsInfoPros_Single[configFileInfo.ShootFileName].Updated = true;
+                if (dlRsMd5SetUnpacked.Contains(configFileInfo.MD5) && callback != null)
+                {
+                    callback();
+                }
             }
             else
             {
