@@ -203,6 +203,10 @@ public class CamCtrl : MonoBehaviour {
                     // pose over the finished one. A moveTime of 0 finishes on the first frame.
                     if (curMoveTime >= moveTime)
                     {
+                        transform.position = targetPos;
+                        transform.rotation = targetRot;
+                        playerCam.fieldOfView = targetPlayerFov;
+                        sceneCam.fieldOfView = targetSceneFov;
                         SetCamState(CamCtrlStates.Aiming, null);
                         return;
                     }
@@ -212,6 +216,7 @@ public class CamCtrl : MonoBehaviour {
                         // needs no clamp.
                         float f = curMoveTime / moveTime;
                         transform.position = Vector3.Lerp(startPos, targetPos, f);
+                        transform.rotation = Quaternion.Lerp(startRot, targetRot, f);
                         playerCam.fieldOfView = Mathf.Lerp(startPlayerFov, targetPlayerFov, f);
                         sceneCam.fieldOfView = Mathf.Lerp(startSceneFov, targetSceneFov, f);
                     }
