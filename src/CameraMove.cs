@@ -121,7 +121,7 @@ public class CameraMove : MonoBehaviour
             }
         }
 
-        if (Param != null || cameraMoveCtrlType.equipType != EquipType.arm)
+        if (Param != null || cameraMoveCtrlType == null || cameraMoveCtrlType.equipType != EquipType.arm)
         {
             isCtrling = false;
             uiEquipModelAnimCtrl.Show(new PlayEquipAnimType(EquipAnimType.LeftHold, false));
@@ -137,6 +137,8 @@ public class CameraMove : MonoBehaviour
         m_Camera.fieldOfView = maxFieldOfView;
 
         //记录下当前的角度
+        if (MoveParent == null)
+            MoveParent = ShowEquipParentAll;
         Vector3 localEulerAngle = MoveParent.eulerAngles;
         Vector3 localEulerAngle2 = ShowEquipMoveY.eulerAngles;
         x = localEulerAngle.y;
@@ -188,10 +190,13 @@ public class CameraMove : MonoBehaviour
                 if (dis > 0.01f)
                 {
                     // On the first single-finger frame after a pinch, m_IsSingleFinger is still
-                    // false, so the move is skipped. It is set at the end of that frame.
+                    // false, so the move is skipped. It is set here, and the touch position is
+                    // re-seeded.
                     if (!m_IsSingleFinger)
                     {
                         Debug.LogWarning("two Finger change single Finger!!!");
+                        lastSingleTouchPosition = Input.GetTouch(0).position;
+                        m_IsSingleFinger = true;
                         return;
                     }
 
