@@ -86,11 +86,11 @@ public class DoTweenUtil
 
         if (callBack != null)
         {
-            DOTween.To(() => widget.color, x => widget.color = x, blackBgEndColor, 0.5f).OnComplete(callBack);
+            DOTween.To(() => widget.color, x => widget.color = x, blackBgEndColor, 0.5f).SetTarget(widget).OnComplete(callBack);
         }
         else
         {
-            DOTween.To(() => widget.color, x => widget.color = x, blackBgEndColor, 0.5f);
+            DOTween.To(() => widget.color, x => widget.color = x, blackBgEndColor, 0.5f).SetTarget(widget);
         }
 
     }
@@ -107,11 +107,11 @@ public class DoTweenUtil
         DOTween.Kill(widget, true);
         if (callBack != null)
         {
-            DOTween.To(() => widget.color, x => widget.color = x, blackBgStartColor, 0.5f).SetEase(Ease.InQuad).OnComplete(callBack);
+            DOTween.To(() => widget.color, x => widget.color = x, blackBgStartColor, 0.5f).SetTarget(widget).SetEase(Ease.InQuad).OnComplete(callBack);
         }
         else
         {
-            DOTween.To(() => widget.color, x => widget.color = x, blackBgStartColor, 0.5f).SetEase(Ease.InQuad);
+            DOTween.To(() => widget.color, x => widget.color = x, blackBgStartColor, 0.5f).SetTarget(widget).SetEase(Ease.InQuad);
         }
     }
 

@@ -139,6 +139,12 @@ namespace DG.Tweening
 			return t;
 		}
 
+		public static T SetTarget<T>(this T t, object target) where T : Tween
+		{
+			t.target = target;
+			return t;
+		}
+
 		public static T OnStart<T>(this T t, TweenCallback action) where T : Tween
 		{
 			t.onStart = action;
