@@ -138,7 +138,7 @@ public class EquipBowSourcesLoader
 
         // Fallback when no neighbouring prefab is downloaded. It returns the first entry in key
         // order, and list[0] throws if the table is empty.
-        ModelId = 0;
+        ModelId = list[0];
         return oriDatas[list[0]];
     }
 }
