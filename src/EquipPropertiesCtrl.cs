@@ -88,13 +88,14 @@ public class EquipPropertiesCtrl{
         string ttext = string.Empty;
         if (winAdd>0)
         {
-            // The upgrade loop compares against winAdd, the raw percent, not the converted level
-            // in winValue. The lose version below compares levels on both sides.
+            // The upgrade loop compares the converted level in winValue with each later level,
+            // as the lose version below does.
             int winValue = EquipProperties.GetWinBonusLevel(ArmsOriData.win_add_percent);
+            winAdd = winValue;
             for (int i = ArmId; i <= maxarmIdex; i++)
             {
                 int tWinValue = EquipProperties.GetWinBonusLevel(EquipArmsLoader.GetEquipArmsOriData(i).win_add_percent);
-                if (tWinValue > winAdd)
+                if (tWinValue > winValue)
                 {
                     winAdd = tWinValue;
                     ttext = "Upgradable at lv." + ((i - ArmId) + 1);
