@@ -69,25 +69,26 @@ public class Flurry {
 
     /// <summary>
     /// Same value rules as FlurryLog_Guide, but the caller chooses the event type, and the event
-    /// name is always GuideEventNameB, whatever the current version group is.
+    /// name is GuideEventNameA or GuideEventNameB, chosen by the current version group.
     /// </summary>
     public static void FlurryLog_GuideAB(string Type, string stepNum = "", bool isGuide = false)
     {
+        string guideEventName = isCurrentVersionA() ? GuideEventNameA : GuideEventNameB;
         if (!isGuide)
         {
             if (string.IsNullOrEmpty(stepNum))
             {
-                FlurryLogEvent(GuideEventNameB, Type, Guidefinish);
+                FlurryLogEvent(guideEventName, Type, Guidefinish);
             }
             else
             {
                 string setpName = GuideValue + stepNum;
-                FlurryLogEvent(GuideEventNameB, Type, setpName);
+                FlurryLogEvent(guideEventName, Type, setpName);
             }
         }
         else
         {
-            FlurryLogEvent(GuideEventNameB, Type, stepNum);
+            FlurryLogEvent(guideEventName, Type, stepNum);
         }
     }
     #endregion
