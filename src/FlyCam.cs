@@ -17,7 +17,7 @@ public class FlyCam : MonoBehaviour {
 		
 		// The waypoints array is filled in WaypointCam.Awake; if no WaypointCam has run yet, it is
 		// still null.
-		if (WaypointCam.waypoints.Length > 0) {
+		if (WaypointCam.waypoints != null && WaypointCam.waypoints.Length > 0) {
 			
 			Vector3 waypointPositionLocal =	transform.InverseTransformPoint(new Vector3(WaypointCam.waypoints [currentWaypoint].position.x, WaypointCam.waypoints [currentWaypoint].position.y, WaypointCam.waypoints [currentWaypoint].position.z)); 
 			
