@@ -205,7 +205,7 @@ public class LimitedTimeBuyLoader: MonoBehaviour
     {
         // Read the LocalData
         string json = GameDataSave.ReadNewPlayerLimitedShowData();
-        NewPlayerLimited newPlayerLimited = LitJson.JsonMapper.ToObject<NewPlayerLimited>(json);
+        NewPlayerLimited newPlayerLimited = string.IsNullOrEmpty(json) ? null : LitJson.JsonMapper.ToObject<NewPlayerLimited>(json);
         // Server time in milliseconds. It is used both for the same-day check and as the new
         // stored timestamp.
         long servTime = TimeManager.GetServeTimeMil();
