@@ -180,10 +180,12 @@ public class LoadEquipCtrl
                     GameObject armModel = GetArmModelPrefab(armPrefabName);
                     Material armMaterial = GetArmMaterialModelPrefab(armMatName);
 
-                    // Unlike GetArmModelPrefab(int, Player), no null checks are made here, so a
-                    // failed default load reaches AssembleArm and fails when it reads components
-                    // from the null arm.
-                    armObject = AssembleArm(armModel, armMaterial, null, player);
+                    // Unlike GetArmModelPrefab(int, Player), the material is not checked here; a
+                    // failed default arm load leaves armObject null instead of reaching AssembleArm.
+                    if (armModel != null)
+                    {
+                        armObject = AssembleArm(armModel, armMaterial, null, player);
+                    }
                 }
                 break;
             case PlayerType.Opponent:
