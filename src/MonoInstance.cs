@@ -17,8 +17,11 @@ public class MonoInstance<T> : MonoBehaviour where T : MonoInstance<T>
 
 	public void OnDestroy()
 	{
-		// Any destroyed instance clears the static instance, including a duplicate that never
-		// registered.
-		MonoInstance<T>.instance = null;
+		// Only the registered instance clears the static instance; a duplicate that never
+		// registered leaves it in place.
+		if (MonoInstance<T>.instance == this)
+		{
+			MonoInstance<T>.instance = null;
+		}
 	}
 }
