@@ -170,7 +170,7 @@ public class OfflineLevelCtrl : MonoBehaviour
 
         float targetPosition = _levelID * OneLevel + zMin;
     
-        if (targetPosition < zMax && targetPosition > zMin)
+        if (targetPosition <= zMax && targetPosition >= zMin)
         {
             cameraTrans.SetTransformPosZ(targetPosition);
         }
