@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Reflection;
 public class ParseData
 {
@@ -125,7 +126,8 @@ public class ParseData
 
     /// <summary>
     /// Types not listed return null, which leaves a reference member null and makes SetValue throw
-    /// for a value type. Parsing uses the current culture, and a malformed value throws.
+    /// for a value type. Float and double parse with the invariant culture, others with the current
+    /// culture, and a malformed value throws.
     /// </summary>
     private static object GetValue(string v, Type type)
     {
@@ -143,7 +145,7 @@ public class ParseData
         }
         else if (typeof(float) == type)
         {
-            return float.Parse(v);
+            return float.Parse(v, CultureInfo.InvariantCulture);
         }
         else if (typeof(bool) == type)
         {
@@ -151,7 +153,7 @@ public class ParseData
         }
         else if (typeof(double) == type)
         {
-            return double.Parse(v);
+            return double.Parse(v, CultureInfo.InvariantCulture);
         }
         else if (typeof(List<int>) == type)
         {
@@ -189,7 +191,7 @@ public class ParseData
         List<float> list = new List<float>();
         for (int i = 0; i < arr.Length; i++)
         {
-            list.Add(float.Parse(arr[i]));
+            list.Add(float.Parse(arr[i], CultureInfo.InvariantCulture));
         }
         return list;
     }
@@ -222,7 +224,7 @@ public class ParseData
             {
                 for (int i = 0; i < setinfo.Length; i++)
                 {
-                    if (getinfo[j].Name == setinfo[i].Name && getinfo[j].PropertyType == setinfo[i].PropertyType)
+                    if (getinfo[j].Name == setinfo[i].Name && getinfo[j].PropertyType == setinfo[i].PropertyType && setinfo[i].CanWrite)
                     {
                         setinfo[i].SetValue(d, getinfo[j].GetValue(s, null), null);
                     }
