@@ -141,7 +141,7 @@ public class PlayerBase : BaseEntity
 		// targetTrans stays null when the player has no bow anim center.
 		return new UIAimCircleCtrlParam()
         {
-			FOV = zoomInConfig,
+			FOV = fov,
 			targetTrans = (m_Player.GetBowAnimCenter() == null) ? null : m_Player.GetBowAnimCenter().transform,
 			StageSumTime = t1,
 			Stage1DurTime = t2, 
