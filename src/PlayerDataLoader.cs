@@ -447,11 +447,12 @@ public class PlayerInfo
 
 	public PlayerInfo(string _name,string _id,string _head)
 	{
-		// The pattern also matches the empty string. Any name made only of ASCII letters, digits
-		// and underscores is replaced with "name error!". Any other name is kept as given.
-		System.Text.RegularExpressions.Regex rx = new System.Text.RegularExpressions.Regex(@"^[A-Za-z0-9_]*$");
+		// The pattern is the character set that StringCtrl.NameCheck allows (ASCII letters, digits,
+		// space and its symbols) and also matches the empty string. Such a name is kept as given;
+		// any other name is replaced with "name error!".
+		System.Text.RegularExpressions.Regex rx = new System.Text.RegularExpressions.Regex("^[ A-Za-z0-9_`~!@#$%^&*()=+\\[\\]{}|;:',<>?/\\u0022\\\\-]*$");
 
-		if(rx.IsMatch(_name) ){
+		if(!rx.IsMatch(_name) ){
 			name = "name error!";
 			}else{
 			name = _name;
