@@ -37,6 +37,8 @@ public class RenderToTexture : MonoBehaviour
 		textureSizeWidth = _width;
 		textureSizeHeight = _height;
 
+		DestroyTexture();
+
 		renderTexture = new RenderTexture(textureSizeWidth, textureSizeHeight, 16, RenderTextureFormat.ARGB32);
 		renderTexture.hideFlags = HideFlags.HideAndDontSave;
 		renderTexture.name = " _Shadowmap";
