@@ -40,6 +40,7 @@ namespace RenvoRa
             {
                 this.RemoveMsg(nomanageMsgs[i]);
             }
+            nomanageMsgs.Clear();
         }
 
         public void AddMsg(WaittingResponseMessage msg)
