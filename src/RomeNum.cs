@@ -14,9 +14,9 @@ public class RomeNumber
         string str = string.Empty;
         // Example: "4" with x = 2 gives 40.
         int insValue = (int)(int.Parse(value) * Mathf.Pow(10, x - 1));
-        int max = x * 3 - 1;
-        int mid = x * 3 - 2;
-        int min = x * 3 - 3;
+        int max = x * 2;
+        int mid = x * 2 - 1;
+        int min = x * 2 - 2;
 
 
         for (int i = max; i >= min; i--)
