@@ -52,6 +52,9 @@ public class StringCtrl
 	}
 	public static string NumberFormatToStringComma(string Str)
 	{
+		decimal value;
+		if (decimal.TryParse(Str, out value))
+			return string.Format("{0:N0}", value);
 		return string.Format("{0:N0}",Str);
 	}
 	
