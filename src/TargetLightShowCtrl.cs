@@ -69,6 +69,7 @@ public class TargetLightShowCtrl : UnityEngine.MonoBehaviour
             LoadAllTargetLights();
         isShowAnim = true;
         IsLoop     = isLoop;
+        time       = 0;
         for (int i = 0; i < childcount.Count; i++)
         {
             // Negative indices are skipped; indices past the end are clamped to the last light, so
