@@ -149,7 +149,7 @@ public class TargetMoveCtrl : MonoBehaviour {
 			}
 			//规范化旋转时间 到总时间
 			for(int i=0;i<RotRunTimes.Count;i++){
-				RotRunTimes[i]=RotRunTimes[i]/Sa * RotSumTime;
+				RotRunTimes[i]=Sa > 0 ? RotRunTimes[i]/Sa * RotSumTime : RotSumTime / RotRunTimes.Count;
 			}
 			break;
 		case FormuRotTimeType.SeperateTime:
