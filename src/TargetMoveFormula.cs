@@ -17,11 +17,11 @@ public class TargetMoveFormula
 		}
 
 		if (time < T / 4) {
-			targetLocalPos.x = 2 * L * time / T;
+			targetLocalPos.x = 4 * L * time / T;
 		} else if (time < 3 * T / 4) {
-			targetLocalPos.x = -2 * L * time / T + L;
+			targetLocalPos.x = -4 * L * time / T + 2 * L;
 		} else {
-			targetLocalPos.x = 2 * L * time / T - 2 * L;
+			targetLocalPos.x = 4 * L * time / T - 4 * L;
 		}
 
 		return targetLocalPos;
