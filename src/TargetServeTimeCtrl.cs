@@ -33,7 +33,7 @@ public class TargetServeTimeCtrl  {
 
 			// Only a newer server time than the extrapolated current one is accepted, unless
 			// enforce is set.
-			if(serveTimeNew>(serveTargetMoveTime+(TimeManager.realtimeSinceStartup-realTimeGet))||enforce)
+			if(serveTimeNew>(serveTargetMoveTime+(TimeManager.realtimeSinceStartup-realTimeGet)*1000.0f)||enforce)
 			{
 				realTimeGet=TimeManager.realtimeSinceStartup;
 				serveTargetMoveTime=_serveTargetMoveTime;
