@@ -32,7 +32,7 @@ public class TimeManager : MonoBehaviour
 
     public static float requestTime = 0;
 
-    private TimeManager instance;
+    private static TimeManager instance;
     public TimeManager Instance { get => instance; set => instance = value; }
    
 
