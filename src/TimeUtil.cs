@@ -7,7 +7,7 @@ public class TimeUtil
     private static bool UseServeTime = false;
     //赛季的时间都以Tick作为处理单位
     private static double ServerTime2DataTime = 0;	//将服务器给的时间戳转为 DateTime 类应该用的 Tick 的倍率
-    private static double Tick2DataTime = 0;
+    private static double Tick2DataTime = 1.0 / (10000000.0 * 24 * 3600);	//Tick 转为天数的倍率
     /// <summary>
     /// A DateTime tick is 100 ns: 10,000,000 per second and 10,000 per millisecond.
     /// </summary>
@@ -25,8 +25,8 @@ public class TimeUtil
 
     public static bool CheckNewDay(long curTime, long lastTime)
     {
-        DateTime curDateTime = new DateTime(curTime % 1000);
-        DateTime lastDateTime = new DateTime(lastTime % 1000);
+        DateTime curDateTime = new DateTime((long)(curTime * Mills2Tick));
+        DateTime lastDateTime = new DateTime((long)(lastTime * Mills2Tick));
         int cursec = (int)(curDateTime.Ticks * Tick2DataTime);
         int lastsec = (int)(lastDateTime.Ticks * Tick2DataTime);
         bool isNewDay = (cursec != lastsec);
