@@ -293,6 +293,8 @@ public class UIModelCtrl : MonoBehaviour {
 					curEquipsIndex [colorType] = equipModelIndex;
                     GameObject go = LoadResource(uiModelParam.uiModelKind, colorType, equipModelIndex, isSpecialEquip);
 					AddModelToParent (go, uiModelParam.uiModelKind, colorType, uiModelParam.isshowAll);
+                    if (colorType == EquipType.bow)
+                        UpdateSightPosition(equipModelIndex, uiModelParam.uiModelKind, colorType);
 
                     if (colorType == EquipType.sight)
                     {
@@ -374,7 +376,7 @@ public class UIModelCtrl : MonoBehaviour {
     }
 
     /// <summary>
-    /// Re-places the sight for an unchanged bow in the All or Handle view. When the bow data is
+    /// Re-places the sight for the current bow in the All or Handle view. When the bow data is
     /// missing, the offsets stay zero. The sight then sits exactly on the bow parent and "gan_mod"
     /// goes to the origin.
     /// </summary>
