@@ -57,9 +57,10 @@ public class UIWrapContentExNew : MonoBehaviour
     /// </summary>
     private int GetTotalScrollView(bool isDown = true)
     {
-        // ScrollItemView is reused between calls and only overwritten or grown, so entries left
-        // from an earlier call with more matches still count toward the total.
+        // ScrollItemView is reused between calls and emptied first, so only this call's matches
+        // count toward the total.
         TotalScrollView = 0;
+        ScrollItemView.Clear();
         for (int i = 0, imax = mChildren.Count; i < imax; ++i)
         {
             Transform t = mChildren[i];
@@ -431,7 +432,7 @@ public class UIWrapContentExNew : MonoBehaviour
                     }
                 }
 
-                int tagIndex = itemRealIndex(t.localPosition.x);
+                int tagIndex = -itemRealIndex(t.localPosition.x);
                 // The culling window is the panel edge widened by this item's size on both sides,
                 // so a partly visible item stays active.
                 float totalClipY = corners[0].x - itemSize(tagIndex);
@@ -508,7 +509,7 @@ public class UIWrapContentExNew : MonoBehaviour
                         allWithinRange = false;
                     }
                 }
-                int tagIndex = itemRealIndex(t.localPosition.y);
+                int tagIndex = -itemRealIndex(t.localPosition.y);
                 float totalClipY = corners[0].y - itemSize(tagIndex);
                 float totalClipX = corners[2].y + itemSize(tagIndex);
 
