@@ -85,9 +85,11 @@ public class UI_AchievementItem : MonoBehaviour
         if (achieveItem.isCollect)
         {
             bool tmpIsCollectComplete = true;
-            // GotoNextAchievement calls UpdateInfo again on the new item, so the lines below this
-            // branch run twice, the inner run first.
+            // GotoNextAchievement calls UpdateInfo again on the new item, which then fills in the
+            // rest of the row itself.
             tmpIsCollectComplete = GotoNextAchievement();
+            if (tmpIsCollectComplete)
+                return;
             if (!tmpIsCollectComplete)
             {
                 oDown.gameObject.SetActive(true);
