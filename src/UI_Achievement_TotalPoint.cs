@@ -124,12 +124,9 @@ public class UI_Achievement_TotalPoint : MonoBehaviour
         AchievementPointRewardRealtimeData achievementRealtimeData =
             AchievementPointRewardLoader.GetAchievementPointRewardRealtimeData();
 
-        // The next reward is read at index plus one of the current threshold; if the threshold is
-        // not in the list, IndexOf gives -1 and index 0 is read.
-        int index = AchievementPointRewardLoader.GetlistAchievementPointListIDs().IndexOf(AchievementItemId);
-
+        // The loader gives the row after the current threshold; the last threshold keeps its own row.
         AchievementPointRewardOriData achievementPointRewardOriData 
-            = AchievementPointRewardLoader.GetAchievementPointRewardOriData(index + 1);
+            = AchievementPointRewardLoader.GetAchievementPointRewardOriData(AchievementItemId);
 
         achievementRealtimeData.achievement_point = achievementPointRewardOriData.achievement_point;
         achievementRealtimeData.chest_id = achievementPointRewardOriData.chest_id;
