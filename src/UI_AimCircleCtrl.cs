@@ -45,9 +45,9 @@ public class UI_AimCircleCtrl : MonoBehaviour
 
         targetTran = uiParam.targetTrans;
 
-        // FOV is read as a 0 to 100 percentage of the size range; for example FOV 50 gives 130 +
-        // 50 * 320 / 100 = 290 pixels.
-        float size = BackMin + (uiParam.FOV) * (BackMax - BackMin) / 100.0f;
+        // FOV is mapped linearly from FovMin..FovMax onto BackMin..BackMax; for example FOV 46.39
+        // gives 130 pixels and FOV 14.71 gives 450 pixels.
+        float size = BackMin + (uiParam.FOV - FovMin) * (BackMax - BackMin) / (FovMax - FovMin);
         int boxsize = (int)size;
         sFront.SetDimensions(boxsize, boxsize);
         sBack.SetDimensions(boxsize, boxsize);
