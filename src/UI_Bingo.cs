@@ -68,13 +68,11 @@ public class UI_Bingo : MonoInstance<UI_Bingo>, UIBase
         List<object> lsObj = new List<object>();
         lsWindow.Add(FightingCommonWindow.UiWindCtrl); lsObj.Add(null);
         lsWindow.Add(FightingCommonWindow.UiChat); lsObj.Add(null);
-        if (NetMgr.gameOnlineState != GameOnlineState.Offline)
+        // This BtEquip entry is added only when not offline, carrying the click callback.
+        if (!NetMgr.IsOfflineState())
         {
-            lsWindow.Add(FightingCommonWindow.BtEquip); lsObj.Add(null);
+            lsWindow.Add(FightingCommonWindow.BtEquip); lsObj.Add(new UI_FightingCommon.CommonButtonOnClicked(CommonButtonClicked));
         }
-        // This BtEquip entry is added in every online state, carrying the click callback, after
-        // the online-only entry above.
-        lsWindow.Add(FightingCommonWindow.BtEquip); lsObj.Add(new UI_FightingCommon.CommonButtonOnClicked(CommonButtonClicked));
         lsWindow.Add(FightingCommonWindow.BtExit); lsObj.Add(new UI_FightingCommon.CommonButtonOnClicked(CommonButtonClicked));
         lsWindow.Add(FightingCommonWindow.uiPlayeInfo); lsObj.Add(null);
         lsWindow.Add(FightingCommonWindow.uiTurn); lsObj.Add(null);
