@@ -22,8 +22,8 @@ public class UI_Button_AnimCtrl : MonoBehaviour
     {
         UIButton thisButton = transform.GetComponent<UIButton>();
         // Only the NGUI tint states named by the setting keep their colour; the rest are set to
-        // defaultColor. Only HoverChange checks that a UIButton exists.
-        switch (btnChangeColor)
+        // defaultColor. Nothing is changed when there is no UIButton.
+        if (thisButton != null) switch (btnChangeColor)
         {
             case BtnChangeColor.ClickChange:
             case BtnChangeColor.PressChange:
