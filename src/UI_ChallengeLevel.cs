@@ -37,6 +37,7 @@ public class UI_ChallengeLevel : MonoInstance<UI_ChallengeLevel>, UIBase {
     private bool buttonEnable = true;
 
     void Start() {
+        UIEventListener.Get(btBack.gameObject).onClick = ButtonOnClicked;
     }
 
     public void Show(object param) {
