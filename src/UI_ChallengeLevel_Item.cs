@@ -119,7 +119,7 @@ public class UI_ChallengeLevel_Item : MonoBehaviour {
     private void ButtonOnClicked(GameObject button) {
         MusicCtrl.Instance.PlayEffectSound(soundEffect.main_click, 1.0f, 1.0f);
         if (button == btUnlockedPassed.gameObject ||
-            button == objUnlockNotPlayed.gameObject) {
+            button == btUnlockedNotPlayed.gameObject) {
             ShowLevelInfo();
         }
         else if (button == this.btLocked.gameObject) {
