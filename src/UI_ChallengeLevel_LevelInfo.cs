@@ -116,6 +116,7 @@ public class UI_ChallengeLevel_LevelInfo : MonoBehaviour {
 		}else {	
 			isPassedLevel = true;
 			NGUITools.SetActive(oPlayCost, true);
+			NGUITools.SetActive(btPlay.gameObject, true);
 			lBestScore.text = challengePassLevel.get_score.ToString();
 			// cost_time packs minutes and seconds as minutes * 100 + seconds, e.g. 307 shows as
 			// 3"07.
