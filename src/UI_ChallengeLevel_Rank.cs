@@ -149,6 +149,7 @@ public class UI_ChallengeLevel_Rank : MonoInstance<UI_ChallengeLevel_Rank> , UIB
 			uiCommon.Hide(null);
 			uiRanking.Hide(null);
 			uiPrize.Hide(null);
+			uiScoreBoard.Hide();
 			break;
 		}
 		switch (_ChallengeRankWindows) {
