@@ -580,7 +580,7 @@ public class UI_ChallengeLevel_Rank_Ranking : MonoBehaviour
         var _MaxScore = finishedLevelCount;
         var _MyScore = myItem.Gold / 10000000L;
 
-        var ScoreNorialize = GetScoreRankNormalize(_MyScore, _MinScore, _MaxScore);
+        var ScoreNorialize = GetScoreRankNormalize(_MyScore, _MaxScore, _MinScore);
         TopPercent = Mathf.CeilToInt(ScoreNorialize * 100);
 
         var _approximatePlayerCount = OnlineData.ccChallengeRankResponse.FinishCount;
