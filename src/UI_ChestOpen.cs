@@ -722,6 +722,7 @@ public class UI_ChestOpen : MonoInstance<UI_ChestOpen> , UIBase
         {
             Hide(null);
             UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Tips_Show, new UITipParam(TipTitleType.Error, TipButtonType.Ok, OpenChestError.RequestError));
+            return false;
         }
         uiWaitLoading.Hide();
         chestReward = OnlineData.ccChestOpenResponse.ChestReward;
