@@ -156,6 +156,7 @@ public class UI_ChestOpen_Equip_Level : MonoBehaviour
 
         if (null == equipOthers)
         {
+            equipStatistics = null;
             return;
         }
         Int32 tempCurId = equipOthers.ID();
@@ -339,6 +340,7 @@ public class UI_ChestOpen_Equip_Level : MonoBehaviour
 
             if (null == equipOthers)
             {
+                equipStatistics = null;
                 return;
             }
             Int32 tempCurId = equipOthers.ID();
