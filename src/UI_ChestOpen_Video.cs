@@ -132,10 +132,13 @@ public class UI_ChestOpen_Video : MonoBehaviour
         HasPlayAddAnim = true;
         SetAllAnimEnd();
         uiChestOpenEquipLevel.isCardProGressAdd = false;
-        CardAnim.setAniSample(1);
-        // Still lets Update run ShowInfo(true) shortly after, so the card shows the real reward at
-        // once.
-        m_TimeRegulator.ResetPeriodTime(0.05f);
+        // Once a video was watched, lets Update run ShowInfo(true) shortly after, so the card shows
+        // the real reward at once.
+        if (HasPlayVideo)
+        {
+            CardAnim.setAniSample(1);
+            m_TimeRegulator.ResetPeriodTime(0.05f);
+        }
         if (uiChestOpenEquipLevel.gameObject.activeInHierarchy)
         {
             uiChestOpenEquipLevel.ShowVideoValue(chestReward.chestRewardType, chestReward.EquipKindId, chestReward.Number);
@@ -218,6 +221,7 @@ public class UI_ChestOpen_Video : MonoBehaviour
     public void EnableButtons()
     {
         buttonEnable = true;
+        btnMysteryReward.enabled = true;
         btnMysteryReward.isEnabled = true;
     }
 
