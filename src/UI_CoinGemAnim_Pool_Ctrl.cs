@@ -97,18 +97,20 @@ public class UI_CoinGemAnim_Pool_Ctrl : MonoBehaviour
         // animations end in the order they started.
         AniCtrlList.Add(newAnimation);
 
-        // The recovery callback is appended to the caller's AnimationInListener list, so reusing
-        // one data object across calls adds a further callback each time.
+        // The recovery callback is appended to the caller's AnimationInListener list only once, so
+        // reusing one data object across calls does not add it again.
         if (CoinGemAnimCtrData.AnimationInListener != null && CoinGemAnimCtrData.AnimationInListener.Count > 0 && havePlayEndAnim)
         {
             havePlayEndAnim = true;
             switch (chestRewardType)
             {
                 case ChestRewardType.Gem:
-                    CoinGemAnimCtrData.AnimationInListener.Add(RecoveryGemBalloon);
+                    if (!CoinGemAnimCtrData.AnimationInListener.Contains(RecoveryGemBalloon))
+                        CoinGemAnimCtrData.AnimationInListener.Add(RecoveryGemBalloon);
                     break;
                 case ChestRewardType.Gold:
-                    CoinGemAnimCtrData.AnimationInListener.Add(RecoveryGoldBalloon);
+                    if (!CoinGemAnimCtrData.AnimationInListener.Contains(RecoveryGoldBalloon))
+                        CoinGemAnimCtrData.AnimationInListener.Add(RecoveryGoldBalloon);
                     break;
             }
 
@@ -119,10 +121,12 @@ public class UI_CoinGemAnim_Pool_Ctrl : MonoBehaviour
             switch (chestRewardType)
             {
                 case ChestRewardType.Gem:
-                    CoinGemAnimCtrData.AnimationInListener.Add(RecoveryGemBalloon);
+                    if (!CoinGemAnimCtrData.AnimationInListener.Contains(RecoveryGemBalloon))
+                        CoinGemAnimCtrData.AnimationInListener.Add(RecoveryGemBalloon);
                     break;
                 case ChestRewardType.Gold:
-                    CoinGemAnimCtrData.AnimationInListener.Add(RecoveryGoldBalloon);
+                    if (!CoinGemAnimCtrData.AnimationInListener.Contains(RecoveryGoldBalloon))
+                        CoinGemAnimCtrData.AnimationInListener.Add(RecoveryGoldBalloon);
                     break;
             }
             newAnimation.SetSingleParticleFinishFlyCallBack(CoinGemAnimCtrData.AnimationInListener);
