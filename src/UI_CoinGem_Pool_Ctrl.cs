@@ -129,8 +129,13 @@ public class UI_CoinGem_Pool_Ctrl : MonoBehaviour {
 			yield return null;
 			// Only one pickup is shown per passing check; the loop then waits a frame and checks
 			// again.
-			while(m_tTimeRegulator.IsTimeEnd())
+			while(true)
 			{
+				if(!m_tTimeRegulator.IsTimeEnd())
+				{
+					yield return null;
+					continue;
+				}
 				// While index is below moveCount the next period is armed; the first branch
 				// catches every valid index, so leaving the loop is done by the yield break once
 				// index reaches moveCount.
