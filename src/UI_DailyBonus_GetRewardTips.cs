@@ -13,6 +13,7 @@ public class UI_DailyBonus_GetRewardTips : MonoBehaviour {
 
 	bool hasSetScale = false;
 	DailyRewardData uiParam = null;
+	DailyRewardData videoParam = null;
 	private bool buttonEnable = true;
 	private System.Action BtCloseAction;
 
@@ -227,6 +228,7 @@ public class UI_DailyBonus_GetRewardTips : MonoBehaviour {
 				
             // The claim is not sent here but in PlayerVideoFinish, and only when the video reports
             // it finished; a skipped or failed video sends nothing and leaves the pop-up shown.
+            videoParam = uiParam;
             Platform.Instance().playVideo(PlayerVideoFinish);
 
 			// Runs right after the video is started, whether or not the video later finishes.
@@ -270,9 +272,9 @@ public class UI_DailyBonus_GetRewardTips : MonoBehaviour {
 	public void PlayerVideoFinish(bool isFinished){
 		Debug.Log("UI_DailyBonus_GetRewardTips   PlayerVideoFinish:::"+isFinished);
 		if(isFinished){
-            // Reads uiParam, which Hide clears; the callback assumes the pop-up has not been
-            // hidden since the video started.
-            switch(uiParam.showDailyOrFreeGift){
+            // Reads the data captured when the video started, so it still works if the pop-up
+            // was hidden while the video played.
+            switch(videoParam.showDailyOrFreeGift){
 		    case ShowDailyOrFreeGift.Daily:
             NetMgr.Instance.sevenDailyBonusRequest (true);
             SendReQuestHandleCtrl.Instance.AddReSendRequestData(new ReSendRequestData(ReSendRequestType.SEVEN_DAILY_BONUS_RESPONSE, 3f, 1, null));
