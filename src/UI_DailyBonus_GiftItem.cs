@@ -212,6 +212,7 @@ public class UI_DailyBonus_GiftItem : MonoBehaviour {
                     {
                         NGUITools.SetActive(sVideo.gameObject, true);
                         NGUITools.SetActive(lCollect.gameObject, false);
+                        btnWatchVideo.isEnabled = true;
                         if (!Platform.isVideoAvailable(false))
                         {
                             isCanCollect = false;
