@@ -1909,10 +1909,15 @@ public class UI_DownHomeButtons : MonoBehaviour
             {
                 PlayerDataLoader.GetPlayerData().Update(VideoNewResponse.Player, false, true);
                 UI_Manage.Instance.uiCommon.uiTopMoneyButtons.UpdatePlayerInfo(true);
-                // ResoponseObj and VideoNewResponse are cleared only when the reply carries a
-                // Player. Without one, both stay set for IsGiftWatchVideo.
-                VideoNewResponse = null;
-                clearData();
+                // ResoponseObj and VideoNewResponse are cleared here only when the reply carries a
+                // Player and no second video reward waits for IsGiftWatchVideo; otherwise both stay set.
+                if (!(VideoNewResponse.HasRequireType && VideoNewResponse.RequireType == 1 && VideoNewResponse.HasHasRewarded
+                    && (bool)VideoNewResponse.HasWatchedVideo && (bool)VideoNewResponse.WatchedVideo
+                    && VideoNewResponse.VideoType == 0 && VideoNewResponse.HasChestReward2))
+                {
+                    VideoNewResponse = null;
+                    clearData();
+                }
             }
         }
         else
