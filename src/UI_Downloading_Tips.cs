@@ -188,14 +188,14 @@ public class UI_Downloading_Tips : MonoBehaviour {
 	}
 	public void ShowDownloadingTips()
 	{
-		bool IsCompleteDownload = false;
+		bool IsCompleteDownload = DownloadingTipsDatas != null && DownloadingTipsDatas.Count == 0;
 		if (DownloadingTipsDatas != null)
 		{
 			//当前下载大小
 			long DownloadLength = 0;
 			float CompleteProgress = 0;
 			// Completion needs every entry to be at least 0.99 done and in state Downloaded or
-			// None. An empty list never sets IsCompleteDownload, so it keeps showing progress.
+			// None. An empty list counts as complete.
 			for (int i = 0; i < DownloadingTipsDatas.Count; i++)
 			{
 				ResourcesCtr.GetDownloadingProgress(ref CompleteProgress, ref DownloadLength, DownloadingTipsDatas[i].DownloadObjName, DownloadingTipsDatas[i].fileType);
@@ -238,8 +238,8 @@ public class UI_Downloading_Tips : MonoBehaviour {
 	public void ShowDownloadingTips(float totalDownloadSize)
 	{
 		string curSize = totalDownloadSize.ToString("0.00");
-		// Ratio of downloaded MB to total MB fed to the progress bar.
-		float progress = totalDownloadSize / sumSize;
+		// Ratio of downloaded MB to total MB fed to the progress bar, or 0 while the total is zero.
+		float progress = sumSize > 0 ? totalDownloadSize / sumSize : 0;
 		uiProgress.SetCurProgress(progress);
 		lPercent.text = "Downloading" + " ( " + curSize + " / " + sumSize.ToString("0.00") + "MB" + " )";
 	}
