@@ -475,9 +475,9 @@ public class UI_Equip_Compare_Common : MonoBehaviour
 			int level = 0;
 			int realNum = 0;
 			int iconProgressCurNum = curPropertiesType.IndexOf(EquipPropertiesType.winner_bonus);
-			// Because the test is "> 0", a winner bonus at index 0 of the current list is drawn as
-			// not yet unlocked.
-			if (iconProgressCurNum > 0) 
+			// A winner bonus at any index of the current list, index 0 included, is drawn as
+			// unlocked.
+			if (iconProgressCurNum >= 0) 
 			{
 				colorWinner[_index].ChangeColor(Color.white);
 				realNum = curPropertiesValue[iconProgressCurNum];
@@ -498,11 +498,11 @@ public class UI_Equip_Compare_Common : MonoBehaviour
 				} else {
 					int warningLevel = curID;
 					int warningPower = level;
-					// Scans the win_add_percent column from the current id up to the max id for
+					// For arm equipment, scans the win_add_percent column from the current id up to the max id for
 					// the first id whose value is above the current level. If none is found,
 					// warningPower keeps the last row's value, and the check below shows "Level
 					// Max".
-					for (int id = curID; id <= maxID; id ++) {
+					for (int id = curID; uiParam.equipType == EquipType.arm && id <= maxID; id ++) {
 						warningPower = EquipArmsLoader.GetEquipArmsOriData(id).win_add_percent;
 						if (warningPower > level) {
 							warningLevel = id;
@@ -602,9 +602,8 @@ public class UI_Equip_Compare_Common : MonoBehaviour
 			int level = 0;
 			int realNum = 0;
 			int iconProgressCurNum = curPropertiesType.IndexOf(EquipPropertiesType.cheer_up_bonus);
-			// As with the winner bonus, the "> 0" test sends a cheer-up bonus at index 0 down the
-			// locked branch.
-			if (iconProgressCurNum > 0) 
+			// As with the winner bonus, a cheer-up bonus at index 0 is drawn as unlocked.
+			if (iconProgressCurNum >= 0) 
 			{
 				colorCheerup[_index].ChangeColor(Color.white);
 				realNum = curPropertiesValue[iconProgressCurNum];
@@ -659,7 +658,7 @@ public class UI_Equip_Compare_Common : MonoBehaviour
 				}
 
 				int warningLevel = level;
-				for (int id = curID; id <= maxID; id ++) {
+				for (int id = curID; uiParam.equipType == EquipType.arm && id <= maxID; id ++) {
 					int warningPower = EquipArmsLoader.GetEquipArmsOriData(id).lose_add_percent;
 					if (warningPower == 1) {
 						warningLevel = id;
