@@ -354,6 +354,7 @@ public class UI_Equip_Compare_Part : MonoBehaviour {
 				{
 					UI_Manage.Instance.uiTipsCreator.SetButtonMiddleAction(GoToShopBuyGold);
 				}
+				return;
 			}
 			
 			NetMgr.Instance.EquipOperateRequest(uiParam.equipType, uiParam.typeID, 0);
