@@ -74,6 +74,10 @@ public class UI_Equip_Creator : MonoBehaviour,UIBase{
 				}
 			}
 		}
+		else if (LoadFinished != null)
+		{
+			LoadFinished.Invoke(AsyncLoadType.Equip);
+		}
 	}
 
 	private IEnumerator LoadUIAsync(System.Action<AsyncLoadType> LoadFinished)
