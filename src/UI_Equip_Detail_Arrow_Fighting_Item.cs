@@ -53,10 +53,12 @@ public class UI_Equip_Detail_Arrow_Fighting_Item : MonoBehaviour {
         }
         else {
             EquipArrow equipArrow = PlayerDataLoader.GetPlayerData().equip_data.GetEquipArrowItemByType(typeID);
-            // With no owned entry for this type the label is not written and keeps whatever text
-            // it had before.
+            // With no owned entry for this type the label shows a count of zero.
             if (equipArrow != null) {
                 lNumber.text = StringCtrl.NumberFormatToStringComma(equipArrow.number);
+            }
+            else {
+                lNumber.text = "0";
             }
         }
     }
