@@ -234,9 +234,9 @@ public class UI_Equip_Detail_Normal : MonoBehaviour
         EquipOthers equipOthersOwned = playerData.equip_data.GetEquipOthersItem(uiParam.equipType, uiParam.typeID);
         EquipStatistics equipStatistics = EquipLoader.GetEquipStatistics(uiParam.typeID);
 
-        // An unequipped item is shown at its first level id. Only the equipped item uses its real
-        // equipped id.
-        int id_cur = equipStatistics.start_id;
+        // An owned item is shown at its own level id and an unowned one at its first level id. The
+        // equipped item uses its equipped id.
+        int id_cur = equipOthersOwned != null ? equipOthersOwned.ID() : equipStatistics.start_id;
 
         SetEquipName(equipStatistics.equipType);
 
