@@ -102,17 +102,21 @@ public class UI_Equip_Handle_Model : MonoBehaviour
                     return true;
                 }
 
+                List<DownloadingTipsData> allTemp = new List<DownloadingTipsData>();
                 for (int i = 0; i < keys.Count; i++)
                 {
                     temp = LoadEquipCtrl.GetDownloadingTipsData(keys[i], _uiModelParam.equipIndexs[keys[i]]);
                     if (temp != null && temp.Count > 0)
                     {
-                        // Every type that needs files opens the tips again, so the last one wins
-                        // the callback.
-                        uiDownloadingTips.Show(new TotalDownloadingTipsData(temp, ShowUnlock));
+                        // Files from every type that needs them are gathered into one set of tips.
+                        allTemp.AddRange(temp);
                         isNeedDownload = true;
 
                     }
+                }
+                if (isNeedDownload)
+                {
+                    uiDownloadingTips.Show(new TotalDownloadingTipsData(allTemp, ShowUnlock));
                 }
                 break;
         }
