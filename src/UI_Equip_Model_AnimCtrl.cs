@@ -45,7 +45,7 @@ public class UI_Equip_Model_AnimCtrl : MonoBehaviour
 
 	public void Stop()
 	{
-		if (chestAnimState != null)
+		if (chestAnimState != null && chestAnimState.Count > 0)
 		{
 			string name = chestAnimState[(int)playEquipAnimType.equipAnimType].name;
 			animation.Stop(name);
