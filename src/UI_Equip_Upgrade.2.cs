@@ -450,13 +450,13 @@ public class UI_Equip_Upgrade : MonoBehaviour
                 lPropAddNum[i].text = "+" + (nextNum - curNum).ToString();
             }
 
-            // This bonus block runs inside the loop, once per normal property, so the bonus types
-            // can be added to MaxValueType more than once.
+            // This bonus block runs inside the loop, but each bonus type is added to MaxValueType
+            // only once.
             int winMaxIndex = typeListNext.IndexOf(EquipPropertiesType.winner_bonus);
             int winNextIndex = typeListCur.IndexOf(EquipPropertiesType.winner_bonus);
             // Index 0 counts as absent here, unlike the >= 0 test used for cheer-up at the
             // matching step.
-            if (winMaxIndex > 0)
+            if (winMaxIndex > 0 && !MaxValueType.Contains(EquipPropertiesType.winner_bonus))
             {
                 int win = 0;
                 int winLevel = 0;
@@ -550,7 +550,7 @@ public class UI_Equip_Upgrade : MonoBehaviour
 
             int cheerMaxIndex = typeListNext.IndexOf(EquipPropertiesType.cheer_up_bonus);
             int cheerNextIndex = typeListCur.IndexOf(EquipPropertiesType.cheer_up_bonus);
-            if (cheerMaxIndex > 0)
+            if (cheerMaxIndex > 0 && !MaxValueType.Contains(EquipPropertiesType.cheer_up_bonus))
             {
                 MaxValueType.Add(EquipPropertiesType.cheer_up_bonus);
 
