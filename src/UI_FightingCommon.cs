@@ -110,7 +110,7 @@ public class UI_FightingCommon : MonoBehaviour
 			break;
 		case FightingCommonWindow.UiTargetPoint:
 			tMoveParent.gameObject.SetActive(true);
-			uiTargetPoint.Hide();
+			uiTargetPoint.Show(param);
 			break;
 		case FightingCommonWindow.UiWindCtrl:
 			tMoveParent.gameObject.SetActive(true);
