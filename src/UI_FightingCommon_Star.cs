@@ -131,17 +131,17 @@ public class UI_FightingCommon_Star : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Uses the unclamped index from the last UpdateStar call, so a later call before this one
+	/// Uses the clamped index from the last UpdateStar call, so a later call before this one
 	/// finishes changes which star is hidden.
 	/// </summary>
 	private void LeftAnimationFinished()
 	{
-		NGUITools.SetActive(uiLeftStar[uiStarParam.index].gameObject, false);
+		NGUITools.SetActive(uiLeftStar[Mathf.Clamp(uiStarParam.index, 0, 2)].gameObject, false);
 	}
 	
 	private void RightAnimationFinished()
 	{
-		NGUITools.SetActive(uiRightStar[uiStarParam.index].gameObject, false);
+		NGUITools.SetActive(uiRightStar[Mathf.Clamp(uiStarParam.index, 0, 2)].gameObject, false);
 	}
 	public bool IsShowing()
 	{
