@@ -32,6 +32,7 @@ public class UI_Friends : MonoInstance<UI_Friends>, UIBase
     /// to FriendAskInfos.Count.
     /// </summary>
     private int PostFriendsInfoCount = 0;
+    private int PendingRepliesCount = 0;
     private int FriendsCount = 0;
     /// <summary>
     /// Friend items gathered from every batch response. The list is shown only once the last batch
@@ -155,12 +156,14 @@ public class UI_Friends : MonoInstance<UI_Friends>, UIBase
             Dictionary<string, ThirdPlatformUserItem> FriendsFBInfo = new Dictionary<string, ThirdPlatformUserItem>();
             List<CCFriendAskInfo> _FriendAskInfo = new List<CCFriendAskInfo>();
             FriendsCount = Friends.Count;
+            FriendAskInfos.Clear();
 
             if (FriendsCount > 0)
             {
                 // Ceiling division by 100. For example, 250 friends gives (249/100)+1 = 3 batches,
                 // and exactly 100 gives 1.
                 PostFriendsInfoCount=(FriendsCount - 1)/100+1;
+                PendingRepliesCount = PostFriendsInfoCount;
             }
            
             for (int i = 0; i < Friends.Count; i++)
@@ -179,9 +182,8 @@ public class UI_Friends : MonoInstance<UI_Friends>, UIBase
                 if ((i + 1) % 100 == 0 || i == Friends.Count - 1)
                 {
 
-                    // New batches are added after any left over from an earlier call.
-                    // FriendAskInfos is never cleared here, so batch 0 could still be a leftover
-                    // one.
+                    // New batches are added to the queue, which was cleared above, so batch 0
+                    // always belongs to this call.
                     FriendAskInfos.Add(_FriendAskInfo);
                     _FriendAskInfo = new List<CCFriendAskInfo>();
                 }
@@ -251,6 +253,7 @@ public class UI_Friends : MonoInstance<UI_Friends>, UIBase
             }
             if (rsp.Type == 1)
             {
+                PendingRepliesCount--;
                 // While batches are still pending, this batch's friends are added and the next
                 // batch is requested straight away. The full list is shown only on the final
                 // reply.
@@ -274,9 +277,10 @@ public class UI_Friends : MonoInstance<UI_Friends>, UIBase
                     {
                         AllFriends.Add(item);
                     }
-                    // The whole accumulated list is shown in one call, after the counter reaches
-                    // zero.
-                    uiFriendsLogIn.ShowFriend(AllFriends);
+                    // The whole accumulated list is shown in one call, after every batch reply
+                    // has arrived.
+                    if (PendingRepliesCount <= 0)
+                        uiFriendsLogIn.ShowFriend(AllFriends);
 
                 }
                 
