@@ -171,8 +171,9 @@ public class UI_GO_Single_Failed : MonoBehaviour
         }
         else if (button == btRetry.gameObject)
         {
-            // The buttons stay enabled while the request runs; the gray button and retrying mark
+            // The buttons are disabled while the request runs; the gray button and retrying mark
             // stand in until the reply.
+            DisableButtons();
             NetMgr.Instance.RetryQuest();
             NGUITools.SetActive(btRetryOk, false);
             NGUITools.SetActive(btRetryGray, true);
@@ -188,8 +189,8 @@ public class UI_GO_Single_Failed : MonoBehaviour
 
 
     /// <summary>
-    /// A refused retry only hides the retrying mark; the gray button stays and the cost is not
-    /// shown again.
+    /// A refused retry hides the retrying mark and enables the buttons again; the gray button stays
+    /// and the cost is not shown again.
     /// </summary>
     public void RetryReponse()
     {
@@ -199,6 +200,7 @@ public class UI_GO_Single_Failed : MonoBehaviour
         if (OnlineData.ccRetry.RetrySuccess == false)
         {
             NGUITools.SetActive(oRetrying, false);
+            EnableButtons();
         }
     }
 }
