@@ -212,6 +212,7 @@ public class UI_GameMode : MonoInstance<UI_GameMode>, UIBase
                 ChangeState(UIGameModeState.PlayClassicAnim);
                 return;
             }
+            unLockGameMode.isClassicShowAnim = false;
             if (unLockGameModeLevel.isClassicLevelShowAnim && !SClassNew.gameObject.activeInHierarchy)
             {
                 NGUITools.SetActive(SClassNew.gameObject,true);
