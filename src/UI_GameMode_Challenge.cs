@@ -148,7 +148,7 @@ public class UI_GameMode_Challenge : MonoBehaviour {
             case ChallangeVsState.IsClosing:
                 for (int i = 0;i < spriteContainers.Count;i++)
                 {
-                    spriteContainers[i].color = openColor;
+                    spriteContainers[i].color = closeColor;
                 }
                 break;
         }
