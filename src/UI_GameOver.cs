@@ -194,8 +194,7 @@ public class UI_GameOver : MonoInstance<UI_GameOver>, UIBase
         }
     }
 	/// <summary>
-	/// The root object stays active here; IsShowing keeps returning true until something else
-	/// deactivates it.
+	/// The root object is deactivated here, so IsShowing returns false once the screen is closed.
 	/// </summary>
 	public void Hide(object param)
 	{
@@ -210,6 +209,8 @@ public class UI_GameOver : MonoInstance<UI_GameOver>, UIBase
 
         //隐藏子面板
         HideShowingPanel();
+
+        NGUITools.SetActive(gameObject, false);
 	}
 
 	
