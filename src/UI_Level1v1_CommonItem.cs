@@ -1148,7 +1148,7 @@ public class UI_Level1v1_CommonItem : MonoBehaviour
     {
 
         uiAni.Show(state, enforce);
-        bool isUnlock = true;
+        bool isUnlock = UI_Loading_Connect.unlock_all_level;
         PlayerData playerData = PlayerDataLoader.GetPlayerData();
         switch (gameType)
         {
@@ -1216,7 +1216,7 @@ public class UI_Level1v1_CommonItem : MonoBehaviour
         {
             if (uiFingerClick.isShowing())
                 uiFingerClick.Show();
-            if (isUnlock && uiLock != null)
+            if (!isUnlock && uiLock != null)
             {
                 uiLock.Show();
             }
