@@ -91,6 +91,7 @@ public class UI_Loading_Common : MonoBehaviour
 
         lTips.text = "Loading...0%";
         uiProgress.SetCurProgress(0.0f);
+        state = State.LoadingScene;
 
         ShowTips(false);
     }
