@@ -137,14 +137,18 @@ public class UI_MailDetail : MonoBehaviour {
 		{
 			ShowReward((RewardType)mailDetailInfo.RewardType);
 		}
+		else
+		{
+			NGUITools.SetActive(sRewardBG.gameObject, false);
+		}
 		
-		// Reward type 7 is a chest, whose count is not shown; the label is never reactivated here
-		// for later mails.
+		// Reward type 7 is a chest, whose count is not shown; other rewards reactivate the label.
 		if (mailDetailInfo.RewardType == 7)
 		{
 			NGUITools.SetActive(lMailRewardNum.gameObject, false);
 		}else
 		{
+			NGUITools.SetActive(lMailRewardNum.gameObject, true);
 			lMailRewardNum.text = StringCtrl.NumberFormatToStringComma(mailDetailInfo.RewardCount);
 		}
 	}
