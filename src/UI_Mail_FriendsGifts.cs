@@ -73,14 +73,14 @@ public class UI_Mail_FriendsGifts : MonoBehaviour
     {
         if (MailItemInfo != null)
         {
-            for (int i = 0; i < newCount; i++)
+            List<CCMailItem> infos = new List<CCMailItem>(MailItemInfo.Values);
+            for (int i = 0; i < newCount && i < infos.Count; i++)
             {
                 GameObject src = Instantiate(Resources.Load (ResourceString.UI_MailItem)) as GameObject;
                 UI_MailItem _UI_FriendGifts = src.GetComponent<UI_MailItem>();
                 MailItem.Add(_UI_FriendGifts);
-                // MailItemInfo is keyed by mail id, so this index lookup only finds entries whose
-                // ids happen to be 0..newCount-1 and throws KeyNotFoundException otherwise.
-                _UI_FriendGifts.Show(MailItemInfo[i]);
+                // MailItemInfo is keyed by mail id, so items are taken from a copy of its values.
+                _UI_FriendGifts.Show(infos[i]);
             }
         }
     }
@@ -283,7 +283,7 @@ public class UI_Mail_FriendsGifts : MonoBehaviour
             //清楚所有的领礼物邮件不能收取
             for (int i = allid.Count - 1; i >= 0; i--)
             {
-                if (MailItemInfo[allid[i]].RewardType == 0)
+                if (!MailItemInfo.ContainsKey(allid[i]) || MailItemInfo[allid[i]].RewardType == 0)
                 {
                     allid.RemoveAt(i);
                 }
