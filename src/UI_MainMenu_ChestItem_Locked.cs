@@ -117,6 +117,7 @@ public class UI_MainMenu_ChestItem_Locked : MonoBehaviour {
 			if (!doesHaveChest)
 			{
                 NGUITools.SetActive(lTapToUnLock.gameObject, true);
+                ShowAnimFinish();
 			}
 			else
 			{
