@@ -60,8 +60,11 @@ public class UI_MainMenu_Onsale : MonoBehaviour
 			if(oriData == null)
 			{
 				// An offer with no table data is dropped. No content is drawn this call; moveIndex
-				// now points at the next offer, or past the end if this was the last one.
+				// now points at the next offer, or wraps to the first if this was the last one.
 				AllSaleTypeItem.RemoveAt(moveIndex);
+				if(moveIndex >= AllSaleTypeItem.Count){
+					moveIndex = 0;
+				}
 			} else
 			{
 				lSaleItemName.text = LimitedTimeBuyLoader.GetLimitedTimeBuysOriData(AllSaleTypeItem[moveIndex].pack_unloc_id).title;
