@@ -86,12 +86,14 @@ public class UI_MiniGames_PrizeList : MonoBehaviour {
 		}
 
 		List<int> KeyList = new List<int>(DicTempRouletteGiftsOriData.Keys);
-		// Rows are filled in ascending reward_array order; rows beyond the distinct count keep
-		// their previous content.
+		// Rows are filled in ascending reward_array order; rows beyond the distinct count are
+		// hidden.
 		KeyList.Sort();
 
-		for (int j = 0; j < KeyList.Count; j++) {
-			pChooseList[j].ShowReward(DicTempRouletteGiftsOriData[KeyList[j]], Param);
+		for (int j = 0; j < pChooseList.Count; j++) {
+			NGUITools.SetActive(pChooseList[j].gameObject, j < KeyList.Count);
+			if (j < KeyList.Count)
+				pChooseList[j].ShowReward(DicTempRouletteGiftsOriData[KeyList[j]], Param);
 		}
 	}
 	
