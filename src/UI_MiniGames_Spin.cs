@@ -807,7 +807,7 @@ public class UI_MiniGames_Spin : MonoBehaviour {
 		if (Input.GetMouseButtonUp(0)||(Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Ended))
 		{
 			RaycastHit hit = new RaycastHit();
-			bool isHit = UICamera.Raycast((Vector3)Input.GetTouch(0).position, out hit);
+			bool isHit = UICamera.Raycast(Input.touchCount > 0 ? (Vector3)Input.GetTouch(0).position : Input.mousePosition, out hit);
 			if(isHit && (btSpinFree.gameObject != hit.collider.gameObject) && (btSpin.gameObject != hit.collider.gameObject))
 			{
 				if(RouletteType == GamblingRouletteCtrl.RouletteType.FreeRoulette)
@@ -1070,7 +1070,7 @@ public class UI_MiniGames_Spin : MonoBehaviour {
 			if (Input.GetMouseButtonUp(0)||(Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Ended))
 			{
 				RaycastHit hit = new RaycastHit();
-				bool isHit = UICamera.Raycast((Vector3)Input.GetTouch(0).position, out hit);
+				bool isHit = UICamera.Raycast(Input.touchCount > 0 ? (Vector3)Input.GetTouch(0).position : Input.mousePosition, out hit);
 				if(isHit)
 				{
 					if(!( btSpinFree.gameObject == hit.collider.gameObject) && !( btSpin.gameObject == hit.collider.gameObject))
