@@ -65,6 +65,7 @@ public class UI_QuestDetail_GiftItem : MonoBehaviour
 	//更新信息
 	public void UpdateInfo()
 	{
+		m_tTimeRegulator.DisableRegulator();
 	    // WaitFreshing hides the gift contents entirely and skips the table lookup, so
 	    // reward_round and ItemIndex need not be valid in that state.
 	    if (giftItemInfo.GiftItemState == QuestGiftItemState.WaitFreshing)
@@ -124,6 +125,8 @@ public class UI_QuestDetail_GiftItem : MonoBehaviour
 				// Called immediately so the label is filled before the first tick; it may switch
 				// the state to NotCollect and re-enter UpdateInfo.
 				UpdateTimeLeft();
+				if (giftItemInfo.GiftItemState != QuestGiftItemState.isCooling)
+					return;
 				
 				NGUITools.SetActive(sQuestPoint.gameObject, true);
 				sQuestItem.spriteName = UISpriteName.QuestDailyGiftNormal;
