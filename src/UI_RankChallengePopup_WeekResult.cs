@@ -59,7 +59,7 @@ public class UI_RankChallengePopup_WeekResult : MonoBehaviour
     private int MyRankIndex;
 
     /// <summary>
-    /// First rank of Last25Items: FinishCount minus the number of Last25 entries kept.
+    /// First rank of Last25Items: FinishCount minus the number of Last25 entries kept, plus one.
     /// </summary>
     private int Last25StartRank = 0;
     /// <summary>
@@ -699,8 +699,8 @@ public class UI_RankChallengePopup_WeekResult : MonoBehaviour
 
                     }
                 }
-                // Example: FinishCount 200 with 25 kept entries gives 175.
-                Last25StartRank = OnlineData.ccChallengeRankResponse.FinishCount - Last25Items.Count;
+                // Example: FinishCount 200 with 25 kept entries gives 176.
+                Last25StartRank = OnlineData.ccChallengeRankResponse.FinishCount - Last25Items.Count + 1;
 
                 ItemsCount = ItemsCount + Last25Items.Count + ItemsAdjacent.Count + TopUnfinshedItems.Count;
                 return;
