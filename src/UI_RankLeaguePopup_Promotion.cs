@@ -138,6 +138,7 @@ public class UI_RankLeaguePopup_Promotion : MonoBehaviour
         NGUITools.SetActive(btSkip.gameObject, false); 
         uiSegment.UpdateSegmentLogo(pData.league_data.segment);
         int oldlistIndex = -1;
+        com.simple.proto.CCRankItem myRankItem = null;
         List<com.simple.proto.CCRankItem> tempRankItems = new List<CCRankItem>();
         List<int> HashMoveUpPartics = new List<int>();//需要上移的UI
         // This is the same list, not a copy, so the RemoveAt below also removes the player's entry
@@ -152,6 +153,7 @@ public class UI_RankLeaguePopup_Promotion : MonoBehaviour
                 if (tempRankItems[i].Uid == pData.id && pData.league_data.last_rank != curBeginRank + i)
                 {
                     oldlistIndex = i;
+                    myRankItem = tempRankItems[i];
                     tempRankItems.RemoveAt(i);
                 }
 
@@ -231,7 +233,18 @@ public class UI_RankLeaguePopup_Promotion : MonoBehaviour
                 oldlistIndex = uiLists.Count - 1;
             }
             //生成一个自己的item预设置位置 播动画时用
-            MyItem.UpdateState(this, pData.league_data.last_rank, tempRankItems[oldlistIndex], true);
+            if (myRankItem == null)
+            {
+                myRankItem = tempRankItems.Find(item => item.Uid == pData.id);
+            }
+            if (myRankItem == null && tempRankItems.Count > 0)
+            {
+                myRankItem = tempRankItems[Mathf.Min(oldlistIndex, tempRankItems.Count - 1)];
+            }
+            if (myRankItem != null)
+            {
+                MyItem.UpdateState(this, pData.league_data.last_rank, myRankItem, true);
+            }
 
 
 
