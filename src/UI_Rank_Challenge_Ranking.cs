@@ -535,8 +535,8 @@ public class UI_Rank_Challenge_Ranking : MonoBehaviour
                     }
                 }
 
-                // Rank of the first last-finisher row, e.g. 500 finishers and 25 rows gives 475.
-                Last25StartRank = OnlineData.ccChallengeRankResponse.FinishCount - Last25Items.Count;
+                // Rank of the first last-finisher row, e.g. 500 finishers and 25 rows gives 476.
+                Last25StartRank = OnlineData.ccChallengeRankResponse.FinishCount - Last25Items.Count + 1;
                 count += Last25Items.Count + ItemsAdjacent.Count + TopUnfinshedItems.Count;
                 return;
         }
