@@ -140,8 +140,8 @@ public class UI_Rank_Common : MonoBehaviour {
         btLeague.isEnabled = false;
         btFriends.isEnabled = false;
         btGlobal.isEnabled = false;
-        // The challenge button stays enabled here, unlike the other three tabs.
-        btChallenge.isEnabled = true;
+        // The challenge button is disabled here, like the other three tabs.
+        btChallenge.isEnabled = false;
     }
 
 
