@@ -45,6 +45,7 @@ public class UI_Rank_Friend : MonoBehaviour
     private PlayerData playerdate;
 
     int PostFriendsInfoCount = 0;
+    int PendingResponsesCount = 0;
     int FriendsCount = 0;
     void Awake()
     {
@@ -244,6 +245,7 @@ public class UI_Rank_Friend : MonoBehaviour
                 return;
             }
             List<CCFriendAskInfo> AskInfo = new List<CCFriendAskInfo>();
+            FriendAskInfos.Clear();
             FriendsCount = Friends.Count;
             MonoInstance<UI_Rank>.instance.uiCommon.WaitingLoadCtrl(true);
             if (FriendsCount> 0)
@@ -251,6 +253,7 @@ public class UI_Rank_Friend : MonoBehaviour
                 // Rounds up to whole batches of 100, e.g. 250 friends give 3 batches of 100, 100
                 // and 50.
                 PostFriendsInfoCount = (FriendsCount + 99) / 100;
+                PendingResponsesCount = PostFriendsInfoCount;
             }
             for (int i = 0; i < FriendsCount; i++)
             {
@@ -313,6 +316,7 @@ public class UI_Rank_Friend : MonoBehaviour
             // While batches remain, the response also sends the next one.
             if (AskFriendsResponse.Type == 6)
             {
+                PendingResponsesCount--;
                 if (PostFriendsInfoCount > 0)
                 {
                     foreach (CCFriendItem item in AskFriendsResponse.FriendsItemList)
@@ -322,6 +326,13 @@ public class UI_Rank_Friend : MonoBehaviour
                     NetMgr.Instance.AskFriendsRequest(playerdate.name, FriendsCtrl.FriendsHandleTypes.RequestFriendsInfo, FriendAskInfos[0], false);
                     PostFriendsInfoCount--;
                     FriendAskInfos.RemoveAt(0);
+                }
+                else if (PendingResponsesCount > 0)
+                {
+                    foreach (CCFriendItem item in AskFriendsResponse.FriendsItemList)
+                    {
+                        AllFriends.Add(item);
+                    }
                 }
                 else
                 {
