@@ -112,7 +112,7 @@ public class UI_Rank_Global : MonoBehaviour
         {
             CCRankItem.Builder item = CCRankItem.CreateBuilder(); 
             item.SetFacebookId(playerdate.account.social_facebook_id);
-            item.SetGold(playerdate.gold);
+            item.SetGold(playerdate.get_trophy);
 
             item.SetHideFacebookPhoto(playerdate.hide_facebook_photo);
             item.SetName(playerdate.name);
