@@ -174,10 +174,10 @@ public class UI_Rank_MyItem_Panel : MonoBehaviour
                     if (!uiMyPanel.gameObject.activeInHierarchy)
                         NGUITools.SetActive(uiMyPanel.gameObject, true);
 
-                    // Right and Bottom pin the row to the far edge. The offset is the item size
-                    // minus the view size along that axis.
+                    // Right and Bottom pin the row to the far edge. The offset is the view size
+                    // minus the item size along that axis, negated for Bottom since y grows upward.
                     MyItem.localPosition = new Vector3(
-                    myRankItemParam.ItemSize - uiWrapContentEx.MaxViewSize().x + _initPanelClipOffset.x,
+                    uiWrapContentEx.MaxViewSize().x - myRankItemParam.ItemSize + _initPanelClipOffset.x,
                     MyItem.localPosition.y,
                     MyItem.localPosition.z);
                 }
