@@ -15,6 +15,7 @@ public class UI_SaleType_Common : UI_OnSale_Common_Item {
 	[HideInInspector]
 	public UI_Sale_Common_Item uiSaleCommonItem;
 	private List<UI_Sale_Common_Item> childCount = new List<UI_Sale_Common_Item>();
+	private GameObject saleItemsLayout;
 	public UILabel lTime;
 	public bool isCool;
 
@@ -119,25 +120,33 @@ public class UI_SaleType_Common : UI_OnSale_Common_Item {
 			itemcount++;
 		}
 		UI_Sale_Common_Items Sale_CommonItems=null;
+		if (saleItemsLayout != null) {
+			Destroy(saleItemsLayout);
+			saleItemsLayout = null;
+		}
 		// The item count picks a prefab with that many slots; with zero slots nothing is created
 		// and no items are shown.
 		if (itemcount==1) {
-			// Each call adds another prefab under tSaleItemParent, so calling UpdateInfo again
-			// stacks layouts.
+			// Each call replaces the previous prefab under tSaleItemParent, so calling UpdateInfo
+			// again keeps one layout.
 			GameObject itemPrefab = (GameObject)UnityEngine.Object.Instantiate(UnityEngine.Resources.Load(ResourceString.UI_Sale_Item1));
 			itemPrefab.transform.SetParent(tSaleItemParent,false);
+			saleItemsLayout = itemPrefab;
 			Sale_CommonItems=itemPrefab.GetComponent<UI_Sale_Common_Items>();
 		}else if (itemcount==2) {
 			GameObject itemPrefab = (GameObject)UnityEngine.Object.Instantiate(UnityEngine.Resources.Load(ResourceString.UI_Sale_Item2));
 			itemPrefab.transform.SetParent(tSaleItemParent,false);
+			saleItemsLayout = itemPrefab;
 			Sale_CommonItems=itemPrefab.GetComponent<UI_Sale_Common_Items>();
 		}else if (itemcount==3) {
 			GameObject itemPrefab = (GameObject)UnityEngine.Object.Instantiate(UnityEngine.Resources.Load(ResourceString.UI_Sale_Item3));
 			itemPrefab.transform.SetParent(tSaleItemParent,false);
+			saleItemsLayout = itemPrefab;
 			Sale_CommonItems=itemPrefab.GetComponent<UI_Sale_Common_Items>();
 		}else if (itemcount==4) {
 			GameObject itemPrefab = (GameObject)UnityEngine.Object.Instantiate(UnityEngine.Resources.Load(ResourceString.UI_Sale_Item4));
 			itemPrefab.transform.SetParent(tSaleItemParent,false);
+			saleItemsLayout = itemPrefab;
 			Sale_CommonItems=itemPrefab.GetComponent<UI_Sale_Common_Items>();
 		}
 		if (Sale_CommonItems != null && Sale_CommonItems.GetAllSaleItems() != null) {
