@@ -54,8 +54,8 @@ public class UI_SaleType_NewPlayer : UI_OnSale_Common_Item
         lDiscountPriceBg.text = lDiscountPrice.text;
         lDiscountDollarBg.text = lDiscountDollar.text;
         // The description is split on the first '%': the part before it becomes the value with '%'
-        // added back, and the part after it becomes the free text. A description with no '%' makes
-        // index 1 out of range further down.
+        // added back, and the part after it becomes the free text. A description with no '%' leaves
+        // the free text empty.
         sFreeValue.text = "[i]" + limitedTimeBuyOriData.describe.Split('%')[0] + "%[/i]";
         if (null != sFreeValueBg)
         {
@@ -64,7 +64,7 @@ public class UI_SaleType_NewPlayer : UI_OnSale_Common_Item
 
         if (null != lFreeDescribe)
         {
-            lFreeDescribe.text = "[i]" + limitedTimeBuyOriData.describe.Split('%')[1] + "[/i]";
+            lFreeDescribe.text = "[i]" + (limitedTimeBuyOriData.describe.Contains("%") ? limitedTimeBuyOriData.describe.Split('%')[1] : "") + "[/i]";
             if (null != lFreeDescribeBg)
             {
                 lFreeDescribeBg.text = lFreeDescribe.text;
