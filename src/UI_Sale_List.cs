@@ -189,9 +189,12 @@ public class UI_Sale_List : MonoBehaviour {
 
 		NGUITools.DestroyImmediate(allLimitedItem[PackageID].gameObject);
 		allLimitedItem.Remove(PackageID);
-		// The key list is rebuilt so index lookups match the dictionary, but MaxChildCount and
-		// NowCount are left as they were.
+		// The key list, count and index are refreshed so lookups match the dictionary.
 		allLimitedItemKeys = new List<int>(allLimitedItem.Keys);
+		MaxChildCount = allLimitedItem.Count;
+		if (NowCount >= MaxChildCount) {
+			NowCount = MaxChildCount-1;
+		}
 	}
 
 	public void OnButtonClick(GameObject button)
