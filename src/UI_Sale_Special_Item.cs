@@ -354,6 +354,7 @@ public class UI_Sale_Special_Item : MonoBehaviour
                         equip_quality = (CardQuality)arm.quality;
 
                         sItem.atlas = UISpriteName.GetEquipArmUIAtlas(arm.model_index);
+                        sItem.spriteName = UISpriteName.GetEquipArmUISpriteName(arm.model_index);
 
                         lOtherEquipName.text = "EPIC ARM";
                         lOtherEquipNamebg.text = lOtherEquipName.text;
