@@ -305,7 +305,7 @@ public class UI_Setting_Email_code : MonoBehaviour {
 								SetTryAgain(true);
 
 						}
-						btGetCodeAgain.GetComponent<UISprite> ().color = Color.gray;
+						if (isTry) btGetCodeAgain.GetComponent<UISprite> ().color = Color.gray;
 						lReTryTime.text=((int)time).ToString () + "s";
 
 				}
