@@ -112,7 +112,7 @@ public class UI_Setting_ReportAnIssue : MonoBehaviour {
         {
             tmp = TempCode[i];
             if(!char.IsLetter(tmp) && !char.IsNumber(tmp) && tmp != '_' && tmp != '.' 
-                && tmp != '@') {
+                && tmp != '-' && tmp != '+' && tmp != '@') {
                 return false;
             }
         }
