@@ -50,7 +50,7 @@ public class UI_Shop_Creator : MonoBehaviour, UIBase
     public void InitAsync(Action<AsyncLoadType> LoadFinished)
     {
         gameObject.SetActive(true);
-        // If the instance already exists, LoadFinished is never called.
+        // If the instance already exists, LoadFinished is called at once.
         if (MonoInstance<UI_Shop>.instance == null)
         {
             int cc = transform.childCount;
@@ -75,6 +75,10 @@ public class UI_Shop_Creator : MonoBehaviour, UIBase
                     LoadFinished(AsyncLoadType.Shop);
                 }
             }
+        }
+        else if (LoadFinished != null)
+        {
+            LoadFinished(AsyncLoadType.Shop);
         }
     }
 
