@@ -76,8 +76,8 @@ public class UI_Shop_List_Card_Item : MonoBehaviour {
             tmpOriID = othersData.ID();
         }
         sEquip.transform.localPosition = UISpriteName.EquipShopLocalPos;
-        // A negative id skips the icon set-up and leaves othersOri null, which the quality read
-        // below dereferences.
+        // A negative id skips the icon set-up and leaves othersOri null, in which case no price
+        // or sold-out state is shown below.
         if (tmpOriID >= 0) {
             switch (oriData.equipType) {
                 case EquipType.arm:
@@ -139,6 +139,9 @@ public class UI_Shop_List_Card_Item : MonoBehaviour {
         // Price row is looked up by how many times this card was already bought, so the price can
         // change with each purchase.
         ShopCardOriData shopCardOriData = ShopCardLoader.GetShopCardOriData(buyTimes);
+        if (othersOri == null) {
+            return;
+        }
         CardQuality pPlayerUseCurCardQuality = (CardQuality)othersOri.quality;
         // Each quality has its own buy limit; reaching it shows sold out and blocks the click
         // below from opening details.
