@@ -230,9 +230,9 @@ public class UI_Shop_List_Card_Item_DailyFree : MonoBehaviour {
 									lName.text = equipArmOri.name ;
 									cardQuality = (CardQuality)equipArmOri.quality ;
 
-									// Only the atlas is set for arms; the sprite name is left as
-									// it was.
+									// Arms take both the atlas and the sprite name from the model.
 									sItem.atlas =  UISpriteName.GetEquipArmUIAtlas( equipArmOri.model_index );
+									sItem.spriteName = UISpriteName.GetEquipArmUISpriteName( equipArmOri.model_index ) ;
 									sItem.SetIconPixelPerFect();
 									// 调整武器位置
 									sItem.transform.localPosition = new Vector3( 0 , -24 , sItem.transform.localPosition.z ) ;
