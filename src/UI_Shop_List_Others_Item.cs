@@ -25,6 +25,11 @@ public class UI_Shop_List_Others_Item : MonoBehaviour {
 	public UIChangeWidgeColor uiChangeWidgeColor;
 	private bool isGetDataFromServe;
 	private bool hasSetScale = false;
+	private bool hasItemDefaults = false;
+	private Vector3 itemDefaultPos;
+	private int itemDefaultWidth;
+	private int itemDefaultHeight;
+	private UIWidget.AspectRatioSource itemDefaultAspect;
 
 	/// <summary>
 	/// Only stores the data and makes the tile active; UpdateState has to be called to fill in the
@@ -67,6 +72,19 @@ public class UI_Shop_List_Others_Item : MonoBehaviour {
 		NGUITools.SetActive(oBuyDiamond, false);
 		NGUITools.SetActive(oBuyDollar, false);
 		NGUITools.SetActive(oFree, false);
+
+		// The icon goes back to its first position and size, so arrow placement does not carry over.
+		if(!hasItemDefaults){
+			hasItemDefaults = true;
+			itemDefaultPos = sItem.transform.localPosition;
+			itemDefaultWidth = sItem.width;
+			itemDefaultHeight = sItem.height;
+			itemDefaultAspect = sItem.keepAspectRatio;
+		}
+		sItem.keepAspectRatio = itemDefaultAspect;
+		sItem.transform.localPosition = itemDefaultPos;
+		sItem.width = itemDefaultWidth;
+		sItem.height = itemDefaultHeight;
 
 		switch(buyType){
 			case ShopBuyType.Chest:
