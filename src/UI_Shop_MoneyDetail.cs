@@ -64,6 +64,7 @@ public class UI_Shop_MoneyDetail : MonoBehaviour
 		NGUITools.SetActive(lBuyDiamondWhite.gameObject, false);
 		NGUITools.SetActive(lBuyDiamondRed.gameObject, false);
 		NGUITools.SetActive(sPriceType.gameObject, false);
+		NGUITools.SetActive(lGetNum.gameObject, true);
 
 		sGetType.atlas = UI_Manage.Instance.atlasManage.UIAtlas1;
 		// Rotation and position are reset because the arrow branches tilt the icon by -60 degrees
@@ -125,6 +126,8 @@ public class UI_Shop_MoneyDetail : MonoBehaviour
 					lBuyItemNameBg.text = lBuyItemName.text;
 
 					sGetType.spriteName = UISpriteName.UIShopGold[uiParam.shopID];
+					sPriceType.spriteName = UISpriteName.UIDiamond;
+					UISpriteName.SetIconBestPixel(sPriceType, 48, UIWidget.AspectRatioSource.BasedOnWidth);
 					// The player's gem balance picks the white label when affordable and the red
 					// label when not; the purchase itself is checked again in IsGemIsEnough.
 					if (playerData.gem >= shopGoldOriData.gem)
@@ -163,9 +166,8 @@ public class UI_Shop_MoneyDetail : MonoBehaviour
 
 				UISpriteName.SetIconBestPixel(sGetType, 200, UIWidget.AspectRatioSource.BasedOnWidth);
 
-				// A count of 1 hides the quantity label instead of showing "X 1". The label is not
-				// turned back on by UpdateState, so after a single chest it stays hidden for later
-				// offers.
+				// A count of 1 hides the quantity label instead of showing "X 1". UpdateState turns
+				// the label back on for the next offer.
 				if (oridata.reward_count > 1)
 				{
 					lGetNum.text = "X " + StringCtrl.NumberFormatToStringComma(oridata.reward_count);
