@@ -202,23 +202,24 @@ public class UI_Tips_GetBuyReward : MonoBehaviour
                     RewardCount = LoadItem(limitedTimeBuyOriData);
                     // Reward types are usable only when in the range 1 to 7; LoadItem applies the
                     // same test, so the count it returns matches the number of slots filled here.
-                    // Each table column maps to a fixed slot, so with type1 empty and type2 set,
-                    // slot 1 is filled while SetPosition shows only slot 0.
+                    // Usable columns fill the slots in order, so the slots SetPosition shows are
+                    // the ones filled here.
+                    int slotIndex = 0;
                     if (limitedTimeBuyOriData.reward_type1 > 0 && limitedTimeBuyOriData.reward_type1 < 8)
                     {
-                        AllRewardItems[0].Show(new TipRewardData((RewardType)limitedTimeBuyOriData.reward_type1, limitedTimeBuyOriData.reward_count1, limitedTimeBuyOriData.reward_number1, RewardCount, false, res.chestKind));
+                        AllRewardItems[slotIndex++].Show(new TipRewardData((RewardType)limitedTimeBuyOriData.reward_type1, limitedTimeBuyOriData.reward_count1, limitedTimeBuyOriData.reward_number1, RewardCount, false, res.chestKind));
                     }
                     if (limitedTimeBuyOriData.reward_type2 > 0 && limitedTimeBuyOriData.reward_type2 < 8)
                     {
-                        AllRewardItems[1].Show(new TipRewardData((RewardType)limitedTimeBuyOriData.reward_type2, limitedTimeBuyOriData.reward_count2, limitedTimeBuyOriData.reward_number2, RewardCount, false, res.chestKind));                                                                                                                                                                                 
+                        AllRewardItems[slotIndex++].Show(new TipRewardData((RewardType)limitedTimeBuyOriData.reward_type2, limitedTimeBuyOriData.reward_count2, limitedTimeBuyOriData.reward_number2, RewardCount, false, res.chestKind));
                     }
                     if (limitedTimeBuyOriData.reward_type3 > 0 && limitedTimeBuyOriData.reward_type3 < 8)
                     {
-                        AllRewardItems[2].Show(new TipRewardData((RewardType)limitedTimeBuyOriData.reward_type3, limitedTimeBuyOriData.reward_count3, limitedTimeBuyOriData.reward_number3, RewardCount, false, res.chestKind));
+                        AllRewardItems[slotIndex++].Show(new TipRewardData((RewardType)limitedTimeBuyOriData.reward_type3, limitedTimeBuyOriData.reward_count3, limitedTimeBuyOriData.reward_number3, RewardCount, false, res.chestKind));
                     }
                     if (limitedTimeBuyOriData.reward_type4 > 0 && limitedTimeBuyOriData.reward_type4 < 8)
                     {
-                        AllRewardItems[3].Show(new TipRewardData((RewardType)limitedTimeBuyOriData.reward_type4, limitedTimeBuyOriData.reward_count4, limitedTimeBuyOriData.reward_number4, RewardCount, false, res.chestKind));
+                        AllRewardItems[slotIndex++].Show(new TipRewardData((RewardType)limitedTimeBuyOriData.reward_type4, limitedTimeBuyOriData.reward_count4, limitedTimeBuyOriData.reward_number4, RewardCount, false, res.chestKind));
                     }
                     break;
             }
