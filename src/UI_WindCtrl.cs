@@ -119,7 +119,7 @@ public class UI_WindCtrl : MonoBehaviour
 			NGUITools.SetActive(oWithoutResist, true);
 			int num2 = Mathf.Abs ((int)(windSpeed * 10f));
 			string num_string = (num2 / 10).ToString() + "." + (num2 % 10).ToString();
-			lWithResistSpeed.text = num_string.ToString();
+			lWithoutResistSpeed.text = num_string.ToString();
 			lWithResistSpeedbg.text = num_string.ToString();
 		}
 	}
