@@ -217,6 +217,7 @@ public static class UiUtil
 			}
 		}
 		
+		newTexture.Apply();
 		return newTexture;
 	}
 
