@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using System.Runtime.CompilerServices;
 using UnityEngine;
@@ -26,6 +27,27 @@ public class TableTests
         }
         finally
         {
+            EngineLoop.ResourcesRoot = root;
+        }
+    }
+
+    [Fact]
+    public void TablesLoadedUnderACommaDecimalCulture_ReadDotDecimals()
+    {
+        string root = EngineLoop.ResourcesRoot;
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        try
+        {
+            EngineLoop.ResourcesRoot = Path.Combine(Repository(), "src", "Resources");
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            GameInit.LoadData(true);
+
+            // Classic level 1's first round: wind from 0 to 1.5, written with a dot in the table.
+            Assert.Equal(1.5f, LevelClassicTargetsLoader.GetLevelClassicTargetsOriData(1, 1).wind_max);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
             EngineLoop.ResourcesRoot = root;
         }
     }
