@@ -64,6 +64,36 @@ public class GameplayTests
     }
 
     /// <summary>
+    /// An arrow that a target keeps (ArrowFly collects it singly on a non-fragile target), then the
+    /// round's CollectAllArrows: the pool holds it once, so the next two shots fly two arrows.
+    /// </summary>
+    [Fact]
+    public void ArrowCollectedSinglyThenWithAll_IsHandedToOneShotOnly()
+    {
+        string root = EngineLoop.ResourcesRoot;
+        try
+        {
+            PlayerEntity player = StartOfflineLevel();
+            ArrowCtrl arrows = GamePlayingCtrl.Instance.arrowCtrl;
+
+            player.m_Player.ArrowReadyFly(player.m_Player.GetArrowFlyParamFromNative());
+            arrows.CollectArrow(player.m_Player.curFlyingArrow);
+            arrows.CollectAllArrows();
+
+            player.m_Player.ArrowReadyFly(player.m_Player.GetArrowFlyParamFromNative());
+            ArrowFly second = player.m_Player.curFlyingArrow;
+            player.m_Player.ArrowReadyFly(player.m_Player.GetArrowFlyParamFromNative());
+            Assert.NotSame(second, player.m_Player.curFlyingArrow);
+            Assert.Empty(EngineLoop.CallbackExceptions);
+        }
+        finally
+        {
+            EngineLoop.Reset();
+            EngineLoop.ResourcesRoot = root;
+        }
+    }
+
+    /// <summary>
     /// The first level entered from its node on the offline map (as UI_OfflineLevel_List.CreateItems shows
     /// a node and OfflineLevelCtrl hands it a tap), through the enter popup, the transition scene
     /// and the level scene; ten arrows in the centre, then the offline game-over screen.
