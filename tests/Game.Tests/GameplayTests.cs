@@ -179,6 +179,22 @@ public class GameplayTests
     }
 
     /// <summary>
+    /// A new player's level map opens at its start: the first open level is within two of the
+    /// start, so the map camera stands at zMin.
+    /// </summary>
+    [Fact]
+    public void OfflineLevelMap_ForANewPlayer_OpensAtItsStart()
+    {
+        WithSavedData(() =>
+        {
+            OpenLevelOneFromTheMap();
+            OfflineLevelCtrl map = MonoInstance<UI_OfflineLevel>.instance.offlineLevelCtrl;
+            Assert.Equal(map.zMin, map.cameraTrans.position.z);
+            Assert.Empty(EngineLoop.CallbackExceptions);
+        });
+    }
+
+    /// <summary>
     /// With every heart spent, Enter on the first level's popup opens the heart store instead of the
     /// level and takes nothing; the store counts a heart back once one heart's time has passed.
     /// </summary>
