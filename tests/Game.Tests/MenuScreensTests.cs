@@ -319,6 +319,24 @@ public class MenuScreensTests
 	}
 
 	/// <summary>
+	/// The challenge screen's own back button closes it and brings back the game modes.
+	/// </summary>
+	[Fact]
+	public void ChallengeScreen_BackButton_ReturnsToTheGameModes()
+	{
+		OnlineTests.LoggedIn((net, server) =>
+		{
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_ChallengeLevel_Show, new UIChallengeLevelRootParam(false, 0, ChallengeGroup.Amateur));
+			UI_ChallengeLevel challenge = MonoInstance<UI_ChallengeLevel>.instance;
+			Assert.True(challenge.IsShowing());
+			EngineLoop.RunFrame();
+			challenge.btBack.gameObject.SendMessage("OnClick");
+			Assert.False(challenge.IsShowing());
+			Assert.True(MonoInstance<UI_GameMode>.instance.IsShowing());
+		});
+	}
+
+	/// <summary>
 	/// The game modes as the main menu's play button opens them: the single mode's stars out of three per LevelSingle row, and
 	/// for a player with no trophies the time, bingo, arena and challenge modes locked; back closes it.
 	/// </summary>
