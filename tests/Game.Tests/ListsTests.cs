@@ -60,6 +60,43 @@ public class ListsTests
 	}
 
 	/// <summary>
+	/// On the challenge screen's rank list, another player's row opens the score board against that player; the prize tab
+	/// clicked while the board shows closes the board and shows the prizes.
+	/// </summary>
+	[Fact]
+	public void ChallengeScreenRank_ScoreBoardOpenFromARow_ClosedByThePrizeTab()
+	{
+		OnlineTests.LoggedIn((net, server) =>
+		{
+			PlayerData player = PlayerDataLoader.GetPlayerData();
+			GameServerStandIn.StoredPlayer me = server.Store.Get(player.id);
+			foreach (var (name, score) in new[] { ("", 50), ("Anna", 80) })
+			{
+				GameServerStandIn.StoredPlayer p = name == "" ? me : server.Store.Login("");
+				if (name != "") p.Name = name;
+				p.ChallengeJoins = 1;
+				p.ChallengeGroup = (int)ChallengeGroup.Amateur;
+				p.ChallengeScore = score;
+				p.ChallengeTime = 60;
+			}
+			player.Update(GameServerStandIn.PlayerStore.ToMessage(me, false));
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_ChallengeLevel_Show, new UIChallengeLevelRootParam(false, 0, ChallengeGroup.Amateur));
+			UI_ChallengeLevel challenge = MonoInstance<UI_ChallengeLevel>.instance;
+			EngineLoop.RunFrame();
+			challenge.uiLevelList.btRank.gameObject.SendMessage("OnClick");
+			UI_ChallengeLevel_Rank_Ranking ranking = challenge.uiRank.uiRanking;
+			ScreensTests.Run(net, () => ranking.uiRankChallengeItemsParam.Count > 0);
+
+			var anna = Shown<UI_ChallengeLevel_Rank_Ranking_Item>(ranking.uiWrapContentEx).Find(r => r.oNormalRank.activeSelf && r.lPlayerName.text == "Anna");
+			anna.btItem.gameObject.SendMessage("OnClick");
+			Assert.True(challenge.uiRank.uiScoreBoard.IsShowing());
+			challenge.uiRank.uiCommon.btPrizes.gameObject.SendMessage("OnClick");
+			Assert.True(challenge.uiRank.uiPrize.IsShowing());
+			Assert.False(challenge.uiRank.uiScoreBoard.IsShowing());
+		});
+	}
+
+	/// <summary>
 	/// The challenge screen's rank button (a joined player): its rank list shows the group's players from the server's store,
 	/// the finished ones by score (name, rank, score, the own row marked), then those who have played no level unranked; its
 	/// prize tab lists the group's chest per rank, the player's rank marked.
