@@ -100,6 +100,33 @@ public class ShopChestEquipTests
 	}
 
 	/// <summary>
+	/// A Yew Bow owned at its last level (2) and not equipped: the shop's purple card opens its detail, which counts the
+	/// cards against that level's row (12/20) and offers no upgrade.
+	/// </summary>
+	[Fact]
+	public void OwnedUpgradedBowNotEquipped_DetailShowsItsOwnLevelsCards()
+	{
+		OnlineTests.LoggedIn((net, server) =>
+		{
+			GameServerStandIn.StoredPlayer stored = server.Store.Get(PlayerDataLoader.GetPlayerData().id);
+			stored.Equips[(int)EquipType.bow][1005] = new GameServerStandIn.OwnedEquip { Level = 2, Cards = 12 };
+			net.ConWinRefreshRequest();
+			ScreensTests.Run(net, () => PlayerDataLoader.GetPlayerData().equip_data.GetEquipOthersItem(EquipType.bow, 1005) != null);
+
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Shop_Show, new UIShopParam(ShopBuyType.Card));
+			UI_Shop_List_Card_Item purple = MonoInstance<UI_Shop>.instance.uiShopList.uiCardList.uiCardList[1];
+			ScreensTests.Run(net, () => purple.lEquipName.text == "Yew Bow");
+			EngineLoop.RunFrames(2);
+			purple.btBackground.gameObject.SendMessage("OnClick");
+			UI_Equip_Detail_Normal detail = MonoInstance<UI_Equip>.instance.uiDetail.uiDetailNormal;
+			EngineLoop.RunFrames(2);
+			Assert.Equal("2", detail.lCurLevel.text);
+			Assert.Equal("12/20", detail.lCardProgressNum.text);
+			Assert.False(detail.oButtonUpgrade.activeInHierarchy);
+		});
+	}
+
+	/// <summary>
 	/// The shop's bronze chest (its ClassicChest row's chest_price in gems), bought from its info screen, opens at once on
 	/// the chest-open screen, which shows each card and arrow that the server drew from the row; the equipment gains them.
 	/// </summary>
