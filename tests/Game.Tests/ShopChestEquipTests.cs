@@ -127,6 +127,34 @@ public class ShopChestEquipTests
 	}
 
 	/// <summary>
+	/// The compare screen's upgrade of a Yew Bow with its level's cards (10) but less gold than its row's 200: the gold
+	/// shop tip shows and no upgrade goes to the server.
+	/// </summary>
+	[Fact]
+	public void CompareUpgradeWithTooLittleGold_ShowsTheShopTipAndSendsNothing()
+	{
+		OnlineTests.LoggedIn((net, server) =>
+		{
+			GameServerStandIn.StoredPlayer stored = server.Store.Get(PlayerDataLoader.GetPlayerData().id);
+			stored.Equips[(int)EquipType.bow][1005] = new GameServerStandIn.OwnedEquip { Level = 1, Cards = 10 };
+			stored.Gold = 150;
+			net.ConWinRefreshRequest();
+			ScreensTests.Run(net, () => PlayerDataLoader.GetPlayerData().gold == 150);
+
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Equip_Show, new UIEquipParam(false, WhichCallEquip.Normal, EquipWindows.Lists, null));
+			MonoInstance<UI_Equip_List>.instance.EquipCompare(WhichCallEquip.Normal, EquipType.bow, 1002, 1005);
+			while (Time.realtimeSinceStartup < 1.5f) EngineLoop.RunFrame();
+			EngineLoop.RunFrames(2);
+			OnlineData.ccEquipOperateResponse = null;
+			MonoInstance<UI_Equip>.instance.uiCompare.uiPartRight.btUpgrade.gameObject.SendMessage("OnClick");
+			for (float end = Time.realtimeSinceStartup + 1f; Time.realtimeSinceStartup < end; ) { net.Update(); EngineLoop.RunFrame(); }
+			Assert.Null(OnlineData.ccEquipOperateResponse);
+			Assert.Equal(1, server.Store.Get(PlayerDataLoader.GetPlayerData().id).Equips[(int)EquipType.bow][1005].Level);
+			Assert.True(MonoInstance<UI_Tips>.instance.IsShowing());
+		});
+	}
+
+	/// <summary>
 	/// The shop's bronze chest (its ClassicChest row's chest_price in gems), bought from its info screen, opens at once on
 	/// the chest-open screen, which shows each card and arrow that the server drew from the row; the equipment gains them.
 	/// </summary>
