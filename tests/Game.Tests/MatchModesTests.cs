@@ -117,6 +117,23 @@ public class MatchModesTests
     }
 
     /// <summary>
+    /// A classic match entered from its level card: its turn screen (HuiHe) shows the target point of the shots beside the
+    /// wind and the chat.
+    /// </summary>
+    [Fact]
+    public void ClassicMatchScreen_ShowsTheTargetPoint()
+    {
+        OnlineTests.LoggedIn((net, server) =>
+        {
+            EnterFromCard(net, UI_Manage_Message.UMM_LevelClassic_Show, new LevelClassicParam(), () => MonoInstance<UI_LevelClassic>.instance);
+            UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_HuiHe_Show, null);
+            UI_FightingCommon common = UI_Manage.Instance.uiCommon.uiFightingCommon;
+            Assert.True(common.uiChat.gameObject.activeInHierarchy);
+            Assert.True(common.uiTargetPoint.gameObject.activeInHierarchy);
+        });
+    }
+
+    /// <summary>
     /// With less gold than the level's fee, the level card shows the "Low on coins" tip: no match is asked for and nothing
     /// is spent.
     /// </summary>
