@@ -98,6 +98,40 @@ public class ScreensTests
 		}
 	}
 
+	/// <summary>
+	/// The mail detail opened on a chest mail hides the count (a chest shows none); opened next on a gold mail, it shows
+	/// that mail's amount.
+	/// </summary>
+	[Fact]
+	public void MailDetail_GoldMailAfterAChestMail_ShowsItsAmount()
+	{
+		NetMgr net = null;
+		GameServerStandIn.GameServer server = null;
+		try
+		{
+			server = OnlineTests.StartAndLogin(out net);
+			RewardsTests.ScreensReady();
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Mail_Show, null);
+			UI_Mail mail = MonoInstance<UI_Mail>.instance;
+			Run(net, () => mail.uiSystemMail.MailItem.Count == 1);
+
+			com.simple.proto.CCMailItem chest = com.simple.proto.CCMailItem.CreateBuilder().SetMailId(101).SetMailType(1)
+				.SetSubject("Chest").SetContent("A chest").SetState(0).SetRewardType((int)RewardType.Chest).SetRewardId(1).SetRewardCount(1).Build();
+			com.simple.proto.CCMailItem gold = com.simple.proto.CCMailItem.CreateBuilder().SetMailId(102).SetMailType(1)
+				.SetSubject("Gold").SetContent("Some gold").SetState(0).SetRewardType((int)RewardType.Gold).SetRewardCount(250).Build();
+			mail.uiMailDetail.Show(chest, mail);
+			Assert.False(mail.uiMailDetail.lMailRewardNum.gameObject.activeSelf);
+			mail.uiMailDetail.Hide(null);
+			mail.uiMailDetail.Show(gold, mail);
+			Assert.True(mail.uiMailDetail.lMailRewardNum.gameObject.activeInHierarchy);
+			Assert.Equal("250", mail.uiMailDetail.lMailRewardNum.text);
+		}
+		finally
+		{
+			if (net != null) OnlineTests.Stop(net, server);
+		}
+	}
+
 	/// <summary>Frames run and the net's answers handed on, as the player does, until done (at most 10 s).</summary>
 	internal static void Run(NetMgr net, Func<bool> done)
 	{
