@@ -271,6 +271,41 @@ public class MenuScreensTests
 	}
 
 	/// <summary>
+	/// The challenge's week result for a player who has not finished the season's levels: the last finishers that the
+	/// server sends are numbered up to its count of finishers, so with three finishers they are ranks 1 to 3.
+	/// </summary>
+	[Fact]
+	public void ChallengeWeekResult_Unfinished_LastFinishersEndAtTheFinishCount()
+	{
+		OnlineTests.LoggedIn((net, server) =>
+		{
+			PlayerData player = PlayerDataLoader.GetPlayerData();
+			server.Store.Get(player.id).ChallengeShowRank = true;
+			net.ConWinRefreshRequest();
+			OnlineTests.Pump(net, () => player.challenge_data.showld_show_chal_rank);
+			UI_Manage.Instance.uiMainMenuCreator.Init();
+			OnlineData.ccChallengeRankResponse = null;
+			Assert.True(MonoInstance<UI_MainMenu>.instance.CheckChallengeReward());
+			UI_RankChallengePopup challenge = MonoInstance<UI_RankChallengePopup>.instance;
+			OnlineTests.Pump(net, () => OnlineData.ccChallengeRankResponse != null);
+
+			// the rank answer for a player still playing, with three finishers, all sent as the last finishers
+			com.simple.proto.CCChallengeRankResponse.Builder answer = com.simple.proto.CCChallengeRankResponse.CreateBuilder()
+				.SetIsGetSuccess(true).SetChallengeState((int)SelfChallengeState.Playing).SetFinishCount(3)
+				.SetMyItem(com.simple.proto.CCRankItem.CreateBuilder().SetUid(player.id).SetName(player.name).Build());
+			foreach (string uid in new[] { "A", "B", "C" })
+				answer.AddFinishedBack25Items(com.simple.proto.CCRankItem.CreateBuilder().SetUid(uid).SetName(uid).Build());
+			OnlineData.ccChallengeRankResponse = answer.Build();
+			UI_Manage.Instance.ChallengeRankResponse();
+
+			var ranks = challenge.uiWeekResult.uiRankChallengeItemsParam
+				.FindAll(p => p.rankItem != null && p.rankItem.Uid != player.id).ConvertAll(p => p.rank);
+			ranks.Sort();
+			Assert.Equal(new[] { 1, 2, 3 }, ranks);
+		});
+	}
+
+	/// <summary>
 	/// A won classic match that moves the player up its league (the server's last rank, from the league list it last sent, is
 	/// third; the win's trophies put the player second): the game-over screen's exit shows the league's rank-up popup.
 	/// </summary>
