@@ -43,6 +43,31 @@ public class GameplayTests
         }
     }
 
+    /// <summary>
+    /// The third level (id 2) blows a wind on each arrow; with no wind resistance the wind panel's
+    /// speed label shows that wind's speed with one decimal.
+    /// </summary>
+    [Fact]
+    public void OfflineLevelThree_WindyRound_TheWindPanelShowsItsSpeed()
+    {
+        string root = EngineLoop.ResourcesRoot;
+        try
+        {
+            StartOfflineLevel(2);
+
+            UI_WindCtrl wind = UI_Manage.Instance.uiCommon.uiFightingCommon.uiWindCtrl;
+            Assert.True(CommonData.HasWind);
+            Assert.True(wind.oWithoutResist.activeSelf);
+            int tenths = (int)(CommonData.WindSpeed * 10f);
+            Assert.Equal((tenths / 10) + "." + (tenths % 10), wind.lWithoutResistSpeed.text);
+        }
+        finally
+        {
+            EngineLoop.Reset();
+            EngineLoop.ResourcesRoot = root;
+        }
+    }
+
     [Fact]
     public void OfflineShot_DraggedOffTheTarget_IsAMissScoringZero()
     {
@@ -417,7 +442,7 @@ public class GameplayTests
     /// The shooting scene as the level scene and the GamePlayingCtrl prefab make it, up to the
     /// player waiting for a touch.
     /// </summary>
-    static PlayerEntity StartOfflineLevel()
+    static PlayerEntity StartOfflineLevel(int levelId = LevelId)
     {
         StartGame();
         GameObject posGo = EngineLoop.SpawnRoot("PlayerPosCtrl", typeof(PlayerPosCtrl));
@@ -431,7 +456,7 @@ public class GameplayTests
 
         GameCtrlData.gameType = GameType.OfflineMode;
         GameCtrlData.pvpType = PvpType.Offline;
-        GameCtrlData.levelID = LevelId;
+        GameCtrlData.levelID = levelId;
         GameCtrlData.playerStandPart = PlayerStandPart.Middle;
         Object.Instantiate(Resources.Load(ResourceString.strGamePlayingCtrlPrefab));
 
