@@ -204,7 +204,7 @@ public class UI_Rank_League_Rank : MonoBehaviour
         {
             CCRankItem.Builder builder = CCRankItem.CreateBuilder();
             builder.SetFacebookId(playerdate.account.social_facebook_id);
-            builder.SetGold(playerdate.gold);
+            builder.SetGold(playerdate.get_trophy);
             builder.SetHideFacebookPhoto(playerdate.hide_facebook_photo);
             builder.SetName(playerdate.name);
             builder.SetUid(playerdate.id);
