@@ -178,7 +178,7 @@ public class UI_RankLeaguePopup_WeekResult : MonoBehaviour {
 		if (_myCount <= 0) {
 			CCRankItem.Builder Builder = CCRankItem.CreateBuilder();
 			Builder.SetFacebookId(playerdate.account.social_facebook_id);
-			Builder.SetGold(playerdate.gold);
+			Builder.SetGold(playerdate.get_trophy);
 			Builder.SetHideFacebookPhoto(playerdate.hide_facebook_photo);
 			Builder.SetName(playerdate.name);
 			Builder.SetUid(playerdate.id);
