@@ -96,9 +96,9 @@ public class UI_OnSale_Common_Item : MonoBehaviour
         lTopsName.text = limitedTimeBuyOriData.title;
         lTopsNamebg.text = limitedTimeBuyOriData.title;
 
-        // describe must contain at least one '%', or indexing [1] throws. Text after a second '%'
-        // is dropped. For example, "30% OFF" becomes "30%" and " OFF" on two lines.
-        sFreeValue.text = limitedTimeBuyOriData.describe.Split('%')[0] + "%" + "\n" + limitedTimeBuyOriData.describe.Split('%')[1];
+        // Text after a second '%' is dropped, and a describe with no '%' leaves the second line
+        // empty. For example, "30% OFF" becomes "30%" and " OFF" on two lines.
+        sFreeValue.text = limitedTimeBuyOriData.describe.Split('%')[0] + "%" + "\n" + (limitedTimeBuyOriData.describe.Contains("%") ? limitedTimeBuyOriData.describe.Split('%')[1] : "");
     }
 
     public virtual void Hide(object param)
