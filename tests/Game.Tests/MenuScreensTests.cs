@@ -372,6 +372,33 @@ public class MenuScreensTests
 	}
 
 	/// <summary>
+	/// The league's rank-up popup for a player who has climbed from third to first: the moving row that stands for the
+	/// player carries the player's own entry (name and trophies), not the entry of the player next in the list.
+	/// </summary>
+	[Fact]
+	public void LeagueRankUp_ThePopupsMovingRowIsThePlayersOwn()
+	{
+		OnlineTests.LoggedIn((net, server) =>
+		{
+			PlayerData player = PlayerDataLoader.GetPlayerData();
+			server.Store.Get(player.id).Trophy = 100;
+			server.Store.Login("").Trophy = 50;
+			server.Store.Login("").Trophy = 20;
+			OnlineData.ccLeagueRankResponse = null;
+			net.LeagueRankeRequest(player.league_data.league_id);
+			OnlineTests.Pump(net, () => OnlineData.ccLeagueRankResponse != null);
+			// the place that the player had before the climb
+			player.league_data.last_rank = 3;
+
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_RankLeaguePopup_Show, new UIRankLeaguePopupParam(RankLeaguePopupWindows.Rank_Promotion));
+			UI_RankLeaguePopup_Promotion promotion = MonoInstance<UI_RankLeaguePopup>.instance.uiRankPromotion;
+			Assert.True(promotion.IsShowing());
+			Assert.Equal(player.name, promotion.MyItem.lPlayerName.text);
+			Assert.Equal("100", promotion.MyItem.lPlayerGold.text);
+		});
+	}
+
+	/// <summary>
 	/// The game modes as the main menu's play button opens them: the single mode's stars out of three per LevelSingle row, and
 	/// for a player with no trophies the time, bingo, arena and challenge modes locked; back closes it.
 	/// </summary>
