@@ -95,6 +95,35 @@ public class MenuScreensTests
 	}
 
 	/// <summary>
+	/// Contact us on the settings screen (shown to a player who has paid), then its tips' contact button, opens the report
+	/// form; an address with a hyphen in its domain and a plus in its name is taken: the report is sent and the form closes
+	/// without the address tip.
+	/// </summary>
+	[Fact]
+	public void Settings_ReportAnIssue_AnAddressWithAHyphenAndAPlusIsSent()
+	{
+		OnlineTests.LoggedIn((net, server) =>
+		{
+			// what the login brings for a player who has paid
+			PlayerDataLoader.GetPlayerData().player_action_stats.last_pay_time_mil = 1;
+			UI_Setting_Normal normal = OpenSettings();
+			Assert.True(normal.btContactus.gameObject.activeInHierarchy);
+			MatchModesTests.Click(net, normal.btContactus);
+			UI_Setting_Others others = MonoInstance<UI_Setting>.instance.uiSettingOthers;
+			MatchModesTests.Click(net, others.uiSettingContactTips.btnContactUs);
+			UI_Setting_ReportAnIssue report = others.uiSettingReportAnIssue;
+			Assert.True(report.IsShowing());
+
+			report.InEmailCode.value = "first+bow@mail-box.com";
+			report.InTitle.value = "Bow";
+			report.InContent.value = "The bow does not draw.";
+			MatchModesTests.Click(net, report.btSendEmail);
+			Assert.False(report.lEmailAddressTip.gameObject.activeSelf);
+			Assert.False(report.IsShowing());
+		});
+	}
+
+	/// <summary>
 	/// The rank screen from the main menu's button: the league tab's rows list the league's players of the server's store in
 	/// trophy order (name, rank, trophies, the own row marked) with its time left and the player's own row pinned; the
 	/// global tab does the same over all players.
