@@ -554,7 +554,7 @@ public class UI_ChallengeLevel_Rank_Ranking : MonoBehaviour
                     }
                 }
                 // 快要超出的部分下移
-                Last25StartRank = OnlineData.ccChallengeRankResponse.FinishCount - Last25Items.Count;
+                Last25StartRank = OnlineData.ccChallengeRankResponse.FinishCount - Last25Items.Count + 1;
                 return;
 
         }
