@@ -96,7 +96,7 @@ public class OnlineTests
         }
     }
 
-    // ---- issue 11: jobs from the main menu, each through SendMsgHandle -> server stand-in ->
+    // ---- jobs from the main menu, each through SendMsgHandle -> server stand-in ->
     // RecMsgHandler_Global -> OnlineData, after a login through NetMgr as above.
 
     /// <summary>A server stand-in with a store folder of its own, under the temp folder.</summary>
