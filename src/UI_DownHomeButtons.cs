@@ -1464,7 +1464,7 @@ public class UI_DownHomeButtons : MonoBehaviour
                     bool isWatchVideo = false;
                     // Watching the video doubles the displayed amount, so Gem 50 shows 100. Chest
                     // and Card rewards instead send ChestReward2 as the extra reward list.
-                    if ((bool)res.HasWatchedVideo && (bool)res.WatchedVideo)
+                    if (res.HasWatchedVideo && res.WatchedVideo)
                     {
                         Flurry.FlurryLog_Ad();
                         isWatchVideo = true;
@@ -1635,7 +1635,7 @@ public class UI_DownHomeButtons : MonoBehaviour
 
         if (res.Result == (int)SevenDailyBonusResult.ResponseType.SEVEN_DAILY_BONUS_RESULT_OK)
         {
-            if ((bool)res.HasWatchedVideo && (bool)res.WatchedVideo)
+            if (res.HasWatchedVideo && res.WatchedVideo)
             {
                 if (res.HasChestReward2 == false)
                 {
@@ -1738,7 +1738,7 @@ public class UI_DownHomeButtons : MonoBehaviour
                 {
                     //代表观看视频
                     bool isWatchVideo = false;
-                    if ((bool)VideoNewResponse.HasWatchedVideo && (bool)VideoNewResponse.WatchedVideo)
+                    if (VideoNewResponse.HasWatchedVideo && VideoNewResponse.WatchedVideo)
                     {
                         Flurry.FlurryLog_Ad();
                         isWatchVideo = true;
@@ -1912,7 +1912,7 @@ public class UI_DownHomeButtons : MonoBehaviour
                 // ResoponseObj and VideoNewResponse are cleared here only when the reply carries a
                 // Player and no second video reward waits for IsGiftWatchVideo; otherwise both stay set.
                 if (!(VideoNewResponse.HasRequireType && VideoNewResponse.RequireType == 1 && VideoNewResponse.HasHasRewarded
-                    && (bool)VideoNewResponse.HasWatchedVideo && (bool)VideoNewResponse.WatchedVideo
+                    && VideoNewResponse.HasWatchedVideo && VideoNewResponse.WatchedVideo
                     && VideoNewResponse.VideoType == 0 && VideoNewResponse.HasChestReward2))
                 {
                     VideoNewResponse = null;
@@ -1950,7 +1950,7 @@ public class UI_DownHomeButtons : MonoBehaviour
             if (VideoNewResponse.HasRequireType)
             {
 
-                if ((VideoNewResponse.RequireType == 1) && ((bool)(VideoNewResponse.HasWatchedVideo && (bool)(VideoNewResponse.WatchedVideo)
+                if ((VideoNewResponse.RequireType == 1) && ((VideoNewResponse.HasWatchedVideo && (VideoNewResponse.WatchedVideo)
                         && VideoNewResponse.VideoType == 0)))
                 {
                     if (VideoNewResponse.HasChestReward2 == false)
