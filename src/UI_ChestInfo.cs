@@ -1408,7 +1408,7 @@ public class UI_ChestInfo : MonoInstance<UI_ChestInfo>, UIBase
         // Ad charges regrow one per ad_value_time minutes since ad_last_update_mils. Example:
         // ad_value_time 30 and 95 minutes elapsed gives 3 new charges, added to ad_values_left and
         // capped at total_ad_value.
-        int valuesAdd = (int)Mathf.FloorToInt((TimeManager.GetServeTimeMil() - ccData.ad_last_update_mils) / (ccAD.ad_value_time * 60 * 1000));
+        int valuesAdd = Mathf.FloorToInt((TimeManager.GetServeTimeMil() - ccData.ad_last_update_mils) / (ccAD.ad_value_time * 60 * 1000));
         int valuesLeft = Mathf.Min(valuesAdd + ccData.ad_values_left, ccAD.total_ad_value);
 
         if (valuesLeft >= 1)

@@ -853,7 +853,7 @@ public class UI_Equip_Detail_Arrow : MonoBehaviour
 			// been started from this panel.
 			if (response.IsResultSuccess && response.OperateType == 2)
 			{
-				UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Tips_Show, new UITipParam(TipTitleType.Congratulations, TipButtonType.Collect, TipsType.GetBuyReward, (MoveToPosition)null));
+				UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Tips_Show, new UITipParam(TipTitleType.Congratulations, TipButtonType.Collect, TipsType.GetBuyReward, null));
 				UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(response.IsResultSuccess, response.EquipType, equipOperate.OperateIndex, arrowOriData.ID - 1, true, null, ChestKind.chest_classic, null, null));
 			}
 		}

@@ -2043,7 +2043,7 @@ public class UI_MiniGames_Spin : MonoBehaviour {
 			PlayerData playerdata = PlayerDataLoader.GetPlayerData();
 			
 			UpdateInfo();
-			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Tips_Show, new UITipParam(TipTitleType.Congratulations ,TipButtonType.Collect , TipsType.GetBuyReward , (MoveToPosition)null));
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Tips_Show, new UITipParam(TipTitleType.Congratulations ,TipButtonType.Collect , TipsType.GetBuyReward , null));
 			UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(OnlineData.ccBuyShopResponse.IsSuccess , OnlineData.ccBuyShopResponse.ShopBuyType,OnlineData.ccBuyShopResponse.ShopBuyIndex,OnlineData.ccBuyShopResponse.ShopBuyId,true,OnlineData.ccBuyShopResponse.ChestReward,ChestKind.chest_challenge,null,null));
 		}
 		else
