@@ -324,7 +324,7 @@ public class UI_MailDetail : MonoBehaviour {
 				// response handler and any resend can find this mail.
 				mailRequestAgainItemInfo = mailDetailInfo;
 				uiMail.uiMailItem = mailDetailInfo;
-				NetMgr.Instance.GetHandleMailsRequest(1, collectID);
+				NetMgr.Instance.GetHandleMailsRequest(HandleType_Mail.RewardOne, collectID);
 				// Only collect registers a resend, after 3 seconds with up to 2 tries; delete is
 				// sent once.
 				SendReQuestHandleCtrl.Instance.AddReSendRequestData(new ReSendRequestData(ReSendRequestType.MAILS_HANDLE_RESPONSE, 3f, 2, null));
@@ -359,7 +359,7 @@ public class UI_MailDetail : MonoBehaviour {
         if (resultResponse != null && resultResponse.Result == 0)
         {
             //操作邮件请求s 
-            if (resultResponse.HandleType == 1)
+            if (resultResponse.HandleType == HandleType_Mail.RewardOne)
             {
                 //领取成功
                 mailRequestAgainItemInfo = null;
