@@ -537,7 +537,7 @@ public class UI_MiniGames_Spin : MonoBehaviour {
 	{
 		// Number of prize slots in each wheel's block of the gift table. Slot i of a wheel is at
 		// table id (wheel index × 12) + i.
-		int ContinueTime = 12;//赌大概率转盘UI使用的
+		int slotsPerWheel = 12;//赌大概率转盘UI使用的
 		uiFreeLogoScroll.Hide ();
 		uiSpinLogoScroll.Hide ();
 		if (RouletteType == GamblingRouletteCtrl.RouletteType.FreeRoulette)
@@ -642,7 +642,7 @@ public class UI_MiniGames_Spin : MonoBehaviour {
 			int a = 0;
 			for (int i = 0; i < FreePrizeItemList.Count; i++)
 			{
-				RouletteGiftsOriData RouletteGiftsOriData = RouletteGiftsLoader.GetRouletteGiftsOriData(a * ContinueTime + i);
+				RouletteGiftsOriData RouletteGiftsOriData = RouletteGiftsLoader.GetRouletteGiftsOriData(a * slotsPerWheel + i);
 				FreePrizeItemList[i].ShowReward(RouletteGiftsOriData,RouletteType);
 			}
 		}
@@ -682,7 +682,7 @@ public class UI_MiniGames_Spin : MonoBehaviour {
 			{
 				// The paid wheel uses its enum value as the block index. For example, a value of 1
 				// with 12 slots reads ids 12 to 23.
-				RouletteGiftsOriData RouletteGiftsOriData = RouletteGiftsLoader.GetRouletteGiftsOriData((int)RouletteType * ContinueTime + i);
+				RouletteGiftsOriData RouletteGiftsOriData = RouletteGiftsLoader.GetRouletteGiftsOriData((int)RouletteType * slotsPerWheel + i);
 				SpinPrizeItemList[i].ShowReward(RouletteGiftsOriData,RouletteType);
 			}
 		}
