@@ -61,10 +61,9 @@ public class UI_Offline_Heart_Recover : MonoBehaviour
             uiParent.UpdateTimeAndHeart();
             return;
         }
-        // Whole seconds, wrapped to under one hour, so hour below is always zero.
-        long TotalInstallTimerMil = INTERVAL_MIL / 1000 % 3600;
-        long hour = TotalInstallTimerMil / 3600;
-        long tempmin = TotalInstallTimerMil % 3600;
+        // Whole seconds, wrapped to under one hour.
+        long totalSeconds = INTERVAL_MIL / 1000 % 3600;
+        long tempmin = totalSeconds % 3600;
         // Minutes are taken modulo 5, so 7 minutes 30 seconds left shows as "2min 30s".
         long min = tempmin / 60 % 5;
         long sec = tempmin % 60;
