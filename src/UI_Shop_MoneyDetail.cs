@@ -239,6 +239,7 @@ public class UI_Shop_MoneyDetail : MonoBehaviour
 							lBuyItemName.text = armInfo.name;
 							cardQuality = (CardQuality)armInfo.quality;
 							sGetType.atlas = UISpriteName.GetEquipArmUIAtlas(armInfo.model_index);
+							sGetType.spriteName = UISpriteName.GetEquipArmUISpriteName(armInfo.model_index);
 							UISpriteName.SetIconPixelPerFect(sGetType);
 							sGetType.transform.localPosition = new Vector3(0, -24, sGetType.transform.localPosition.z);
 							break;
