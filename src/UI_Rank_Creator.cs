@@ -47,7 +47,7 @@ public class UI_Rank_Creator : MonoBehaviour, UIBase
 
     /// <summary>
     /// Background variant: it only starts loading when no instance exists and no matching child is
-    /// present, so LoadFinished is not called when the screen is already there.
+    /// present; when the screen is already there, LoadFinished is called at once.
     /// </summary>
     public void InitAsync(System.Action<AsyncLoadType> LoadFinished)
     {
@@ -69,6 +69,14 @@ public class UI_Rank_Creator : MonoBehaviour, UIBase
             {
                 StartCoroutine(LoadUIAsync(LoadFinished));
             }
+            else if (LoadFinished != null)
+            {
+                LoadFinished.Invoke(AsyncLoadType.Rank);
+            }
+        }
+        else if (LoadFinished != null)
+        {
+            LoadFinished.Invoke(AsyncLoadType.Rank);
         }
     }
 
