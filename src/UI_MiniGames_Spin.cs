@@ -537,7 +537,7 @@ public class UI_MiniGames_Spin : MonoBehaviour {
 	{
 		// Number of prize slots in each wheel's block of the gift table. Slot i of a wheel is at
 		// table id (wheel index × 12) + i.
-		int ContinueTime = 12;//赌大概率转盘UI使用的
+		int slotsPerWheel = 12;//赌大概率转盘UI使用的
 		uiFreeLogoScroll.Hide ();
 		uiSpinLogoScroll.Hide ();
 		if (RouletteType == GamblingRouletteCtrl.RouletteType.FreeRoulette)
@@ -642,7 +642,7 @@ public class UI_MiniGames_Spin : MonoBehaviour {
 			int a = 0;
 			for (int i = 0; i < FreePrizeItemList.Count; i++)
 			{
-				RouletteGiftsOriData RouletteGiftsOriData = RouletteGiftsLoader.GetRouletteGiftsOriData(a * ContinueTime + i);
+				RouletteGiftsOriData RouletteGiftsOriData = RouletteGiftsLoader.GetRouletteGiftsOriData(a * slotsPerWheel + i);
 				FreePrizeItemList[i].ShowReward(RouletteGiftsOriData,RouletteType);
 			}
 		}
@@ -682,7 +682,7 @@ public class UI_MiniGames_Spin : MonoBehaviour {
 			{
 				// The paid wheel uses its enum value as the block index. For example, a value of 1
 				// with 12 slots reads ids 12 to 23.
-				RouletteGiftsOriData RouletteGiftsOriData = RouletteGiftsLoader.GetRouletteGiftsOriData((int)RouletteType * ContinueTime + i);
+				RouletteGiftsOriData RouletteGiftsOriData = RouletteGiftsLoader.GetRouletteGiftsOriData((int)RouletteType * slotsPerWheel + i);
 				SpinPrizeItemList[i].ShowReward(RouletteGiftsOriData,RouletteType);
 			}
 		}
@@ -807,7 +807,7 @@ public class UI_MiniGames_Spin : MonoBehaviour {
 		if (Input.GetMouseButtonUp(0)||(Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Ended))
 		{
 			RaycastHit hit = new RaycastHit();
-			bool isHit = UICamera.Raycast((Vector3)Input.GetTouch(0).position, out hit);
+			bool isHit = UICamera.Raycast(Input.touchCount > 0 ? (Vector3)Input.GetTouch(0).position : Input.mousePosition, out hit);
 			if(isHit && (btSpinFree.gameObject != hit.collider.gameObject) && (btSpin.gameObject != hit.collider.gameObject))
 			{
 				if(RouletteType == GamblingRouletteCtrl.RouletteType.FreeRoulette)
@@ -1070,7 +1070,7 @@ public class UI_MiniGames_Spin : MonoBehaviour {
 			if (Input.GetMouseButtonUp(0)||(Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Ended))
 			{
 				RaycastHit hit = new RaycastHit();
-				bool isHit = UICamera.Raycast((Vector3)Input.GetTouch(0).position, out hit);
+				bool isHit = UICamera.Raycast(Input.touchCount > 0 ? (Vector3)Input.GetTouch(0).position : Input.mousePosition, out hit);
 				if(isHit)
 				{
 					if(!( btSpinFree.gameObject == hit.collider.gameObject) && !( btSpin.gameObject == hit.collider.gameObject))
@@ -2043,7 +2043,7 @@ public class UI_MiniGames_Spin : MonoBehaviour {
 			PlayerData playerdata = PlayerDataLoader.GetPlayerData();
 			
 			UpdateInfo();
-			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Tips_Show, new UITipParam(TipTitleType.Congratulations ,TipButtonType.Collect , TipsType.GetBuyReward , (MoveToPosition)null));
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Tips_Show, new UITipParam(TipTitleType.Congratulations ,TipButtonType.Collect , TipsType.GetBuyReward , null));
 			UI_Manage.Instance.uiTipsCreator.ShowReward(new TipsGetBuyRewardData(OnlineData.ccBuyShopResponse.IsSuccess , OnlineData.ccBuyShopResponse.ShopBuyType,OnlineData.ccBuyShopResponse.ShopBuyIndex,OnlineData.ccBuyShopResponse.ShopBuyId,true,OnlineData.ccBuyShopResponse.ChestReward,ChestKind.chest_challenge,null,null));
 		}
 		else

@@ -43,6 +43,31 @@ public class GameplayTests
         }
     }
 
+    /// <summary>
+    /// The third level (id 2) blows a wind on each arrow; with no wind resistance the wind panel's
+    /// speed label shows that wind's speed with one decimal.
+    /// </summary>
+    [Fact]
+    public void OfflineLevelThree_WindyRound_TheWindPanelShowsItsSpeed()
+    {
+        string root = EngineLoop.ResourcesRoot;
+        try
+        {
+            StartOfflineLevel(2);
+
+            UI_WindCtrl wind = UI_Manage.Instance.uiCommon.uiFightingCommon.uiWindCtrl;
+            Assert.True(CommonData.HasWind);
+            Assert.True(wind.oWithoutResist.activeSelf);
+            int tenths = (int)(CommonData.WindSpeed * 10f);
+            Assert.Equal((tenths / 10) + "." + (tenths % 10), wind.lWithoutResistSpeed.text);
+        }
+        finally
+        {
+            EngineLoop.Reset();
+            EngineLoop.ResourcesRoot = root;
+        }
+    }
+
     [Fact]
     public void OfflineShot_DraggedOffTheTarget_IsAMissScoringZero()
     {
@@ -55,6 +80,36 @@ public class GameplayTests
             Shoot(player, 0f, 100f);
             Assert.Empty(player.hitTargetServeIDList);
             Assert.Equal(0, OfflineData.GetLastScore());
+        }
+        finally
+        {
+            EngineLoop.Reset();
+            EngineLoop.ResourcesRoot = root;
+        }
+    }
+
+    /// <summary>
+    /// An arrow that a target keeps (ArrowFly collects it singly on a non-fragile target), then the
+    /// round's CollectAllArrows: the pool holds it once, so the next two shots fly two arrows.
+    /// </summary>
+    [Fact]
+    public void ArrowCollectedSinglyThenWithAll_IsHandedToOneShotOnly()
+    {
+        string root = EngineLoop.ResourcesRoot;
+        try
+        {
+            PlayerEntity player = StartOfflineLevel();
+            ArrowCtrl arrows = GamePlayingCtrl.Instance.arrowCtrl;
+
+            player.m_Player.ArrowReadyFly(player.m_Player.GetArrowFlyParamFromNative());
+            arrows.CollectArrow(player.m_Player.curFlyingArrow);
+            arrows.CollectAllArrows();
+
+            player.m_Player.ArrowReadyFly(player.m_Player.GetArrowFlyParamFromNative());
+            ArrowFly second = player.m_Player.curFlyingArrow;
+            player.m_Player.ArrowReadyFly(player.m_Player.GetArrowFlyParamFromNative());
+            Assert.NotSame(second, player.m_Player.curFlyingArrow);
+            Assert.Empty(EngineLoop.CallbackExceptions);
         }
         finally
         {
@@ -144,6 +199,22 @@ public class GameplayTests
             UI_OfflineLevel_List list = BackToTheMap(gameOver);
             Assert.All(list.uiLists[LevelId].mLevelStarts, star => Assert.Same(list.StarDarkMat, star.sharedMaterial));
             Assert.True(list.uiLists[LevelId + 1].objLock.activeSelf);
+            Assert.Empty(EngineLoop.CallbackExceptions);
+        });
+    }
+
+    /// <summary>
+    /// A new player's level map opens at its start: the first open level is within two of the
+    /// start, so the map camera stands at zMin.
+    /// </summary>
+    [Fact]
+    public void OfflineLevelMap_ForANewPlayer_OpensAtItsStart()
+    {
+        WithSavedData(() =>
+        {
+            OpenLevelOneFromTheMap();
+            OfflineLevelCtrl map = MonoInstance<UI_OfflineLevel>.instance.offlineLevelCtrl;
+            Assert.Equal(map.zMin, map.cameraTrans.position.z);
             Assert.Empty(EngineLoop.CallbackExceptions);
         });
     }
@@ -371,7 +442,7 @@ public class GameplayTests
     /// The shooting scene as the level scene and the GamePlayingCtrl prefab make it, up to the
     /// player waiting for a touch.
     /// </summary>
-    static PlayerEntity StartOfflineLevel()
+    static PlayerEntity StartOfflineLevel(int levelId = LevelId)
     {
         StartGame();
         GameObject posGo = EngineLoop.SpawnRoot("PlayerPosCtrl", typeof(PlayerPosCtrl));
@@ -385,7 +456,7 @@ public class GameplayTests
 
         GameCtrlData.gameType = GameType.OfflineMode;
         GameCtrlData.pvpType = PvpType.Offline;
-        GameCtrlData.levelID = LevelId;
+        GameCtrlData.levelID = levelId;
         GameCtrlData.playerStandPart = PlayerStandPart.Middle;
         Object.Instantiate(Resources.Load(ResourceString.strGamePlayingCtrlPrefab));
 

@@ -95,6 +95,35 @@ public class MenuScreensTests
 	}
 
 	/// <summary>
+	/// Contact us on the settings screen (shown to a player who has paid), then its tips' contact button, opens the report
+	/// form; an address with a hyphen in its domain and a plus in its name is taken: the report is sent and the form closes
+	/// without the address tip.
+	/// </summary>
+	[Fact]
+	public void Settings_ReportAnIssue_AnAddressWithAHyphenAndAPlusIsSent()
+	{
+		OnlineTests.LoggedIn((net, server) =>
+		{
+			// what the login brings for a player who has paid
+			PlayerDataLoader.GetPlayerData().player_action_stats.last_pay_time_mil = 1;
+			UI_Setting_Normal normal = OpenSettings();
+			Assert.True(normal.btContactus.gameObject.activeInHierarchy);
+			MatchModesTests.Click(net, normal.btContactus);
+			UI_Setting_Others others = MonoInstance<UI_Setting>.instance.uiSettingOthers;
+			MatchModesTests.Click(net, others.uiSettingContactTips.btnContactUs);
+			UI_Setting_ReportAnIssue report = others.uiSettingReportAnIssue;
+			Assert.True(report.IsShowing());
+
+			report.InEmailCode.value = "first+bow@mail-box.com";
+			report.InTitle.value = "Bow";
+			report.InContent.value = "The bow does not draw.";
+			MatchModesTests.Click(net, report.btSendEmail);
+			Assert.False(report.lEmailAddressTip.gameObject.activeSelf);
+			Assert.False(report.IsShowing());
+		});
+	}
+
+	/// <summary>
 	/// The rank screen from the main menu's button: the league tab's rows list the league's players of the server's store in
 	/// trophy order (name, rank, trophies, the own row marked) with its time left and the player's own row pinned; the
 	/// global tab does the same over all players.
@@ -271,6 +300,41 @@ public class MenuScreensTests
 	}
 
 	/// <summary>
+	/// The challenge's week result for a player who has not finished the season's levels: the last finishers that the
+	/// server sends are numbered up to its count of finishers, so with three finishers they are ranks 1 to 3.
+	/// </summary>
+	[Fact]
+	public void ChallengeWeekResult_Unfinished_LastFinishersEndAtTheFinishCount()
+	{
+		OnlineTests.LoggedIn((net, server) =>
+		{
+			PlayerData player = PlayerDataLoader.GetPlayerData();
+			server.Store.Get(player.id).ChallengeShowRank = true;
+			net.ConWinRefreshRequest();
+			OnlineTests.Pump(net, () => player.challenge_data.showld_show_chal_rank);
+			UI_Manage.Instance.uiMainMenuCreator.Init();
+			OnlineData.ccChallengeRankResponse = null;
+			Assert.True(MonoInstance<UI_MainMenu>.instance.CheckChallengeReward());
+			UI_RankChallengePopup challenge = MonoInstance<UI_RankChallengePopup>.instance;
+			OnlineTests.Pump(net, () => OnlineData.ccChallengeRankResponse != null);
+
+			// the rank answer for a player still playing, with three finishers, all sent as the last finishers
+			com.simple.proto.CCChallengeRankResponse.Builder answer = com.simple.proto.CCChallengeRankResponse.CreateBuilder()
+				.SetIsGetSuccess(true).SetChallengeState((int)SelfChallengeState.Playing).SetFinishCount(3)
+				.SetMyItem(com.simple.proto.CCRankItem.CreateBuilder().SetUid(player.id).SetName(player.name).Build());
+			foreach (string uid in new[] { "A", "B", "C" })
+				answer.AddFinishedBack25Items(com.simple.proto.CCRankItem.CreateBuilder().SetUid(uid).SetName(uid).Build());
+			OnlineData.ccChallengeRankResponse = answer.Build();
+			UI_Manage.Instance.ChallengeRankResponse();
+
+			var ranks = challenge.uiWeekResult.uiRankChallengeItemsParam
+				.FindAll(p => p.rankItem != null && p.rankItem.Uid != player.id).ConvertAll(p => p.rank);
+			ranks.Sort();
+			Assert.Equal(new[] { 1, 2, 3 }, ranks);
+		});
+	}
+
+	/// <summary>
 	/// A won classic match that moves the player up its league (the server's last rank, from the league list it last sent, is
 	/// third; the win's trophies put the player second): the game-over screen's exit shows the league's rank-up popup.
 	/// </summary>
@@ -315,6 +379,51 @@ public class MenuScreensTests
 			ScreensTests.Run(net, () => reward.gameObject.activeInHierarchy && OnlineData.ccLeagueRankResponse != null);
 			Assert.True(reward.CheckLeagueRankResponseShow());
 			Assert.True(MonoInstance<UI_RankLeaguePopup>.instance.uiRankPromotion.IsShowing());
+		});
+	}
+
+	/// <summary>
+	/// The challenge screen's own back button closes it and brings back the game modes.
+	/// </summary>
+	[Fact]
+	public void ChallengeScreen_BackButton_ReturnsToTheGameModes()
+	{
+		OnlineTests.LoggedIn((net, server) =>
+		{
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_ChallengeLevel_Show, new UIChallengeLevelRootParam(false, 0, ChallengeGroup.Amateur));
+			UI_ChallengeLevel challenge = MonoInstance<UI_ChallengeLevel>.instance;
+			Assert.True(challenge.IsShowing());
+			EngineLoop.RunFrame();
+			challenge.btBack.gameObject.SendMessage("OnClick");
+			Assert.False(challenge.IsShowing());
+			Assert.True(MonoInstance<UI_GameMode>.instance.IsShowing());
+		});
+	}
+
+	/// <summary>
+	/// The league's rank-up popup for a player who has climbed from third to first: the moving row that stands for the
+	/// player carries the player's own entry (name and trophies), not the entry of the player next in the list.
+	/// </summary>
+	[Fact]
+	public void LeagueRankUp_ThePopupsMovingRowIsThePlayersOwn()
+	{
+		OnlineTests.LoggedIn((net, server) =>
+		{
+			PlayerData player = PlayerDataLoader.GetPlayerData();
+			server.Store.Get(player.id).Trophy = 100;
+			server.Store.Login("").Trophy = 50;
+			server.Store.Login("").Trophy = 20;
+			OnlineData.ccLeagueRankResponse = null;
+			net.LeagueRankeRequest(player.league_data.league_id);
+			OnlineTests.Pump(net, () => OnlineData.ccLeagueRankResponse != null);
+			// the place that the player had before the climb
+			player.league_data.last_rank = 3;
+
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_RankLeaguePopup_Show, new UIRankLeaguePopupParam(RankLeaguePopupWindows.Rank_Promotion));
+			UI_RankLeaguePopup_Promotion promotion = MonoInstance<UI_RankLeaguePopup>.instance.uiRankPromotion;
+			Assert.True(promotion.IsShowing());
+			Assert.Equal(player.name, promotion.MyItem.lPlayerName.text);
+			Assert.Equal("100", promotion.MyItem.lPlayerGold.text);
 		});
 	}
 
