@@ -105,11 +105,8 @@ public class ScreensTests
 	[Fact]
 	public void MailDetail_GoldMailAfterAChestMail_ShowsItsAmount()
 	{
-		NetMgr net = null;
-		GameServerStandIn.GameServer server = null;
-		try
+		OnlineTests.LoggedIn((net, server) =>
 		{
-			server = OnlineTests.StartAndLogin(out net);
 			RewardsTests.ScreensReady();
 			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Mail_Show, null);
 			UI_Mail mail = MonoInstance<UI_Mail>.instance;
@@ -125,11 +122,7 @@ public class ScreensTests
 			mail.uiMailDetail.Show(gold, mail);
 			Assert.True(mail.uiMailDetail.lMailRewardNum.gameObject.activeInHierarchy);
 			Assert.Equal("250", mail.uiMailDetail.lMailRewardNum.text);
-		}
-		finally
-		{
-			if (net != null) OnlineTests.Stop(net, server);
-		}
+		});
 	}
 
 	/// <summary>Frames run and the net's answers handed on, as the player does, until done (at most 10 s).</summary>
