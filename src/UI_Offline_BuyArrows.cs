@@ -73,7 +73,7 @@ public class UI_Offline_BuyArrows : UI_Offline_BuyObjToContinue
 				NetMgr.Instance.SingleBuyObjectsRequest(SingleBuyObjectType.LevelObj, LevelID, levelSingleRealtimeData.buyCount + 1);
 				// Queues a resend after 2 seconds in case no reply arrives; the base response
 				// handler removes a queued resend.
-				SendReQuestHandleCtrl.Instance.AddReSendRequestData( new ReSendRequestData(ReSendRequestType.SINGLE_LEVEL_REWARD_RESPONSE, 2.0f, 1, null) );
+				SendReQuestHandleCtrl.Instance.AddReSendRequestData( new ReSendRequestData(ReSendRequestType.SINGLE_BUY_OBJECTS_RESPONSE, 2.0f, 1, null) );
 			}
 			else
 			{
@@ -98,6 +98,8 @@ public class UI_Offline_BuyArrows : UI_Offline_BuyObjToContinue
 
 	public override void BuyObjsResponse()
 	{
+		base.BuyObjsResponse();
+
 		// The reply is ignored once the dialog is closed, since the handler stays registered only
 		// between Show and Hide.
 		if (!IsShowing())

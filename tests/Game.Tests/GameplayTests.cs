@@ -253,7 +253,8 @@ public class GameplayTests
 
     /// <summary>
     /// Online, the first level's buy-arrows screen (the level out of arrows short of its bronze line): each gem buy
-    /// is priced by the level's row (10, then 20 gems) and gives its arrows (3 each) to continue; once the next
+    /// is priced by the level's row (10, then 20 gems) and gives its arrows (3 each) to continue, and its reply leaves
+    /// no resend queued; once the next
     /// price (40) is more than the gems left, the buy opens the gem store instead and nothing is taken.
     /// </summary>
     [Fact]
@@ -274,6 +275,8 @@ public class GameplayTests
                 EngineLoop.RunFrames(2);
                 buy.btPayDiamond.gameObject.SendMessage("OnClick");
                 OnlineTests.Pump(net, () => buy.selectGameOverState == SelectGameOverState.SelectBuy);
+                // the buy's reply takes its resend off the queue, so nothing is asked again
+                Assert.Empty(SendReQuestHandleCtrl.Instance.AllReSendEvent);
                 Assert.Equal(gemsLeft[i], PlayerDataLoader.GetPlayerData().gem);
                 Assert.Equal(10 + 3 * (i + 1), OfflineData.AllRound);
             }
