@@ -72,7 +72,7 @@ public class UI_Offline_BuyTimes : UI_Offline_BuyObjToContinue
 				
 				NetMgr.Instance.SingleBuyObjectsRequest(SingleBuyObjectType.LevelObj, LevelID, levelSingleRealtimeData.buyCount + 1);
 				// Schedules a 2 second resend in case the server does not answer.
-				SendReQuestHandleCtrl.Instance.AddReSendRequestData( new ReSendRequestData(ReSendRequestType.SINGLE_LEVEL_REWARD_RESPONSE, 2.0f, 1, null) );
+				SendReQuestHandleCtrl.Instance.AddReSendRequestData( new ReSendRequestData(ReSendRequestType.SINGLE_BUY_OBJECTS_RESPONSE, 2.0f, 1, null) );
 			}
 			else
 			{
@@ -96,6 +96,8 @@ public class UI_Offline_BuyTimes : UI_Offline_BuyObjToContinue
 	
 	public override void BuyObjsResponse()
 	{
+		base.BuyObjsResponse();
+
 		// A reply that arrives after the dialog has closed is ignored.
 		if (!IsShowing())
 		{

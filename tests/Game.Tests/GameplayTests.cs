@@ -292,6 +292,27 @@ public class GameplayTests
     }
 
     /// <summary>
+    /// Online, the second level's buy-seconds screen (a 60-second level out of time): a gem buy gives its seconds, and
+    /// its reply takes the buy's resend off the queue, so nothing is asked again.
+    /// </summary>
+    [Fact]
+    public void OfflineLevelTwo_OutOfTime_GemBuyLeavesNoResendQueued()
+    {
+        OnlineTests.LoggedIn((net, server) =>
+        {
+            GameCtrlData.levelID = 1;
+            LevelSingleLoader.GetLevelSingleRealtimeData(1).buyCount = 0;
+            UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Single_Show, null);
+            UI_Offline_BuyTimes buy = MonoInstance<UI_Offline>.instance.uiBuyTimes;
+            UI_Manage.Instance.uiSingleCreator.ShowBuyTimes();
+            EngineLoop.RunFrames(2);
+            buy.btPayDiamond.gameObject.SendMessage("OnClick");
+            OnlineTests.Pump(net, () => buy.selectGameOverState == SelectGameOverState.SelectBuy);
+            Assert.Empty(SendReQuestHandleCtrl.Instance.AllReSendEvent);
+        });
+    }
+
+    /// <summary>
     /// Online, the first level passed with 100 (as its game-over screen sends the single data): the server keeps it,
     /// and after a restart the login brings it back, so the map shows the three stars and the second level open.
     /// </summary>
