@@ -54,6 +54,8 @@ public class UI_OnSale : MonoInstance<UI_OnSale>, UIBase
         UI_Manage.Instance.ChangeBackGround(BG);
         
         UpdateState();
+        // With no offers left UpdateState has closed the screen, so it is not opened again here.
+        if (PlayerDataLoader.GetPlayerData().limited_time_buy.GetLimitedTimeBuyItem().Count <= 0) return;
 
         NGUITools.SetActive(gameObject, true);
 

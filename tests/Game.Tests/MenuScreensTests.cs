@@ -401,6 +401,23 @@ public class MenuScreensTests
 	}
 
 	/// <summary>
+	/// The main menu's sale banner tapped once its offer has run out: with no offer left the sale screen closes at once
+	/// and the main menu is back, with no sale screen left open over it.
+	/// </summary>
+	[Fact]
+	public void SaleScreen_ShownWithNoOfferLeft_StaysClosedOverTheMainMenu()
+	{
+		OnlineTests.LoggedIn((net, server) =>
+		{
+			Assert.Empty(PlayerDataLoader.GetPlayerData().limited_time_buy.GetLimitedTimeBuyItem());
+			SaleTypeItem expired = new SaleTypeItem(1, 23, true, 0, 0, 0, 0, LimitedTimeBuyCtrl.PackageType.NewPlayer);
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_OnSale_Show, new OnSaleShowData(expired, WhichCallFrom.MainMenu));
+			Assert.False(MonoInstance<UI_OnSale>.instance.IsShowing());
+			Assert.True(MonoInstance<UI_MainMenu>.instance.IsShowing());
+		});
+	}
+
+	/// <summary>
 	/// The league's rank-up popup for a player who has climbed from third to first: the moving row that stands for the
 	/// player carries the player's own entry (name and trophies), not the entry of the player next in the list.
 	/// </summary>
