@@ -47,6 +47,14 @@ namespace RenvoRa
                     // about 10 ms when no data arrives.
                     if (!m_NetWorkStream.DataAvailable)
                     {
+                        // A socket that polls readable with nothing to read was closed by the
+                        // remote side: it is shut down, so that Connected turns false and the
+                        // connection manager reconnects, and this thread ends.
+                        if (m_NetWorkStream.Socket.Poll(0, SelectMode.SelectRead) && m_NetWorkStream.Socket.Available == 0)
+                        {
+                            m_NetWorkStream.Socket.Shutdown(SocketShutdown.Both);
+                            break;
+                        }
                         System.Threading.Thread.Sleep(10);
                         continue;
                     }

@@ -96,6 +96,38 @@ public class OnlineTests
         }
     }
 
+    /// <summary>
+    /// The server closes the connection while nothing is being received: the client's socket no longer counts as
+    /// connected, so the connection manager's check finds the link lost.
+    /// </summary>
+    [Fact]
+    public void RemoteCloseWhileIdleIsNoticed()
+    {
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        RenvoRa.BaseNetMgr client = new RenvoRa.BaseNetMgr();
+        try
+        {
+            Assert.True(client.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, ProtocolType.Tcp));
+            using (TcpClient peer = listener.AcceptTcpClient())
+            {
+                DateTime end = DateTime.UtcNow.AddSeconds(5);
+                while (!client.m_NetSocketMgr.Connected && DateTime.UtcNow < end) Thread.Sleep(10);
+                Assert.True(client.m_NetSocketMgr.Connected);
+                Thread.Sleep(50);
+                peer.Close();
+                end = DateTime.UtcNow.AddSeconds(5);
+                while (client.m_NetSocketMgr.Connected && DateTime.UtcNow < end) Thread.Sleep(10);
+                Assert.False(client.m_NetSocketMgr.Connected);
+            }
+        }
+        finally
+        {
+            client.Close();
+            listener.Stop();
+        }
+    }
+
     // ---- jobs from the main menu, each through SendMsgHandle -> server stand-in ->
     // RecMsgHandler_Global -> OnlineData, after a login through NetMgr as above.
 
