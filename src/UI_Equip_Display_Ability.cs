@@ -144,8 +144,7 @@ public class UI_Equip_Display_Ability : MonoInstance<UI_Equip_Display_Ability>, 
         {
             ArrowSpeedCur = ArrowSpeedTarget;
             lArrowSpeed.text = ArrowSpeedTarget.ToString();
-            // The arrow speed bar is scaled against STABILITY_MAX.
-            sArrowSpeed.fillAmount = GetProgress(ArrowSpeedCur, EquipProperties.STABILITY_MAX);
+            sArrowSpeed.fillAmount = GetProgress(ArrowSpeedCur, EquipProperties.ARROW_SPEED_MAX);
         }
 
         AimingSpeedTarget = equipProperties.GetAimingSpeed_Config();
