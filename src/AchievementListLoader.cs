@@ -300,8 +300,8 @@ public class AchievementListLoader
         return pointcount;
     }
     /// <summary>
-    /// A bigType of 0 means every big type. In that case points are summed whether or not the
-    /// achievement has been collected, while a specific big type counts only collected ones.
+    /// A bigType of 0 means every big type. Like a specific big type, it counts only collected
+    /// achievements.
     /// </summary>
     public static int GetAchievementPoint(int bigType = 0)
     {
@@ -316,7 +316,7 @@ public class AchievementListLoader
                     point += oriDatas[keys[i]].point;
                 }
             }
-            else
+            else if (realtimeDatas[keys[i]].isCollect)
             {
               point += oriDatas[keys[i]].point;
             }

@@ -71,6 +71,26 @@ public class TableTests
     }
 
     [Fact]
+    public void AchievementPointsOfAllKinds_CountOnlyTheCollected_AsEachKindDoes()
+    {
+        string root = EngineLoop.ResourcesRoot;
+        try
+        {
+            EngineLoop.ResourcesRoot = Path.Combine(Repository(), "src", "Resources");
+            AchievementListLoader.LoadData(true);
+            // Test data: the match kind's first achievement collected, the others not.
+            AchievementListLoader.SetAchievementPoint(1);
+
+            Assert.Equal(AchievementListLoader.GetAchievementListOriData(1).point, AchievementListLoader.GetRealAchievementPoint(AchievementType.MATCH));
+            Assert.Equal(AchievementListLoader.GetRealAchievementPoint(AchievementType.MATCH), AchievementListLoader.GetRealAchievementPoint(AchievementType.All));
+        }
+        finally
+        {
+            EngineLoop.ResourcesRoot = root;
+        }
+    }
+
+    [Fact]
     public void DialCodeTableWithTooFewRowsIsCaughtAndLeavesNoRows()
     {
         string root = EngineLoop.ResourcesRoot;
