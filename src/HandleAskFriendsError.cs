@@ -21,7 +21,7 @@ public class HandleAskFriendsError
 		{
 			case ResponseType.ASK_FRIENDS_RESULT_FRIENDS_NOT_EXIST:
 			{
-				return CommonHints.DiamondNotEnough;
+				return "Friend does not exist.";
 			}
 			break;
 			case ResponseType.ASK_FRIENDS_RESULT_OTHERS:
