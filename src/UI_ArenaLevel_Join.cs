@@ -127,10 +127,10 @@ public class UI_ArenaLevel_Join : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Returns true when EntryFee is minus one, which is the ticket case.
+	/// Returns true when EntryFee holds a gem price; minus one is the ticket case.
 	/// </summary>
 	public bool IsJoinByGems(){
-		if(EntryFee==-1){
+		if(EntryFee!=-1){
 			return true;
 		}else{
 			return false;

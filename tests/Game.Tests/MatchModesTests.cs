@@ -242,6 +242,26 @@ public class MatchModesTests
         });
     }
 
+    /// <summary>The arena joined for gems (no tickets held) is logged as a gem signup, not a ticket one.</summary>
+    [Fact]
+    public void Arena_JoinedForGems_LoggedAsAGemSignup()
+    {
+        OnlineTests.LoggedIn((net, server) =>
+        {
+            UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_ArenaLevel_Show, null);
+            UI_ArenaLevel arena = MonoInstance<UI_ArenaLevel>.instance;
+            Click(net, arena.uiSelect.btSelect);
+            OnlineData.ccArenaJoinResponse = null;
+            Click(net, arena.uiJoin.btJoin);
+            ScreensTests.Run(net, () => OnlineData.ccArenaJoinResponse != null);
+            Assert.True(OnlineData.ccArenaJoinResponse.IsSuccess);
+
+            FlurryAnalytics.FlurryEvent signup = FlurryAnalytics.FlurryAgent.Events[FlurryAnalytics.FlurryAgent.Events.Count - 1];
+            Assert.Equal(Flurry.ArenaEventName, signup.Name);
+            Assert.Equal(Flurry.ArenaValue_Standard, signup.Parameters[Flurry.ArenaType_Signup]);
+        });
+    }
+
     /// <summary>
     /// A challenge from its own screens: the join pop-up takes the group's gold, the first level's play button matches it;
     /// once the level has loaded its clock starts, and its last arrow ends it. The full score passes the level, the game-over
