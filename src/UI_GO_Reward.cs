@@ -1657,7 +1657,6 @@ public class UI_GO_Reward : MonoBehaviour
 
 		LeagueRankData tmpLRD = new LeagueRankData();
 		tmpLRD.LeagueId = tmpPlayerData.league_data.league_id;
-		tmpLRD.LastRank = UserLeagueRank;
 		#region  读取上次处理储存的数据并作比较处理
 
 		//读取存储数据
@@ -1695,7 +1694,7 @@ public class UI_GO_Reward : MonoBehaviour
 			tmpLRD.hadShowRank = false;
 		}
 
-
+		tmpLRD.LastRank = UserLeagueRank;
 		//写入存储数据
 		string tmpStringLastRank = JsonMapper.ToJson(tmpLRD);
 		GameDataSave.SaveLeagueRankData(tmpStringLastRank);

@@ -383,6 +383,39 @@ public class MenuScreensTests
 	}
 
 	/// <summary>
+	/// Play again after a won classic match that moves the player up its league, with the league record of an earlier game
+	/// over saved (the player third): the record saved for the next comparison holds the new place, second.
+	/// </summary>
+	[Fact]
+	public void PlayAgain_AfterAWonMatchThatMovesTheLeagueRank_SavesTheNewRank()
+	{
+		OnlineTests.LoggedIn((net, server) =>
+		{
+			RewardsTests.ScreensReady();
+			PlayerData player = PlayerDataLoader.GetPlayerData();
+			server.Store.Login("").Trophy = 50;
+			server.Store.Login("").Trophy = 20;
+			GameDataSave.SaveLeagueRankData(LitJson.JsonMapper.ToJson(new LeagueRankData { LeagueId = player.league_data.league_id, LastRank = 3 }));
+
+			MatchModesTests.EnterFromCard(net, UI_Manage_Message.UMM_LevelClassic_Show, new LevelClassicParam(), () => MonoInstance<UI_LevelClassic>.instance);
+			com.simple.proto.CCGameOverResponse over = MatchModesTests.PlayTurns(net);
+			Assert.Equal((int)GameResultType.MyWin, over.GameResult);
+			OnlineData.ccLeagueRankResponse = null;
+			new GameCtrlEntity(null).UiShowGameOver(over);
+			UI_GO_Reward reward = MonoInstance<UI_GameOver>.instance.uiReward;
+			ScreensTests.Run(net, () => reward.gameObject.activeInHierarchy && OnlineData.ccLeagueRankResponse != null);
+			// play again shows ten seconds after the rematch offer
+			for (int i = 0; i < 900 && !reward.btPlayAgain.gameObject.activeInHierarchy; i++) EngineLoop.RunFrame();
+			Assert.True(reward.btPlayAgain.gameObject.activeInHierarchy);
+			EnterUIState entered = UICtrl.EnterState;
+			MatchModesTests.Click(net, reward.btPlayAgain);
+			// the UI scene that the click asks for is not loaded here: later jobs find the state as it was
+			UICtrl.EnterState = entered;
+			Assert.Equal(2, LitJson.JsonMapper.ToObject<LeagueRankData>(GameDataSave.ReadLeagueRankData()).LastRank);
+		});
+	}
+
+	/// <summary>
 	/// The challenge screen's own back button closes it and brings back the game modes.
 	/// </summary>
 	[Fact]
