@@ -567,7 +567,7 @@ public class UI_GO_Reward : MonoBehaviour
 			if(rewardLegal)
 			{
 				UI_GameOverRewardData.GetgameOverRewardData = new GameOverRewardData(
-					uiParam.GameResult == 2,
+					uiParam.GameResult == 1,
 					uiParam.TrophyRewardMy,
 					uiParam.CoinRewardMy);
 			}

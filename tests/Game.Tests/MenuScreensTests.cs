@@ -416,6 +416,33 @@ public class MenuScreensTests
 	}
 
 	/// <summary>
+	/// Exit after a won classic match that paid coins and trophies: the reward kept for the level cards' count-up is
+	/// marked a win.
+	/// </summary>
+	[Fact]
+	public void Exit_AfterAWonMatch_KeepsTheRewardAsAWin()
+	{
+		OnlineTests.LoggedIn((net, server) =>
+		{
+			RewardsTests.ScreensReady();
+			MatchModesTests.EnterFromCard(net, UI_Manage_Message.UMM_LevelClassic_Show, new LevelClassicParam(), () => MonoInstance<UI_LevelClassic>.instance);
+			com.simple.proto.CCGameOverResponse over = MatchModesTests.PlayTurns(net);
+			Assert.Equal((int)GameResultType.MyWin, over.GameResult);
+			new GameCtrlEntity(null).UiShowGameOver(over);
+			UI_GO_Reward reward = MonoInstance<UI_GameOver>.instance.uiReward;
+			ScreensTests.Run(net, () => reward.btExit.gameObject.activeInHierarchy);
+			EnterUIState entered = UICtrl.EnterState;
+			MatchModesTests.Click(net, reward.btExit);
+			// the UI scene that the click asks for is not loaded here: later jobs find the state as it was
+			UICtrl.EnterState = entered;
+			Assert.Equal(over.TrophyRewardMy, UI_GameOverRewardData.GetgameOverRewardData.TrophtCount);
+			Assert.True(UI_GameOverRewardData.GetgameOverRewardData.isWin);
+			// the level cards of later jobs count up no reward of this match
+			UI_GameOverRewardData.clearData();
+		});
+	}
+
+	/// <summary>
 	/// The challenge screen's own back button closes it and brings back the game modes.
 	/// </summary>
 	[Fact]
