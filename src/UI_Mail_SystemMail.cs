@@ -72,10 +72,11 @@ public class UI_Mail_SystemMail : MonoBehaviour
             for (int i = 0; i < iMailGetRewardCount; i++)
             {
                 GameObject src = Instantiate(Resources.Load (ResourceString.UI_MailItem)) as GameObject;
+                src.transform.parent = transform;
                 UI_MailItem _UI_FriendGifts = src.GetComponent<UI_MailItem>();
+                _UI_FriendGifts.uiMail = MonoInstance<UI_Mail>.instance;
                 MailItem.Add(_UI_FriendGifts);
-                // Same id-keyed lookup by index as above: it only works when ids equal 0..count-1.
-                _UI_FriendGifts.Show(MailGetRewardItemInfo[i]);
+                _UI_FriendGifts.Show(new List<CCMailItem>(MailGetRewardItemInfo.Values)[i]);
             }
         }
     }

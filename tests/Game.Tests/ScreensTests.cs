@@ -125,6 +125,28 @@ public class ScreensTests
 		});
 	}
 
+	/// <summary>
+	/// The server's welcome mail (its id no position in the list) moved to the collected mails: the system tab shown again
+	/// lists it as a row of the mail screen.
+	/// </summary>
+	[Fact]
+	public void SystemMails_ACollectedMail_IsListedAgain()
+	{
+		OnlineTests.LoggedIn((net, server) =>
+		{
+			RewardsTests.ScreensReady();
+			UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_Mail_Show, null);
+			UI_Mail mail = MonoInstance<UI_Mail>.instance;
+			Run(net, () => mail.uiSystemMail.MailItem.Count == 1);
+			long id = mail.uiSystemMail.MailItem[0].mailItemInfo.MailId;
+			mail.uiSystemMail.UpdateMailItemInfo(id);
+			mail.ShowSystemMails();
+			UI_MailItem row = Assert.Single(mail.uiSystemMail.MailItem);
+			Assert.Equal(id, row.mailItemInfo.MailId);
+			Assert.Equal(mail.uiSystemMail.transform, row.transform.parent);
+		});
+	}
+
 	/// <summary>Frames run and the net's answers handed on, as the player does, until done (at most 10 s).</summary>
 	internal static void Run(NetMgr net, Func<bool> done)
 	{
