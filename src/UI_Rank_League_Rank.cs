@@ -307,10 +307,10 @@ public class UI_Rank_League_Rank : MonoBehaviour
     {
         if (!IsShowing())
             return;
+        MonoInstance<UI_Rank>.instance.uiCommon.WaitingLoadCtrl(false);
         if (OnlineData.ccLeagueRankResponse.IsGetSuccess == true)
         {
 
-            MonoInstance<UI_Rank>.instance.uiCommon.WaitingLoadCtrl(false);
             UpdateState();
         }
     }

@@ -168,6 +168,27 @@ public class MenuScreensTests
 		});
 	}
 
+	/// <summary>
+	/// The rank screen from the main menu's button, its league list answered with a failure: the waiting indicator that the
+	/// list's request turned on goes off.
+	/// </summary>
+	[Fact]
+	public void RankScreen_LeagueListFails_TheWaitingIndicatorGoesOff()
+	{
+		OnlineTests.LoggedIn((net, server) =>
+		{
+			UI_DownHomeButtons.CommonButtonResponse(ButtonType.BtDownRank);
+			UI_Rank rank = MonoInstance<UI_Rank>.instance;
+			EngineLoop.RunFrame();
+			Assert.True(rank.uiLeague.uiLeagueRank.IsShowing());
+			Assert.True(rank.uiCommon.uiWaitLoading.gameObject.activeInHierarchy);
+
+			OnlineData.ccLeagueRankResponse = com.simple.proto.CCLeagueRankResponse.CreateBuilder().SetIsGetSuccess(false).Build();
+			UI_Manage.Instance.LeagueRankResponse();
+			Assert.False(rank.uiCommon.uiWaitLoading.gameObject.activeInHierarchy);
+		});
+	}
+
 	/// <summary>The tutorial's guided match won at the message level (its robot misses), to its game over and the player's refresh.</summary>
 	static void WinGuidedMatch(NetMgr net, int wins)
 	{
