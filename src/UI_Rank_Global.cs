@@ -355,9 +355,9 @@ public class UI_Rank_Global : MonoBehaviour
         if (!IsShowing())
             return;
 
+        MonoInstance<UI_Rank>.instance.uiCommon.WaitingLoadCtrl(false);
         if (OnlineData.ccGlobalRankResponse.IsGetSuccess)
         {
-            MonoInstance<UI_Rank>.instance.uiCommon.WaitingLoadCtrl(false);
             UpdateState();
         }
     }

@@ -169,11 +169,11 @@ public class MenuScreensTests
 	}
 
 	/// <summary>
-	/// The rank screen from the main menu's button, its league list answered with a failure: the waiting indicator that the
-	/// list's request turned on goes off.
+	/// The rank screen from the main menu's button, its league list and then its global list answered with a failure: the
+	/// waiting indicator that each list's request turned on goes off.
 	/// </summary>
 	[Fact]
-	public void RankScreen_LeagueListFails_TheWaitingIndicatorGoesOff()
+	public void RankScreen_LeagueOrGlobalListFails_TheWaitingIndicatorGoesOff()
 	{
 		OnlineTests.LoggedIn((net, server) =>
 		{
@@ -185,6 +185,13 @@ public class MenuScreensTests
 
 			OnlineData.ccLeagueRankResponse = com.simple.proto.CCLeagueRankResponse.CreateBuilder().SetIsGetSuccess(false).Build();
 			UI_Manage.Instance.LeagueRankResponse();
+			Assert.False(rank.uiCommon.uiWaitLoading.gameObject.activeInHierarchy);
+
+			// the global list's tab, its list answered with a failure too
+			rank.uiCommon.btGlobal.gameObject.SendMessage("OnClick");
+			Assert.True(rank.uiCommon.uiWaitLoading.gameObject.activeInHierarchy);
+			OnlineData.ccGlobalRankResponse = com.simple.proto.CCGlobalRankResponse.CreateBuilder().SetIsGetSuccess(false).Build();
+			UI_Manage.Instance.GlobalRankResponse();
 			Assert.False(rank.uiCommon.uiWaitLoading.gameObject.activeInHierarchy);
 		});
 	}
