@@ -219,6 +219,10 @@ public class MatchModesTests
             ScreensTests.Run(net, () => OnlineData.ccArenaJoinResponse != null);
             Assert.True(OnlineData.ccArenaJoinResponse.IsSuccess);
             Assert.Equal(GameServerStandIn.PlayerStore.StartGem - GameParam.ARENA_CLASSIC_NEED_GEM, stored.Gem);
+            // logged as a gem signup, not a ticket one
+            FlurryAnalytics.FlurryEvent signup = FlurryAnalytics.FlurryAgent.Events[FlurryAnalytics.FlurryAgent.Events.Count - 1];
+            Assert.Equal(Flurry.ArenaEventName, signup.Name);
+            Assert.Equal(Flurry.ArenaValue_Standard, signup.Parameters[Flurry.ArenaType_Signup]);
 
             Click(net, arena.uiSuccess.btOK);
             UI_ArenaStart start = MonoInstance<UI_ArenaStart>.instance;
@@ -239,26 +243,6 @@ public class MatchModesTests
             int chest = ArenaVictoryChestLoader.GetArenaVictoryChestOriData(1).chest_id_1;
             Assert.Equal(gold + ChallengeChestLoader.GetChallengeChestOriData(chest).gold, stored.Gold);
             Assert.False(PlayerDataLoader.GetPlayerData().arena_data.has_join);
-        });
-    }
-
-    /// <summary>The arena joined for gems (no tickets held) is logged as a gem signup, not a ticket one.</summary>
-    [Fact]
-    public void Arena_JoinedForGems_LoggedAsAGemSignup()
-    {
-        OnlineTests.LoggedIn((net, server) =>
-        {
-            UI_Manage.Instance.HandleMessage(UI_Manage_Message.UMM_ArenaLevel_Show, null);
-            UI_ArenaLevel arena = MonoInstance<UI_ArenaLevel>.instance;
-            Click(net, arena.uiSelect.btSelect);
-            OnlineData.ccArenaJoinResponse = null;
-            Click(net, arena.uiJoin.btJoin);
-            ScreensTests.Run(net, () => OnlineData.ccArenaJoinResponse != null);
-            Assert.True(OnlineData.ccArenaJoinResponse.IsSuccess);
-
-            FlurryAnalytics.FlurryEvent signup = FlurryAnalytics.FlurryAgent.Events[FlurryAnalytics.FlurryAgent.Events.Count - 1];
-            Assert.Equal(Flurry.ArenaEventName, signup.Name);
-            Assert.Equal(Flurry.ArenaValue_Standard, signup.Parameters[Flurry.ArenaType_Signup]);
         });
     }
 
