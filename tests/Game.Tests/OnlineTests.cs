@@ -10,6 +10,16 @@ using Xunit;
 public class OnlineTests
 {
     /// <summary>
+    /// The host's rule, as in the Unity player and the player stand-in: an exception that escapes one of the game's own
+    /// threads (a send cut short by a close) is logged and ends that thread only, not the test host.
+    /// </summary>
+    [System.Runtime.CompilerServices.ModuleInitializer]
+    internal static void GameThreadsAsInThePlayer()
+    {
+        System.Runtime.ExceptionServices.ExceptionHandling.SetUnhandledExceptionHandler(e => { Debug.LogException(e); return true; });
+    }
+
+    /// <summary>
     /// Login through the game's NetMgr against the server stand-in on a free loopback port: the
     /// connect callback sends the login, Update hands the answer to RecMsgHandler_Global, which
     /// stores it, fills the player's data and marks the login done.
